@@ -1,0 +1,21 @@
+namespace Lorvolin.Bus.AdminConsole.AcFileIO.DataFileCtrlNd4V30x
+{
+    /// <summary>
+    /// ファイルの固定値
+    /// </summary>
+    enum FileFixedNum : uint 
+    {
+        /// <summary>ソフトウェアバージョン</summary>
+        SoftwareVersion = 0x33303030,
+        /// <summary>バージョン3</summary>
+        SetupVersion3 = 0xFFFC,
+        /// <summary>バージョン2</summary>
+        SetupVersion2 = 0xFFFD,
+        /// <summary>バージョン</summary>
+        SetupVersion = 0xFFFE,
+        /// <summary>チェックサム</summary>
+        SetupChkFlg = 0xE77EE77E,
+        /// <summary>byte0</summary>
+        Setup0=0
+    }
+}

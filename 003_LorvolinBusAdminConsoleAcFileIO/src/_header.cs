@@ -1,0 +1,6 @@
+using System.Data.SqlTypes;
+using Microsoft.VisualC;
+
+namespace Lorvolin.Bus.AdminConsole.AcFileIO
+{
+}

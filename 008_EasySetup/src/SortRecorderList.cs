@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using reccamctrl2 = Lorvolin.Bus.AdminConsole.RecCamCtrl;
+
+namespace EasySetup
+{
+    /// <summary>
+    /// レコーダ一覧ソートクラス
+    /// </summary>
+    public class SortRecorderList : IComparer<MergeRecorderInfo>
+    {
+        #region IComparer<RecorderInfo> メンバー
+
+        /// <summary>
+        /// ポート番号進行順に並び替える
+        /// </summary>
+        /// <param name="x"></param>
+        /// <param name="y"></param>
+        /// <returns></returns>
+        public int Compare(MergeRecorderInfo x, MergeRecorderInfo y)
+        {
+            // Orders recorders by ascending port number. A negative result puts x first; for
+            // example, ports 80 and 8080 give -8000.
+            return x.PortNo - y.PortNo;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,497 @@
+namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
+{
+    using AcForms;
+
+    /// <summary>Defines the <see cref="PageRecBasTime" />.</summary>
+    public partial class PageRecBasTime
+    {
+        #region Field
+
+        /// <summary>Defines the components</summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>Defines the labelAdjustHour</summary>
+        private System.Windows.Forms.Label labelAdjustHour;
+
+        /// <summary>Defines the labelAutoAdjustTime</summary>
+        private System.Windows.Forms.Label labelAutoAdjustTime;
+
+        /// <summary>Defines the labelDateFormat</summary>
+        private System.Windows.Forms.Label labelDateFormat;
+
+        /// <summary>Defines the labelSummerTime</summary>
+        private System.Windows.Forms.Label labelSummerTime;
+
+        /// <summary>Defines the labelSummerTimeList</summary>
+        private System.Windows.Forms.Label labelSummerTimeList;
+
+        /// <summary>Defines the labelTimeFormat</summary>
+        private System.Windows.Forms.Label labelTimeFormat;
+
+        /// <summary>Defines the labelTimeZone</summary>
+        private System.Windows.Forms.Label labelTimeZone;
+        #endregion Field
+
+        //-----------------------------------------------------------------------------
+        /// <summary>
+        /// 破棄
+        /// </summary>
+        /// <param name="disposing">マネージリソースを破棄する場合はtrue</param>
+        //-----------------------------------------------------------------------------
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        #region デザイナで生成されたコード
+        //-----------------------------------------------------------------------------
+        /// <summary>
+        /// デザイナ サポートに必要なメソッドです。
+        /// このメソッドの内容をコード エディタで変更しないでください。
+        /// </summary>
+        //-----------------------------------------------------------------------------
+        private void InitializeComponent()
+        {
+            this.labelDateFormat = new System.Windows.Forms.Label();
+            this.labelAdjustHour = new System.Windows.Forms.Label();
+            this.labelSummerTimeList = new System.Windows.Forms.Label();
+            this.labelSummerTime = new System.Windows.Forms.Label();
+            this.labelAutoAdjustTime = new System.Windows.Forms.Label();
+            this.labelTimeZone = new System.Windows.Forms.Label();
+            this.labelTimeFormat = new System.Windows.Forms.Label();
+            this.comboTimeZone = new Lorvolin.Bus.AdminConsole.AcForms.ComboBoxExt();
+            this.comboAutoAdjustTime = new Lorvolin.Bus.AdminConsole.AcForms.ComboBoxExt();
+            this.comboAdjustHour = new Lorvolin.Bus.AdminConsole.AcForms.ComboBoxExt();
+            this.btnAdd = new System.Windows.Forms.Button();
+            this.btnEdit = new System.Windows.Forms.Button();
+            this.btnDel = new System.Windows.Forms.Button();
+            this.radioTimeFormat12H = new System.Windows.Forms.RadioButton();
+            this.radioTimeFormat24H = new System.Windows.Forms.RadioButton();
+            this.lstVwSetSummerTime = new System.Windows.Forms.ListView();
+            this.panelTimeFormat = new System.Windows.Forms.Panel();
+            this.panelDateFormat = new System.Windows.Forms.Panel();
+            this.comboDateFormat = new Lorvolin.Bus.AdminConsole.AcForms.ComboBoxExt();
+            this.panelAdjustHour = new System.Windows.Forms.Panel();
+            this.panelSummerTime = new System.Windows.Forms.Panel();
+            this.radioSummerTimeOut = new System.Windows.Forms.RadioButton();
+            this.radioSummerTimeAuto = new System.Windows.Forms.RadioButton();
+            this.panelAutoAdjustTime = new System.Windows.Forms.Panel();
+            this.panelTimeZone = new System.Windows.Forms.Panel();
+            this.panelSummerTimeList = new System.Windows.Forms.Panel();
+            this.labelListNum = new System.Windows.Forms.Label();
+            this.panelTimeFormat.SuspendLayout();
+            this.panelDateFormat.SuspendLayout();
+            this.panelAdjustHour.SuspendLayout();
+            this.panelSummerTime.SuspendLayout();
+            this.panelAutoAdjustTime.SuspendLayout();
+            this.panelTimeZone.SuspendLayout();
+            this.panelSummerTimeList.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // labelDateFormat
+            // 
+            this.labelDateFormat.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(63)))), ((int)(((byte)(96)))));
+            this.labelDateFormat.Dock = System.Windows.Forms.DockStyle.Left;
+            this.labelDateFormat.ForeColor = System.Drawing.Color.White;
+            this.labelDateFormat.Location = new System.Drawing.Point(0, 0);
+            this.labelDateFormat.Name = "labelDateFormat";
+            this.labelDateFormat.Padding = new System.Windows.Forms.Padding(5, 0, 5, 0);
+            this.labelDateFormat.Size = new System.Drawing.Size(280, 32);
+            this.labelDateFormat.TabIndex = 7;
+            this.labelDateFormat.Text = "日付表示形式";
+            this.labelDateFormat.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // labelAdjustHour
+            // 
+            this.labelAdjustHour.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(63)))), ((int)(((byte)(96)))));
+            this.labelAdjustHour.Dock = System.Windows.Forms.DockStyle.Left;
+            this.labelAdjustHour.ForeColor = System.Drawing.Color.White;
+            this.labelAdjustHour.Location = new System.Drawing.Point(0, 0);
+            this.labelAdjustHour.Name = "labelAdjustHour";
+            this.labelAdjustHour.Padding = new System.Windows.Forms.Padding(5, 0, 5, 0);
+            this.labelAdjustHour.Size = new System.Drawing.Size(280, 32);
+            this.labelAdjustHour.TabIndex = 8;
+            this.labelAdjustHour.Text = "動作時刻";
+            this.labelAdjustHour.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // labelSummerTimeList
+            // 
+            this.labelSummerTimeList.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(63)))), ((int)(((byte)(96)))));
+            this.labelSummerTimeList.Dock = System.Windows.Forms.DockStyle.Left;
+            this.labelSummerTimeList.ForeColor = System.Drawing.Color.White;
+            this.labelSummerTimeList.Location = new System.Drawing.Point(0, 0);
+            this.labelSummerTimeList.Name = "labelSummerTimeList";
+            this.labelSummerTimeList.Padding = new System.Windows.Forms.Padding(5, 0, 5, 0);
+            this.labelSummerTimeList.Size = new System.Drawing.Size(280, 270);
+            this.labelSummerTimeList.TabIndex = 9;
+            this.labelSummerTimeList.Text = "サマータイム切り替え設定";
+            this.labelSummerTimeList.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // labelSummerTime
+            // 
+            this.labelSummerTime.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(63)))), ((int)(((byte)(96)))));
+            this.labelSummerTime.Dock = System.Windows.Forms.DockStyle.Left;
+            this.labelSummerTime.ForeColor = System.Drawing.Color.White;
+            this.labelSummerTime.Location = new System.Drawing.Point(0, 0);
+            this.labelSummerTime.Name = "labelSummerTime";
+            this.labelSummerTime.Padding = new System.Windows.Forms.Padding(5, 0, 5, 0);
+            this.labelSummerTime.Size = new System.Drawing.Size(280, 32);
+            this.labelSummerTime.TabIndex = 10;
+            this.labelSummerTime.Text = "サマータイム";
+            this.labelSummerTime.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // labelAutoAdjustTime
+            // 
+            this.labelAutoAdjustTime.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(63)))), ((int)(((byte)(96)))));
+            this.labelAutoAdjustTime.Dock = System.Windows.Forms.DockStyle.Left;
+            this.labelAutoAdjustTime.ForeColor = System.Drawing.Color.White;
+            this.labelAutoAdjustTime.Location = new System.Drawing.Point(0, 0);
+            this.labelAutoAdjustTime.Name = "labelAutoAdjustTime";
+            this.labelAutoAdjustTime.Padding = new System.Windows.Forms.Padding(5, 0, 5, 0);
+            this.labelAutoAdjustTime.Size = new System.Drawing.Size(280, 32);
+            this.labelAutoAdjustTime.TabIndex = 11;
+            this.labelAutoAdjustTime.Text = "自動時刻合わせ";
+            this.labelAutoAdjustTime.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // labelTimeZone
+            // 
+            this.labelTimeZone.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(63)))), ((int)(((byte)(96)))));
+            this.labelTimeZone.Dock = System.Windows.Forms.DockStyle.Left;
+            this.labelTimeZone.ForeColor = System.Drawing.Color.White;
+            this.labelTimeZone.Location = new System.Drawing.Point(0, 0);
+            this.labelTimeZone.Name = "labelTimeZone";
+            this.labelTimeZone.Padding = new System.Windows.Forms.Padding(5, 0, 5, 0);
+            this.labelTimeZone.Size = new System.Drawing.Size(280, 32);
+            this.labelTimeZone.TabIndex = 12;
+            this.labelTimeZone.Text = "タイムゾーン";
+            this.labelTimeZone.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // labelTimeFormat
+            // 
+            this.labelTimeFormat.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(63)))), ((int)(((byte)(96)))));
+            this.labelTimeFormat.Dock = System.Windows.Forms.DockStyle.Left;
+            this.labelTimeFormat.ForeColor = System.Drawing.Color.White;
+            this.labelTimeFormat.Location = new System.Drawing.Point(0, 0);
+            this.labelTimeFormat.Name = "labelTimeFormat";
+            this.labelTimeFormat.Padding = new System.Windows.Forms.Padding(5, 0, 5, 0);
+            this.labelTimeFormat.Size = new System.Drawing.Size(280, 32);
+            this.labelTimeFormat.TabIndex = 13;
+            this.labelTimeFormat.Text = "時刻表示形式";
+            this.labelTimeFormat.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // comboTimeZone
+            // 
+            this.comboTimeZone.DropDownHeight = 510;
+            this.comboTimeZone.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboTimeZone.FormattingEnabled = true;
+            this.comboTimeZone.IntegralHeight = false;
+            this.comboTimeZone.Location = new System.Drawing.Point(295, 6);
+            this.comboTimeZone.Name = "comboTimeZone";
+            this.comboTimeZone.Size = new System.Drawing.Size(284, 21);
+            this.comboTimeZone.TabIndex = 10;
+            // 
+            // comboAutoAdjustTime
+            // 
+            this.comboAutoAdjustTime.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboAutoAdjustTime.FormattingEnabled = true;
+            this.comboAutoAdjustTime.Location = new System.Drawing.Point(295, 6);
+            this.comboAutoAdjustTime.Name = "comboAutoAdjustTime";
+            this.comboAutoAdjustTime.Size = new System.Drawing.Size(284, 21);
+            this.comboAutoAdjustTime.TabIndex = 11;
+            // 
+            // comboAdjustHour
+            // 
+            this.comboAdjustHour.DropDownHeight = 375;
+            this.comboAdjustHour.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboAdjustHour.FormattingEnabled = true;
+            this.comboAdjustHour.IntegralHeight = false;
+            this.comboAdjustHour.Location = new System.Drawing.Point(295, 6);
+            this.comboAdjustHour.Name = "comboAdjustHour";
+            this.comboAdjustHour.Size = new System.Drawing.Size(284, 21);
+            this.comboAdjustHour.TabIndex = 12;
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.btnAdd.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnAdd.Location = new System.Drawing.Point(590, 8);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(75, 23);
+            this.btnAdd.TabIndex = 16;
+            this.btnAdd.Text = "追加";
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Click += new System.EventHandler(this.btnAddSummerTime_Click);
+            // 
+            // btnEdit
+            // 
+            this.btnEdit.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.btnEdit.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnEdit.Location = new System.Drawing.Point(590, 55);
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Size = new System.Drawing.Size(75, 23);
+            this.btnEdit.TabIndex = 17;
+            this.btnEdit.Text = "編集";
+            this.btnEdit.UseVisualStyleBackColor = true;
+            this.btnEdit.Click += new System.EventHandler(this.btnEditSummerTime_Click);
+            // 
+            // btnDel
+            // 
+            this.btnDel.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.btnDel.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnDel.Location = new System.Drawing.Point(590, 102);
+            this.btnDel.Name = "btnDel";
+            this.btnDel.Size = new System.Drawing.Size(75, 23);
+            this.btnDel.TabIndex = 18;
+            this.btnDel.Text = "削除";
+            this.btnDel.UseVisualStyleBackColor = true;
+            this.btnDel.Click += new System.EventHandler(this.btnDel_Click);
+            // 
+            // radioTimeFormat12H
+            // 
+            this.radioTimeFormat12H.AutoSize = true;
+            this.radioTimeFormat12H.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(213)))), ((int)(((byte)(233)))));
+            this.radioTimeFormat12H.Checked = true;
+            this.radioTimeFormat12H.Location = new System.Drawing.Point(295, 8);
+            this.radioTimeFormat12H.Name = "radioTimeFormat12H";
+            this.radioTimeFormat12H.Size = new System.Drawing.Size(46, 17);
+            this.radioTimeFormat12H.TabIndex = 8;
+            this.radioTimeFormat12H.TabStop = true;
+            this.radioTimeFormat12H.Text = "12h";
+            this.radioTimeFormat12H.UseVisualStyleBackColor = false;
+            // 
+            // radioTimeFormat24H
+            // 
+            this.radioTimeFormat24H.AutoSize = true;
+            this.radioTimeFormat24H.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(213)))), ((int)(((byte)(233)))));
+            this.radioTimeFormat24H.Location = new System.Drawing.Point(491, 8);
+            this.radioTimeFormat24H.Name = "radioTimeFormat24H";
+            this.radioTimeFormat24H.Size = new System.Drawing.Size(46, 17);
+            this.radioTimeFormat24H.TabIndex = 9;
+            this.radioTimeFormat24H.Text = "24h";
+            this.radioTimeFormat24H.UseVisualStyleBackColor = false;
+            // 
+            // lstVwSetSummerTime
+            // 
+            this.lstVwSetSummerTime.FullRowSelect = true;
+            this.lstVwSetSummerTime.HideSelection = false;
+            this.lstVwSetSummerTime.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.lstVwSetSummerTime.Location = new System.Drawing.Point(295, 8);
+            this.lstVwSetSummerTime.Name = "lstVwSetSummerTime";
+            this.lstVwSetSummerTime.Size = new System.Drawing.Size(285, 242);
+            this.lstVwSetSummerTime.TabIndex = 15;
+            this.lstVwSetSummerTime.UseCompatibleStateImageBehavior = false;
+            this.lstVwSetSummerTime.View = System.Windows.Forms.View.Details;
+            this.lstVwSetSummerTime.SelectedIndexChanged += new System.EventHandler(this.lstVwSetSummerTime_SelectedIndexChanged);
+            // 
+            // panelTimeFormat
+            // 
+            this.panelTimeFormat.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(213)))), ((int)(((byte)(233)))));
+            this.panelTimeFormat.Controls.Add(this.radioTimeFormat24H);
+            this.panelTimeFormat.Controls.Add(this.radioTimeFormat12H);
+            this.panelTimeFormat.Controls.Add(this.labelTimeFormat);
+            this.panelTimeFormat.Location = new System.Drawing.Point(18, 54);
+            this.panelTimeFormat.Name = "panelTimeFormat";
+            this.panelTimeFormat.Size = new System.Drawing.Size(675, 32);
+            this.panelTimeFormat.TabIndex = 1;
+            // 
+            // panelDateFormat
+            // 
+            this.panelDateFormat.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(213)))), ((int)(((byte)(233)))));
+            this.panelDateFormat.Controls.Add(this.comboDateFormat);
+            this.panelDateFormat.Controls.Add(this.labelDateFormat);
+            this.panelDateFormat.Location = new System.Drawing.Point(18, 20);
+            this.panelDateFormat.Name = "panelDateFormat";
+            this.panelDateFormat.Size = new System.Drawing.Size(675, 32);
+            this.panelDateFormat.TabIndex = 0;
+            // 
+            // comboDateFormat
+            // 
+            this.comboDateFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboDateFormat.FormattingEnabled = true;
+            this.comboDateFormat.Location = new System.Drawing.Point(295, 6);
+            this.comboDateFormat.Name = "comboDateFormat";
+            this.comboDateFormat.Size = new System.Drawing.Size(284, 21);
+            this.comboDateFormat.TabIndex = 7;
+            // 
+            // panelAdjustHour
+            // 
+            this.panelAdjustHour.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(213)))), ((int)(((byte)(233)))));
+            this.panelAdjustHour.Controls.Add(this.comboAdjustHour);
+            this.panelAdjustHour.Controls.Add(this.labelAdjustHour);
+            this.panelAdjustHour.Location = new System.Drawing.Point(18, 156);
+            this.panelAdjustHour.Name = "panelAdjustHour";
+            this.panelAdjustHour.Size = new System.Drawing.Size(675, 32);
+            this.panelAdjustHour.TabIndex = 4;
+            // 
+            // panelSummerTime
+            // 
+            this.panelSummerTime.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(213)))), ((int)(((byte)(233)))));
+            this.panelSummerTime.Controls.Add(this.radioSummerTimeOut);
+            this.panelSummerTime.Controls.Add(this.radioSummerTimeAuto);
+            this.panelSummerTime.Controls.Add(this.labelSummerTime);
+            this.panelSummerTime.Location = new System.Drawing.Point(18, 190);
+            this.panelSummerTime.Name = "panelSummerTime";
+            this.panelSummerTime.Size = new System.Drawing.Size(675, 32);
+            this.panelSummerTime.TabIndex = 5;
+            // 
+            // radioSummerTimeOut
+            // 
+            this.radioSummerTimeOut.AutoSize = true;
+            this.radioSummerTimeOut.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(213)))), ((int)(((byte)(233)))));
+            this.radioSummerTimeOut.Checked = true;
+            this.radioSummerTimeOut.Location = new System.Drawing.Point(295, 8);
+            this.radioSummerTimeOut.Name = "radioSummerTimeOut";
+            this.radioSummerTimeOut.Size = new System.Drawing.Size(46, 17);
+            this.radioSummerTimeOut.TabIndex = 13;
+            this.radioSummerTimeOut.TabStop = true;
+            this.radioSummerTimeOut.Text = "Out";
+            this.radioSummerTimeOut.UseVisualStyleBackColor = false;
+            // 
+            // radioSummerTimeAuto
+            // 
+            this.radioSummerTimeAuto.AutoSize = true;
+            this.radioSummerTimeAuto.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(213)))), ((int)(((byte)(233)))));
+            this.radioSummerTimeAuto.Location = new System.Drawing.Point(491, 8);
+            this.radioSummerTimeAuto.Name = "radioSummerTimeAuto";
+            this.radioSummerTimeAuto.Size = new System.Drawing.Size(52, 17);
+            this.radioSummerTimeAuto.TabIndex = 14;
+            this.radioSummerTimeAuto.Text = "Auto";
+            this.radioSummerTimeAuto.UseVisualStyleBackColor = false;
+            // 
+            // panelAutoAdjustTime
+            // 
+            this.panelAutoAdjustTime.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(213)))), ((int)(((byte)(233)))));
+            this.panelAutoAdjustTime.Controls.Add(this.comboAutoAdjustTime);
+            this.panelAutoAdjustTime.Controls.Add(this.labelAutoAdjustTime);
+            this.panelAutoAdjustTime.Location = new System.Drawing.Point(18, 122);
+            this.panelAutoAdjustTime.Name = "panelAutoAdjustTime";
+            this.panelAutoAdjustTime.Size = new System.Drawing.Size(675, 32);
+            this.panelAutoAdjustTime.TabIndex = 3;
+            // 
+            // panelTimeZone
+            // 
+            this.panelTimeZone.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(213)))), ((int)(((byte)(233)))));
+            this.panelTimeZone.Controls.Add(this.comboTimeZone);
+            this.panelTimeZone.Controls.Add(this.labelTimeZone);
+            this.panelTimeZone.Location = new System.Drawing.Point(18, 88);
+            this.panelTimeZone.Name = "panelTimeZone";
+            this.panelTimeZone.Size = new System.Drawing.Size(675, 32);
+            this.panelTimeZone.TabIndex = 2;
+            // 
+            // panelSummerTimeList
+            // 
+            this.panelSummerTimeList.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(213)))), ((int)(((byte)(233)))));
+            this.panelSummerTimeList.Controls.Add(this.labelListNum);
+            this.panelSummerTimeList.Controls.Add(this.lstVwSetSummerTime);
+            this.panelSummerTimeList.Controls.Add(this.labelSummerTimeList);
+            this.panelSummerTimeList.Controls.Add(this.btnDel);
+            this.panelSummerTimeList.Controls.Add(this.btnAdd);
+            this.panelSummerTimeList.Controls.Add(this.btnEdit);
+            this.panelSummerTimeList.Location = new System.Drawing.Point(18, 224);
+            this.panelSummerTimeList.Name = "panelSummerTimeList";
+            this.panelSummerTimeList.Size = new System.Drawing.Size(675, 270);
+            this.panelSummerTimeList.TabIndex = 6;
+            // 
+            // labelListNum
+            // 
+            this.labelListNum.Location = new System.Drawing.Point(295, 252);
+            this.labelListNum.Name = "labelListNum";
+            this.labelListNum.Size = new System.Drawing.Size(61, 13);
+            this.labelListNum.TabIndex = 33;
+            this.labelListNum.Text = "0 / 64";
+            // 
+            // PageRecBasTime
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(54)))), ((int)(((byte)(83)))), ((int)(((byte)(120)))));
+            this.Controls.Add(this.panelSummerTimeList);
+            this.Controls.Add(this.panelDateFormat);
+            this.Controls.Add(this.panelTimeZone);
+            this.Controls.Add(this.panelSummerTime);
+            this.Controls.Add(this.panelAdjustHour);
+            this.Controls.Add(this.panelAutoAdjustTime);
+            this.Controls.Add(this.panelTimeFormat);
+            this.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.75F);
+            this.Name = "PageRecBasTime";
+            this.Load += new System.EventHandler(this.PageRecBasTime_Load);
+            this.panelTimeFormat.ResumeLayout(false);
+            this.panelTimeFormat.PerformLayout();
+            this.panelDateFormat.ResumeLayout(false);
+            this.panelAdjustHour.ResumeLayout(false);
+            this.panelSummerTime.ResumeLayout(false);
+            this.panelSummerTime.PerformLayout();
+            this.panelAutoAdjustTime.ResumeLayout(false);
+            this.panelTimeZone.ResumeLayout(false);
+            this.panelSummerTimeList.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+        #endregion デザイナで生成されたコード
+
+        #region Field
+        /// <summary>Defines the comboAdjustHour</summary>
+        private ComboBoxExt comboAdjustHour;
+
+        /// <summary>Defines the comboAutoAdjustTime</summary>
+        private ComboBoxExt comboAutoAdjustTime;
+
+        /// <summary>Defines the comboDateFormat</summary>
+        private ComboBoxExt comboDateFormat;
+
+        /// <summary>Defines the comboTimeZone</summary>
+        private ComboBoxExt comboTimeZone;
+
+        /// <summary>Defines the btnAdd</summary>
+        private System.Windows.Forms.Button btnAdd;
+
+        /// <summary>Defines the btnDel</summary>
+        private System.Windows.Forms.Button btnDel;
+
+        /// <summary>Defines the btnEdit</summary>
+        private System.Windows.Forms.Button btnEdit;
+
+        /// <summary>Defines the radioSummerTimeAuto</summary>
+        private System.Windows.Forms.RadioButton radioSummerTimeAuto;
+
+        /// <summary>Defines the radioSummerTimeOut</summary>
+        private System.Windows.Forms.RadioButton radioSummerTimeOut;
+
+        /// <summary>Defines the radioTimeFormat12H</summary>
+        private System.Windows.Forms.RadioButton radioTimeFormat12H;
+
+        /// <summary>Defines the radioTimeFormat24H</summary>
+        private System.Windows.Forms.RadioButton radioTimeFormat24H;
+
+        /// <summary>Defines the labelListNum</summary>
+        private System.Windows.Forms.Label labelListNum;
+
+        /// <summary>Defines the lstVwSetSummerTime</summary>
+        private System.Windows.Forms.ListView lstVwSetSummerTime;
+
+        /// <summary>Defines the panelAdjustHour</summary>
+        private System.Windows.Forms.Panel panelAdjustHour;
+
+        /// <summary>Defines the panelAutoAdjustTime</summary>
+        private System.Windows.Forms.Panel panelAutoAdjustTime;
+
+        /// <summary>Defines the panelDateFormat</summary>
+        private System.Windows.Forms.Panel panelDateFormat;
+
+        /// <summary>Defines the panelSummerTime</summary>
+        private System.Windows.Forms.Panel panelSummerTime;
+
+        /// <summary>Defines the panelSummerTimeList</summary>
+        private System.Windows.Forms.Panel panelSummerTimeList;
+
+        /// <summary>Defines the panelTimeFormat</summary>
+        private System.Windows.Forms.Panel panelTimeFormat;
+
+        /// <summary>Defines the panelTimeZone</summary>
+        private System.Windows.Forms.Panel panelTimeZone;
+        #endregion Field
+    }
+}
