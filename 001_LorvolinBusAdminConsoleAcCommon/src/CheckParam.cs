@@ -259,6 +259,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 		}
 		
 		/// <summary>
+		/// チェック結果(ChkRet の正常値)
+		/// </summary>
+		public enum Results { OK = ChkRet.RetOk }
+
+		/// <summary>
 		/// チェック返却値
 		/// </summary>
 		public enum ChkRet
@@ -3703,7 +3708,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 			}
 			
 			//分割の都合上ファイル名に切り離す
-			int pos = pathName.LastIndexOf("\\");
+			int pos = pathName.LastIndexOfAny(new char[] { '\\', '/' });
 			string fileName = pathName.Substring(pos + 1);
 			// A path ending in a backslash leaves an empty file name.
 			if (true == string.IsNullOrEmpty(fileName))

@@ -18,6 +18,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         }
         #endregion Enum
 
+        /// <summary>MACアドレス書式指定用区切り文字(コロン)</summary>
+        public const string SEPARATOR_COLON = ":";
+
         /// <summary>文字配列からStringを生成します。</summary>
         /// <param name="pMAC">pMac MACアドレスが格納された文字配列へのポインタ。</param>
         /// <returns>MAC アドレス文字列</returns>

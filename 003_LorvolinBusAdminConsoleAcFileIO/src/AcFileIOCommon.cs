@@ -197,6 +197,14 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         OK = 3000,
     };
     /// <summary>
+    /// 記録装置のネットワークポート(IpAddrInfo の添字)
+    /// </summary>
+    internal enum eConnectType
+    {
+        MANAGEMENT = 0,
+        DATA_COM = 1,
+    };
+    /// <summary>
     /// エラーの詳細項目格納用のenum
     /// </summary>
     public enum eErrDetails
@@ -306,5 +314,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         ErrUnknown = 3001,
         ErrContainKanji = 3011,
         ErrArgumentNull = 3004,
+        ErrSuccess = 3000,
+        ErrNotSupportFileFormat = 3083,
+        ErrCallException_FileCtrlNew = 3084,
     };
 }

@@ -10,7 +10,7 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 namespace Lorvolin.Bus.AdminConsole.AcFileIO
 {
     // アプリケーションログファイル
-    public class AppLogFileCtrl : FileCtrl, System.Collections.IComparer
+    public partial class AppLogFileCtrl : FileCtrl, System.Collections.IComparer
     {
         // 共通定義
         public enum eCommonLogData : int
@@ -296,7 +296,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         public void SetData(eDataTypes dtTyp, object dat)
         {
             // Setting an existing key replaces its value, so each data type holds at most one
-            // value. m_Datas must already exist, since nothing in this class creates it.
+            // value.
             if (m_Datas.ContainsKey(dtTyp))
             {    // すでに登録されている
                 m_Datas[dtTyp] = dat;
@@ -355,7 +355,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 dtWk = (DateTime)m_Datas[eDataTypes.DtStart];
             }
 
-            String strFileName = CreateLogFileName(strKeyword, dtWk);
+            String strFileName = Path.Combine(strLogPath, CreateLogFileName(strKeyword, dtWk));
 
             return Save(fmt, strFileName);
         }

@@ -9,7 +9,7 @@ using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.AcFileIO
 {
-    public class DataFileCtrl : FileCtrl
+    public partial class DataFileCtrl : FileCtrl
     {
         private AppLogCtrl m_appLog;
         public AppLogCtrl AppLog
@@ -497,7 +497,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 for (i = 0; i < (nbytes >> 1); i++)
                 {
                     // Reads words in host (little-endian) order.
-                    sum += (UInt16)*((UInt16*)(ptr + i * 2));
+                    sum += (ushort)*((ushort*)(ptr + i * 2));
                 }
                 if ((nbytes & 1) != 0)
                 {
@@ -548,9 +548,23 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         {
             return (int)AppRetCode.ID.NG_FILE_INVALID_RECORD;
         }
-        protected virtual int ValidSetupFileBin(string strFileName)
+        protected virtual unsafe int ValidSetupFileBin(string strFileName)
         {
-            return (int)AppRetCode.ID.NG_FILE_INVALID_RECORD;
+            byte* pBuf = null;
+            int len = 0;
+            int ret = ReadBinFile(strFileName, &pBuf, &len);
+            if ((int)AppRetCode.ID.OK != ret)
+            {
+                return ret;
+            }
+            try
+            {
+                return ValidSetupFileBin(pBuf, len);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal((IntPtr)pBuf);
+            }
         }
         protected virtual int ValidSetupFileCSV(string strFileName)
         {
@@ -584,7 +598,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         }
 
         //----ファイルのマージ
-        protected virtual int MergeFileBin(string baseFile, string copyFile, string newFile, long mergeFlg)
+        protected internal virtual int MergeFileBin(string baseFile, string copyFile, string newFile, long mergeFlg)
         {
             return (int)AppRetCode.ID.NG_FILE_INVALID_RECORD;
         }

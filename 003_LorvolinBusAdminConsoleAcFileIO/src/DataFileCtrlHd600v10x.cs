@@ -43,6 +43,65 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         private const int c_PropSchCamArray           = 142;
         private const int c_PropSchCamTaskArray       = 144;
 
+        // ファイル内のスケジュール設定の位置
+        private const int c_SchBlockOffset = 1024;
+
+        //　バイナリファイルを録画設定へ読み込む(スケジュール設定以外はファイルの内容のまま保持する)
+        protected override int LoadBin(string fileName, RecProperties propRec)
+        {
+            byte[] image = null;
+            int ret = ReadSetupFile(fileName, ref image);
+            if (3000 != ret)
+            {
+                return ret;
+            }
+            fixed (byte* pBuf = image)
+            {
+                ret = LoadSchedule((DataFileHd600v10x.S_SETUP_SCHEDULEREC*)(pBuf + c_SchBlockOffset), propRec);
+            }
+            if (3000 != ret)
+            {
+                return ret;
+            }
+            KeepSetupImage(propRec, image);
+            return 3000;
+        }
+
+        //　録画設定をバイナリファイルへ書き込む
+        protected override int SaveBin(RecProperties propRec, string strFileName)
+        {
+            byte[] image = GetSetupImage(propRec);
+            if (null == image)
+            {
+                return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
+            }
+            int ret;
+            fixed (byte* pBuf = image)
+            {
+                ret = SaveSchedule(propRec, (DataFileHd600v10x.S_SETUP_SCHEDULEREC*)(pBuf + c_SchBlockOffset));
+            }
+            if (3000 != ret)
+            {
+                return ret;
+            }
+            return WriteSetupFile(strFileName, image);
+        }
+
+        //　バイナリファイルのマージ
+        protected internal override int MergeFileBin(string baseFile, string copyFile, string newFile, long mergeFlg)
+        {
+            return MergeSetupFile(baseFile, copyFile, newFile, mergeFlg, (long)MergeFlags.SetupALL);
+        }
+
+        //　スケジュール記録のマージ
+        protected override void MergeSections(byte[] baseImage, byte[] copyImage, long mergeFlg)
+        {
+            if (0 != (mergeFlg & (long)MergeFlags.SetupSheduleRec))
+            {
+                Array.Copy(copyImage, c_SchBlockOffset, baseImage, c_SchBlockOffset, sizeof(DataFileHd600v10x.S_SETUP_SCHEDULEREC));
+            }
+        }
+
         //　スケジュール設定をバイナリから録画設定へ読み込む
         protected virtual int LoadSchedule(DataFileHd600v10x.S_SETUP_SCHEDULEREC* sch, RecProperties propRec)
         {
@@ -155,9 +214,16 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             , 2845, i, k, (int)pTask[c_OfsEvtPostTime]));
                         return 3032;
                     }
-                    // The post-event quality byte at offset 13 is not read or checked here, though
-                    // SaveSchedule writes it.
                     propRec.SetValue(c_PropSchCamEvtPostTime, i, k, (int)pTask[c_OfsEvtPostTime]);
+
+                    //イベント後録画画質のエラーチェック
+                    if (0 != propRec.CheckValue(c_PropSchCamEvtPostQuality, (int)pTask[c_OfsEvtPostQuality]))
+                    {
+                        AppLog.Write(string.Format("SchCamEvtPostQuality Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}"
+                            , 2854, i, k, pTask[c_OfsEvtPostQuality]));
+                        return 3032;
+                    }
+                    propRec.SetValue(c_PropSchCamEvtPostQuality, i, k, (int)pTask[c_OfsEvtPostQuality]);
 
                     //次のタスク設定
                     pTask += c_SchTaskSize;

@@ -212,6 +212,14 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     }
                     propRec.SetValue((int)138, iCh, iVal, (int)*(pVal + 14));
 
+                    //カメライベント後画質
+                    if (0 != propRec.CheckValue((int)139, (int)*(pVal + 13)))
+                    {
+                        AppLog.Write(String.Format("SchCamEvtPostQuality Error!:{0:D} [{1:D}][{2:D}]0x{3:X2}", 180, iCh, iVal, (int)*(pVal + 13)));
+                        return 3032;
+                    }
+                    propRec.SetValue((int)139, iCh, iVal, (int)*(pVal + 13));
+
                 }
                 // Moves to the next channel. For example, channel 3 starts at 864 + 3*260 = 1644.
                 pREC = pREC + 260;

@@ -123,7 +123,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         /// <param name="copyFile">コピー元ファイル名</param>
         /// <param name="newFile">作成ファイル名</param>
         /// <param name="mergeFlg">結合条件</param>
-        protected override int MergeFileBin(String baseFile, String copyFile, String newFile, long mergeFlg)
+        protected internal override int MergeFileBin(String baseFile, String copyFile, String newFile, long mergeFlg)
         {
             // The whole merge is done by the DataFileCtrlHd600v22x implementation. Its result code
             // is returned unchanged.

@@ -109,7 +109,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
             for (i = 0; i < (nbytes >> 1); i++)
             {
-                sum += (UInt32)*((ushort*)(ptr + i * 2));
+                sum += (uint)*((ushort*)(ptr + i * 2));
             }
 
             if ((nbytes & 1) != 0)

@@ -60,6 +60,42 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         public DataFileNd400()
         {
         }
+
+        /// <summary>
+        /// バイナリファイルの読み込み(ファイルの内容のまま保持する)
+        /// </summary>
+        protected override int LoadBin(string fileName, RecProperties propRec)
+        {
+            byte[] image = null;
+            int ret = ReadSetupFile(fileName, ref image);
+            if ((int)AppRetCode.ID.OK != ret)
+            {
+                return ret;
+            }
+            KeepSetupImage(propRec, image);
+            return (int)AppRetCode.ID.OK;
+        }
+
+        /// <summary>
+        /// バイナリファイルの書き込み
+        /// </summary>
+        protected override int SaveBin(RecProperties propRec, string strFileName)
+        {
+            byte[] image = GetSetupImage(propRec);
+            if (null == image)
+            {
+                return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
+            }
+            return WriteSetupFile(strFileName, image);
+        }
+
+        /// <summary>
+        /// バイナリファイルのマージ
+        /// </summary>
+        protected internal override int MergeFileBin(string baseFile, string copyFile, string newFile, long mergeFlg)
+        {
+            return MergeSetupFile(baseFile, copyFile, newFile, mergeFlg, (long)MergeFlags.SetupALL);
+        }
         /// <summary>
         /// GXD-400固有のソフトウェアバージョンを返します。
         /// </summary>

@@ -56,6 +56,22 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         };
 
         /// <summary>
+        /// バイナリファイルのマージ
+        /// </summary>
+        protected internal override int MergeFileBin(string baseFile, string copyFile, string newFile, long mergeFlg)
+        {
+            return MergeSetupFile(baseFile, copyFile, newFile, mergeFlg, (long)MergeFlags.SetupALL);
+        }
+
+        /// <summary>
+        /// チェックサム値生成(NV-200はバイト入替えなし)
+        /// </summary>
+        protected override unsafe ushort CalcSetupCheckSum(byte* pBuf, int len)
+        {
+            return SETUP_SumValue(pBuf, (uint)len);
+        }
+
+        /// <summary>
         /// ビット反転処理
         /// </summary>
         /// <param name="nValue"></param>

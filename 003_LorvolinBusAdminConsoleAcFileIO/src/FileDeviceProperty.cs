@@ -115,6 +115,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             /// 種類数
             /// </summary>
             FormatKinds = 2,
+
+            /// <summary>
+            /// 全項目のCSV
+            /// </summary>
+            FIELD_COMPLETE = CSV,
         }
 
         /// <summary>
@@ -181,8 +186,17 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         {
             get
             {
+                if (null == s_recString)
+                {
+                    s_recString = new RecString();
+                }
                 return s_recString;
             }
+        }
+
+        static FileDeviceProperty()
+        {
+            CreateStaticVariables();
         }
 
         /// <summary>
@@ -356,7 +370,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             int devIpAddr;
                             int httpPortNo;
                             byte[] mac;
-                            if (SystemAdmin.eSaDeviceKinds.SA_DEV_TYPE_REC == device.DeviceType)
+                            if (SystemAdmin.eSaDeviceKinds.DevRecorder == device.DeviceType)
                             {
                                 PropRecorder rec = (PropRecorder)device;
                                 // Recorders report the address of entry 1 when IsValidPCPort() is
@@ -380,7 +394,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                 InfoIpAddr ip;
                                 // Cameras keep their address under a different property index from
                                 // encoders and decoders.
-                                if (SystemAdmin.eSaDeviceKinds.SA_DEV_TYPE_CAM == device.DeviceType)
+                                if (SystemAdmin.eSaDeviceKinds.DevCamera == device.DeviceType)
                                 {
                                     ip = (InfoIpAddr)device.GetValue((int)Device.ePropIdx.SA_PRP_CSIP_CAMIP);
                                 }
@@ -501,7 +515,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     }
 
                     string[] fileNames;
-                    fileNames = Directory.GetFiles(folderName, task);
+                    // The extension is compared without regard to case (the file system may match case).
+                    fileNames = Array.FindAll(Directory.GetFiles(folderName), f => 0 == string.Compare(Path.GetExtension(f), task.Substring(1), true));
                     if (null != fileNames)
                     {
                         int fileNo = fileNames.Length;
@@ -745,6 +760,66 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         public virtual int Save(string folderName, SADeviceProperty[] deviceProperties, ref FileErrorInformation[] saveErrors)
         {
             return RET_SAVE_CAN_NOT_CALL_BASE_CLASS;
+        }
+
+        /// <summary>
+        /// デバイス設定情報を種類ごとのファイルとして保存先フォルダに保存する。
+        /// </summary>
+        /// <param name="commonProperty">共通情報</param>
+        /// <param name="recProperties">記録装置情報の配列</param>
+        /// <param name="encProperties">エンコーダ機能を持つ装置の情報</param>
+        /// <param name="decProperties">デコーダ機能を持つ装置の情報</param>
+        /// <param name="camProperties">カメラ機能を持つ装置の情報</param>
+        /// <param name="fileFormat">ファイル形式</param>
+        /// <param name="folderName">保存先フォルダ名</param>
+        /// <param name="errorInformationArray">エラー情報配列</param>
+        /// <returns>保存処理の結果</returns>
+        public int Save(
+            SADeviceProperty commonProperty,
+            SADeviceProperty[] recProperties,
+            SADeviceProperty[] encProperties,
+            SADeviceProperty[] decProperties,
+            SADeviceProperty[] camProperties,
+            FileDeviceProperty.FileFormat fileFormat,
+            string folderName,
+            out FileErrorInformation[] errorInformationArray)
+        {
+            int ret = RET_SUCCEEDED;
+            List<FileErrorInformation> errorList = new List<FileErrorInformation>();
+
+            FileTypes[] fileTypes = { FileTypes.CSVCommon, FileTypes.CSVRecorder, FileTypes.CSVEncoder, FileTypes.CSVDecoder, FileTypes.CSVCamera };
+            SADeviceProperty[][] devTable = {
+                (null == commonProperty) ? null : new SADeviceProperty[] { commonProperty },
+                recProperties, encProperties, decProperties, camProperties };
+
+            for (int i = 0; i < fileTypes.Length; i++)
+            {
+                if (null == devTable[i])
+                {
+                    continue;
+                }
+
+                // 登録されている中で最新のバージョンのクラスで保存する
+                FileDeviceProperty fcsave = null;
+                int nRet = this.CreateInstance(fileTypes[i], fileFormat, ref fcsave);
+                if (!this.IsSuccess(nRet))
+                {
+                    errorList.Add(new FileErrorInformation(folderName, (eErrDetails)nRet));
+                    ret = RET_ERR_UNKNOWN;
+                    continue;
+                }
+
+                FileErrorInformation[] errorInfoTable = null;
+                nRet = fcsave.Save(folderName, devTable[i], ref errorInfoTable);
+                if (!this.IsSuccess(nRet))
+                {
+                    this.MergeErrorInformation(errorList, errorInfoTable);
+                    ret = nRet;
+                }
+            }
+
+            errorInformationArray = errorList.ToArray();
+            return ret;
         }
 
         /// <summary>
@@ -1381,18 +1456,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         //////////////
                         switch (recorder.ModelNo)
                         {
-                            case (int)SystemAdmin.ModelRecorder.MODEL_DEF_WRITER_1:
-                            case (int)SystemAdmin.ModelRecorder.MODEL_DEF_WRITER_2:
+                            case (int)SystemAdmin.ModelRecorder.MR_HD616:
+                            case (int)SystemAdmin.ModelRecorder.MR_HD716:
                                 sdmemChRate = 0;
                                 numCmOffset = 0;
                                 break;
 
-                            case (int)SystemAdmin.ModelRecorder.MODEL_DEF_WRITER_3:
+                            case (int)SystemAdmin.ModelRecorder.MR_NV200:
                                 sdmemChRate = (int)PropCamera.eBitRateSdMemoryRec.BIT_RATE_SD_MEM_RECMODE_5M;
                                 numCmOffset = 6;
                                 break;
 
-                            case (int)SystemAdmin.ModelRecorder.MODEL_DEF_PRE_WRITER:
+                            case (int)SystemAdmin.ModelRecorder.MR_ND400:
                                 sdmemChRate = (int)PropCamera.eBitRateSdMemoryRec.BIT_RATE_SD_MEM_RECMODE_8M;
                                 numCmOffset = 10;
                                 break;

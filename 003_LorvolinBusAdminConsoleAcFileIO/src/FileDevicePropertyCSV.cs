@@ -23,6 +23,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         public delegate eErrDetails DelegateLoadProperty(string strValue, PropertyKeyword propertyKeyword, SADeviceProperty deviceProperty);
         public delegate void DelegateSaveProperty(PropertyKeyword propertyKeyword, SADeviceProperty deviceProperty, ref string propertyText);
 
+        /// <summary>
+        /// ユーザーのアクセスレベル
+        /// </summary>
+        public enum eSA_CST_SYS_USR_KIND_COMMON
+        {
+            SA_CST_SYS_USER_KIND_S_USER = 0,
+            SA_CST_SYS_USER_KIND_U1 = 1,
+            SA_CST_SYS_USER_KIND_U2 = 2,
+            SA_CST_SYS_USER_KIND_U3 = 3,
+            SA_CST_SYS_USER_KIND_U4 = 4,
+        }
+
         #region メンバ変数
         /// <summary>
         /// キーワードリスト(共通部分) 
@@ -959,7 +971,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     switch (deviceProperty.DeviceType)
                     {
                         //*********************************************** レコーダー
-                        case eSaDeviceKinds.Recorder:
+                        case eSaDeviceKinds.DevRecorder:
                             deviceProp = (PropRecorder)(object)deviceProperty;
                             //*********************** ネットワークカメラ登録
                             PropertyKeywordProgramCH programCH;

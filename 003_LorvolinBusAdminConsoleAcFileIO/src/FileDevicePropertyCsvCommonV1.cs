@@ -184,7 +184,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         /// <param name="loadErrors">[out]Error information of file's reading/writing.</param>
         /// <returns>Processing result.</returns>
         public override int Load(string fileName, ref SADeviceProperty[] deviceProperties
-                                                , ref FileErrorInformation[] loadErrors)
+                                                , ref FileErrorInformation[] loadErrors, int iAdminConsoleExes)
         {
             const bool FLAG_UDM = true; // Without translation of message
 
@@ -195,7 +195,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // Create device property class.
             SADeviceProperty deviceProperty = null;
             err = SADeviceProperty.CreateInstance(
-                                        eSaDeviceKinds.SA_DEV_KIND_RECORDER
+                                        eSaDeviceKinds.DevRecorder
                                         , 3, ref deviceProperty);
             if (false == SADeviceProperty.IsSuccess(err))
             {

@@ -236,7 +236,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         public override string GetCSVFileName()
         {
             // The file name is the recorder kind name with ".csv" added.
-            return string.Format("{0}.csv", SystemAdmin.eSaDeviceKinds.RECORDER.ToString());
+            return string.Format("{0}.csv", "RECORDER");
         }
 
         /// <summary>デバイスプロパティファイルを読み込む</summary>
@@ -244,12 +244,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         /// <param name="deviceProperties">読み込んだデータ</param>
         /// <param name="loadErrors">エラー一覧</param>
         /// <returns>エラー詳細Code</returns>
-        public override int Load(string fileName, ref SADeviceProperty[] deviceProperties, ref FileErrorInformation[] loadErrors)
+        public override int Load(string fileName, ref SADeviceProperty[] deviceProperties, ref FileErrorInformation[] loadErrors, int iAdminConsoleExes)
         {
             int errorValue;
             // The base class parses the file through the header and body keyword tables built in
             // the constructor. Its result is what this method returns.
-            errorValue = base.Load(fileName, ref deviceProperties, ref loadErrors, 0);
+            errorValue = base.Load(fileName, ref deviceProperties, ref loadErrors, iAdminConsoleExes);
 
             List<FileErrorInformation> _errorList = new List<FileErrorInformation>();
             // Every loaded property is treated as a PropRecorder here. That matches the keyword
@@ -272,6 +272,15 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     }
                 } // カメラ登録リストでLOOP
             } // デバイスプロパティでLOOP
+
+            if (0 < _errorList.Count)
+            {
+                if (null != loadErrors)
+                {
+                    _errorList.InsertRange(0, loadErrors);
+                }
+                loadErrors = _errorList.ToArray();
+            }
 
             return errorValue;
         }
@@ -309,7 +318,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             objValue = null;
             // GetStringToValue converts the text by property type. Any non-success result is
             // reported as ErrUnknown without storing anything.
-            int functionRtn = deviceProperty.GetStringToValue(propertyKeyword.PropertyType, strValue, out objValue);
+            int functionRtn = deviceProperty.GetStringToValue(propertyKeyword.PropertyType, strValue, ref objValue);
             if (!SADeviceProperty.IsSuccess(functionRtn))
             {
                 return eErrDetails.ErrUnknown;
@@ -365,7 +374,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             {
                 // When no model name is held, the name is looked up from ModelNo as a recorder
                 // model.
-                propertyText = SharedInstance.GetModelName(SystemAdmin.eSaDeviceKinds.RECORDER, _propertyRecorder.ModelNo);
+                propertyText = SharedInstance.GetModelName(SystemAdmin.eSaDeviceKinds.DevRecorder, _propertyRecorder.ModelNo);
             }
             return;
         }
@@ -633,7 +642,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 int _ipAddress = 0;
                 // A bad address also marks the whole device as DATA_INVALID, not just this field.
                 // The subnet mask and gateway rows do not do this.
-                if (!ConvertIPv4AddressStringToInt(strValue, out _ipAddress))
+                if (!ConvertIPv4AddressStringToInt(strValue, ref _ipAddress))
                 {
                     deviceProperty.DeviceStatus = SADeviceProperty.DeviceStates.DATA_INVALID;
                     _result = eErrDetails.ErrFormatIPv4Address;
@@ -700,7 +709,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 
                 int _ipAddress = 0;
-                if (!ConvertIPv4AddressStringToInt(strValue, out _ipAddress))
+                if (!ConvertIPv4AddressStringToInt(strValue, ref _ipAddress))
                 {
                     deviceProperty.DeviceStatus = SADeviceProperty.DeviceStates.DATA_INVALID;
                     _result = eErrDetails.ErrFormatIPv4Address;
@@ -776,7 +785,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 _propertyRecorder = (PropRecorder)deviceProperty;
                 strValue = strValue.Replace(" ", string.Empty);	// IPアドレスの記入欄の空白は無効と判断する
                 int _ipAddress = 0;
-                if (!ConvertIPv4AddressStringToInt(strValue, out _ipAddress))
+                if (!ConvertIPv4AddressStringToInt(strValue, ref _ipAddress))
                 {
                     _result = eErrDetails.ErrFormatIPv4Address;
                 }
@@ -842,7 +851,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
                 strValue = strValue.Replace(" ", string.Empty);	// IPアドレスの記入欄の空白は無効と判断する
                 int _ipAddress = 0;
-                if (!ConvertIPv4AddressStringToInt(strValue, out _ipAddress))
+                if (!ConvertIPv4AddressStringToInt(strValue, ref _ipAddress))
                 {
                     _result = eErrDetails.ErrFormatIPv4Address;
                 }
@@ -1009,7 +1018,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             PropRecorder _propertyRecorder = (PropRecorder)deviceProperty;
             _result = eErrDetails.OK;
             // A failed parse leaves both gateway values as they were.
-            if (!ConvertIPv4AddressStringToInt(strValue, out _ipAddress))
+            if (!ConvertIPv4AddressStringToInt(strValue, ref _ipAddress))
             {
                 _result = eErrDetails.ErrFormatIPv4Address;
             }
@@ -1086,7 +1095,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 int _modelNo = -1;
                 // Only the model number is kept. The product kind is read but not stored, and an
                 // unknown name gives ErrFormatModel.
-                if (!DeviceInfoBasic.ChangeModelNo(strModelName, out _productKind, out _modelNo))
+                if (!DeviceInfoBasic.ChangeModelNo(strModelName, ref _productKind, ref _modelNo))
                 {
                     return eErrDetails.ErrFormatModel;
                 }
@@ -1156,12 +1165,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     }
                     else
                     {
-                        propertyText = SharedInstance.GetModelName(SystemAdmin.eSaDeviceKinds.VIDEO_ENCODER, _propertyRecorder.RegistCamera[_propertyKeywordSetupNetworkCamera.ChNo].ModelNo);
+                        propertyText = SharedInstance.GetModelName(SystemAdmin.eSaDeviceKinds.DevEncoder, _propertyRecorder.RegistCamera[_propertyKeywordSetupNetworkCamera.ChNo].ModelNo);
                     }
                 }
                 else
                 {
-                    propertyText = SharedInstance.GetModelName(SystemAdmin.eSaDeviceKinds.VIDEO_ENCODER, _propertyRecorder.RegistCamera[_propertyKeywordSetupNetworkCamera.ChNo].ModelNo);
+                    propertyText = SharedInstance.GetModelName(SystemAdmin.eSaDeviceKinds.DevEncoder, _propertyRecorder.RegistCamera[_propertyKeywordSetupNetworkCamera.ChNo].ModelNo);
                 }
             }
             catch (Exception _ex)
@@ -1213,7 +1222,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 objValue = null;
                 // The compression text is parsed through the shared image compression property of
                 // the device, not a per-camera table.
-                int functionRtn = deviceProperty.GetStringToValue((int)eNpDevicePropAbout.NPD_PROP_IMAGE_COMPRESSION, strValue, out objValue);
+                int functionRtn = deviceProperty.GetStringToValue((int)eNpDevicePropAbout.NPD_PROP_IMAGE_COMPRESSION, strValue, ref objValue);
                 if (!SADeviceProperty.IsSuccess(functionRtn))
                 {
                     return eErrDetails.ErrFormatImageCompression;
@@ -1618,7 +1627,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 
                 // Valid buzzer texts depend on the recorder model number.
-                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.EVT_BUZZER_TIME, strValue, out number);
+                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_EVENT_BUZZER, strValue, out number);
                 if (!RecorderString.IsSuccess(functionRtn))
                 {
                     return eErrDetails.ErrFormatScheduleEventBuzzer;
@@ -1647,7 +1656,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
             PropRecorder _propertyRecorder = (PropRecorder)deviceProperty;
             // The stored number is turned back into the model-specific text.
-            propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.EVT_BUZZER_TIME, _propertyRecorder.EventBuzzer);
+            propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_EVENT_BUZZER, _propertyRecorder.EventBuzzer);
 
             return;
         }
@@ -1969,7 +1978,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 number = 0;
                 // Which texts are valid depends on the recorder model, so the same file can load
                 // on one model and fail on another.
-                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.LIVE, strValue, out number);
+                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_LIVE_VIDEO_RATE, strValue, out number);
                 if (!RecorderString.IsSuccess(functionRtn))
                 {
                     _result = eErrDetails.ErrFormatScheduleProgramChEnableLiveVideo;
@@ -2017,7 +2026,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 RecorderOptionControl _RecorderOptCtrl = new RecorderOptionControl();
                 // The text comes from the model-specific live table, so it matches what the load
                 // side accepts for the same model.
-                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.LIVE, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].RateLive[_propertyKeywordProgramCH.ChNo]);
+                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_LIVE_VIDEO_RATE, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].RateLive[_propertyKeywordProgramCH.ChNo]);
             }
             catch (Exception _ex)
             {
@@ -2061,7 +2070,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     // The word with ID 10000003 is what the save side writes for a channel without
                     // live audio support. Loading it stores OFF, so such a file reads back without
                     // error.
-                    _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].LiveAudio[_propertyKeywordProgramCH.ChNo] = (int)SystemAdmin.eSaCommandCombineKind.OFF;
+                    _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].LiveAudio[_propertyKeywordProgramCH.ChNo] = (int)SystemAdmin.eSaLiveAudioKinds.Off;
                     _result = eErrDetails.OK;
                 }
                 else
@@ -2071,7 +2080,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
                     RecorderOptionControl _RecorderOptCtrl = new RecorderOptionControl();
                     number = 0;
-                    functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.LIVE_AUDIO, strValue, out number);
+                    functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.ORLiveVoice, strValue, out number);
                     if (!RecorderString.IsSuccess(functionRtn))
                     {
                         // A failed live audio parse reports the live video error detail.
@@ -2132,7 +2141,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                    )
                 {
                     // The stored live audio value is written as the model-specific text.
-                    propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.LIVE_AUDIO, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].LiveAudio[_propertyKeywordProgramCH.ChNo]);
+                    propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.ORLiveVoice, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].LiveAudio[_propertyKeywordProgramCH.ChNo]);
                 }
                 else
                 {
@@ -2188,7 +2197,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // The manual rate text is read against the image compression type of the same
                 // channel. The per-camera compression row is added before the schedule rows in the
                 // constructor, so it is already loaded when this runs.
-                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.MANUAL_REC_RATE, (SystemAdmin.eSaImageCompressionKinds)_propertyRecorder.RegistCamera[_propertyKeywordProgramCH.ChNo].ImageCompression, strValue, out number);
+                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_MANUAL_OR_SCHEDULE_RATE, (SystemAdmin.eSaImageCompressionKinds)_propertyRecorder.RegistCamera[_propertyKeywordProgramCH.ChNo].ImageCompression, strValue, out number);
                 if (!RecorderString.IsSuccess(functionRtn))
                 {
                     _result = eErrDetails.ErrFormatScheduleProgramChManualRec;
@@ -2231,7 +2240,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 if (!_propertyRecorder.RegistCamera[_propertyKeywordProgramCH.ChNo].m_bRegistCamera) { return; }
 
                 // The manual rate is written without a compression type, while its load uses one.
-                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.MANUAL_REC_RATE, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].RateManualRec[_propertyKeywordProgramCH.ChNo]);
+                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_MANUAL_OR_SCHEDULE_RATE, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].RateManualRec[_propertyKeywordProgramCH.ChNo]);
             }
             catch (Exception _ex)
             {
@@ -2278,7 +2287,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 number = 0;
                 // The schedule recording rate is read with the MANUAL_REC_RATE option and the
                 // channel's compression type, and it is written back with the same option.
-                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.MANUAL_REC_RATE, (SystemAdmin.eSaImageCompressionKinds)_propertyRecorder.RegistCamera[_propertyKeywordProgramCH.ChNo].ImageCompression, strValue, out number);
+                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_MANUAL_OR_SCHEDULE_RATE, (SystemAdmin.eSaImageCompressionKinds)_propertyRecorder.RegistCamera[_propertyKeywordProgramCH.ChNo].ImageCompression, strValue, out number);
                 if (!RecorderString.IsSuccess(functionRtn))
                 {
                     _result = eErrDetails.ErrFormatScheduleProgramChScheduleRec;
@@ -2319,7 +2328,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 if (_propertyKeywordProgramCH.ChNo >= _propertyRecorder.RegistCamera.Length) { return; }
                 if (!_propertyRecorder.RegistCamera[_propertyKeywordProgramCH.ChNo].m_bRegistCamera) { return; }
 
-                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.MANUAL_REC_RATE, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].RateScheduleRec[_propertyKeywordProgramCH.ChNo]);
+                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_MANUAL_OR_SCHEDULE_RATE, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].RateScheduleRec[_propertyKeywordProgramCH.ChNo]);
             }
             catch (Exception _ex)
             {
@@ -2366,7 +2375,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 number = 0;
                 // The event-linked rate also depends on the channel's compression type. Changing
                 // that type changes which texts are accepted here.
-                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.EVENT_POST_REC_RATE, (SystemAdmin.eSaImageCompressionKinds)_propertyRecorder.RegistCamera[_propertyKeywordProgramCH.ChNo].ImageCompression, strValue, out number);
+                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_POST_REC_RATE, (SystemAdmin.eSaImageCompressionKinds)_propertyRecorder.RegistCamera[_propertyKeywordProgramCH.ChNo].ImageCompression, strValue, out number);
                 if (!RecorderString.IsSuccess(functionRtn))
                 {
                     _result = eErrDetails.ErrFormatScheduleProgramChPostRec;
@@ -2408,7 +2417,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 if (_propertyKeywordProgramCH.ChNo >= _propertyRecorder.RegistCamera.Length) { return; }
                 if (!_propertyRecorder.RegistCamera[_propertyKeywordProgramCH.ChNo].m_bRegistCamera) { return; }
 
-                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.EVENT_POST_REC_RATE, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].RateEventPostRec[_propertyKeywordProgramCH.ChNo]);
+                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_POST_REC_RATE, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].RateEventPostRec[_propertyKeywordProgramCH.ChNo]);
             }
             catch (Exception _ex)
             {
@@ -2453,7 +2462,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 RecorderOptionControl _RecorderOptCtrl = new RecorderOptionControl();
                 number = 0;
                 // The post-event time is parsed per model and does not depend on compression.
-                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.EVENT_POST_REC_TIME, strValue, out number);
+                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_POST_REC_TIME, strValue, out number);
                 if (!RecorderString.IsSuccess(functionRtn))
                 {
                     _result = eErrDetails.ErrFormatScheduleProgramChPostRecTime;
@@ -2495,7 +2504,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 if (_propertyKeywordProgramCH.ChNo >= _propertyRecorder.RegistCamera.Length) { return; }
                 if (!_propertyRecorder.RegistCamera[_propertyKeywordProgramCH.ChNo].m_bRegistCamera) { return; }
 
-                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.EVENT_POST_REC_TIME, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].TimeEventPostRec[_propertyKeywordProgramCH.ChNo]);
+                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_POST_REC_TIME, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].TimeEventPostRec[_propertyKeywordProgramCH.ChNo]);
             }
             catch (Exception _ex)
             {
@@ -2544,7 +2553,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 RecorderOptionControl _RecorderOptCtrl = new RecorderOptionControl();
                 number = 0;
                 // The sound recording setting is parsed per model with SOUND_REC.
-                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.SOUND_REC, strValue, out number);
+                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_REC_VOICE, strValue, out number);
                 if (!RecorderString.IsSuccess(functionRtn))
                 {
                     _result = eErrDetails.ErrFormatScheduleProgramChEnableRec;
@@ -2588,7 +2597,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 if (_propertyKeywordProgramCH.ChNo >= _propertyRecorder.RegistCamera.Length) { return; }
                 if (!_propertyRecorder.RegistCamera[_propertyKeywordProgramCH.ChNo].m_bRegistCamera) { return; }
 
-                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.SOUND_REC, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].SoundRec[_propertyKeywordProgramCH.ChNo]);
+                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_REC_VOICE, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].SoundRec[_propertyKeywordProgramCH.ChNo]);
             }
             catch (Exception ex)
             {
@@ -2638,7 +2647,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // The text that stands for value 14 under SD_MEMORY_RATE is produced for the
                 // recorder model and compared without regard to case. Only other texts are parsed
                 // with the S_SD_REC_RATE option.
-                string _string = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.SD_MEMORY_RATE, 14);
+                string _string = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_EMERGENCY_SD_REC_RATE, 14);
 
                 _number = 0;
                 // A match on the value 14 text returns OK without going through the S_SD_REC_RATE
@@ -2651,7 +2660,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 else
                 {
                     RecorderOptionControl _RecorderOptCtrl = new RecorderOptionControl();
-                    _functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.S_SD_REC_RATE, strValue, out _number);
+                    _functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_SD_MEMORY_REC_RATE, strValue, out _number);
                     if (!RecorderString.IsSuccess(_functionRtn))
                     {
                         _result = eErrDetails.ErrFormatScheduleProgramChSDMemoryRec;
@@ -2699,11 +2708,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // first comparison.
                 if (0 == _propertyRecorder.RegistCamera[_propertyKeywordProgramCH.ChNo].ImageCompression)
                 {
-                    propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.S_SD_REC_RATE, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].RateSdMemoryRec[_propertyKeywordProgramCH.ChNo]);
+                    propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_SD_MEMORY_REC_RATE, _propertyRecorder.SchRecProgram[_propertyKeywordProgramCH.ProgramNo].RateSdMemoryRec[_propertyKeywordProgramCH.ChNo]);
                 }
                 else
                 {
-                    propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.SD_MEMORY_RATE, 14);
+                    propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_EMERGENCY_SD_REC_RATE, 14);
                 }
             }
             catch (Exception ex)
@@ -2743,7 +2752,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
                 // The valid recording times depend on the recorder model, and an unknown text
                 // leaves the previous time unchanged.
-                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.EMERGENCY_REC_TIME, strValue, out number);
+                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_RECORD_TIME, strValue, out number);
                 if (!RecorderString.IsSuccess(functionRtn))
                 {
                     return eErrDetails.ErrFormatEmergencyRecRecordingTime;
@@ -2772,7 +2781,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
             PropRecorder _propertyRecorder = (PropRecorder)deviceProperty;
             // The stored time is written as the model-specific text.
-            propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.EMERGENCY_REC_TIME, _propertyRecorder.EmergencyRecTime);
+            propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_RECORD_TIME, _propertyRecorder.EmergencyRecTime);
 
             return;
         }
@@ -2815,7 +2824,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // The channel is checked only against EmergencyRecRate before RegistCamera is
                 // indexed. A RegistCamera array shorter than that would end in the catch below
                 // with ErrFormatEmergencyRecordRecRate.
-                int functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.EMERGENCY_REC_RATE, (SystemAdmin.eSaImageCompressionKinds)_propertyRecorder.RegistCamera[_propertyKeywordEmergencyRecord.ChNo].ImageCompression, strValue, out number);
+                int functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_EMERGENCY_REC_RATE, (SystemAdmin.eSaImageCompressionKinds)_propertyRecorder.RegistCamera[_propertyKeywordEmergencyRecord.ChNo].ImageCompression, strValue, out number);
                 if (!RecorderString.IsSuccess(functionRtn))
                 {
                     _result = eErrDetails.ErrFormatEmergencyRecordRecRate;
@@ -2873,7 +2882,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     return;
                 }
 
-                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.EMERGENCY_REC_RATE, _propertyRecorder.EmergencyRecRate[_propertyKeywordEmergencyRecord.ChNo].EmergencyRecRate);
+                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_EMERGENCY_REC_RATE, _propertyRecorder.EmergencyRecRate[_propertyKeywordEmergencyRecord.ChNo].EmergencyRecRate);
             }
             catch (Exception _ex)
             {
@@ -2922,7 +2931,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 number = 0;
                 // The sound setting uses the EMERGENCY_REC_SOUND option and does not depend on
                 // compression.
-                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.EMERGENCY_REC_SOUND, strValue, out number);
+                functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_EMERGENCY_REC_VOICE, strValue, out number);
                 if (!RecorderString.IsSuccess(functionRtn))
                 {
                     _result = eErrDetails.ErrFormatEmergencyRecordEnableRec;
@@ -2978,7 +2987,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     return;
                 }
 
-                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.EMERGENCY_REC_SOUND, _propertyRecorder.EmergencyRecRate[_propertyKeywordEmergencyRecord.ChNo].SoundRec);
+                propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_EMERGENCY_REC_VOICE, _propertyRecorder.EmergencyRecRate[_propertyKeywordEmergencyRecord.ChNo].SoundRec);
             }
             catch (Exception _ex)
             {
@@ -3023,7 +3032,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 int _number = 0;
                 // The emergency SD rate is parsed with SD_MEMORY_RATE, the same option the save
                 // side uses.
-                int _functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.SD_MEMORY_RATE, strValue, out _number);
+                int _functionRtn = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_EMERGENCY_SD_REC_RATE, strValue, out _number);
                 if (!RecorderString.IsSuccess(_functionRtn))
                 {
                     _result = eErrDetails.ErrFormatEmergencyRecordEnableSDMemoryRecord;
@@ -3079,11 +3088,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     // stored rate is written, and otherwise the text for the value 14.
                     if (0 == _propertyRecorder.RegistCamera[_propertyKeywordEmergencyRecord.ChNo].ImageCompression)
                     {
-                        propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.SD_MEMORY_RATE, _propertyRecorder.EmergencyRecRate[_propertyKeywordEmergencyRecord.ChNo].SDMemoryRecRate);
+                        propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_EMERGENCY_SD_REC_RATE, _propertyRecorder.EmergencyRecRate[_propertyKeywordEmergencyRecord.ChNo].SDMemoryRecRate);
                     }
                     else
                     {
-                        propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.SD_MEMORY_RATE, 14);
+                        propertyText = RecorderString.GetString((SystemAdmin.ModelRecorder)_propertyRecorder.ModelNo, SystemAdmin.eSaOptionsRecorder.OR_EMERGENCY_SD_REC_RATE, 14);
                     }
                 }
                 else

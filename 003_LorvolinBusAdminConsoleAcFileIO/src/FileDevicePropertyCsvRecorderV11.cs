@@ -214,7 +214,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 if (2 > strDateTime.Length)
                 {
                     // 異常を返却
-                    throw new AdminConsoleException((UInt32)eErrDetails.ErrFormatScheduleTimeTable);
+                    throw new AdminConsoleException((int)eErrDetails.ErrFormatScheduleTimeTable);
                 }
 
                 string[] strSatt = strDateTime[0].Split(charArraySart);
@@ -222,7 +222,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 if (2 > strSatt.Length)
                 {
                     // 異常を返却
-                    throw new AdminConsoleException((UInt32)eErrDetails.ErrFormatScheduleTimeTable);
+                    throw new AdminConsoleException((int)eErrDetails.ErrFormatScheduleTimeTable);
                 }
 
                 strSatt[0] = DeviceInfoBasic.RemoveCharExceptForNumeric(strSatt[0]);
@@ -246,7 +246,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (iSattHour == 24 && iSattMin > 0)
                         {
                             // 異常を返却
-                            throw new AdminConsoleException((UInt32)eErrDetails.ErrFormatScheduleTimeTable);
+                            throw new AdminConsoleException((int)eErrDetails.ErrFormatScheduleTimeTable);
 
                         }
 
@@ -255,7 +255,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (2 > strEnd.Length)
                         {
                             // 異常を返却
-                            throw new AdminConsoleException((UInt32)eErrDetails.ErrFormatScheduleTimeTable);
+                            throw new AdminConsoleException((int)eErrDetails.ErrFormatScheduleTimeTable);
                         }
 
                         strEnd[0] = DeviceInfoBasic.RemoveCharExceptForNumeric(strEnd[0]);
@@ -276,7 +276,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                 if ((iEndHour == 24 && iEndMin > 0) || (iEndHour == 0 && iEndMin == 0))
                                 {
                                     // 異常を返却
-                                    throw new AdminConsoleException((UInt32)eErrDetails.ErrFormatScheduleTimeTable);
+                                    throw new AdminConsoleException((int)eErrDetails.ErrFormatScheduleTimeTable);
                                 }
 
                                 // Both ends go onto the same fixed date so that only the time of
@@ -303,7 +303,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                     15))
                                 {
                                     // 異常を返却
-                                    throw new AdminConsoleException((UInt32)eErrDetails.ErrFormatScheduleTimeTable);
+                                    throw new AdminConsoleException((int)eErrDetails.ErrFormatScheduleTimeTable);
                                 }
 
                                 // The slot records which program owns it. Save uses that owner to
@@ -336,19 +336,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             }
 
                             // 異常を返却
-                            throw new AdminConsoleException((UInt32)eErrDetails.ErrFormatScheduleTimeTable);
+                            throw new AdminConsoleException((int)eErrDetails.ErrFormatScheduleTimeTable);
                         }
 
                         // 異常を返却
-                        throw new AdminConsoleException((UInt32)eErrDetails.ErrFormatScheduleTimeTable);
+                        throw new AdminConsoleException((int)eErrDetails.ErrFormatScheduleTimeTable);
                     }
 
                     // 異常を返却
-                    throw new AdminConsoleException((UInt32)eErrDetails.ErrFormatScheduleTimeTable);
+                    throw new AdminConsoleException((int)eErrDetails.ErrFormatScheduleTimeTable);
                 }
                 
                 // 異常を返却
-                throw new AdminConsoleException((UInt32)eErrDetails.ErrFormatScheduleTimeTable);
+                throw new AdminConsoleException((int)eErrDetails.ErrFormatScheduleTimeTable);
             }
             catch (AdminConsoleException exception)
             {
@@ -484,7 +484,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         strVal = string.Empty;
                         // How the text is parsed depends on the recorder model. Only whether the
                         // resulting value is zero is kept.
-                        iErrCode = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)recorderProp.ModelNo, SystemAdmin.eSaOptionsRecorder.TIMETABLE_ALARM_MESSAGE, strValue, out iSize);
+                        iErrCode = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)recorderProp.ModelNo, SystemAdmin.eSaOptionsRecorder.ORScheduleTimeTableAlarmMessage, strValue, out iSize);
                         if (false == RecorderString.IsSuccess(iErrCode))
                         {
                             return eErrDetails.ErrFormatScheduleProgramTimetableAlarmMessage;
@@ -550,7 +550,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // This is the inverse of the load method above.
             propertyText = RecorderString.GetString(
                 (SystemAdmin.ModelRecorder)recorderProp.ModelNo, 
-                SystemAdmin.eSaOptionsRecorder.TIMETABLE_ALARM_MESSAGE, scheRecTime.AlarmMsg ? 1 : 0);
+                SystemAdmin.eSaOptionsRecorder.ORScheduleTimeTableAlarmMessage, scheRecTime.AlarmMsg ? 1 : 0);
         }
 
         /// <summary>
@@ -602,7 +602,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         strVal = string.Empty;
                         // How the text is parsed depends on the recorder model. Only whether the
                         // resulting value is zero is kept.
-                        iErrCode = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)recorderProp.ModelNo, SystemAdmin.eSaOptionsRecorder.TIMETABLE_EVENT, strValue, out iSize);
+                        iErrCode = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)recorderProp.ModelNo, SystemAdmin.eSaOptionsRecorder.ORScheduleTimeTableEvent, strValue, out iSize);
                         if (false == RecorderString.IsSuccess(iErrCode))
                         {
                             return eErrDetails.ErrFormatScheduleProgramTimetableEvent;
@@ -667,7 +667,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // The flag is written as 1 or 0 using the model's text for the event option.
             propertyText = RecorderString.GetString(
                 (SystemAdmin.ModelRecorder)recorderProp.ModelNo,
-                SystemAdmin.eSaOptionsRecorder.TIMETABLE_EVENT, scheRecTime.Event ? 1 : 0);
+                SystemAdmin.eSaOptionsRecorder.ORScheduleTimeTableEvent, scheRecTime.Event ? 1 : 0);
         }
 
         /// <summary>
@@ -721,7 +721,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // compression kind, so the same text can be valid on one channel and rejected on
                 // another.
                 iErrCode = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)recorderProp.ModelNo,
-                                                            SystemAdmin.eSaOptionsRecorder.RECORDING_BITRATE_EVENT_PREREC,
+                                                            SystemAdmin.eSaOptionsRecorder.OR_PRE_REC_RATE,
                                                             (SystemAdmin.eSaImageCompressionKinds)recorderProp.RegistCamera[propKeyword.ChNo].ImageCompression,
                                                             strValue, out iData);
 
@@ -792,7 +792,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // used when loading.
                 propertyText = RecorderString.GetString(
                                         (SystemAdmin.ModelRecorder)recorderProp.ModelNo,
-                                        SystemAdmin.eSaOptionsRecorder.RECORDING_BITRATE_EVENT_PREREC,
+                                        SystemAdmin.eSaOptionsRecorder.OR_PRE_REC_RATE,
                                         recorderProp.SchRecProgram[propKeyword.ProgramNo].RateEventPreRec[propKeyword.ChNo]);
             }
             catch (Exception e)
@@ -852,7 +852,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // The pre-recording time is parsed against both the model and the channel's
                 // compression kind.
                 iErrCode = RecorderString.GetStringToValue((SystemAdmin.ModelRecorder)recorderProp.ModelNo,
-                                                            SystemAdmin.eSaOptionsRecorder.RECODING_TIME_EVENT_PREREC,
+                                                            SystemAdmin.eSaOptionsRecorder.OR_PRE_REC_TIME,
                                                             (SystemAdmin.eSaImageCompressionKinds)recorderProp.RegistCamera[propKeyword.ChNo].ImageCompression,
                                                             strValue, out iData);
 
@@ -922,7 +922,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // used when loading.
                 propertyText = RecorderString.GetString(
                                         (SystemAdmin.ModelRecorder)recorderProp.ModelNo,
-                                        SystemAdmin.eSaOptionsRecorder.RECODING_TIME_EVENT_PREREC,
+                                        SystemAdmin.eSaOptionsRecorder.OR_PRE_REC_TIME,
                                         recorderProp.SchRecProgram[propKeyword.ProgramNo].TimeEventPreRec[propKeyword.ChNo]);
             }
             catch (Exception e)

@@ -6,6 +6,15 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
     public class FileErrorInformation
     {
         /// <summary>
+        /// 行の要素(列番号)
+        /// </summary>
+        public enum eFileElement
+        {
+            KEYWORD = 0,
+            VALUE = 1,
+        }
+
+        /// <summary>
         /// ファイル名
         /// </summary>
         private string m_fileName;

@@ -19,6 +19,24 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
     {
         #region constant
             /// <summary>
+            /// バージョンアップファイルの対象機種
+            /// </summary>
+            public enum ModelRecorder
+            {
+                ModelND300 = 0,
+                Model600,
+                ModelND300AX,
+                ModelND200,
+                ModelHD300,
+                ModelHD320,
+                ModelHD321,
+                ModelHD400,
+                ModelHMB,
+                ModelND300SPHD300,
+                ModelNZ300,
+                ModelMax,
+            }
+            /// <summary>
             /// バージョンアップファイル種別
             /// </summary>
             public enum VersionUpFileType
@@ -103,6 +121,16 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         #endregion
 
             #region メソッド
+
+            public VersionUpFile () {
+            }
+
+            /// <summary>
+            /// バージョンアップファイル(またはフォルダ)を指定して作成する
+            /// </summary>
+            public VersionUpFile (string versionUpFileName) {
+                m_versionUpFileName = versionUpFileName;
+            }
 
 
             /// <summary>

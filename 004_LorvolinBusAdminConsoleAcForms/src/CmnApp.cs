@@ -50,7 +50,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         public static bool IsAliveMainConsole()
         {
             // OpenExisting throws WaitHandleCannotBeOpenedException when no mutex of that name
-            // exists, which means the main console is not running. Only that exception is caught,
+            // exists; the main console is then running only if it left its mark in the environment
+            // (Mono, where named mutexes stay inside one process). Only that exception is caught,
             // so any other exception from OpenExisting reaches the caller.
             try
             {
@@ -63,7 +64,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             }
             catch (WaitHandleCannotBeOpenedException)
             {
-                return false;
+                // Mono: the launcher marks the environment its child tools inherit.
+                return null != Environment.GetEnvironmentVariable(AcCommon.SharedInstance.MainMutex);
             }
         }
 

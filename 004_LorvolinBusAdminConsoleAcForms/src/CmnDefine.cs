@@ -64,6 +64,13 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             Extra3 = 3,
             Extra4 = 4,
             Extra5 = 5,
+            /// <summary>
+            /// The plain ProgressForm with its bar; kept apart from Standard, which gets ProgressFormExt.
+            /// </summary>
+            Normal = 6,
+            Marquee = Extra4,
+            SUSPEND = Extra5,
+            PICTURE_RELOAD = Extra5,
         }
 
         public enum PortNo : int

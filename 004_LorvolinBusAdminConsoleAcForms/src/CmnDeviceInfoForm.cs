@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using ACDefine = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
@@ -296,14 +297,14 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             m_eSupportDeviceType = supportDevType;
 
             //空行(Dummy)を追加する。
-            cmbModel.Items.Add(new ComboDeviceModel(SystemAdmin.eSaDeviceKinds.SaDevKindDummy, -1));
+            cmbModel.Items.Add(new ComboDeviceModel(SystemAdmin.eSaDeviceKinds.DevUnknown, -1));
 
             // RecorderWithoutHD300 is tested before Recorder so that the filtered list wins. When
             // both bits are set, as in All (49), the else branch stops the full recorder list from
             // being added on top of it.
             if (DeviceTypes.RecorderWithoutHD300 == (DeviceTypes.RecorderWithoutHD300 & supportDevType))
             {
-                for (int i = (int)ACDefine.eSaDevModelRecorder.Invalid; i < (int)ACDefine.eSaDevModelRecorder.NumOfModels; i++)
+                for (int i = (int)ACDefine.ModelRecorder.MR_ND300; i < (int)ACDefine.ModelRecorder.NoOfRecorderModels; i++)
                 {
                     // Recorder model numbers 4 to 9 are left out of this list.
                     if (5 == i
@@ -315,23 +316,21 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                     {	/* 対象外の機種は表示対象としない */
                         continue;
                     }
-                    cmbModel.Items.Add(new ComboDeviceModel(ACDefine.eSaDeviceKinds.SaDevKindRecorder, i));
+                    cmbModel.Items.Add(new ComboDeviceModel(ACDefine.eSaDeviceKinds.DevRecorder, i));
                 }
             }
             else if (DeviceTypes.Recorder == (DeviceTypes.Recorder & supportDevType))
             {
-                for (int i = (int)ACDefine.eSaDevModelRecorder.Invalid; i < (int)ACDefine.eSaDevModelRecorder.NumOfModels; i++)
+                for (int i = (int)ACDefine.ModelRecorder.MR_ND300; i < (int)ACDefine.ModelRecorder.NoOfRecorderModels; i++)
                 {
-                    cmbModel.Items.Add(new ComboDeviceModel(ACDefine.eSaDeviceKinds.SaDevKindRecorder, i));
+                    cmbModel.Items.Add(new ComboDeviceModel(ACDefine.eSaDeviceKinds.DevRecorder, i));
                 }
             }
             if (DeviceTypes.Camera == (DeviceTypes.Camera & supportDevType))
             {
-                for (int i = (int)ACDefine.eSaDevModelCamera.Invalid; i <= (int)ACDefine.eSaDevModelCamera.WV_QMT900_Recorder; i++)
+                for (int i = (int)ACDefine.ModelCamera.MC_NF28X; i < (int)ACDefine.ModelCamera.NoOfCameraModels; i++)
                 {
-                    // Camera model numbers 12 to 15 and 17 to 20 are left out. The loop bound
-                    // includes WV_QMT900_Recorder, unlike the recorder and decoder loops, which
-                    // stop before NumOfModels.
+                    // Camera model numbers 12 to 15 and 17 to 20 are left out.
                     if (12 == i
                         || 13 == i
                         || 14 == i
@@ -343,25 +342,25 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                     {	/* 未対応の機種は表示対象としない */
                         continue;
                     }
-                    cmbModel.Items.Add(new ComboDeviceModel(ACDefine.eSaDeviceKinds.SaDevKindCamera, i));
+                    cmbModel.Items.Add(new ComboDeviceModel(ACDefine.eSaDeviceKinds.DevCamera, i));
                 }
             }
             if (DeviceTypes.Decoder == (DeviceTypes.Decoder & supportDevType))
             {
-                for (int i = (int)ACDefine.eSaDevModelDecoder.Invalid; i < (int)ACDefine.eSaDevModelDecoder.NumOfModels; i++)
+                for (int i = (int)ACDefine.ModelDecoder.GXD400; i < (int)ACDefine.ModelDecoder.NoOfDecoderModels; i++)
                 {
-                    cmbModel.Items.Add(new ComboDeviceModel(ACDefine.eSaDeviceKinds.SaDevKindDecoder, i));
+                    cmbModel.Items.Add(new ComboDeviceModel(ACDefine.eSaDeviceKinds.DevDecoder, i));
                 }
             }
 
             cmbModel.SelectedIndex = 0;
 
-            txtIPv4From.SetInputMode(TextBoxExt.InputMode.Numeric, ".");
-            txtIPv4To.SetInputMode(TextBoxExt.InputMode.Numeric, ".");
-            txtHttpPortNo.SetInputMode(TextBoxExt.InputMode.Numeric);
-            txtFtpPortNo.SetInputMode(TextBoxExt.InputMode.Numeric);
-            txtUserName.SetInputMode(TextBoxExt.InputMode.Special, SaCommonDefine.ValidSpecialStringsDeviceAccessPassword);
-            txtPassword.SetInputMode(TextBoxExt.InputMode.Special, SaCommonDefine.ValidSpecialStringsDeviceAccessPassword);
+            txtIPv4From.SetInputMode(TextBoxExt.InputModes.Numeric, ".");
+            txtIPv4To.SetInputMode(TextBoxExt.InputModes.Numeric, ".");
+            txtHttpPortNo.SetInputMode(TextBoxExt.InputModes.Numeric);
+            txtFtpPortNo.SetInputMode(TextBoxExt.InputModes.Numeric);
+            txtUserName.SetInputMode(TextBoxExt.InputModes.Alphanumeric, SaCommonDefine.ValidSpecialStringsDeviceAccessPassword);
+            txtPassword.SetInputMode(TextBoxExt.InputModes.Alphanumeric, SaCommonDefine.ValidSpecialStringsDeviceAccessPassword);
 
             //最大バイト数．
             txtUserName.MaxLength = 32;

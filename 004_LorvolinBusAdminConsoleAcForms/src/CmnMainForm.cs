@@ -1096,15 +1096,15 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                eProgressDeviceStates newState, int result, 
                int deviceType, int modelNo, InfoIpAddr ipAddress)
         {
-             // Only ProcessExec and ProcessComplished update the dialog. Any other state is
+             // Only Run and Terminated update the dialog. Any other state is
              // ignored.
-             if (eProgressDeviceStates.ProcessExec == newState)
+             if (eProgressDeviceStates.Run == newState)
             {
                 // 処理中
                 SetDeviceStateOnProgressForm((eSaDeviceKinds)deviceType, modelNo, ipAddress.IpAddr,
                            ProgressForm.DeviceStates.Run); 
             }
-            else if (eProgressDeviceStates.ProcessComplished == newState)
+            else if (eProgressDeviceStates.Terminated == newState)
             {
                 // 処理完了
                 ProgressForm.DeviceStates dvState = ProgressForm.DeviceStates.OK;
@@ -1136,12 +1136,12 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         {
             // Same flow as the overload above, but the device is identified by its
             // TargetDeviceInfo rather than by type, model and address. This suits ProgressFormExt.
-            if (eProgressDeviceStates.ProcessExec == devInf.DeviceState)
+            if (eProgressDeviceStates.Run == devInf.DeviceState)
             {
                 // 処理中
                 SetDeviceStateOnProgressForm( ProgressForm.DeviceStates.Run, devInf );
             }
-            else if (eProgressDeviceStates.ProcessComplished == devInf.DeviceState )
+            else if (eProgressDeviceStates.Terminated == devInf.DeviceState )
             {
                 // 処理完了
                 ProgressForm.DeviceStates dvState = ProgressForm.DeviceStates.OK;

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Lorvolin.Bus.AdminConsole.AcCommon;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 namespace Lorvolin.Bus.AdminConsole.AcForms
 {
@@ -617,7 +618,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             cm.Items.Add(mi);
             // The menu is placed at the Start button's position, converted from the button's
             // coordinates to this form's client coordinates.
-            cm.Show(this, this.PointToClient(btnStart.PointToScreen(btnStart.Location)));
+            cm.Show(this, this.PointToClient(btnStart.PointToScreen(Point.Empty)));
 		}
 
         /// <summary>
@@ -821,6 +822,44 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 
             return targetDevList.ToArray();
         }
+
+        /// <summary>
+        /// 動作結果ログを保存する（デバイスリストの列見出しと各行をタブ区切りで書く）
+        /// </summary>
+        /// <param name="pathFileName">保存先ファイル名</param>
+        /// <returns>true:成功 false:失敗</returns>
+        protected bool SaveResultLogFile(string pathFileName)
+        {
+            if (this.InvokeRequired)
+            {
+                return (bool)(this.Invoke(new DelegateSaveResultLogFile(SaveResultLogFile), pathFileName));
+            }
+
+            try
+            {
+                using (StreamWriter sw = File.CreateText(pathFileName))
+                {
+                    List<string> texts = new List<string>();
+                    foreach (ColumnHeader col in lstVwDevices.Columns) { texts.Add(col.Text); }
+                    sw.WriteLine(string.Join("\t", texts.ToArray()));
+
+                    foreach (ListViewItem item in lstVwDevices.Items)
+                    {
+                        texts.Clear();
+                        foreach (ListViewItem.ListViewSubItem sub in item.SubItems) { texts.Add(sub.Text); }
+                        sw.WriteLine(string.Join("\t", texts.ToArray()));
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Debug.WriteLine(ex.ToString());
+                return false;
+            }
+
+            return true;
+        }
+        private delegate bool DelegateSaveResultLogFile(string pathFileName);
         
 		#region Virtual Methods
 

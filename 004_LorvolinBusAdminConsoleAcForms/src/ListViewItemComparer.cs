@@ -93,7 +93,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                         item2Value = IPAddress.HostToNetworkOrder(item2Value);
 
 
-                        rec = item1Value - item2Value;
+                        rec = ((uint)item1Value).CompareTo((uint)item2Value);
                     }
                     else
                     {

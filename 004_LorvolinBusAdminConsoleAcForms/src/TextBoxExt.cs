@@ -170,6 +170,18 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             m_validChars = validChars;
         }
 
+        // 入力モードの変更
+        public void SetInputMode(InputModes mode)
+        {
+            SetInputMode((int)mode);
+        }
+
+        // 入力モードの変更
+        public void SetInputMode(InputModes mode, string validChars)
+        {
+            SetInputMode((int)mode, validChars);
+        }
+
         // Cloneメソッド
         public TextBoxExt Clone()
         {

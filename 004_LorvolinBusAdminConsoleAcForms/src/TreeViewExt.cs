@@ -22,7 +22,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         {
             Top = 0,                        // ノードの上部
             Middle = 1,                     // ノードの中央
-            Bottom = 2                      // ノードの下部
+            Bottom = 2,                     // ノードの下部
+            LEFT = Top                      // 横位置の指定は無いため既定(Top)と同じ
         }
 
         /// <summary>

@@ -731,6 +731,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
         /// 種類定義の数
         /// </summary>
         NO_OF_DEVICE_KINDS, // マルチカメラを意味してはいけない
+        /// <summary>
+        /// I/Oユニット(種類定義の数に含めない)
+        /// </summary>
+        IOU1 = NO_OF_DEVICE_KINDS + 1,
+        USBIva, USBMax, // 拡張ユニット(USB機器)
+        SA_DEV_KIND_COMMON, // 記録機共通設定(機器ではない)
 		/// <summary>
 		/// 不明
 		/// </summary>

@@ -1,7 +1,6 @@
 using System.Security.Cryptography.X509Certificates;
 
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCommon.Utils;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 
 using Lorvolin.Bus.AdminConsole.AcDocument;

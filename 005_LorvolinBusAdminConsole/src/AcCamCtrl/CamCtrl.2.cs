@@ -10,6 +10,7 @@ using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 
 using DevCtrl = Lorvolin.Bus.AdminConsole.AcRecCamCtrl.DeviceCtrl;
+using CommonParams = Lorvolin.Bus.AdminConsole.AcCommon;
 
 namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 {
@@ -310,7 +311,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 				if (false == http.IsSuccess(nRet3))
 				{
-					DevCtrl.MakeDllRetCode(nRC, nRet3);
+					nRet = DevCtrl.MakeDllRetCode(nRC, nRet3);
 				}
 			}
 
@@ -367,7 +368,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 				if (false == http.IsSuccess(nRet3))
 				{
-					DevCtrl.MakeDllRetCode(nRC, nRet3);
+					nRet = DevCtrl.MakeDllRetCode(nRC, nRet3);
 				}
 			}
 
@@ -541,12 +542,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 {
                     #region INFOをチェック
                     bool ChkInfo = false;
-                    int i_ModelNo;
-                    int i_Model;
+                    int i_ModelNo = -1;
+                    int i_Model = -1;
 
                     // Model numbers 1, 2 and 3 are checked with getinfo. Other models, or names
                     // ChangeModelNo cannot parse, fall through to a ping.
-                    if (DeviceInfoBasic.ChangeModelNo(((DetectedDeviceInfoCamera)chnIPArray[index]).ModelName, out i_ModelNo, out i_Model))
+                    if (DeviceInfoBasic.ChangeModelNo(((DetectedDeviceInfoCamera)chnIPArray[index]).ModelName, ref i_ModelNo, ref i_Model))
                     {
                         if ((1 == i_ModelNo) ||     // カメラ
                             (3 == i_ModelNo) ||     // 撮像装置
@@ -580,9 +581,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 "UploadIPAddress【GETINFO】: userName:{0}", admin_name));
 
                             //     確認方法としてgetinfo.cgi実行し、カメラが正常に取得できることとする。
-                            nRet = DevCtrl.GetInfo(CommonParams.SystemAdmin.eSaDeviceKinds.Camera, ((InfoIpAddr)chnIPArray[index]).IpAddr, ((InfoIpAddr)chnIPArray[index]).HttpPortNo,
+                            nRet = DevCtrl.GetInfo(CommonParams.SystemAdmin.eSaDeviceKinds.DevCamera, ((InfoIpAddr)chnIPArray[index]).IpAddr, ((InfoIpAddr)chnIPArray[index]).HttpPortNo,
                                 admin_name, admin_pass,
-                                out gi);
+                                ref gi);
                             if (!DevCtrl.IsSuccess(nRet))
                             {
                                 // The error detail carries the HTTP status. A 4xx/5xx means the
@@ -672,7 +673,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         }
  
                         #region モデルの向き先大別が カメラ系でないなら 不要
-                        if (!DeviceInfoBasic.ChangeModelNo(ra.ModelName, out cameraModel, out cameraModel2))
+                        if (!DeviceInfoBasic.ChangeModelNo(ra.ModelName, ref cameraModel, ref cameraModel2))
                         {
                             continue;
                         }

@@ -8,6 +8,7 @@ using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 {
@@ -57,7 +58,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 // The device record is created for the latest known version of this model before
                 // any network access, so a model-lookup failure is reported without contacting the
                 // camera.
-                dllRet = SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.MANAGE_DEVICE_CAMERA, this.ModelNo, SADeviceProperty.FindVersion.Latest, this.Version, ref deviceInfo);
+                dllRet = SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.DevCamera, this.ModelNo, SADeviceProperty.FindVersion.Latest, this.Version, ref deviceInfo);
                 if (!SADeviceProperty.IsSuccess(dllRet))
                 {
                     throw new AdminConsoleException(dllRet);

@@ -589,7 +589,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 
         public XmlDeviceInfomation()
 		{
-			m_deviceType = eSaDeviceKinds.DEVICEKND_UNKNOWN; 
+			m_deviceType = eSaDeviceKinds.DevUnknown; 
 			// -1 marks that no model number has been given.
 			m_modelNo = -1;
 		}

@@ -9,6 +9,7 @@ using Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch;
 
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 
 namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl

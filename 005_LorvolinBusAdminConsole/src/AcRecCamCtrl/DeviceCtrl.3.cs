@@ -11,6 +11,7 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcRecCtrl;
 using System.Collections;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 // デバイスの抽象定義
 namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
@@ -204,19 +205,19 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 					String filePath = string.Empty;
 					// Cameras and mirror devices both take their firmware from the camera table,
 					// indexed by model number.
-					if (targetDevInfoCollection[x].DevType == (int)SystemAdmin.eSaDeviceKinds.eSaDeviceKindsCamera)
+					if (targetDevInfoCollection[x].DevType == (int)SystemAdmin.eSaDeviceKinds.DevCamera)
 					{
 						targetFirmFile = (FirmVerUpInfo)CamTypeMaxVersion[targetDevInfoCollection[x].ModelNo];
 					}
-					else if (targetDevInfoCollection[x].DevType == (int)SystemAdmin.eSaDeviceKinds.eSaDeviceKindsDecorder)
+					else if (targetDevInfoCollection[x].DevType == (int)SystemAdmin.eSaDeviceKinds.DevDecoder)
 					{
 						targetFirmFile = (FirmVerUpInfo)DecTypeMaxVersion[targetDevInfoCollection[x].ModelNo];
 					}
-					else if (targetDevInfoCollection[x].DevType == (int)SystemAdmin.eSaDeviceKinds.eSaDeviceKindsMirror)
+					else if (targetDevInfoCollection[x].DevType == (int)SystemAdmin.eSaDeviceKinds.DevEncoder)
 					{
 						targetFirmFile = (FirmVerUpInfo)CamTypeMaxVersion[targetDevInfoCollection[x].ModelNo];
 					}
-					else if (targetDevInfoCollection[x].DevType == (int)SystemAdmin.eSaDeviceKinds.eSaDeviceKindsRecServer)
+					else if (targetDevInfoCollection[x].DevType == (int)SystemAdmin.eSaDeviceKinds.DevRecorder)
 					{
 						targetFirmFile = (FirmVerUpInfo)RecTypeMaxVersion[targetDevInfoCollection[x].ModelNo];
 					}
@@ -442,7 +443,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 						if (null == info[i])
 						{
 							m_bOnDownUploadError = true;
-							target.DeviceState = SystemAdmin.eProgressDeviceStates.UPLOAD_ERROR;
+							target.DeviceState = SystemAdmin.eProgressDeviceStates.Terminated;
 							target.Result = MakeDllRetCode(5006, 5002);
 							callback(target);
 							continue;
@@ -474,7 +475,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 								{
 									m_bOnDownUploadError = true;
 									target.Result = retCode;
-									target.DeviceState = SystemAdmin.eProgressDeviceStates.UPLOAD_ERROR;
+									target.DeviceState = SystemAdmin.eProgressDeviceStates.Terminated;
 									callback(target);
 									continue;
 								}
@@ -499,7 +500,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 							{
 								m_bOnDownUploadError = true;
 								target.Result = MakeDllRetCode(5006, 5012);
-								target.DeviceState = SystemAdmin.eProgressDeviceStates.UPLOAD_ERROR;
+								target.DeviceState = SystemAdmin.eProgressDeviceStates.Terminated;
 								callback(target);
 							}
 							else
@@ -536,7 +537,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 									{
 										m_bOnDownUploadError = true;
 										target.Result = retCode;
-										target.DeviceState = SystemAdmin.eProgressDeviceStates.UPLOAD_ERROR;
+										target.DeviceState = SystemAdmin.eProgressDeviceStates.Terminated;
 										callback(target);
 										continue;
 									}

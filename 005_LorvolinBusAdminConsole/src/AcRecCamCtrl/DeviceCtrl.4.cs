@@ -12,13 +12,10 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
     using Lorvolin.Bus.AdminConsole.AcFileIO;
     using Lorvolin.Bus.AdminConsole.AcDocument;
     using Lorvolin.Bus.AdminConsole.AcProtocol;
-    using Lorvolin.Bus.AdminConsole.AcCommon.Logs;
-    using Lorvolin.Bus.AdminConsole.AcRecCamCtrl.CGIClasses;
+    using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
     //SwingNg対応23-038-(1)追加start
-    using Lorvolin.Bus.AdminConsole.AcCommon.LDA;
     //SwingNg対応23-038-(1)追加end
     //SwingNg対応23-089-(1)20141110追加start
-    using Lorvolin.Bus.AdminConsole.AcRecCamCtrl.Revision;
     //SwingNg対応23-089-(1)20141110追加end
     #endregion
 
@@ -136,7 +133,10 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         public enum FindVersion
         {
             IsMatch = 0,
-            IsMatchOrLater = 1
+            IsMatchOrLater = 1,
+            None = 2,
+            ONLY = 3,
+            Yes = IsMatch
         }
 
         public enum HttpMethods
@@ -172,6 +172,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         {
             OpenPortFtp = 0,
             ClosePortFtp = 1,
+            CamCgiOpenClosePortFtp = 2,
+            CamCgiOpenClosePortTelnet = 3,
             TimeoutRecorderSendFirmware = 600000,
             TimeoutCameraSendFirmware = 600000
         }
@@ -802,7 +804,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
                 Lock(LockKids.RequestAsync, true);
 
                 // ダウンロードとアップロード「個別」で失敗したらフラグを立てる
-                if (SystemAdmin.eProgressDeviceStates.Success == deviceInfo.DeviceState)
+                if (SystemAdmin.eProgressDeviceStates.Terminated == deviceInfo.DeviceState)
                 {
                     // Only the Success state ends a request, so intermediate progress states leave
                     // the count unchanged.

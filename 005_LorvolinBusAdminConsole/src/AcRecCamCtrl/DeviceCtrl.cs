@@ -4,8 +4,6 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using System.Collections.Generic;
-using Lorvolin.Bus.AdminConsole.AcFileIO.IniFile;
-using Lorvolin.Bus.AdminConsole.AcFileIO.XmlFile;
 using System.Net;
 
 namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
@@ -35,7 +33,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         protected ProtocolHttp m_HttpCtrl;
         
         #region プロパティ(public)
-        public virtual eSaDeviceKinds DeviceType { get { return eSaDeviceKinds.None; } }
+        public virtual eSaDeviceKinds DeviceType { get { return eSaDeviceKinds.DevUnknown; } }
         public virtual int ModelNo { get { return m_nModelNo; } }
         public virtual string ModelName { get { return m_modelName; } }
         public virtual string Version { get { return m_version; } set { m_version = value; } }       public  static Int32 ExecutiveParallelCount {

@@ -3,7 +3,6 @@ using System.Net;
 using System.IO;
 
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCommon.Utils;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 
 using Lorvolin.Bus.AdminConsole.AcDocument;

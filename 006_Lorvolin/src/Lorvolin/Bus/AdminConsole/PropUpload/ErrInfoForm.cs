@@ -3,7 +3,7 @@
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
-using Lorvolin.Bus.AdminConsole.AcForms.CmnDefine;
+using static Lorvolin.Bus.AdminConsole.AcForms.CmnDefine;
 using PropUpload.Properties;
 
 #endregion

@@ -210,15 +210,15 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
                 // コマンドラインの解析（言語）
                 if(1 < args.Length)
                 {
-                    // Any value other than ENGLISH, ignoring case, selects Japanese. With fewer
+                    // Any value other than ENG, ignoring case, selects Japanese. With fewer
                     // than two arguments, Language keeps its prior value.
-                    if( 0 == string.Compare(AcCommon.WordingCtrl.LanguageType.ENGLISH.ToString(), args[(int)eCmdLineArgs.Language], true) )
+                    if( 0 == string.Compare(AcCommon.WordingCtrl.LanguageType.ENG.ToString(), args[(int)eCmdLineArgs.Language], true) )
                     {
-                        AcCommon.SharedInstance.Language = AcCommon.WordingCtrl.LanguageType.ENGLISH;
+                        AcCommon.SharedInstance.Language = AcCommon.WordingCtrl.LanguageType.ENG;
                     }
                     else
                     {
-                        AcCommon.SharedInstance.Language = AcCommon.WordingCtrl.LanguageType.JAPANESE;
+                        AcCommon.SharedInstance.Language = AcCommon.WordingCtrl.LanguageType.JPN;
                     }
                 }
 

@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 	{
 		/// <summary>対象機器の機器種別</summary>
 		private Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.eSaDeviceKinds m_deviceType
-			= Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.eSaDeviceKinds.Unknown;
+			= Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.eSaDeviceKinds.DevUnknown;
 		/// <summary>対象機器のモデルNo</summary>
 		private int m_nModelNo = -1;
 
@@ -547,7 +547,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 				{
 					// 重複登録の場合、エラーメッセージを表示
 					this.ShowErrMsg((int)eErrMsg.ErrRepeatText, (int)eErrMsg.ErrRepeatTitle);
-					devInfForm.FocusCtrl = AcForms.CmnDeviceInfoForm.Controls.IpAddress;
+					devInfForm.FocusCtrl = (int)AcForms.CmnDeviceInfoForm.ControlId.IP;
 					continue;
 				}
 				if (endIP == 0)
@@ -603,7 +603,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 				}
 
 				this.ShowErrMsg((int)eErrMsg.ErrMsgAddIpNothing, (int)eErrMsg.ERR_MSG_TITLE);
-				devInfForm.FocusCtrl = AcForms.CmnDeviceInfoForm.Controls.IpAddress;
+				devInfForm.FocusCtrl = (int)AcForms.CmnDeviceInfoForm.ControlId.IP;
 			}
 			// ListViewをソートする
 			lstVwDevices.Sorting = SortOrder.Ascending;
@@ -773,7 +773,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 			MainApp.MainForm.DisposeProgressForm();
 			// プログレスフォームを表示する。
 			MainApp.MainForm.ShowProgressForm(
-				AcForms.CmnDefine.ProgressFormStyle.ConAndPrg,
+				AcForms.CmnDefine.ProgressFormStyle.Extra2,
 				(int)eWordID.PRGRSS_TITLE_UP_PROPERTY,
 				(int)eWordID.PRGRSS_MSG_UP_PROPERTY);
 			MainApp.MainForm.SetProgressBarRange(0, 10000);
@@ -781,27 +781,27 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 			// 対象機器をﾌﾟﾛｸﾞﾚｽﾌｫｰﾑの機器表示リストに配置する。
 			MainApp.MainForm.SetProgressControlText(
 				AcForms.CmnDefine.eControls.DeviceList,
-				(int)ProgressForm.DeviceListViewColumnTexts.IpAddress,
+				(int)ProgressFormExt.DeviceListColumn.IPv4Addr,
 				AcForms.CmnForm.GetWord((int)eWordID.DeviceListIPv4Addr));
 			MainApp.MainForm.SetProgressControlText(
 				AcForms.CmnDefine.eControls.DeviceList,
-				(int)ProgressForm.DeviceListViewColumnTexts.ModelName,
+				(int)ProgressFormExt.DeviceListColumn.ModelName,
 				AcForms.CmnForm.GetWord((int)eWordID.DeviceListModelName));
 			MainApp.MainForm.SetProgressControlText(
 				AcForms.CmnDefine.eControls.DeviceList,
-				(int)ProgressForm.DeviceListViewColumnTexts.MacAddress,
+				(int)ProgressFormExt.DeviceListColumn.MacAddress,
 				AcForms.CmnForm.GetWord((int)eWordID.DeviceListMacAddr));
 			MainApp.MainForm.SetProgressControlText(
 				AcForms.CmnDefine.eControls.DeviceList,
-				(int)ProgressForm.DeviceListViewColumnTexts.FirmVersion,
+				(int)ProgressFormExt.DeviceListColumn.Version,
 				AcForms.CmnForm.GetWord((int)eWordID.DeviceListVersion));
 			MainApp.MainForm.SetProgressControlText(
 				AcForms.CmnDefine.eControls.DeviceList,
-				(int)ProgressForm.DeviceListViewColumnTexts.SerialNo,
+				(int)ProgressFormExt.DeviceListColumn.SerialNo,
 				AcForms.CmnForm.GetWord((int)eWordID.DeviceListSerialNo));
 			MainApp.MainForm.SetProgressControlText(
 				AcForms.CmnDefine.eControls.DeviceList,
-				(int)ProgressForm.DeviceListViewColumnTexts.ErrMsg,
+				(int)ProgressFormExt.DeviceListColumn.ErrDetail,
 				AcForms.CmnForm.GetWord((int)eWordID.DeviceListErrDetail));
 
 			foreach (AcCommon.TargetDeviceInfo devInf in targetDevInfos)
@@ -809,7 +809,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 				base.AddDeviceOnProgressForm((AcCommon.SystemAdmin.eSaDeviceKinds)devInf.DevType,
 											devInf.ModelNo,
 											ConvertIp.ToInt(devInf.IpAddress),
-											ProgressForm.DeviceStates.NowPreparing);
+											ProgressForm.DeviceStates.Wait);
 			}
 			MainApp.MainForm.SetProgressMaxDeviceCount(nTempCnt);
 
@@ -818,12 +818,12 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 
 			// 経過・完了時間
 			MainApp.MainForm.SetProgressControlText(
-					AcForms.CmnDefine.eControls.ProgressTitle,
+					AcForms.CmnDefine.eControls.DateTimeStart,
 					string.Format(AcForms.CmnForm.GetWord((int)eWordID.DateTimeStart), m_dtTranStart.ToString()));
 
 			// 完了時間（未確定）
 			MainApp.MainForm.SetProgressControlText(
-					AcForms.CmnDefine.eControls.ProgressMessage,
+					AcForms.CmnDefine.eControls.DateTimeFinish,
 					string.Format(AcForms.CmnForm.GetWord((int)eWordID.DateTimeFinish),
 								  AcForms.CmnForm.GetWord((int)eWordID.BARBAR)));
 
@@ -861,9 +861,10 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 					(AcCommon.SystemAdmin.eSaDeviceKinds)devInf.DevType,
 					 devInf.ModelNo,
 					 ConvertIp.ToInt(devInf.IpAddress),
-					 ProgressForm.DeviceStates.Error,
+					 ProgressForm.DeviceStates.NG,
 					 ChangeErrorText(devInf.Result));
 				ExistErrPingCommonNg = true;
+				MainApp.ErrorInfo.Add(3, devInf.Result, ConvertIp.ToInt(devInf.IpAddress));
 			}
 			targetDevInfos = lTgtDev.ToArray();
 			nTempCnt = targetDevInfos.Length;
@@ -895,7 +896,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 			string dateTimeFinish = string.Format(AcForms.CmnForm.GetWord((int)eWordID.DateTimeFinish),
 													m_dtTranFinish.ToString());
 			MainApp.MainForm.SetProgressControlText(
-					AcForms.CmnDefine.eControls.ProgressMessage,
+					AcForms.CmnDefine.eControls.DateTimeFinish,
 					dateTimeFinish);
 
 			// 動作中アイコン
@@ -923,7 +924,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 			MainApp.MainForm.SetProgressBarPos(10000);
 			// プログレスフォームを閉じるボタンを有効に設定する。
 			MainApp.MainForm.EnableControl(
-				AcForms.CmnDefine.eControls.ProgProgress, true);
+				AcForms.CmnDefine.eControls.CloseBtn, true);
 			//////////////////////////////////////////////////
 			// それぞれに対応する終了メッセージの表示する
 			//////////////////////////////////////////////////
@@ -1040,7 +1041,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 				//===============================================================
 				int kind = -1;
 				if ((DeviceInfoBasic.ChangeModelNo("GXE500", ref kind, ref m_nModelNo) == false)
-					|| ((kind == (int)AcCommon.SystemAdmin.eDeviceKinds.Decoder) &&
+					|| ((kind == (int)AcCommon.SystemAdmin.eSaDeviceKinds.DevDecoder) &&
 						((m_nModelNo == (int)DeviceInfoBasic.eModelNo.Decoder_1971)
 						|| (m_nModelNo == (int)DeviceInfoBasic.eModelNo.Decoder_1971H265)
 						|| (m_nModelNo == (int)DeviceInfoBasic.eModelNo.Decoder_19K)
@@ -1099,7 +1100,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 			{
 				int kind = -1;
 				if ((DeviceInfoBasic.ChangeModelNo(terms[(int)eFileNameParts.ModelName], ref kind, ref m_nModelNo) == false)
-					|| ((kind == (int)AcCommon.SystemAdmin.eDeviceKinds.Decoder) &&
+					|| ((kind == (int)AcCommon.SystemAdmin.eSaDeviceKinds.DevDecoder) &&
 						((m_nModelNo == (int)DeviceInfoBasic.eModelNo.Decoder_1971)
 						|| (m_nModelNo == (int)DeviceInfoBasic.eModelNo.Decoder_1971H265)
 						|| (m_nModelNo == (int)DeviceInfoBasic.eModelNo.Decoder_19K)
@@ -1316,7 +1317,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 			}
 			ErrInfoForm errInfoForm
 					= new ErrInfoForm(MainApp.ErrorInfo,
-										AcForms.CmnDefine.ErrorInformationFormStyle.ErrInfo,
+										AcForms.CmnDefine.ErrorInformationFormStyle.Extra1,
 										this);
 			errInfoForm.ShowDialog();
 			errInfoForm.Dispose();
@@ -1372,11 +1373,16 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 			//　機器の動作状態(ﾌﾟﾛｸﾞﾚｽﾌｫｰﾑ表示用)を設定する。
 			base.CallbackChangedDeviceState(devInf);
 			//状態が成功だったら状況をセットする
-			if (AcCommon.SystemAdmin.eProgressDeviceStates.NowCompleted == devInf.DeviceState)
+			if (AcCommon.SystemAdmin.eProgressDeviceStates.Terminated == devInf.DeviceState)
 			{
 				base.ApplyResultToDeviceList(((AcCommon.DeviceInfoBasic)devInf),
 											devInf.SerialNo,
 											AcRecCamCtrl.DeviceCtrl.IsSuccess);
+				// 失敗した機器はエラー情報画面に載せる
+				if (!AcRecCamCtrl.DeviceCtrl.IsSuccess(devInf.Result))
+				{
+					MainApp.ErrorInfo.Add(3, devInf.Result, infoIpAddr.IpAddr);
+				}
 			}
 		}
 
@@ -1388,7 +1394,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 			// Device-control codes map to specific messages for authorization and for another-user
 			// login. File-control success gives an empty string. Every other code falls back to
 			// the generic upload error with the code number.
-			if (AcCommon.ReturnValue.IsErrorClass(AcCommon.ModuleTypes.DevCtrl,
+			if (AcCommon.ReturnValue.IsErrorClass(AcCommon.ModuleTypes.AcRecCamCtrl,
 												  AcRecCamCtrl.DeviceCtrl.GetDllErrClass(nErrorCode)))
 			{
 				//機器操作用のエラー
@@ -1409,7 +1415,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 					AcForms.CmnForm.GetWord((int)eErrMsg.ErrUpload), nErrorCode);
 			}
 			else if (AcCommon.ReturnValue.IsErrorClass(
-						AcCommon.ModuleTypes.MultiFileCtrl,
+						AcCommon.ModuleTypes.AcFileIO,
 						AcFileIO.FileCtrl.GetDllErrClass(nErrorCode)))
 			{
 				// ﾌｧｲﾙ操作用のｴﾗｰ
@@ -1432,7 +1438,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 			// 機器情報の登録画面の生成
 			DeviceInfoForm devInfForm
 				= new DeviceInfoForm(AcForms.CmnDeviceInfoForm.DeviceTypes.RecCam,
-										AcForms.CmnDeviceInfoForm.ShowStyle.ReEdit);
+										AcForms.CmnDeviceInfoForm.ShowStyle.Edit);
 			// Only the first selected item is edited. The Edit button is only enabled for a single
 			// selection.
 			ListViewItem itm = lstVwDevices.SelectedItems[0];
@@ -1464,7 +1470,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 					break;
 				}
 				this.ShowErrMsg((int)eErrMsg.ErrRepeatText, (int)eErrMsg.ErrRepeatTitle);
-				devInfForm.FocusCtrl = AcForms.CmnDeviceInfoForm.Controls.IpAddress;
+				devInfForm.FocusCtrl = (int)AcForms.CmnDeviceInfoForm.ControlId.IP;
 			}
 
 			// Move the hash entry to the new address before the item is rewritten, so the
@@ -1588,9 +1594,9 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 				}
 				// プログレスフォームを表示する。
 				MainApp.MainForm.ShowProgressForm(
-					AcForms.CmnDefine.ProgressFormStyle.OnlyConsole,
-					(int)AcCommon.SystemAdmin.eMessageID.DevFileLoadTitle,
-					(int)AcCommon.SystemAdmin.eMessageID.DevFileLoadMsg);
+					AcForms.CmnDefine.ProgressFormStyle.Normal,
+					30001005,
+					30001006);
 				MainApp.MainForm.SetProgressBarRange(0, 10000);
 				MainApp.MainForm.EnableNoticeClosingForm(false);
 
@@ -1609,7 +1615,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 				//===================================================================
 				// ﾌｧｲﾙから機器情報をﾛｰﾄﾞする。
 				//--------------------------------------------------------------------------------
-				if (fileType == SelectTargetDeviceInformationFileForm.FileTypes.CSV)
+				if (fileType == SelectTargetDeviceInformationFileForm.FileTypes.NetworkText)
 				{
 					DeviceInfoBasicCsv targetDevicesFile = new DeviceInfoBasicCsv();
 					fncRet = targetDevicesFile.Load(filename, ref devInfs);
@@ -1626,7 +1632,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 					devPropFile.SetProgressCallback(CallbackAnalyzeFile);
 					AcFileIO.FileErrorInformation[] errInfo = null;
 					fncRet = devPropFile.Load(
-											  AcFileIO.FileDeviceProperty.FileFormat.UploadSettingFile,
+											  AcFileIO.FileDeviceProperty.FileFormat.CSV,
 											  filename,
 											  ref devInfs,
 											  ref errInfo,
@@ -1641,7 +1647,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 							{
 								foreach (AcFileIO.FileErrorInformation fileErrorInformation in errInfo)
 								{
-									if ((int)AcFileIO.eMessageID.ErrFileNotFound != (int)fileErrorInformation.ErrorCode)
+									if ((int)AcFileIO.FileCtrl.RetIF.FileCtrl_DeviceInformationNotFound != (int)fileErrorInformation.ErrorCode)
 									{
 										throw new AcCommon.AdminConsoleException(fncRet);
 									}
@@ -1723,7 +1729,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 				// For a decoder target whose model number is 10 or 11, a friend model is still
 				// refused.
 				if (isFriendFirmware
-					&& (this.DeviceType == (int)AcCommon.SystemAdmin.eDeviceKinds.Decoder)
+					&& (this.DeviceType == (int)AcCommon.SystemAdmin.eSaDeviceKinds.DevDecoder)
 					&& ((this.ModelNo == 10) || (this.ModelNo == 11))
 					&& (devInfos[i].ModelNo != this.ModelNo))
 				{
@@ -1731,7 +1737,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 				}
 
 				// 押されたボタンに対してその機器種別以外の情報が含まれないことのチェック
-				if ((devInfos[i].DevType == (int)AcCommon.SystemAdmin.eDeviceKinds.Decoder)
+				if ((devInfos[i].DevType == (int)AcCommon.SystemAdmin.eSaDeviceKinds.DevDecoder)
 					&& ((devInfos[i].ModelNo == (int)DeviceInfoBasic.eModelNo.Decoder_1971)
 					|| (devInfos[i].ModelNo == (int)DeviceInfoBasic.eModelNo.Decoder_1971H265)
 					|| (devInfos[i].ModelNo == (int)DeviceInfoBasic.eModelNo.Decoder_19K)

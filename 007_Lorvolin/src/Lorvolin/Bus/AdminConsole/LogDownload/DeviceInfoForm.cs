@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcLog;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using System.Net.NetworkInformation;
 using LogDownload;
@@ -76,7 +75,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
         /// 初期化
         /// </summary>
         public DeviceInfoForm()
-            : this(DeviceTypes.DevIPCamRec | DeviceTypes.DevIPCam | DeviceTypes.DevIPRec)
+            : this(DeviceTypes.All)
         {
             this.InitializeComponent();
             this.Icon = global::LogDownload.Properties.Resources.Main;
@@ -101,7 +100,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
         }
 
         public DeviceInfoForm(DeviceTypes supportDevType)
-            : this(supportDevType, ShowStyle.Normal)
+            : this(supportDevType, ShowStyle.Add)
         {
             this.InitializeComponent();
             this.Icon = global::LogDownload.Properties.Resources.Main;
@@ -120,7 +119,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
             //入力フィールドの設定
             this.AddTextBox(this.txtTelnetPortNo);
             // Sets the field to half-width numeric input mode.
-            this.txtTelnetPortNo.SetInputMode(InputMode.HALFWIDTH_NUMBER);
+            this.txtTelnetPortNo.SetInputMode((int)TextBoxExt.InputModes.Numeric);
 
         }
 
@@ -131,12 +130,15 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
         /// <param name="e">イベント引数</param>
         protected override void btnSave_Click(object sender, EventArgs e)
         {
-            // The base handler runs its own save handling first, and the telnet check below then
-            // decides the result.
+            // The base handler checks the other fields first; when it rejects them the dialog stays
+            // open without the telnet check.
             base.btnSave_Click(sender, e);
+            if (DialogResult.OK != this.DialogResult)
+            {
+                return;
+            }
 
-            // None keeps the modal dialog open whatever the base handler set. Only the last line
-            // of this method closes it with OK.
+            // None keeps the modal dialog open until the telnet check below passes.
             this.DialogResult = DialogResult.None;
             //空白入力のチェック
             if (1 > this.txtTelnetPortNo.Text.Length)

@@ -211,13 +211,13 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
                 // For the language
                 if(1 < args.Length)
                 {
-                    if(string.Compare(AcCommon.WordingCtrl.LanguageType.English.ToString(), args[1], true, CultureInfo.CurrentCulture) == 0)
+                    if(string.Compare(AcCommon.WordingCtrl.LanguageType.ENG.ToString(), args[1], true, CultureInfo.CurrentCulture) == 0)
                     {
-                        AcCommon.SharedInstance.Language = AcCommon.WordingCtrl.LanguageType.English;
+                        AcCommon.SharedInstance.Language = AcCommon.WordingCtrl.LanguageType.ENG;
                     }
                     else
                     {
-                        AcCommon.SharedInstance.Language = AcCommon.WordingCtrl.LanguageType.Japanese;
+                        AcCommon.SharedInstance.Language = AcCommon.WordingCtrl.LanguageType.JPN;
                     }
                 }
 

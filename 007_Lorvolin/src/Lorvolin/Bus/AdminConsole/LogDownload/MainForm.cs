@@ -14,6 +14,8 @@ using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcDeviceManager;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
+using CmnDefine = Lorvolin.Bus.AdminConsole.AcForms.CmnDefine;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 namespace Lorvolin.Bus.AdminConsole.LogDownload
 {
@@ -238,7 +240,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 			m_IPv4ListItemHash = new Dictionary<int, ListViewItem>();
 
 			// 背景色、背景画像
-			pictureBoxDesSavePath.BackgroundImage = GetImage(CmnMainForm.ImageType.ImageMark1);
+			pictureBoxDesSavePath.BackgroundImage = GetImage(CmnMainForm.ImageType.FolderSave);
 			
 			// ポップアップメニューの「開始」で呼ばれる処理を登録する
 			callBackPopupMenuOnStartDeviceApproach = OnStartDownloadLog;
@@ -298,7 +300,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 			}
 
 			// 対象機器情報の入力に使用する画面を準備
-			DeviceInfoForm frmDeviceInput = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.Debug | DeviceInfoForm.DeviceTypes.DebugTH205, DeviceInfoForm.ShowStyle.New);
+			DeviceInfoForm frmDeviceInput = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.All, DeviceInfoForm.ShowStyle.Add);
 			// 入力を要求して、一つずつ追加する
 			int nTo;
 			while (true)
@@ -597,27 +599,27 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 			MainApp.MainForm.DisposeProgressForm();
 
 			// ログダウンロード結果画面をモードレスで表示
-			MainApp.MainForm.ShowProgressForm(CmnDefine.ProgressFormStyle.Download,
+			MainApp.MainForm.ShowProgressForm(CmnDefine.ProgressFormStyle.Extra2,
 				(int)eWordId.PrgrssTitleDnProperty, (int)eWordId.PrgrssMsgDnProperty);
 			// プログレスバーの初期化
 			MainApp.MainForm.SetProgressBarRange(0, 10000);
 			// ヘッダー【端末IPアドレス、【結果】、【処理結果メッセージ】
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.ListView
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceList
 				, 0	// "IPアドレス"
 				, CmnForm.GetWord((int)eWordId.ColDevIPAddr));
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.ListView
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceList
 				, 1	// "型番"
 				, CmnForm.GetWord((int)eWordId.ColDevModel));
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.ListView
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceList
 				, 2	// "Macアドレス"
 				, CmnForm.GetWord((int)eWordId.ColDevMacAddr));
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.ListView
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceList
 				, 3	// "バージョン"
 				, CmnForm.GetWord((int)eWordId.ColDevVersion));
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.ListView
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceList
 				, 4	// "シリアルNo"
 				, CmnForm.GetWord((int)eWordId.ColDevSerialNo));
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.ListView
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceList
 				, 5	 // "処理内容"
 				, CmnForm.GetWord((int)eWordId.DeviceListErrDetail)); //処理結果の詳細
 
@@ -635,12 +637,12 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 			// 開始日時の表示
 			string strSeq = CmnForm.GetWord((int)eWordId.DateTimeStart);
 			string strDate = String.Format(strSeq, m_dtTranStart.ToString());
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.TitleStatus, strDate);
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DateTimeStart, strDate);
 			// 終了日時は未確定として表示
 			strSeq = CmnForm.GetWord((int)eWordId.DateTimeFinish);
 			string strMsg = String.Format(strSeq
 				, CmnForm.GetWord((int)eWordId.Barbar));
-			SetProgressControlText(CmnDefine.eControls.LabelTitle, strMsg);
+			SetProgressControlText(CmnDefine.eControls.DateTimeFinish, strMsg);
 			// 0..10000 is the progress scale used throughout, so 1 unit is 0.01%.
 			SetProgressBarRange(0, 10000);
 
@@ -675,9 +677,10 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 					base.ApplyResultToDeviceList(devinf,
 							10, // 処理結果
 							isSuccess);
-					MainApp.MainForm.SetDeviceStateOnProgressForm(ProgressForm.DeviceStates.Error, devinf,
+					MainApp.MainForm.SetDeviceStateOnProgressForm(ProgressForm.DeviceStates.NG, devinf,
 						this.ChangeErrorText(devinf.Result));
 					isSomeErrorPing = true;
+					MainApp.ErrorInfo.Add(2, devinf.Result, ConvertIp.ToInt(devinf.IpAddress));
 				}
 			}
 			// ping後の機器リストを、以後の処理対象リストとする
@@ -718,7 +721,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 			m_dtTranFinish = DateTime.Now;
 			strSeq = CmnForm.GetWord((int)eWordId.DateTimeFinish);
 			strDate = String.Format(strSeq, m_dtTranFinish.ToString());
-			SetProgressControlText(CmnDefine.eControls.LabelTitle, strDate);
+			SetProgressControlText(CmnDefine.eControls.DateTimeFinish, strDate);
 
 			//============================================================================
 			// Phase2-5 アニメーション停止
@@ -750,7 +753,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 			// 進捗ウィンドウの進捗バーを100%にする
 			SetProgressBarPos(10000);
 			// 状態【ステータス】に関わらず、[OK]ボタンは抑制しない
-			EnableControl(CmnDefine.eControls.OkButton, true);
+			EnableControl(CmnDefine.eControls.CloseBtn, true);
 
 			// ===========================================================================
 			// Phase2-7 完了ポップアップの表示
@@ -792,12 +795,17 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 			}
 
 			this.CallbackChangedDeviceState(devInf);
-			if (SystemAdmin.eProgressDeviceStates.Success == devInf.DeviceState)
+			if (SystemAdmin.eProgressDeviceStates.Terminated == devInf.DeviceState)
 			{
 				// 成功した機器の結果をデバイスリストに反映する
 				ApplyResultToDeviceList(devInf
 					, devInf.SerialNo,				// ｼﾘｱﾙNo
 					new SystemAdmin.DelegateIsSuccess(DeviceCtrl.IsSuccess));
+				// 失敗した機器はエラー情報画面に載せる
+				if (!DeviceCtrl.IsSuccess(devInf.Result))
+				{
+					MainApp.ErrorInfo.Add(2, devInf.Result, ConvertIp.ToInt(devInf.IpAddress));
+				}
 			}
 		}
 
@@ -1007,7 +1015,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 			}
 
 			// エラー情報を表示する。
-			ErrInfoForm f = new ErrInfoForm(MainApp.ErrorInfo, CmnDefine.ErrorInformationFormStyle.ShowDetail, this);
+			ErrInfoForm f = new ErrInfoForm(MainApp.ErrorInfo, CmnDefine.ErrorInformationFormStyle.Extra1, this);
 			f.ShowDialog();
 			f.Dispose();
 		}
@@ -1043,7 +1051,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 		public override string ChangeErrorText(int nErrorCode)
 		{
 			// エラー内容に対応したテキスト取得処理
-			if (ReturnValue.IsErrorClass(ModuleTypes.DeviceCtrl, DeviceCtrl.GetDllErrClass(nErrorCode)))
+			if (ReturnValue.IsErrorClass(ModuleTypes.AcRecCamCtrl, DeviceCtrl.GetDllErrClass(nErrorCode)))
 			{
 				// 処理に成功した場合は表示しない
 				if (DeviceCtrl.IsSuccess(nErrorCode))
@@ -1066,7 +1074,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 					return string.Format(CmnForm.GetWord((int)eErrMsg.ErrLogDownload), nErrorCode);
 				}
 			}
-			else if (ReturnValue.IsErrorClass(ModuleTypes.FileCtrl, FileCtrl.GetDllErrClass(nErrorCode)))
+			else if (ReturnValue.IsErrorClass(ModuleTypes.AcFileIO, FileCtrl.GetDllErrClass(nErrorCode)))
 			{
 				if (FileCtrl.IsSuccess(nErrorCode))
 				{
@@ -1089,7 +1097,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 			}
 
 			// 対象機器情報の入力(編集)に使用する画面を準備する
-			DeviceInfoForm frmDeviceInput = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.Debug | DeviceInfoForm.DeviceTypes.DebugTH205, DeviceInfoForm.ShowStyle.Modify);
+			DeviceInfoForm frmDeviceInput = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.All, DeviceInfoForm.ShowStyle.Edit);
 			ListViewItem item = lstVwDevices.SelectedItems[0];
 			DeviceInfoBasic devInf = (DeviceInfoBasic)item.Tag;
 
@@ -1248,7 +1256,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 					m_ProgressForm = null;
 				}
 				// プログレスウィンドウ表示
-				MainApp.MainForm.ShowProgressForm(CmnDefine.ProgressFormStyle.OnlyProgressBar,
+				MainApp.MainForm.ShowProgressForm(CmnDefine.ProgressFormStyle.Normal,
 					30001005/* 読み込み中の表題文字列ID */,
 					30001006 /* 注釈文字列ID */);
 				// プログレスバーの初期化
@@ -1262,10 +1270,10 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 				SelectTargetDeviceInformationFileForm.FileTypes eType = (SelectTargetDeviceInformationFileForm.FileTypes)threadParam[0];
 				string strFolder = (string)threadParam[1];
 				// ファイルを探し解析し、情報を取得する
-				if (eType == SelectTargetDeviceInformationFileForm.FileTypes.Csv)
+				if (eType == SelectTargetDeviceInformationFileForm.FileTypes.NetworkText)
 				{
 					DeviceInfoBasicCsv op = new DeviceInfoBasicCsv();
-					nRet = op.Load(strFolder, out devInfoBasics);
+					nRet = op.Load(strFolder, ref devInfoBasics);
 					// ロード呼び出しで失敗していたらの扱い。	
 					if (!op.IsSuccess(nRet))
 					{
@@ -1280,8 +1288,8 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 					fileDeviceProp.SetProgressCallback(CallbackAnalyzeFile);
 
 					FileErrorInformation[] fileErrorOut = null;
-					nRet = fileDeviceProp.Load(FileDeviceProperty.FileFormat.ConfigTool, strFolder, out devInfoBasics,
-						out fileErrorOut, 2);
+					nRet = fileDeviceProp.Load(FileDeviceProperty.FileFormat.CSV, strFolder, ref devInfoBasics,
+						ref fileErrorOut, 2);
 
 					// A failed load still counts if some entries were read. With none read, it
 					// throws only if some error differs from DeviceInformationNotFound.

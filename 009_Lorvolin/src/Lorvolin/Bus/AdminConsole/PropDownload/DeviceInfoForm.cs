@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
         }
 
         public DeviceInfoForm(DeviceTypes supportDevType)
-            : base(supportDevType, ShowStyle.ByContents)
+            : base(supportDevType, ShowStyle.Add)
         {
             this.Icon = global::PropDownload.Properties.Resources.Main;
             InitializeComponent();

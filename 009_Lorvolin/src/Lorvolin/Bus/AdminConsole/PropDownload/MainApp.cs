@@ -104,11 +104,11 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
                 {
                     // A second argument of "LangEng", ignoring case, selects English; any other
                     // value selects Japanese.
-                    if (String.Compare(WordingCtrl.LanguageType.LangEng.ToString(), args[(int)eCmdLineArgs.Language], true, System.Globalization.CultureInfo.CurrentCulture) == 0)
+                    if (String.Compare(WordingCtrl.LanguageType.ENG.ToString(), args[(int)eCmdLineArgs.Language], true, System.Globalization.CultureInfo.CurrentCulture) == 0)
                     {
-                        SharedInstance.Language = WordingCtrl.LanguageType.LangEng;
+                        SharedInstance.Language = WordingCtrl.LanguageType.ENG;
                     }else{
-                        SharedInstance.Language = WordingCtrl.LanguageType.LangJap;
+                        SharedInstance.Language = WordingCtrl.LanguageType.JPN;
                     }
                 }
 

@@ -12,6 +12,8 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Lorvolin.Bus.AdminConsole.AcDeviceManager;
+using CmnDefine = Lorvolin.Bus.AdminConsole.AcForms.CmnDefine;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 namespace Lorvolin.Bus.AdminConsole.PropDownload
 {
@@ -240,7 +242,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 			lstVwDevices.SmallImageList = CreateCommonImageList();
 			m_OkTextColor = lstVwDevices.ForeColor;
 			m_IPv4ListItemHash = new Dictionary<int, ListViewItem>();
-			pictureBoxDesSavePath.BackgroundImage = GetImage(CmnMainForm.ImageType.DIR);
+			pictureBoxDesSavePath.BackgroundImage = GetImage(CmnMainForm.ImageType.FolderSave);
 			callBackPopupMenuOnStartDeviceApproach = new CallbackPopupMenuOnStart(OnStartDownloadProperty);
 			//--------------------------------
             // Multi setup feature
@@ -313,7 +315,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 			}
 
 		// DeviceInfoForm 生成
-			DeviceInfoForm dlgDevInfoForm = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.PropDownload, DeviceInfoForm.ShowStyle.New);
+			DeviceInfoForm dlgDevInfoForm = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.RecorderWithoutHD300 | DeviceInfoForm.DeviceTypes.Camera, DeviceInfoForm.ShowStyle.Add);
 
 			while (true)
 			{
@@ -379,11 +381,11 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 				{
 					// ItemChecked is detached while the rows are added so the handler does not run
 					// once per new row.
-					this.lstVwDevices.ItemChecked -= new ItemCheckedEventHandler(this.eventListViewItemChecked);
+					this.lstVwDevices.ItemChecked -= this.eventListViewItemChecked;
 
 					lstVwDevices.Items.AddRange(adds.ToArray());
 
-					this.lstVwDevices.ItemChecked += new ItemCheckedEventHandler(this.eventListViewItemChecked);
+					this.lstVwDevices.ItemChecked += this.eventListViewItemChecked;
 				}
 
 			// 追加するものが無かった場合、エラーを出して、追加画面に戻る
@@ -577,14 +579,14 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 			MainApp.MainForm.DisposeProgressForm();
 			// This method runs on the worker thread. Every UI update goes through MainApp.MainForm
 			// rather than touching this form's controls directly.
-			MainApp.MainForm.ShowProgressForm(CmnDefine.ProgressFormStyle.Download, 118015 /* BulkPropertyDownload */, 118014 /* Downloading */);
+			MainApp.MainForm.ShowProgressForm(CmnDefine.ProgressFormStyle.Extra2, 118015 /* BulkPropertyDownload */, 118014 /* Downloading */);
 			MainApp.MainForm.SetProgressBarRange(0, 10000);
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceColumn, 0, CmnForm.GetWord((int)eWordID.DeviceListIPv4Addr));
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceColumn, 1, CmnForm.GetWord((int)eWordID.DeviceListModelName));
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceColumn, 2, CmnForm.GetWord((int)eWordID.DeviceListMacAddr));
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceColumn, 3, CmnForm.GetWord((int)eWordID.DeviceListVersion));
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceColumn, 4, CmnForm.GetWord((int)eWordID.DeviceListSerialNo));
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceColumn, 5, CmnForm.GetWord((int)eWordID.DeviceListErrDetail));
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceList, 0, CmnForm.GetWord((int)eWordID.DeviceListIPv4Addr));
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceList, 1, CmnForm.GetWord((int)eWordID.DeviceListModelName));
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceList, 2, CmnForm.GetWord((int)eWordID.DeviceListMacAddr));
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceList, 3, CmnForm.GetWord((int)eWordID.DeviceListVersion));
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceList, 4, CmnForm.GetWord((int)eWordID.DeviceListSerialNo));
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DeviceList, 5, CmnForm.GetWord((int)eWordID.DeviceListErrDetail));
 
 			foreach (TargetDeviceInfo devInfo in devInfos)
 			{
@@ -597,11 +599,11 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 
             string fmtDatetimeStart = CmnForm.GetWord((int)eWordID.DateTimeStart);
             string strDateTime = String.Format(fmtDatetimeStart, m_dtTranStart.ToString());
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.Label_2, strDateTime);
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DateTimeStart, strDateTime);
 
 			string fmtDatetimeFinish = CmnForm.GetWord((int)eWordID.DateTimeFinish);
             strDateTime = String.Format(fmtDatetimeFinish, CmnForm.GetWord((int)eWordID.BARBAR));
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.Label_3, strDateTime);
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DateTimeFinish, strDateTime);
 			MainApp.MainForm.SetProgressBarRange(0, 10000);
 
 			MainApp.MainForm.SetProgressMsgText(CmnApp.WordCtrl.GetWord((int)eWordID.PRGRSS_MSG_PING));
@@ -616,8 +618,9 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 				if (!DeviceControl.IsSuccess(devInfo.Result))
 				{
 					ApplyResultToDeviceList(devInfo, 10, isSuccess);
-					MainApp.MainForm.SetDeviceStateOnProgressForm(ProgressForm.DeviceStates.Error, devInfo, ChangeErrorText(devInfo.Result));
+					MainApp.MainForm.SetDeviceStateOnProgressForm(ProgressForm.DeviceStates.NG, devInfo, ChangeErrorText(devInfo.Result));
 					bPingErr = true; 
+					MainApp.ErrorInfo.Add(4, devInfo.Result, ConvertIp.ToInt(devInfo.IpAddress));
 				}
 				else
 				{
@@ -651,7 +654,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 			string fmtDatetimeFin = CmnForm.GetWord((int)eWordID.DateTimeFinish);
 
             strDateTime = String.Format(fmtDatetimeFin, m_dtTranFinish.ToString());
-			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.Label_3, strDateTime);
+			MainApp.MainForm.SetProgressControlText(CmnDefine.eControls.DateTimeFinish, strDateTime);
 
 			MainApp.MainForm.PlayProgressAnimation(false);
 			MainApp.MainForm.SetProgressTitle(CmnForm.GetWord((int)eWordID.TitleCompletedDownload));
@@ -670,7 +673,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 			MainApp.MainForm.SetProgressBarPos(10000);
 
 			// 終了
-			MainApp.MainForm.EnableControl(CmnDefine.eControls.Close, true);
+			MainApp.MainForm.EnableControl(CmnDefine.eControls.CloseBtn, true);
 
 			if (bOK && (0 >= MainApp.ErrorInfo.GetCount()) && (false == bPingErr))
 			{
@@ -706,9 +709,14 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 
 			CallbackChangedDeviceState(devInf);
 
-			if (AcCommon.SystemAdmin.eProgressDeviceStates.ExecutedSuccess == devInf.DeviceState)
+			if (AcCommon.SystemAdmin.eProgressDeviceStates.Terminated == devInf.DeviceState)
 			{
 				ApplyResultToDeviceList(devInf, devInf.SerialNo, AcRecCamCtrl.DeviceCtrl.IsSuccess);
+				// 失敗した機器はエラー情報画面に載せる
+				if (!AcRecCamCtrl.DeviceCtrl.IsSuccess(devInf.Result))
+				{
+					MainApp.ErrorInfo.Add(4, devInf.Result, ConvertIp.ToInt(devInf.IpAddress));
+				}
 			}
 		}
 
@@ -889,7 +897,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 				return;
 			}
 
-			ErrInfoForm dlg = new ErrInfoForm(MainApp.ErrorInfo, CmnDefine.ErrorInformationFormStyle.Normal, this);
+			ErrInfoForm dlg = new ErrInfoForm(MainApp.ErrorInfo, CmnDefine.ErrorInformationFormStyle.Extra1, this);
 			dlg.ShowDialog();
 
 			dlg.Dispose();
@@ -959,7 +967,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 			ChangedDeviceInfoCount(lstVwDevices.Items.Count);
 
 			// 対象機器一覧ビューに描画
-			this.lstVwDevices.ItemChecked -= new ItemCheckedEventHandler(this.eventListViewItemChecked);
+			this.lstVwDevices.ItemChecked -= this.eventListViewItemChecked;
 
 			int seqno = 1;
 			int nCount = devInfos.Length;
@@ -981,7 +989,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 				seqno++;
 			}
 
-			this.lstVwDevices.ItemChecked += new ItemCheckedEventHandler(this.eventListViewItemChecked);
+			this.lstVwDevices.ItemChecked += this.eventListViewItemChecked;
 
 			ChangedDeviceInfoCount(lstVwDevices.Items.Count);
 
@@ -1035,7 +1043,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 		/// <returns>エラーコードの詳細文字列</returns>
 		public override string ChangeErrorText(int nErrorCode)
 		{
-			if (AcCommon.ReturnValue.IsErrorClass(ModuleTypes.Device, AcRecCamCtrl.DeviceCtrl.GetDllErrClass(nErrorCode)))
+			if (AcCommon.ReturnValue.IsErrorClass(ModuleTypes.AcRecCamCtrl, AcRecCamCtrl.DeviceCtrl.GetDllErrClass(nErrorCode)))
 			{
 				// A successful device code maps to an empty string. Detail 401 gets its own
 				// message, and any other code is formatted into the generic download message.
@@ -1053,7 +1061,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 			}
 			// A successful file-class code also maps to empty text. Every other code, whatever its
 			// class, uses the generic download message.
-			if (AcCommon.ReturnValue.IsErrorClass(ModuleTypes.File, FileCtrl.GetDllErrClass(nErrorCode)) && FileCtrl.IsSuccess(nErrorCode)) return "";
+			if (AcCommon.ReturnValue.IsErrorClass(ModuleTypes.AcFileIO, FileCtrl.GetDllErrClass(nErrorCode)) && FileCtrl.IsSuccess(nErrorCode)) return "";
 
 			string sError = CmnForm.GetWord((int)eErrMsg.ErrDownload);
 			return string.Format(sError, nErrorCode);
@@ -1068,7 +1076,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 			// state.
 			if (1 != lstVwDevices.SelectedItems.Count) return;
 
-			DeviceInfoForm dlgDevInfoForm = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.PropDownload, DeviceInfoForm.ShowStyle.Edit);
+			DeviceInfoForm dlgDevInfoForm = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.RecorderWithoutHD300 | DeviceInfoForm.DeviceTypes.Camera, DeviceInfoForm.ShowStyle.Edit);
 			ListViewItem lvItem = lstVwDevices.SelectedItems[0];
 			TargetDeviceInfo devInfo = (TargetDeviceInfo)lvItem.Tag;
 
@@ -1239,12 +1247,12 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 
 				int ret;
 
-                if (nSelectedFileType == SelectTargetDeviceInformationFileForm.FileTypes.Csv)
+                if (nSelectedFileType == SelectTargetDeviceInformationFileForm.FileTypes.NetworkText)
                 {
                     // 機器情報ファイルをロード
                     DeviceInfoBasicCsv fileCtrl = new DeviceInfoBasicCsv();
 
-					ret = fileCtrl.Load(strSelectedFile, out devInfos);
+					ret = fileCtrl.Load(strSelectedFile, ref devInfos);
 					if (!(fileCtrl.IsSuccess(ret)))
 					{
 						// A CSV load failure always aborts, and the list is left as it was.
@@ -1260,7 +1268,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 
                     FileErrorInformation[] errs = null;
 
-                    ret = fileCtrl.Load(FileDeviceProperty.FileFormat.Xml, strSelectedFile, out devInfos, out errs, 3);
+                    ret = fileCtrl.Load(FileDeviceProperty.FileFormat.CSV, strSelectedFile, ref devInfos, ref errs, 3);
                     if (!fileCtrl.IsSuccess(ret))
                     {
                         // プロパティファイルに1件も条件を満たす要素が無かった場合は NG
@@ -1271,7 +1279,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
                                 foreach (var err in errs)
                                 {
                                     // 有効な要素が無いエラー以外は NG
-                                    if (3015 != (int)err.ErrorCode)
+                                    if ((int)FileCtrl.RetIF.FileCtrl_DeviceInformationNotFound != (int)err.ErrorCode)
                                     {
                                         throw new AdminConsoleException(ret);
                                     }

@@ -34,10 +34,10 @@ namespace Lorvolin.Bus.AdminConsole.MainConsole
 		private const string XML_PATH_LANGUAGE = "Language";
 		private const string XML_PATH_LOGGING = "Log";
 		private const string XML_VALUE_DEFAULT_LOG = "0";
-		private const string XML_VALUE_DEFAULT_USER = "ADMIN";
-		private const string XML_VALUE_DEFAULT_PASS = "12345";
+		internal const string XML_VALUE_DEFAULT_USER = "ADMIN";
+		internal const string XML_VALUE_DEFAULT_PASS = "12345";
 
-		private const string ENC_ADMINCONSOLE_KEY = "YOUR_ENCRYPTION_KEY";
+		internal const string ENC_ADMINCONSOLE_KEY = "YOUR_ENCRYPTION_KEY";
 
 		public const string MutexNameAdminConsole = "LORVOLIN_ADMINCONSOLE";
 		public const string MutexNameAdminConsoleMain = "LORVOLIN_ADMINCONSOLE_MAIN";
@@ -149,7 +149,7 @@ namespace Lorvolin.Bus.AdminConsole.MainConsole
 						// English, and the result is written back so later starts read it from the
 						// file.
 						lang_code = ((1041 == culInfo.LCID)
-							? (int)WordingCtrl.LanguageType.JapaneseType : (int)WordingCtrl.LanguageType.EnglishType);
+							? (int)WordingCtrl.LanguageType.JPN : (int)WordingCtrl.LanguageType.ENG);
 						//保存しておく
 						MainApp.ConfigXml.SetXmlText(XML_PATH_LANGUAGE,
 							Convert.ToString(lang_code));
@@ -291,6 +291,9 @@ namespace Lorvolin.Bus.AdminConsole.MainConsole
 					// Opened only after every startup check has passed. Other processes can see
 					// this name only while the menu is running, and the finally block closes it.
 					main_mutex = new System.Threading.Mutex(false, MutexNameAdminConsoleMain);
+					// Mono sees a named mutex only inside its own process, so the tools started
+					// from the menu also find this mark in the environment they inherit.
+					Environment.SetEnvironmentVariable(MutexNameAdminConsoleMain, "1");
 
 					m_sMainFrom = new MainForm();
 					Application.Run(m_sMainFrom);
@@ -302,14 +305,14 @@ namespace Lorvolin.Bus.AdminConsole.MainConsole
 				}
 				catch (AdminConsoleException ex)
 				{
-					// Codes other than 4 and 5 show the exception Message.
+					// Codes other than 4 and 5 show the error text.
 					if (ex.ErrorCode == 5)
 					{
 						MessageBox.Show("Failed to access configXML file.");
 					}
 					else if (ex.ErrorCode != 4)
 					{
-						MessageBox.Show(ex.Message);
+						MessageBox.Show(ex.ErrorText);
 					}
 				}
 				catch (Exception e)
@@ -747,7 +750,7 @@ namespace Lorvolin.Bus.AdminConsole.MainConsole
 
 			//押されたボタンに記述された実行ファイル
 			Button btn = (Button)sender;
-			string strExePath = MainApp.ExePath + "\\" + (string)btn.Tag;
+			string strExePath = System.IO.Path.Combine(MainApp.ExePath, (string)btn.Tag);
 
 			//実行開始
 			System.Threading.Thread task = new System.Threading.Thread(
@@ -812,7 +815,7 @@ namespace Lorvolin.Bus.AdminConsole.MainConsole
 		/// </summary>
 		private void ExistsExes(string exeName, Button buttonObj)
 		{
-			if (System.IO.File.Exists(MainApp.ExePath + "\\" + exeName))
+			if (System.IO.File.Exists(System.IO.Path.Combine(MainApp.ExePath, exeName)))
 			{
 				buttonObj.Enabled = true;
 			}

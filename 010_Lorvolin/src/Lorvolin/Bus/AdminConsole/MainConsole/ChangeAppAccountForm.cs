@@ -91,15 +91,15 @@ namespace Lorvolin.Bus.AdminConsole.MainConsole
 
             // setup user account restriction
             this.txtUserName.MaxLength = (int)UserAccountSize.MaximumUserNameLength;
-            txtUserName.SetInputMode(AcTextBoxInputMode.AlphaNumeric);
+            txtUserName.SetInputMode((int)TextBoxExt.InputModes.Alphanumeric);
 
             this.txtCurPasswd.MaxLength = (int)UserAccountSize.MaximumPasswordLength;
             this.txtNewPasswd.MaxLength = (int)UserAccountSize.MaximumPasswordLength;
             this.txtConfirmNewPasswd.MaxLength = (int)UserAccountSize.MaximumPasswordLength;
 
-            txtCurPasswd.SetInputMode(AcTextBoxInputMode.AlphaNumeric);
-            txtNewPasswd.SetInputMode(AcTextBoxInputMode.AlphaNumeric);
-            txtConfirmNewPasswd.SetInputMode(AcTextBoxInputMode.AlphaNumeric);
+            txtCurPasswd.SetInputMode((int)TextBoxExt.InputModes.Alphanumeric);
+            txtNewPasswd.SetInputMode((int)TextBoxExt.InputModes.Alphanumeric);
+            txtConfirmNewPasswd.SetInputMode((int)TextBoxExt.InputModes.Alphanumeric);
 
             // disabled OK button
             this.btnOK.Enabled = false;

@@ -1,0 +1,82 @@
+namespace Lorvolin.Bus.AdminConsole.AcDocument
+{
+    /// <summary>
+    /// 機器プロパティCSVの文言ID(WordingCtrl.GetWordに渡す)。5000xxxx はAcFileIOのWordIDと同じ番号、
+    /// 50008000〜 はカメラCSVだけの見出し。
+    /// </summary>
+    public static class AdminConsoleMessageId
+    {
+        public const int AC_FILEIO_HEADER_DATA_TYPE = 50000000;
+        public const int AC_FILEIO_CAMERA_DEVICE_TITLE = 50001000;
+        public const int AC_FILEIO_CAMERA_DEVICE_VERSION = 50001001;
+        public const int AC_FILEIO_CAMERA_DEVICE_SERIAL = 50001002;
+        public const int AC_FILEIO_DEVICE_SETUP_AREA = 50001003;
+        public const int AC_FILEIO_OTHER_DEVICE_CREATE_TYPE = 50001004;
+        public const int AC_ADC_NETWORK_IP_SETTING_HTTP_PORT_NUMBER = 50001500;
+        public const int AC_ADC_NETWORK_IP_SETTING_DHCP = 50001501;
+        public const int AC_ADC_NETWORK_IP_SETTING_MAC_ADDRESS = 50001502;
+        public const int AC_ADC_NETWORK_IP_SETTING_ADDRESS = 50001503;
+        public const int AC_ADC_NETWORK_IP_SETTING_SUBNET_MASK = 50001504;
+        public const int AC_ADC_NETWORK_IP_SETTING_DEFAULT_GATEWAY = 50001505;
+        public const int AC_FILEIO_DEVICE_IMAGE_CAPTURE_MODE = 50002000;
+        public const int AC_FILEIO_DEVICE_STREAM_INTERNET_MODE = 50002503;
+        public const int AC_FILEIO_DEVICE_STREAM_BIT_RATE = 50002504;
+        public const int AC_FILEIO_DEVICE_STREAM_CAPTURE_SIZE = 50002505;
+        public const int AC_FILEIO_DEVICE_STREAM_IMAGE_QUALITY = 50002506;
+        public const int AC_FILEIO_DEVICE_STREAM_TRANSMISSION_PRIORITY = 50002507;
+        public const int AC_FILEIO_DEVICE_STREAM_FRAME_RATE = 50002508;
+        public const int AC_FILEIO_DEVICE_STREAM_REFRESH_INTERVAL = 50002509;
+        public const int AC_FILEIO_DEVICE_VIDEO_IMAGE_DISTRIBUTION_MODE = 50002510;
+        public const int AC_FILEIO_DEVICE_STREAM_UNICAST_IMAGE_PORT = 50002511;
+        public const int AC_FILEIO_DEVICE_STREAM_UNICAST_AUDIO_PORT = 50002512;
+        public const int AC_FILEIO_DEVICE_VIDEO_IMAGE_MULTICAST_IP_ADDRESS = 50002513;
+        public const int AC_FILEIO_DEVICE_VIDEO_IMAGE_MULTICAST_PORT_NUMBER = 50002514;
+        public const int AC_FILEIO_DEVICE_VIDEO_IMAGE_PACKET_TTL = 50002515;
+        public const int AC_FILEIO_DEVICE_AUDIO_MODE = 50003000;
+        public const int AC_FILEIO_DEVICE_ENABLE_ALARM_VMD = 50003500;
+        public const int AC_FILEIO_DEVICE_VMD_AREA1 = 50003501;
+        public const int AC_ADC_POPUP_VMD_DETECTION_RANGE = 50003502;
+        public const int AC_FILEIO_DEVICE_VMD_SENSITIVITY1 = 50003503;
+        public const int AC_FILEIO_DEVICE_MEDIA_ALARM_ENABLE = 50003508;
+        public const int AC_FILEIO_DEVICE_MEDIA_DIAGNOSIS_ENABLE = 50003509;
+        public const int AC_FILEIO_DEVICE_MEDIA_ALARM_ADDRESS = 50003510;
+        public const int AC_FILEIO_SCESSIONCONTROL_USERINFO_USERNAME = 50005000;
+        public const int AC_ADC_DEVICE_COMMUNICATION_SETUP_PASSWORD = 50005001;
+        public const int AC_SA_OUTSIDE_LIST_NOT_SETTING = 10000003;
+        public const int AC_ADC_SYSTEM_DHCP_ENABLE = 12610101;
+        public const int AC_ADC_SYSTEM_DHCP_DISABLED = 12610102;
+        public const int AC_FILEIO_SYSTEM_ALLOW_IP_ADDRESS = 50008000;
+        public const int AC_FILEIO_CAMERA_CONFIG_WHOLE_WHITE_MASK = 50008001;
+        public const int AC_FILEIO_CAMERA_CONFIG_ILLUMINATION_CORRECT = 50008002;
+        public const int AC_FILEIO_CAMERA_CONFIG_FAST_WITHDRAW = 50008003;
+        public const int AC_FILEIO_CAMERA_CONFIG_COLOR_CORRECT = 50008004;
+        public const int AC_FILEIO_DEVICE_STREAM_MAX_BIT_RATE = 50008005;
+        public const int AC_FILEIO_DEVICE_REF_IMG_REC_INTERVAL = 50008006;
+        public const int AC_FILEIO_DEVICE_REF_IMG_CYCLE = 50008007;
+        public const int AC_FILEIO_DEVICE_INITIAL_SETTING_UPDATE = 50008008;
+        public const int AC_FILEIO_DEVICE_SEND_POSSIBLE_TIME = 50008009;
+        public const int AC_ADC_ALARM_SETUP_AMBER_LED_CHANGE_VMD = 50008010;
+        public const int AC_ADC_DISK_ALARM_OTHER_IMAGE = 50008011;
+        public const int AC_FILEIO_DEVICE_VMD_DIRECT_RELAY = 50008012;
+        public const int AC_ADC_ALARM_SETUP_AUTO_GLOB_IMAGE = 50008013;
+    }
+
+    /// <summary>記録機CSV(V1.1)の見出しの文言ID(AcFileIOのWordIDと同じ番号)</summary>
+    public static class CommonWord
+    {
+        public const int ID_HEADER_EVENTBUZZER = 50006500;
+        public const int ID_HEADER_FORMAT_RECPRGCH_LIVEVIDEO = 50006502;
+        public const int ID_HEADER_FORMAT_RECPRGCH_LIVEVOICE = 50006503;
+        public const int ID_HEADER_FORMAT_RECPRGCH_MANUALREC = 50006504;
+        public const int ID_HEADER_FORMAT_RECPRGCH_SCHEDULEREC = 50006505;
+        public const int ID_HEADER_FORMAT_RECPRGCH_POSTRECORDING = 50006506;
+        public const int ID_HEADER_FORMAT_RECPRGCH_POSTRECORDINGTIME = 50006507;
+        public const int ID_HEADER_FORMAT_RECPRGCH_DATAENABLE = 50006508;
+        public const int ID_HEADER_FORMAT_RECPRGCH_SDMANUALREC = 50006509;
+        public const int ID_HEADER_FORMAT_RECPRGCH_PRERECORDING = 50006510;
+        public const int ID_HEADER_FORMAT_RECPRGCH_PRERECORDINGTIME = 50006511;
+        public const int ID_HEADER_FORMAT_RECPRGTIME_TIMETABLE = 50006512;
+        public const int ID_HEADER_FORMAT_RECPRGTIME_TIMETABLE_ALARMMESSAGE = 50006513;
+        public const int ID_HEADER_FORMAT_RECPRGTIME_TIMETABLE_EVENT = 50006514;
+    }
+}

@@ -1,0 +1,119 @@
+#!/usr/bin/env bash
+# Stand-in network for the cameras, recorders and switches: makes the network namespace "acdev"
+# joined to the PC by a veth pair (PC side acpc0 = 10.77.0.1/24 in the root namespace, device side
+# acdev0 in the namespace carrying every device address of the data file), and starts the device
+# stand-in (DeviceStandIn.exe) inside it. Needs root and iproute2.
+#
+#   stubs/netns.sh up [data file]   (re)make the namespace and start the stand-in; without a data
+#                                   file it writes a default one (two cameras and a recorder)
+#   stubs/netns.sh down             stop the stand-in and remove the namespace and veth pair
+#
+# The stand-in exe is taken from $STANDIN_EXE, else bin/DeviceStandIn.exe beside this folder.
+set -euo pipefail
+NS=acdev
+PC_IF=acpc0
+DEV_IF=acdev0
+PC_IP=10.77.0.1
+RUN=${STANDIN_RUN:-/tmp/acstandin}
+HERE=$(cd "$(dirname "$0")" && pwd)
+EXE=${STANDIN_EXE:-$HERE/../bin/DeviceStandIn.exe}
+
+down() {
+  if [ -f "$RUN/pid" ]; then
+    pid=$(cat "$RUN/pid")
+    kill "$pid" 2>/dev/null || true
+    for _ in $(seq 1 50); do kill -0 "$pid" 2>/dev/null || break; sleep 0.1; done
+    rm -f "$RUN/pid"
+  fi
+  ip netns del "$NS" 2>/dev/null || true
+  ip link del "$PC_IF" 2>/dev/null || true
+}
+
+default_data() {
+  cat > "$1" <<'DATA'
+[10.77.0.2]
+kind=camera
+model=WV-S1131
+version=1.00
+mac=00:80:45:00:00:02
+serial=SN0002
+user=admin
+password=12345
+title=Entrance
+ftpserver=1
+telnetserver=1
+mask=255.255.255.0
+gateway=10.77.0.1
+file./log/system.log=boot ok\nnetwork up
+file./setup/setup.dat=TITLE=Entrance
+
+[10.77.0.3]
+kind=camera
+model=WV-S2131
+version=2.10
+mac=00:80:45:00:00:03
+serial=SN0003
+user=admin
+password=12345
+title=Parking
+ftpserver=0
+telnetserver=1
+mask=255.255.255.0
+gateway=10.77.0.1
+file./log/system.log=boot ok
+
+[10.77.0.4]
+kind=recorder
+model=NV200
+version=1.30
+mac=00:80:45:00:00:04
+serial=SN0004
+user=admin
+password=12345
+mask=255.255.255.0
+gateway=10.77.0.1
+camport=10.77.0.14
+camportmac=00:80:45:00:01:04
+file./setup/current.dat=REC SETUP
+file./face/face.bin=FACEDATA
+DATA
+}
+
+up() {
+  down
+  mkdir -p "$RUN"
+  DATA=${1:-$RUN/devices.ini}
+  [ -n "${1:-}" ] || default_data "$DATA"
+  [ -f "$EXE" ] || { echo "netns.sh: $EXE not found (build stubs/DeviceStandIn first)" >&2; exit 1; }
+  ip netns add "$NS"
+  ip link add "$PC_IF" type veth peer name "$DEV_IF"
+  ip link set "$DEV_IF" netns "$NS"
+  ip addr add "$PC_IP/24" dev "$PC_IF"
+  ip link set "$PC_IF" up
+  ip netns exec "$NS" sysctl -qw net.ipv4.conf.all.promote_secondaries=1
+  ip netns exec "$NS" sysctl -qw "net.ipv4.conf.$DEV_IF.promote_secondaries=1"
+  ip netns exec "$NS" ip link set lo up
+  ip netns exec "$NS" ip link set "$DEV_IF" up
+  # Device addresses: the section names of the data file and the recorders' camport= addresses.
+  for a in $(sed -n -e 's/^\[\([0-9.]*\)\].*/\1/p' -e 's/^camport=\([0-9.]*\).*/\1/p' "$DATA"); do
+    ip netns exec "$NS" ip addr add "$a/24" dev "$DEV_IF"
+  done
+  # A default route lets the devices answer BOOTP to the limited broadcast address.
+  ip netns exec "$NS" ip route add default dev "$DEV_IF"
+  ip netns exec "$NS" env MONO_IOMAP=all setsid mono "$EXE" "$DATA" "$DEV_IF" > "$RUN/standin.log" 2>&1 < /dev/null &
+  echo $! > "$RUN/pid"
+  for _ in $(seq 1 100); do
+    grep -q "ready" "$RUN/standin.log" 2>/dev/null && return 0
+    kill -0 "$(cat "$RUN/pid")" 2>/dev/null || break
+    sleep 0.1
+  done
+  echo "netns.sh: the stand-in did not start:" >&2
+  cat "$RUN/standin.log" >&2
+  exit 1
+}
+
+case "${1:-}" in
+  up) up "${2:-}" ;;
+  down) down ;;
+  *) echo "usage: $0 up [data file] | down" >&2; exit 2 ;;
+esac

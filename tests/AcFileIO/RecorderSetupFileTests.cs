@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
+using Xunit;
+
+namespace AdminConsole.Tests.AcFileIO
+{
+    /// <summary>Recorder setup files (.bin): check, load, save unchanged, merge.</summary>
+    public class RecorderSetupFileTests : IDisposable
+    {
+        private const int Bin = (int)DataFileCtrl.FileType.Bin;
+        private readonly string m_dir = Path.Combine(Path.GetTempPath(), "h6-bin-" + Guid.NewGuid().ToString("N"));
+
+        public RecorderSetupFileTests() { Directory.CreateDirectory(m_dir); }
+        public void Dispose() { Directory.Delete(m_dir, true); }
+
+        private string WriteSetup(string name, int size, ushort version, byte fill)
+        {
+            byte[] data = new byte[size];
+            for (int i = 8; i < size; i++)
+            {
+                data[i] = (byte)((i % 7 == 0) ? fill : 0);
+            }
+            data[4] = (byte)(version >> 8);
+            data[5] = (byte)version;
+            string path = Path.Combine(m_dir, name);
+            File.WriteAllBytes(path, data);
+            return path;
+        }
+
+        [Fact]
+        public void SizeAndVersionWordsDecideValidity()
+        {
+            var hd600 = new DataFileCtrlHd600v10x();
+            Assert.True(hd600.IsValidSetupFile(Bin, WriteSetup("ok.bin", 25040, 0xFFFE, 0)));
+            Assert.False(hd600.IsValidSetupFile(Bin, WriteSetup("ver.bin", 25040, 0xFFFD, 0)));
+            Assert.False(hd600.IsValidSetupFile(Bin, WriteSetup("size.bin", 25041, 0xFFFE, 0)));
+            Assert.True(new DataFileCtrlHd600v22x().IsValidSetupFile(Bin, WriteSetup("v22.bin", 27380, 0xFFFD, 0)));
+            Assert.True(new DataFileNd4V31x().IsValidSetupFile(Bin, WriteSetup("nd4.bin", 96160, 0xFFFB, 0)));
+            Assert.False(new DataFileNd4V10x().IsValidSetupFile(Bin, Path.Combine(m_dir, "missing.bin")));
+        }
+
+        [Fact]
+        public void LoadedFileIsSavedUnchangedApartFromItsChecksum()
+        {
+            string src = WriteSetup("src.bin", 25040, 0xFFFE, 0);
+            var prop = new RecPropertiesHd600v10x();
+            prop.InitFuncs(true);
+            Assert.True(new DataFileCtrlHd600v10x().Load(Bin, src, prop));
+
+            string out1 = Path.Combine(m_dir, "out1.bin");
+            Assert.True(new DataFileCtrlHd600v10x().Save(Bin, out1, prop));
+            byte[] a = File.ReadAllBytes(src);
+            byte[] b = File.ReadAllBytes(out1);
+            Assert.Equal(a.Length, b.Length);
+            b[6] = a[6];
+            b[7] = a[7];
+            Assert.Equal(a, b);
+
+            // A record that no file was loaded into has nothing to save.
+            var fresh = new RecPropertiesHd600v10x();
+            fresh.InitFuncs(true);
+            Assert.False(new DataFileCtrlHd600v10x().Save(Bin, Path.Combine(m_dir, "out2.bin"), fresh));
+        }
+
+        [Fact]
+        public void MergeCopiesTheSourceOverTheBaseForAllSections()
+        {
+            // The NV200 upload path: the downloaded file is the base and is overwritten.
+            string baseFile = WriteSetup("base.bin", 35144, 0xFFFC, 1);
+            string copyFile = WriteSetup("copy.bin", 35144, 0xFFFC, 2);
+            var nv2 = new DataFileNv2V13x();
+            Assert.Equal(3000, nv2.Merge(Bin, baseFile, copyFile, 0x51F7FFFC) & 0xFFFF);
+            byte[] merged = File.ReadAllBytes(baseFile);
+            byte[] copy = File.ReadAllBytes(copyFile);
+            Assert.Equal(0xFF, merged[4]);
+            Assert.Equal(0xFC, merged[5]);
+            Assert.Equal(copy[7 * 100], merged[7 * 100]);
+            Assert.True(nv2.IsValidSetupFile(Bin, baseFile));
+
+            // An invalid source is refused and the base stays as it was.
+            string bad = WriteSetup("bad.bin", 100, 0xFFFC, 3);
+            Assert.Equal(3026, nv2.Merge(Bin, baseFile, bad, 0x51F7FFFC));
+            Assert.Equal(merged, File.ReadAllBytes(baseFile));
+            Assert.NotEqual(3000, nv2.Merge(Bin, baseFile, Path.Combine(m_dir, "none.bin"), 0x51F7FFFC));
+        }
+    }
+}
