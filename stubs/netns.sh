@@ -90,8 +90,8 @@ up() {
   ip link set "$DEV_IF" netns "$NS"
   ip addr add "$PC_IP/24" dev "$PC_IF"
   ip link set "$PC_IF" up
-  ip netns exec "$NS" sysctl -qw net.ipv4.conf.all.promote_secondaries=1
-  ip netns exec "$NS" sysctl -qw "net.ipv4.conf.$DEV_IF.promote_secondaries=1"
+  # Keep the other addresses when a device's (primary) address is removed by an IP change.
+  ip netns exec "$NS" sh -c "echo 1 > /proc/sys/net/ipv4/conf/all/promote_secondaries; echo 1 > /proc/sys/net/ipv4/conf/$DEV_IF/promote_secondaries"
   ip netns exec "$NS" ip link set lo up
   ip netns exec "$NS" ip link set "$DEV_IF" up
   # Device addresses: the section names of the data file and the recorders' camport= addresses.

@@ -28,6 +28,23 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             get { return m_errorCode; }
         }
 
+        /// <summary>エラーになった入力項目(入力チェックのエラーのとき)</summary>
+        [NonSerialized]
+        private System.Windows.Forms.Control m_errorControl;
+        public System.Windows.Forms.Control ErrorControl
+        {
+            get { return m_errorControl; }
+        }
+
+        /// <summary>入力チェックのエラー</summary>
+        /// <param name="errorCode">エラーコード</param>
+        /// <param name="errorControl">エラーになった入力項目</param>
+        public AdminConsoleException(int errorCode, System.Windows.Forms.Control errorControl)
+            : this(errorCode)
+        {
+            m_errorControl = errorControl;
+        }
+
         /// <summary>引数のないデフォルトコンストラクタ</summary>
         public AdminConsoleException()
             : base()

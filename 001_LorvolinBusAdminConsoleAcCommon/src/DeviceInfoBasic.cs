@@ -78,6 +78,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             Password = string.Empty;
             Version = string.Empty;
             SerialNo = string.Empty;
+            // 機器情報ファイルは telnet ポートが 1～65535 でないと読めないので、既定の 23 にしておく
+            TelnetPort = 23;
         }
 
         #region 機種

@@ -1,4 +1,4 @@
-using DeviceControl;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcDocument;
@@ -34,7 +34,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
         /// </summary>
         public bool IsCorrectCameraModel(int nModelNo, string strModelName)
         {
-            int nmn = DeviceInfoBasic.ChangeModelNo(SystemAdmin.eSaDeviceKinds.Camera,
+            int nmn = DeviceInfoBasic.ChangeModelNo(SystemAdmin.eSaDeviceKinds.DevCamera,
                                                     strModelName);
             if (nmn != nModelNo)
             {
@@ -57,7 +57,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
         /// </summary>
         public static bool IsCorrectRecorderModel(int nModelNo, string strModelName)
         {
-            int nmn = DeviceInfoBasic.ChangeModelNo(SystemAdmin.eSaDeviceKinds.Recorder,
+            int nmn = DeviceInfoBasic.ChangeModelNo(SystemAdmin.eSaDeviceKinds.DevRecorder,
                                                     strModelName);
             if (nmn != nModelNo)
             {

@@ -51,7 +51,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
         ProtocolIcmp                 m_Icmp                      = new ProtocolIcmp();
         bool                         m_bFinished;
         Semaphore                    m_threadSemaphore;
-        Mutex                        m_devResMutex;
+        Mutex                        m_devResMutex = new Mutex(false, m_cstrDevResMutex);
         protected List<PropRecorder> m_RecInfoCollection          = new List<PropRecorder>();
         protected List<PropCamera>   m_CamInfoCollection          = new List<PropCamera>();
         static DeviceControl         m_ThisPtr;
@@ -304,6 +304,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             m_nExecutiveParallelCount[(int)TaskType.DownloadLog]      = (int)MaxSize.Download;
             m_nExecutiveParallelCount[(int)TaskType.UpdateFirmware]   = (int)MaxSize.Upload;
 
+            // 自PCのアドレス(先頭のNIC)
+            NetworkInterfaceInfo[] nicsInfo = null;
+            if (200 == Network.GetNetworkCardInfo(ref nicsInfo) && 0 < nicsInfo.Length)
+            {
+                m_myIPAddr = new InfoIpAddr(nicsInfo[0].IPv4Address);
+                m_myIPAddr.SubnetIpAddr = nicsInfo[0].SubnetMask;
+                m_myIPAddr.GatewayIpAddr = nicsInfo[0].GatewayAddress;
+            }
             // The flag is static, so Init runs for the first instance in the process only.
             if (!_initializedFlag)
             {
@@ -802,7 +810,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             {
                 if (!hashPing.ContainsKey(def.IpAddrInfo.IpAddr) )
                 {
-                    def.Result = MakeDllRetCode ( 16006, 16004 );
+                    // IPアドレス不正(16002)はそのまま残す
+                    if (MakeDllRetCode(16006, 16002) != def.Result) def.Result = MakeDllRetCode ( 16006, 16004 );
                     state = SADeviceProperty.DeviceStates.InvalidDevice;
                 }
                 else
@@ -926,7 +935,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                     // ファームウェアバージョンが格納されているか
                     if (!string.IsNullOrEmpty(prop.CamVersion) && SADeviceProperty.DeviceStates.Normal == prop.DeviceStatus)
                     {
-                        nRet = ConfirmCameraSerialNo(prop, ((PropCamera)prop).Version, ((PropCamera)prop).LoginAdminUserName, ((PropCamera)prop).LoginAdminPassword);
+                        nRet = ConfirmCameraSerialNo(prop, ((PropCamera)prop).CamVersion, ((PropCamera)prop).LoginAdminUserName, ((PropCamera)prop).LoginAdminPassword);
                         if (0 != nRet)
                         {
                             // エラーコールバック
@@ -1086,11 +1095,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             if (12 <= modelNo && 15 >= modelNo) // αモデルのマルチデバイス対応
             {
                 int channel = modelNo - 12 + 1;
-                nRet = CamCtrl.GetSnapshotCameraImage( IpAddr, userName, pass,  modelNo, channel, imageQuality, ref bmp);
+                nRet = SACamControl.GetSnapshotCameraImage( IpAddr, userName, pass,  modelNo, channel, imageQuality, ref bmp);
             }
             else
             {
-                nRet = CamCtrl.GetSnapshotCameraImage( IpAddr, userName, pass,  modelNo, imageQuality, ref bmp);
+                nRet = SACamControl.GetSnapshotCameraImage( IpAddr, userName, pass,  modelNo, imageQuality, ref bmp);
             }
             
             return nRet;
@@ -1140,9 +1149,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
 
                 SADeviceProperty prop = null;
                 int ret = SADeviceProperty.CreateInstance ( 
-                                eSaDeviceKinds.Recorder, 
+                                eSaDeviceKinds.DevRecorder, 
                                 DeviceInfoBasic.ChangeModelNo (
-                                    eSaDeviceKinds.Recorder, 
+                                    eSaDeviceKinds.DevRecorder, 
                                     recStrctList[i].RecInfo.m_strRecModel ),
                                 ref prop );
 
@@ -1158,8 +1167,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 // IPAddress
                 prop_rec.IpAddrInfo[(int)DeviceInfoBasic.ePort.PC] = recStrct.RecInfo.m_RecIpAddr;
                 prop_rec.IpAddrInfo[(int)DeviceInfoBasic.ePort.DEC].HttpPortNo = recStrct.RecInfo.m_RecIpAddr.HttpPortNo;
-                // The subnet mask comes from this PC, not the recorder, so MyIPAddr must be set
-                // first.
+                // The subnet mask comes from this PC, not the recorder.
                 prop_rec.IpAddrInfo[(int)DeviceInfoBasic.ePort.PC].SubnetIpAddr = MyIPAddr.SubnetIpAddr;
                 prop_rec.SameSubnet = prop_rec.IpAddrInfo[(int)DeviceInfoBasic.ePort.PC];
                 
@@ -1180,7 +1188,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                     if ( 0 == prop_cam.IpAddrInfo.IpAddr ) continue;
 
                     prop_cam.ModelNo = DeviceInfoBasic.ChangeModelNo(
-                                            eSaDeviceKinds.Camera, 
+                                            eSaDeviceKinds.DevCamera, 
                                             recStrct.RegistCamInfo[j].ModelName);
                     
                     prop_cam.IpAddrInfo.HttpPortNo = recStrct.RegistCamInfo[j].HttpPortNo;  // Http
@@ -1379,7 +1387,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 if (CmnDefine.eTaskTypes.CHANGE_IP == eTaskType)
                 {
 
-                    if (typeof(int) == d.Value.GetType())
+                    if (d.Value is AsynchronousState)
                     {
                         if (AsynchronousState.Ok == (AsynchronousState)d.Value)
                         {
@@ -1403,7 +1411,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
 
             m_devResMutex.ReleaseMutex();
 
-            return (int)(size * 100 / 100);
+            return (0 == m_RequestAsyncStateTable.Count) ? 0 : (int)(size * 100 / m_RequestAsyncStateTable.Count);
         }
         #endregion
 
@@ -1524,10 +1532,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             Debug.WriteLine("Enter StartChangeIP.");
             if (SharedInstance.EnableLog) SharedInstance.AppLog.Write("Start change IP.");
 
-            // The table methods wait on this mutex, so they must not be called before
-            // StartChangeIP creates it. The mutex is named, so every process opening the same name
-            // shares it.
-            m_devResMutex = new Mutex(false, m_cstrDevResMutex);
             int     nRet;
             bool    bRet = true;
             if (0 < RecBootP.GetChangeIpRequestCount())
@@ -1874,8 +1878,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             {
                 arrTDi[i] = new TargetDeviceInfo();
                 arrTDi[i].DevType = devInfos[i].DeviceType;
-                // Every converted entry starts in READY, whatever the source device's state.
-                arrTDi[i].DeviceState = eProgressDeviceStates.READY;
+                // Every converted entry starts in Wait, whatever the source device's state.
+                arrTDi[i].DeviceState = eProgressDeviceStates.Wait;
                 arrTDi[i].ModelNo = devInfos[i].ModelNo;
                 arrTDi[i].UserName = devInfos[i].UserName;
                 arrTDi[i].Password = devInfos[i].Password;

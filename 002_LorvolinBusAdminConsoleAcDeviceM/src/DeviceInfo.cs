@@ -1,6 +1,6 @@
 using System;
 using System.Net;
-using DeviceControl;
+using AsynchronousState = Lorvolin.Bus.AdminConsole.AcDeviceManager.DeviceControl.AsynchronousState;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 

@@ -48,6 +48,30 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         }
 
         /// <summary>
+        /// 文字列(UTF-8)またはバイト列をファイルに保存する。保存先フォルダが無ければ作る。
+        /// </summary>
+        public int Save(string text, string path)
+        {
+            return Save(System.Text.Encoding.UTF8.GetBytes(text ?? string.Empty), path);
+        }
+
+        public int Save(byte[] data, string path)
+        {
+            try
+            {
+                string dir = System.IO.Path.GetDirectoryName(path);
+                if (!string.IsNullOrEmpty(dir)) { System.IO.Directory.CreateDirectory(dir); }
+                System.IO.File.WriteAllBytes(path, data);
+                return (int)eErrDetails.OK;
+            }
+            catch (System.Exception e)
+            {
+                WriteAppLog(e.ToString());
+                return (int)eErrDetails.ErrFileWrite;
+            }
+        }
+
+        /// <summary>
         /// アプリケーションログへ書き込む。
         /// </summary>
         protected void WriteAppLog(string text)

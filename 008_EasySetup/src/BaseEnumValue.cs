@@ -1,6 +1,4 @@
 using System;
-using Lorvolin.Bus.AdminConsole.AcCommon.File;
-using Lorvolin.Bus.AdminConsole.AcCommon.Network;
 
 namespace EasySetup
 {

@@ -14,6 +14,7 @@ using System.Management;
 using System.Diagnostics;
 using AcCommon = Lorvolin.Bus.AdminConsole.AcCommon;
 using AcCamCtrl = Lorvolin.Bus.AdminConsole.AcCamCtrl;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 namespace EasySetup
 {
@@ -145,7 +146,7 @@ namespace EasySetup
             mnoProperty = null;
             // The property object is created for the model number the switch reported, so it
             // depends on the successful CreateInstance above.
-            res = SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.MNOSwitch, mnoCtrl.ModelNo, out mnoProperty);
+            res = SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.DevMNO, mnoCtrl.ModelNo, out mnoProperty);
             if (!SADeviceProperty.IsSuccess(res))
             {
                 wCC = 27;
@@ -194,7 +195,7 @@ namespace EasySetup
             }
 
             mnoProperty = null;
-            res = SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.MNOSwitch, mnoCtrl.ModelNo, out mnoProperty);
+            res = SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.DevMNO, mnoCtrl.ModelNo, out mnoProperty);
             if (!SADeviceProperty.IsSuccess(res))
             {
                 wCC = 27;

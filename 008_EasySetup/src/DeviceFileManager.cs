@@ -6,7 +6,6 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using System;
 using System.Xml.XPath;
-using Lorvolin.Bus.AdminConsole.AcCommon.DeviceCtrl;
 
 namespace EasySetup
 {

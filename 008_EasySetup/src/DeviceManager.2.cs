@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Management;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 namespace EasySetup
 {
     public partial class DeviceManager
@@ -167,13 +168,13 @@ namespace EasySetup
 
             //アイコン取得
             //--- "BB-HNP20_黒" 
-            m_recorderIconTblNG.Add((int)SystemAdmin.ModelRecorder.ND200, EasySetup.Properties.Resources.REC_ND200_NG);
+            m_recorderIconTblNG.Add((int)SystemAdmin.ModelRecorder.MR_ND200, EasySetup.Properties.Resources.REC_ND200_NG);
             //--- "BB-HNP30_黒"(Miri-REC 4CH用)＆ 32G対応Miri-REC
-            m_recorderIconTblNG.Add((int)SystemAdmin.ModelRecorder.ND300_4CH, EasySetup.Properties.Resources.REC_ND300_NG);
+            m_recorderIconTblNG.Add((int)SystemAdmin.ModelRecorder.MR_ND300A, EasySetup.Properties.Resources.REC_ND300_NG);
             // ND300 and the 4-channel ND300 have separate keys but share one image.
-            m_recorderIconTblNG.Add((int)SystemAdmin.ModelRecorder.ND300, EasySetup.Properties.Resources.REC_ND300_NG);
+            m_recorderIconTblNG.Add((int)SystemAdmin.ModelRecorder.MR_ND300, EasySetup.Properties.Resources.REC_ND300_NG);
             //--- "BB-HNP40_黒"
-            m_recorderIconTblNG.Add((int)SystemAdmin.ModelRecorder.ND400, EasySetup.Properties.Resources.REC_ND400_NG);
+            m_recorderIconTblNG.Add((int)SystemAdmin.ModelRecorder.MR_ND400, EasySetup.Properties.Resources.REC_ND400_NG);
             
         }
         #endregion
@@ -273,7 +274,7 @@ namespace EasySetup
         {
             DeviceCtrl devCtrl = null;
 
-            Int32 result = DeviceCtrl.CreateInstance(SystemAdmin.eSaDeviceKinds.Camera, ipAddress, httpPort, DeviceCtrl.FindVersion.None, ref devCtrl);
+            Int32 result = DeviceCtrl.CreateInstance(SystemAdmin.eSaDeviceKinds.DevCamera, ipAddress, httpPort, DeviceCtrl.FindVersion.None, ref devCtrl);
             if (DeviceCtrl.IsSuccess(result) != true)
             {
                 String log = string.Format("[APP]prvtDownloadCameraTitle(失敗): modelNo:{0}", modelNo);
@@ -302,7 +303,7 @@ namespace EasySetup
         {
             DeviceCtrl devCtrl = null;
 
-            Int32 result = DeviceCtrl.CreateInstance(SystemAdmin.eSaDeviceKinds.Camera, (DetectedDeviceInfoCamera)mergeCamerainfo, DeviceCtrl.FindVersion.None, ref devCtrl);
+            Int32 result = DeviceCtrl.CreateInstance(SystemAdmin.eSaDeviceKinds.DevCamera, (DetectedDeviceInfoCamera)mergeCamerainfo, DeviceCtrl.FindVersion.None, ref devCtrl);
             if (DeviceCtrl.IsSuccess(result) != true)
             {
                 String log = string.Format("[APP]prvtDownloadCameraTitle(失敗): Model:{0}, modelNo:{1}", ((BootpInfoDevice)mergeCamerainfo).ModelName, mergeCamerainfo.ModelNo);
@@ -536,7 +537,7 @@ namespace EasySetup
             try
             {
                 devCtrl = null;
-                engineError = DeviceCtrl.CreateInstance(SystemAdmin.eSaDeviceKinds.Camera, (DetectedDeviceInfoCamera)mergeCameraInfo, DeviceCtrl.FindVersion.None, ref devCtrl);
+                engineError = DeviceCtrl.CreateInstance(SystemAdmin.eSaDeviceKinds.DevCamera, (DetectedDeviceInfoCamera)mergeCameraInfo, DeviceCtrl.FindVersion.None, ref devCtrl);
 
                 if (DeviceCtrl.IsSuccess(engineError) != true)
                 {

@@ -34,7 +34,7 @@ namespace EasySetup
             {
                 // The model number comes from switchControl, not from switchInfo. switchInfo is
                 // used only for the failure log.
-                int result = AcDocument.SADeviceProperty.CreateInstance(AcCommon.SystemAdmin.eSaDeviceKinds.SP_SWITCH, switchControl.ModelNo, out saSwitchProperty);
+                int result = AcDocument.SADeviceProperty.CreateInstance(AcCommon.SystemAdmin.eSaDeviceKinds.DevMNO, switchControl.ModelNo, out saSwitchProperty);
                 if (AcDocument.SADeviceProperty.IsSuccess(result) == false)
                 {
                     string logText = string.Format("[APP]CreateSwitchProperty(失敗): " +
@@ -88,7 +88,7 @@ namespace EasySetup
                 // FindVersion.Yes makes the control read the device version. CreateCameraProperty
                 // reads that Version later, so this control must come from here or carry a version
                 // in some other way.
-                int result = AcRecCamCtrl.DeviceCtrl.CreateInstance(AcCommon.SystemAdmin.eSaDeviceKinds.SP_CAMERA,
+                int result = AcRecCamCtrl.DeviceCtrl.CreateInstance(AcCommon.SystemAdmin.eSaDeviceKinds.DevCamera,
                     mergeCameraInfo, userName, password, AcRecCamCtrl.DeviceCtrl.FindVersion.Yes, out camCtrl);
                 if (AcRecCamCtrl.DeviceCtrl.IsSuccess(result) == false)
                 {
@@ -125,7 +125,7 @@ namespace EasySetup
             {
                 // cameraControl.Version must already be filled in, so the control must have been
                 // created with FindVersion.Yes.
-                int result = AcDocument.SADeviceProperty.CreateInstance(AcCommon.SystemAdmin.eSaDeviceKinds.SP_CAMERA, mergeCameraInfo.ModelNo,
+                int result = AcDocument.SADeviceProperty.CreateInstance(AcCommon.SystemAdmin.eSaDeviceKinds.DevCamera, mergeCameraInfo.ModelNo,
                 AcDocument.SADeviceProperty.FindVersion.Yes, cameraControl.Version, out saCameraProperty);
 
                 if (AcDocument.SADeviceProperty.IsSuccess(result) == false)
@@ -158,7 +158,7 @@ namespace EasySetup
 
             try
             {
-                int result = AcRecCamCtrl.DeviceCtrl.CreateInstance2(AcCommon.SystemAdmin.eSaDeviceKinds.SP_RECORDER,
+                int result = AcRecCamCtrl.DeviceCtrl.CreateInstance2(AcCommon.SystemAdmin.eSaDeviceKinds.DevRecorder,
                     detectRecorderInfo, AcRecCamCtrl.DeviceCtrl.FindVersion.Yes, detectRecorderInfo.ModelNo, out recorderControl);
                 if (AcRecCamCtrl.DeviceCtrl.IsSuccess(result) == false)
                 {
@@ -190,7 +190,7 @@ namespace EasySetup
 
             try
             {
-                int result = AcDocument.SADeviceProperty.CreateInstance(AcCommon.SystemAdmin.eSaDeviceKinds.SP_RECORDER, mergeRecorderInfo.ModelNo,
+                int result = AcDocument.SADeviceProperty.CreateInstance(AcCommon.SystemAdmin.eSaDeviceKinds.DevRecorder, mergeRecorderInfo.ModelNo,
                 AcDocument.SADeviceProperty.FindVersion.Yes, recorderControl.Version, out saRecorderProperty);
 
                 if (AcDocument.SADeviceProperty.IsSuccess(result) == false)
@@ -475,7 +475,7 @@ namespace EasySetup
                                 // rule.
                                 switch ((AcCommon.SystemAdmin.ModelRecorder)recListInfo.ModelNo)
                                 {
-                                    case AcCommon.SystemAdmin.ModelRecorder.ET_R2TH5000:
+                                    case AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN:
                                         {
                                             listMacAddress = AcCommon.ConvertMAC.ToString(recListInfo.RecPortCamera.MacAddr, AcCommon.ConvertMAC.SEPARATOR_COLON);
                                         }
@@ -653,7 +653,7 @@ namespace EasySetup
                             {
                                 switch ((AcCommon.SystemAdmin.ModelRecorder)recListInfo.ModelNo)
                                 {
-                                    case AcCommon.SystemAdmin.ModelRecorder.ET_R2TH5000:
+                                    case AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN:
                                         {
                                             listMacAddress = AcCommon.ConvertMAC.ToString(recListInfo.RecPortCamera.MacAddr, AcCommon.ConvertMAC.SEPARATOR_COLON);
                                         }
@@ -840,7 +840,7 @@ namespace EasySetup
 
                 switch ((AcCommon.SystemAdmin.ModelRecorder)mergeRecorderInfo.ModelNo)
                 {
-                    case AcCommon.SystemAdmin.ModelRecorder.ET_R2TH5000:
+                    case AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN:
                         {
                             return AcCommon.ConvertMAC.ToString(mergeRecorderInfo.RecPortCamera.MacAddr, AcCommon.ConvertMAC.SEPARATOR_COLON);
                         }

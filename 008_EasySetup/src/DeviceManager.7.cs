@@ -251,7 +251,7 @@ namespace EasySetup
 
                     getInfo = null;
                     ret = DeviceCtrl.GetInfoPlusModelNo(
-                        eSaDeviceKinds.CAMERA,
+                        eSaDeviceKinds.DevCamera,
                         mergeCameraInfo.IpAddr,
                         mergeCameraInfo.HttpPortNo,
                         username,
@@ -291,7 +291,7 @@ namespace EasySetup
                 }
 
                 // バージョンがサポートバージョン内か？
-                if (DeviceCtrl.IsSupportedModel(eSaDeviceKinds.CAMERA, mergeCameraInfo.ModelNo, DeviceCtrl.FindVersion.ONLY, getInfo.ver))
+                if (DeviceCtrl.IsSupportedModel(eSaDeviceKinds.DevCamera, mergeCameraInfo.ModelNo, DeviceCtrl.FindVersion.ONLY, getInfo.ver))
                 {
                     // サポートバージョン
                     return true;
@@ -329,7 +329,7 @@ namespace EasySetup
                 // through the PC-side port.
                 switch (mergeRecorderInfo.ModelNo)
                 {
-                    case (int)ModelRecorder.BR_QIP3ch200GB:
+                    case (int)ModelRecorder.MR_UNKNOWN:
                         infoIpAddr = mergeRecorderInfo.RecPortCamera;
                         break;
                     default:
@@ -358,14 +358,14 @@ namespace EasySetup
                 }
 
                 // レコーダ情報のサポートファームウェアを確認し、フラグにセット
-                if (DeviceCtrl.IsSupportedModel(eSaDeviceKinds.RECORDER, mergeRecorderInfo.ModelNo, DeviceCtrl.FindVersion.ONLY, recInfo.SoftVersion))
+                if (DeviceCtrl.IsSupportedModel(eSaDeviceKinds.DevRecorder, mergeRecorderInfo.ModelNo, DeviceCtrl.FindVersion.ONLY, recInfo.SoftVersion))
                 {
                     // Passing the supported-version table is necessary but not enough: QIP models
                     // must also have a major version of 2 or higher.
                     isSurpportedVer = true;
 
                     // QIPについて：Ver2未満はサポートしない
-                    if (mergeRecorderInfo.ModelNo == (int)ModelRecorder.BR_QIP)
+                    if (mergeRecorderInfo.ModelNo == (int)ModelRecorder.MR_UNKNOWN)
                     {
                         string[] versionListNumberValue = recInfo.SoftVersion.Split('.');
 
@@ -631,10 +631,9 @@ namespace EasySetup
 
                 switch (mergeCameraInfo.ModelNo)
                 {
-                    case (int)ModelCamera.WV_SW132:
-                    case (int)ModelCamera.WV_SW152:
-                    case (int)ModelCamera.WV_SW316:
-                    case (int)ModelCamera.WV_SW355:
+                    case (int)ModelCamera.MC_SW152:
+                    case (int)ModelCamera.MC_SW316:
+                    case (int)ModelCamera.MC_SW355:
                         // Firmware is compared only on its major number and the first digit of its
                         // minor part. For example, "1.30" gives check1=1 and check2=3, which
                         // passes this gate, while "1.2x" fails.
@@ -648,19 +647,7 @@ namespace EasySetup
                             mergeCameraInfo.ProcState = (int)EasySetupMain.ProcState.ERROR_OVER;
                             return false;
                         }
-                    case (int)ModelCamera.WV_SC100:
-                        if ((check1 > 1) || (check1 == 1 && check2 >= 5))
-                        {
-                            return true;
-                        }
-                        else
-                        {
-                            // カメラ情報のステータスを「対象外（ファームが対象外）」にする
-                            mergeCameraInfo.ProcState = (int)EasySetupMain.ProcState.ERROR_OVER;
-                            return false;
-                        }
-                    case (int)ModelCamera.WV_SC385:
-                    case (int)ModelCamera.WV_SC383:
+                    case (int)ModelCamera.MC_SC385:
                         if ((check1 > 2) || (check1 == 2 && check2 >= 4))
                         {
                             return true;
@@ -673,8 +660,7 @@ namespace EasySetup
                         }
                     // These models are always rejected whatever their firmware, and marked
                     // ERROR_OVER so later runs skip them.
-                    case (int)ModelCamera.WV_SC385H:
-                    case (int)ModelCamera.WV_SC384:
+                    case (int)ModelCamera.MC_SC384:
                         // カメラ情報のステータスを「対象外（ファームが対象外）」にする
                         mergeCameraInfo.ProcState = (int)EasySetupMain.ProcState.ERROR_OVER;
                         return false;

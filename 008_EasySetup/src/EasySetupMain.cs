@@ -12,6 +12,7 @@ using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using AcCommon = Lorvolin.Bus.AdminConsole.AcCommon;
 using AcDocument = Lorvolin.Bus.AdminConsole.AcDocument;
 using AcRecCamCtrl = Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 namespace EasySetup
 {
@@ -664,7 +665,7 @@ namespace EasySetup
                 //支持デバイスの設定
                 //レコーダ
                 string[] array = null;
-                if (!XmlManager.GetSupportModels(SystemAdmin.eSaDeviceKinds.Recorder, ref array))
+                if (!XmlManager.GetSupportModels(SystemAdmin.eSaDeviceKinds.DevRecorder, ref array))
                     return false;
                 Hashtable target = new Hashtable();
 
@@ -703,19 +704,19 @@ namespace EasySetup
                         continue;
                     else //対応していない機種はリストから除外	
                     {
-                        AcRecCamCtrl.DeviceCtrl.RemoveModel(SystemAdmin.eSaDeviceKinds.Recorder, i);
-                        AcDocument.SADeviceProperty.RemoveModel(SystemAdmin.eSaDeviceKinds.Recorder, i);
+                        AcRecCamCtrl.DeviceCtrl.RemoveModel(SystemAdmin.eSaDeviceKinds.DevRecorder, i);
+                        AcDocument.SADeviceProperty.RemoveModel(SystemAdmin.eSaDeviceKinds.DevRecorder, i);
                     }
 
                 }
 
                 //カメラ
                 string[] arrayCamera = null;
-                if (!XmlManager.GetSupportModels(SystemAdmin.eSaDeviceKinds.Camera, ref arrayCamera))
+                if (!XmlManager.GetSupportModels(SystemAdmin.eSaDeviceKinds.DevCamera, ref arrayCamera))
                     return false;
 
                 string[] arrayCameras = null;
-                if (!XmlManager.GetSupportModels(SystemAdmin.eSaDeviceKinds.Cameras, ref arrayCameras))
+                if (!XmlManager.GetSupportModels(SystemAdmin.eSaDeviceKinds.DevCamera, ref arrayCameras))
                     return false;
 
                 // The two camera lists are merged: an index is kept if either list names it. When
@@ -772,15 +773,15 @@ namespace EasySetup
                             continue;
                         else //対応していない機種はリストから除外
                         {
-                            AcRecCamCtrl.DeviceCtrl.RemoveModel(SystemAdmin.eSaDeviceKinds.Camera, i);
-                            AcDocument.SADeviceProperty.RemoveModel(SystemAdmin.eSaDeviceKinds.Camera, i);
+                            AcRecCamCtrl.DeviceCtrl.RemoveModel(SystemAdmin.eSaDeviceKinds.DevCamera, i);
+                            AcDocument.SADeviceProperty.RemoveModel(SystemAdmin.eSaDeviceKinds.DevCamera, i);
                         }
                     }
                 }
 
                 //デコーダ
                 string[] arrayDeCoder = null;
-                if (!XmlManager.GetSupportModels(SystemAdmin.eSaDeviceKinds.DeCoder, ref arrayDeCoder))
+                if (!XmlManager.GetSupportModels(SystemAdmin.eSaDeviceKinds.DevDecoder, ref arrayDeCoder))
                     return false;
 
                 //対応している機器がある場合だけ処理を行う
@@ -815,8 +816,8 @@ namespace EasySetup
                             continue;
                         else //対応していない機種はリストから除外 	
                         {
-                            AcRecCamCtrl.DeviceCtrl.RemoveModel(SystemAdmin.eSaDeviceKinds.DeCoder, i);
-                            AcDocument.SADeviceProperty.RemoveModel(SystemAdmin.eSaDeviceKinds.DeCoder, i);
+                            AcRecCamCtrl.DeviceCtrl.RemoveModel(SystemAdmin.eSaDeviceKinds.DevDecoder, i);
+                            AcDocument.SADeviceProperty.RemoveModel(SystemAdmin.eSaDeviceKinds.DevDecoder, i);
                         }
                     }
 
@@ -824,7 +825,7 @@ namespace EasySetup
 
                 //スイッチ
                 string[] arraySwitch = null;
-                if (!XmlManager.GetSupportModels(SystemAdmin.eSaDeviceKinds.Switch, ref arraySwitch))
+                if (!XmlManager.GetSupportModels(SystemAdmin.eSaDeviceKinds.DevMNO, ref arraySwitch))
                     return false;
 
                 //対応しているスイッチがある場合だけ処理を行う
@@ -860,8 +861,8 @@ namespace EasySetup
                             continue;
                         else //対応していない機種はリストから除外	
                         {
-                            AcRecCamCtrl.DeviceCtrl.RemoveModel(SystemAdmin.eSaDeviceKinds.Switch, i);
-                            AcDocument.SADeviceProperty.RemoveModel(SystemAdmin.eSaDeviceKinds.Switch, i);
+                            AcRecCamCtrl.DeviceCtrl.RemoveModel(SystemAdmin.eSaDeviceKinds.DevMNO, i);
+                            AcDocument.SADeviceProperty.RemoveModel(SystemAdmin.eSaDeviceKinds.DevMNO, i);
                         }
                     }
 
@@ -874,19 +875,19 @@ namespace EasySetup
                 int data1 = 0;
                 // The numbers 2, 3 and 4 select default switch properties in the definition file.
                 // Any failed read returns false and stops startup.
-                if (!XmlManager.GetDefaultDevicePropertyValue(SystemAdmin.eSaDeviceKinds.Switch, 2, ref data1))
+                if (!XmlManager.GetDefaultDevicePropertyValue(SystemAdmin.eSaDeviceKinds.DevMNO, 2, ref data1))
                     return false;
                 deviceManager.SntpPollInterval = data1;
 
                 //AG時間
                 int data2 = 0;
-                if (!XmlManager.GetDefaultDevicePropertyValue(SystemAdmin.eSaDeviceKinds.Switch, 3, ref data2))
+                if (!XmlManager.GetDefaultDevicePropertyValue(SystemAdmin.eSaDeviceKinds.DevMNO, 3, ref data2))
                     return false;
                 deviceManager.AgTimeDefault = data2;
 
                 //AG時間(機種探索)
                 int data3 = 0;
-                if (!XmlManager.GetDefaultDevicePropertyValue(SystemAdmin.eSaDeviceKinds.Switch, 4, ref data3))
+                if (!XmlManager.GetDefaultDevicePropertyValue(SystemAdmin.eSaDeviceKinds.DevMNO, 4, ref data3))
                     return false;
                 deviceManager.AgTimeDetect = data3;
 

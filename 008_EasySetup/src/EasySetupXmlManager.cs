@@ -526,23 +526,23 @@ namespace EasySetup
                 // then fails on the empty path.
                 switch (deviceType)
                 {
-                    case eSaDeviceKinds.MNO:
+                    case eSaDeviceKinds.DevMNO:
                         {
                             strModlTopNode = StrNodeModelMNO;
                         } break;
-                    case eSaDeviceKinds.RECORDAR:
+                    case eSaDeviceKinds.DevRecorder:
                         {
                             strModlTopNode = StrNodeModelRecorder;
                         } break;
-                    case eSaDeviceKinds.IPCAM:
+                    case eSaDeviceKinds.DevCamera:
                         {
                             strModlTopNode = StrNodeModelCamera;
                         } break;
-                    case eSaDeviceKinds.DECODER:
+                    case eSaDeviceKinds.DevDecoder:
                         {
                             strModlTopNode = StrNodeModelDecoder;
                         } break;
-                    case eSaDeviceKinds.ENCODER:
+                    case eSaDeviceKinds.DevEncoder:
                         {
                             strModlTopNode = StrNodeModelEncoder;
                         } break;
@@ -586,23 +586,23 @@ namespace EasySetup
             string strDevice = string.Empty;
             switch (deviceType)
             {
-                case eSaDeviceKinds.MNO:
+                case eSaDeviceKinds.DevMNO:
                     {
                         strDevice = StrNodeModelMNO;
                     } break;
-                case eSaDeviceKinds.RECORDAR:
+                case eSaDeviceKinds.DevRecorder:
                     {
                         strDevice = StrNodeModelRecorder;
                     } break;
-                case eSaDeviceKinds.IPCAM:
+                case eSaDeviceKinds.DevCamera:
                     {
                         strDevice = StrNodeModelCamera;
                     } break;
-                case eSaDeviceKinds.DECODER:
+                case eSaDeviceKinds.DevDecoder:
                     {
                         strDevice = StrNodeModelDecoder;
                     } break;
-                case eSaDeviceKinds.ENCODER:
+                case eSaDeviceKinds.DevEncoder:
                     {
                         strDevice = StrNodeModelEncoder;
                     } break;
@@ -621,7 +621,7 @@ namespace EasySetup
             string settingPropertyPath = string.Empty;
             // Only MNO has property values here; for every other kind the method returns true once
             // the device node exists and leaves xmlValue unchanged.
-            if (eSaDeviceKinds.MNO == deviceType)   //MNO
+            if (eSaDeviceKinds.DevMNO == deviceType)   //MNO
             {
                 switch (propertyType)       // プロパティタイプ
                 {

@@ -3,7 +3,8 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using System.IO;
 using AC = Lorvolin.Bus.AdminConsole;
-using reccamctrl2 = Lorvolin.Bus.AdminConsole.RecCamCtrl;
+using reccamctrl2 = Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
+using AcCommon = Lorvolin.Bus.AdminConsole.AcCommon;
 
 namespace EasySetup
 {

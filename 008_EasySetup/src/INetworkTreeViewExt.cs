@@ -4,10 +4,7 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
-using Lorvolin.Bus.AdminConsole.AcCommon.Network;
-using AzControls;
 using EasySetup.Properties;
-using Lorvolin.Bus.AdminConsole.AcCommon.Information;
 
 namespace EasySetup
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using AC = Lorvolin.Bus.AdminConsole;
+using AcCommon = Lorvolin.Bus.AdminConsole.AcCommon;
 
 namespace EasySetup
 {

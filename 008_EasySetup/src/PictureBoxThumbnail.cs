@@ -6,7 +6,6 @@ using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using System.Windows.Forms;
 using System.Drawing;
-using AcApp = Lorvolin.Bus.AdminConsole.AcCommon.SharedInstance.AppLog;
 
 namespace EasySetup
 {
@@ -100,7 +99,7 @@ namespace EasySetup
             }
             catch (Exception ex)
             {
-                AcApp.Write(ex.ToString());   // Trace
+                SharedInstance.AppLog.Write(ex.ToString());   // Trace
             }
         }
 

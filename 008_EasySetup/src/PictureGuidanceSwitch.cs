@@ -41,7 +41,7 @@ namespace EasySetup
             set
             {
                 _modelNoMNO = value;
-                ChangePicture(eSaDeviceKinds.SW, (int)value);
+                ChangePicture(eSaDeviceKinds.DevMNO, (int)value);
             }
             get
             {
@@ -58,7 +58,7 @@ namespace EasySetup
             set
             {
                 _modelNoRecorder = value;
-                ChangePicture(eSaDeviceKinds.REC, (int)value);
+                ChangePicture(eSaDeviceKinds.DevRecorder, (int)value);
             }
             get
             {
@@ -75,7 +75,7 @@ namespace EasySetup
             set
             {
                 _modelNoCamera = value;
-                ChangePicture(eSaDeviceKinds.CAM, (int)value);
+                ChangePicture(eSaDeviceKinds.DevCamera, (int)value);
             }
             get
             {
@@ -143,36 +143,36 @@ namespace EasySetup
 
             switch (modelMNO)
             {
-                case ModelMNO.M12PWR:
+                case ModelMNO.SwitchM12PWR:
                     inst = new PictureGuidanceSwitchM12PWR(modelMNO);
                     break;
 
-                case ModelMNO.M16PWR:                    
+                case ModelMNO.SwitchM16PWR:                    
                     inst = new PictureGuidanceSwitchM16PWR(modelMNO);
                     break;
 
-                case ModelMNO.M24PWR:                    
+                case ModelMNO.SwitchM24PWR:                    
                     inst = new PictureGuidanceSwitchM24PWR(modelMNO);
                     break;
-                case ModelMNO.M24HiPWR:
+                case ModelMNO.SwitchM24HiPWR:
                     inst = new PictureGuidanceSwitchM24HiPWR(modelMNO);
                     break;
-                case ModelMNO.M8ePWR:                   
+                case ModelMNO.SwitchM8ePWR:                   
                     inst = new PictureGuidanceSwitchM8ePWR(modelMNO);
                     break;
-                case ModelMNO.M5ePWR:   
+                case ModelMNO.SwitchM5ePWR:   
                     inst = new PictureGuidanceSwitchM5ePWR(modelMNO);
                     break;
-                case ModelMNO.M5eGPWR_PLUS:                  
+                case ModelMNO.SwitchM5eGPWR_PLUS:                  
                     inst = new PictureGuidanceSwitchM5eGPWR_PLUS(modelMNO);
                     break;
-                case ModelMNO.M24DCPWR:    
+                case ModelMNO.SwitchM24DCPWR:    
                     inst = new PictureGuidanceSwitchM24DCPWR(modelMNO);
                     break;
-                case ModelMNO.M8esPWR:                  
+                case ModelMNO.SwitchM8esPWR:                  
                     inst = new PictureGuidanceSwitchM8esPWR(modelMNO);
                     break;
-                case ModelMNO.M24GPWR_PLUS:                 
+                case ModelMNO.SwitchM24GPWR_PLUS:                 
                     inst = new PictureGuidanceSwitchM24GPWR_PLUS(modelMNO);
                     break;
 
@@ -208,8 +208,8 @@ namespace EasySetup
             // _modelNoRecorder and _modelNoCamera keep their default values. This sets only the
             // images shown at start. The camera value 8 is passed to GetDevicePictureCamera, and
             // any value without a case there falls back to GuidanceCameraTypeBox.
-            ChangePicture(eSaDeviceKinds.REC, 2);   //レコーダはND200でスタート
-            ChangePicture(eSaDeviceKinds.CAM, 8);
+            ChangePicture(eSaDeviceKinds.DevRecorder, 2);   //レコーダはND200でスタート
+            ChangePicture(eSaDeviceKinds.DevCamera, 8);
 
             //ラベルの文章
             lblNameSwitch.Text = SharedInstance.WordingCtrl.GetWord((int)WordID.LabelSwitch);
@@ -225,13 +225,13 @@ namespace EasySetup
         {
             switch (deviceType)
             {
-                case eSaDeviceKinds.SW:
+                case eSaDeviceKinds.DevMNO:
                     pictureSwitch.BackgroundImage = GetDevicePictureMNO(newModelNo);
                     break;
-                case eSaDeviceKinds.REC:
+                case eSaDeviceKinds.DevRecorder:
                     pictureRecorder.BackgroundImage = GetDevicePictureRecorder(newModelNo);
                     break;
-                case eSaDeviceKinds.CAM:
+                case eSaDeviceKinds.DevCamera:
                     pictureCamera.BackgroundImage = GetDevicePictureCamera(newModelNo);
                     break;
                 default:
@@ -255,17 +255,16 @@ namespace EasySetup
             // A recorder model without a case here returns null, which clears the picture.
             switch (newModelNo)
             {
-                case (int)ModelRecorder.ND200:
+                case (int)ModelRecorder.MR_ND200:
                     orgBitmap = EasySetup.Properties.Resources.RealImageRecND200;
                     break;
 
                 // ND370 shows the same picture as ND300.
-                case (int)ModelRecorder.ND370:
-                case (int)ModelRecorder.ND300:
+                case (int)ModelRecorder.MR_ND300:
                     orgBitmap = EasySetup.Properties.Resources.RealImageRecND300;
                     break;
 
-                case (int)ModelRecorder.ND400:
+                case (int)ModelRecorder.MR_ND400:
                     orgBitmap = EasySetup.Properties.Resources.RealImageRecND400;
                     break;
             }
@@ -278,11 +277,8 @@ namespace EasySetup
 
             switch (newModelNo)
             {
-                case (int)ModelCamera.NS202:
-                case (int)ModelCamera.NQ201:
-                case (int)ModelCamera.NW484:
-                case (int)ModelCamera.NS202_NW484_OK:
-                case (int)ModelCamera.NSF202_NWF484_OK:
+                case (int)ModelCamera.MC_NS202:
+                case (int)ModelCamera.MC_NW484:
                     orgBitmap = EasySetup.Properties.Resources.CAM_NS202_NW484_OK;
                     break;
                 default:

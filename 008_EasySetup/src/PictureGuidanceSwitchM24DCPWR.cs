@@ -1,8 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
 using AC = Lorvolin.Bus.AdminConsole;
-using reccamctrl2 = Lorvolin.Bus.AdminConsole.RecCamCtrl;
-using protocol = Lorvolin.Bus.AdminConsole.Protocol;
+using reccamctrl2 = Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
+using protocol = Lorvolin.Bus.AdminConsole.AcProtocol;
+using AcCommon = Lorvolin.Bus.AdminConsole.AcCommon;
 
 namespace EasySetup
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using reccamctrl2 = Lorvolin.Bus.AdminConsole.RecCamCtrl;
+using reccamctrl2 = Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 
 namespace EasySetup
 {

@@ -10,14 +10,12 @@ using System.Net.NetworkInformation;
 
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCommon.Logging;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcDocument;
-using Lorvolin.Bus.AdminConsole.AcRecCamCtrl.RecorderHttpRequests;
 using EasySetup.Properties;
-using AcFileIO;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
 
 #region ステップ１ イベント・メソッド制御クラス
 namespace EasySetup
@@ -363,7 +361,7 @@ namespace EasySetup
 
 // リアルタイム(UDP)機器検出
 isSuccess = pubRealTimeDetectDevices(EasySetupMain.deviceManager.LocalNicInfo.NicNo
-                                                    , DeviceCtrl.DetectDeviceType.Switch
+                                                    , DeviceCtrl.DetectDeviceType.Camera
                                                     , prvtCallbackRealtimeDetectDevice);
                 if (isSuccess == false)
                 {

@@ -80,7 +80,7 @@ namespace EasySetup
                     for (int iErrCount = 0; iErrCount < EasySetupMain.deviceManager.RetryCount; iErrCount++)
                     {
                         result = DeviceCtrl.GetInfo(
-                                eSaDeviceKinds.RECORDER, ipAddress, DeviceManager.DEFAULT_HTTP_PORT,
+                                eSaDeviceKinds.DevRecorder, ipAddress, DeviceManager.DEFAULT_HTTP_PORT,
                                 SharedInstance.DefaultAdminUserNameRec, SharedInstance.DefaultAdminPasswordRec,
                                 ref stGetInfo);
                         // The one-second pause runs after every attempt, including the successful
@@ -145,7 +145,7 @@ namespace EasySetup
                         for (int iErrCount = 0; iErrCount < EasySetupMain.deviceManager.RetryCount; iErrCount++)
                         {
                             result = DeviceCtrl.GetInfo(
-                                    eSaDeviceKinds.RECORDER, ipAddress, DeviceManager.DEFAULT_HTTP_PORT,
+                                    eSaDeviceKinds.DevRecorder, ipAddress, DeviceManager.DEFAULT_HTTP_PORT,
                                     SharedInstance.DefaultAdminUserNameRec, SharedInstance.DefaultAdminPasswordRec,
                                     ref stGetInfo);
                             Thread.Sleep(1000);
@@ -216,7 +216,7 @@ namespace EasySetup
                     // on the UI thread.
                     pubLockThread();
                     delegateAddTreeDetectDevice invokeDeleg = new delegateAddTreeDetectDevice(q);
-                    object[] parameter = { eSaDeviceKinds.RECORDER };
+                    object[] parameter = { eSaDeviceKinds.DevRecorder };
 
                     // スレッド処理はメインスレッドで
                     this.BeginInvoke(invokeDeleg, parameter);

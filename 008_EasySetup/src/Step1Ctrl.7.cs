@@ -10,7 +10,6 @@ using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch;
 using System.Diagnostics;
-using EasySetup.CustomControlEx;
 using AcCommon = Lorvolin.Bus.AdminConsole.AcCommon;
 using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
@@ -699,7 +698,7 @@ namespace EasySetup
                     return;
                 }
 
-                if (deviceType == SystemAdmin.eSaDeviceKinds.recorder)  // レコーダの場合
+                if (deviceType == SystemAdmin.eSaDeviceKinds.DevRecorder)  // レコーダの場合
                 {
                     if (prvtMakeListAndTableRecorderInfo(detectedDevice) == false)
                     {
@@ -708,7 +707,7 @@ namespace EasySetup
 
                     m_isDetectRecorder = true;
                 }
-                else if (deviceType == SystemAdmin.eSaDeviceKinds.camera)  // カメラ場合
+                else if (deviceType == SystemAdmin.eSaDeviceKinds.DevCamera)  // カメラ場合
                 {
                     if (prvtMakeListAndTableCameraInfo(detectedDevice) == false)
                     {

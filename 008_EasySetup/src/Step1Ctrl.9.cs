@@ -9,6 +9,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Xml.Serialization;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 namespace EasySetup
 {
@@ -91,7 +92,7 @@ namespace EasySetup
                     // made wherever this key is looked up.
                     switch (oInfoRec.ModelNo)
                     {
-                        case (int)SystemAdmin.ModelRecorder.Recorder_DO_NOT_USE:
+                        case (int)SystemAdmin.ModelRecorder.MR_UNKNOWN:
                             strkey = ConvertMAC.ToString(((InfoIpAddr)oInfoRec.RecPortCamera).MacAddr, ":");
                             break;
                         default:
@@ -155,7 +156,7 @@ namespace EasySetup
                             // other model.
                             switch (oInfoRec.ModelNo)
                             {
-                                case (int)SystemAdmin.ModelRecorder.Recorder_DO_NOT_USE:
+                                case (int)SystemAdmin.ModelRecorder.MR_UNKNOWN:
                                     if (((InfoIpAddr)oInfoRec.RecPortCamera).IpAddr != workIP)
                                     {
                                         bWorkIpAdrChnge = true;
@@ -419,7 +420,7 @@ namespace EasySetup
                     string strkey = null;
                     switch (oInfoRec.ModelNo)
                     {
-                        case (int)SystemAdmin.ModelRecorder.Recorder_DO_NOT_USE:
+                        case (int)SystemAdmin.ModelRecorder.MR_UNKNOWN:
                             strkey = ConvertMAC.ToString(((InfoIpAddr)oInfoRec.RecPortCamera).MacAddr, ":");
                             break;
                         default:
@@ -474,7 +475,7 @@ namespace EasySetup
 
                             switch (oInfoRec.ModelNo)
                             {
-                                case (int)SystemAdmin.ModelRecorder.Recorder_DO_NOT_USE:
+                                case (int)SystemAdmin.ModelRecorder.MR_UNKNOWN:
                                     if (((InfoIpAddr)oInfoRec.RecPortCamera).IpAddr != workIP)
                                     {
                                         bWorkIpAdrChnge = true;

@@ -1,8 +1,5 @@
 using System;
 using Lorvolin.Bus.AdminConsole;
-using Lorvolin.Bus.AdminConsole.AcUserCtrl;
-using Lorvolin.Bus.AdminConsole.Wizard;
-using Lorvolin.Bus.AdminConsole.ClientCtrlIFs;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using System.Windows.Forms;

@@ -8,12 +8,11 @@ namespace EasySetup
 	using Lorvolin.Bus.AdminConsole.AcCommon;
 	using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 	using Lorvolin.Bus.AdminConsole.AcDocument;
-	using Lorvolin.Bus.AdminConsole.AcForm;
-	using Lorvolin.Bus.AdminConsole.CameraIO;
-	using Lorvolin.Bus.AdminConsole.AcForm.AcConst;
+	using Lorvolin.Bus.AdminConsole.AcForms;
 	using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 	using Lorvolin.Bus.AdminConsole.AcProtocol;
 	using Lorvolin.Bus.AdminConsole.AcFileIO;
+using AcCommon = Lorvolin.Bus.AdminConsole.AcCommon;
 
 	public partial class Step3Ctrl : CommonParts
 	{

@@ -12,7 +12,7 @@ using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 
 namespace EasySetup
 {
-    public partial class Step3Ctrl : Lorvolin.Bus.AdminConsole.AcDocument.CommonParts
+    public partial class Step3Ctrl : CommonParts
     {
         public Step3Ctrl()
         {
@@ -953,7 +953,7 @@ namespace EasySetup
         #region 【画面構成】
 
         //メッセージイベント
-        public event Lorvolin.Bus.AdminConsole.AcDocument.CommonParts.MessageEventHandler onMessageEventOccured
+        public event CommonParts.MessageEventHandler onMessageEventOccured
         {
             // Synchronized locks on the instance, so concurrent subscribe and unsubscribe cannot
             // lose handlers.
@@ -978,32 +978,6 @@ namespace EasySetup
 
         #endregion
 
-        /// <summary>
-        /// One saved row of the Step3 settings. Its field order matches the column order of the
-        /// file.
-        /// </summary>
-        public struct Step3SelectParam
-        {
-            public bool _firstSetflag;
-            public int _PreservDays;
-            public int _Priority;
-            public int _Quarity;
-            public int _RecordingRate;
-            public int _RecMode;
-            public int _ScheRecStartHour1;
-            public int _ScheRecStartMinute1;
-            public int _ScheRecEndHour1;
-            public int _ScheRecEndMinute1;
-            public int _ScheRecStartHour2;
-            public int _ScheRecStartMinute2;
-            public int _ScheRecEndHour2;
-            public int _ScheRecEndMinute2;
-            public int _VMDPreTime;
-            public int _VMDPostTime;
-            public int _ResolutionType;
-            public int[] _CamResolution;
-
-        }
         public bool IsVisiblePanelDetail
         {
             set { this.pnl_Detail.Visible = value; }

@@ -2,9 +2,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
-using AcCommon;
-using AcFileIO;
-using AcRecCamCtrl;
+using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
+using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 
 namespace EasySetup
 {

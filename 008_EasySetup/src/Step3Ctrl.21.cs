@@ -1,9 +1,9 @@
 using System.Windows.Forms;
 
-using Interop.AcCommon;
-using Interop.AcDocument;
-using Interop.AcRecCamCtrl;
-using Interop.AcFileIO;
+using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
 
 namespace EasySetup
 {

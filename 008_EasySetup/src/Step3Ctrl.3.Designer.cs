@@ -1,5 +1,3 @@
-using PluginInstallLib;
-using UserControls;
 
 namespace EasySetup
 {

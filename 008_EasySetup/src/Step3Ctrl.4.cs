@@ -6,6 +6,7 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
+using AcCommon = Lorvolin.Bus.AdminConsole.AcCommon;
 
 #endregion
 

@@ -2,7 +2,6 @@ using System.Management;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcForms;
-using AcProtocol;
 
 namespace EasySetup
 {

@@ -2,8 +2,6 @@ using System;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using System.Windows.Forms;
-using Lorvolin.Bus.AdminConsole.AcProtocol.AcPdkProtocol;
-using Lorvolin.Bus.AdminConsole.AcProtocol.AcPdkProtocol.AcPdkXPCommand;
 
 namespace EasySetup
 {

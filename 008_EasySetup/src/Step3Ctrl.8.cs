@@ -42,7 +42,7 @@ namespace EasySetup
                 iMax = -1;
 
                 //機種が設置されている場合
-                if (caminfo[iCnt].iModelCamera != (int)AcCommon.SystemAdmin.ModelCamera.Invalid)
+                if (caminfo[iCnt].iModelCamera != (int)AcCommon.SystemAdmin.ModelCamera.MC_UNKNOWN)
                 {
                     //CH
                     int iCH = iCnt + 1;
@@ -1247,8 +1247,8 @@ namespace EasySetup
                         // Pre-recording time can be enabled only on the two recorder models
                         // listed. It is never disabled in modes 1 or 2, so it keeps its previous
                         // state on other models.
-                        if (recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.XMCR001RP ||
-                            recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.XMCR001RD)
+                        if (recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN ||
+                            recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN)
                         {
                             cmbPreRecordingTime.Enabled = true;
                         }
@@ -1264,8 +1264,8 @@ namespace EasySetup
                         cboStartTimeMinute2.Enabled = true;
                         cboEndTimeHour2.Enabled = true;
                         cboEndTimeMinute2.Enabled = true;
-                        if (recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.XMCR001RP ||
-                            recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.XMCR001RD)
+                        if (recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN ||
+                            recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN)
                         {
                             cmbPreRecordingTime.Enabled = true;
                         }

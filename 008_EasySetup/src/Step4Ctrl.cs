@@ -9,7 +9,6 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
-using Lorvolin.Bus.AdminConsole.AcProtocol.Camera;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using AcCommon = Lorvolin.Bus.AdminConsole.AcCommon;
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Management;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
-using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.Protocol;
-using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.Protocol.Information;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using System.Threading;
@@ -370,7 +368,7 @@ namespace EasySetup
 
             // The guidance image starts with the main-window model. The recorder model is applied
             // inside ShowGuidanceImage only once a recorder is detected.
-            ShowGuidanceImage(ModelMNO.EasySettingMainWindow);
+            ShowGuidanceImage(ModelMNO.Any);
         }
 
         // ツリー選択が変更された時の処理

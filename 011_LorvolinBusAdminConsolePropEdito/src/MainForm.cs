@@ -443,13 +443,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             int lang;
             // The language stored in the new settings follows the language the user interface is
             // running in.
-            if(AcCommon.SharedInstance.Language == AcCommon.WordingCtrl.LanguageType.Jpn)
+            if(AcCommon.SharedInstance.Language == AcCommon.WordingCtrl.LanguageType.JPN)
             {
-                lang = (int)AcCommon.LanguageType.Japanese;
+                lang = (int)AcCommon.WordingCtrl.LanguageType.JPN;
             }
             else
             {
-                lang = (int)AcCommon.LanguageType.English;
+                lang = (int)AcCommon.WordingCtrl.LanguageType.ENG;
             }
             // This runs after the load, so the chosen language overwrites the one from the default
             // file.
@@ -508,13 +508,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 
             // 読み込んだbinファイルの表示言語に変更する。
             int lang;
-            if (AcCommon.SharedInstance.Language == AcCommon.WordingCtrl.LanguageType.Jpn)
+            if (AcCommon.SharedInstance.Language == AcCommon.WordingCtrl.LanguageType.JPN)
             {
-                lang = (int)AcCommon.LanguageType.Japanese;
+                lang = (int)AcCommon.WordingCtrl.LanguageType.JPN;
             }
             else
             {
-                lang = (int)AcCommon.LanguageType.English;
+                lang = (int)AcCommon.WordingCtrl.LanguageType.ENG;
             }
             MainApp.PropRec.SetValue((int)PropId.PPr_AdLanguage, lang);
 
@@ -565,7 +565,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 // Product ID が英数字でない場合
                 string[] splitChk = null;
                 // The name check must pass before the parts it splits out are read below.
-                if ((int)ParamCheckResult.PathStringNg == CheckParam.IsSetupNameFormat(filePath, ref splitChk))
+                if ((int)CheckParam.ChkRet.RetFormatOther == CheckParam.IsSetupNameFormat(filePath, ref splitChk))
                 {
                     CommonControl.ShowErrMsgBox(this, (int)WordIds.ErrTitle, (int)WordIds.ErrFileText);
                     return;

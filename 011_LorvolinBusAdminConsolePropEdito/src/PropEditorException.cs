@@ -7,6 +7,25 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     /// </summary>
     class PropEditorException : Exception
     {
+        /// <summary>設定データの読み書きの失敗</summary>
+        public enum ExceptID
+        {
+            PROP_ACCESS_ERROE = MainRetCode.ErrSystem,
+        }
+
+        /// <summary>設定データの取得の失敗</summary>
+        public enum ErrType
+        {
+            ERR_PROP_REC_DATA_ACQUISITION = MainRetCode.ErrSystem,
+        }
+
+        /// <summary>アプリケーションの判定エラー</summary>
+        public enum ApplErr
+        {
+            MaxNumInvalid = MainRetCode.Err,
+            CamCountInvalid = MainRetCode.Err,
+        }
+
         private int m_errorCode = 2;
         private string m_errorText = string.Empty;
 

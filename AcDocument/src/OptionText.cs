@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 using Lorvolin.Bus.AdminConsole.AcCommon;
 
@@ -15,36 +16,55 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public readonly int[] WordIds;
         private string[] m_texts;
 
+        /// <summary>同じ値の別名(読み込みで受け付ける)</summary>
+        private readonly List<string>[] m_aliases;
+
         public OptionSet(int[] values, string[] names)
         {
             Values = values;
             Names = names;
             WordIds = new int[values.Length];
+            m_aliases = new List<string>[values.Length];
             for (int i = 0; i < names.Length; i++)
             {
                 int wordId;
                 WordIds[i] = OptionText.NameWordIds.TryGetValue(names[i], out wordId) ? wordId : 0;
+                m_aliases[i] = new List<string>();
             }
             m_texts = (string[])names.Clone();
             OptionText.Register(this);
         }
 
-        /// <summary>列挙型の選択肢(件数・未定義・負の値を除く。同じ値は最初の名前)</summary>
+        /// <summary>
+        /// 列挙型の選択肢(件数・負の値を除く)。表示名は同じ値で最初に宣言された名前、後の名前は別名。
+        /// </summary>
         public static OptionSet FromEnum(Type enumType)
         {
             List<int> values = new List<int>();
             List<string> names = new List<string>();
-            foreach (string name in Enum.GetNames(enumType))
+            List<KeyValuePair<int, string>> aliases = new List<KeyValuePair<int, string>>();
+            foreach (FieldInfo field in enumType.GetFields(BindingFlags.Public | BindingFlags.Static))
             {
-                int value = Convert.ToInt32(Enum.Parse(enumType, name));
-                if (value < 0 || values.Contains(value) || IsCountName(name))
+                string name = field.Name;
+                int value = Convert.ToInt32(field.GetValue(null));
+                if (value < 0 || IsCountName(name))
                 {
+                    continue;
+                }
+                if (values.Contains(value))
+                {
+                    aliases.Add(new KeyValuePair<int, string>(value, name));
                     continue;
                 }
                 values.Add(value);
                 names.Add(name);
             }
-            return new OptionSet(values.ToArray(), names.ToArray());
+            OptionSet set = new OptionSet(values.ToArray(), names.ToArray());
+            foreach (KeyValuePair<int, string> alias in aliases)
+            {
+                set.m_aliases[set.IndexOf(alias.Key)].Add(alias.Value);
+            }
+            return set;
         }
 
         /// <summary>列挙型から指定の値だけの選択肢</summary>
@@ -83,7 +103,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             string target = text.Trim();
             for (int i = 0; i < m_texts.Length; i++)
             {
-                if (string.Equals(m_texts[i], target, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(m_texts[i], target, StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(Names[i], target, StringComparison.OrdinalIgnoreCase)
+                    || m_aliases[i].Exists(a => string.Equals(a, target, StringComparison.OrdinalIgnoreCase)))
                 {
                     value = Values[i];
                     return true;

@@ -400,7 +400,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 int pos;
                 int ret = Slot(member, idx, out mdef, out arr, out pos);
                 if (ret != ErrNone) return ret;
-                if (!Equals(arr[pos], mdef.Default) && !SameBytes(arr[pos], mdef.Default)) all = false;
+                // 添字を省いた次元は行内の全要素を見る
+                int width = 1;
+                for (int d = idx.Length; d < mdef.Dims.Length; d++) width *= mdef.Dims[d];
+                for (int k = 0; k < width; k++)
+                {
+                    if (!Equals(arr[pos + k], mdef.Default) && !SameBytes(arr[pos + k], mdef.Default)) all = false;
+                }
             }
             empty = all;
             return ErrNone;
@@ -419,7 +425,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 int ret = Slot(member, new int[] { i }, out mdef, out arr, out pos);
                 if (ret != ErrNone) return ret;
                 // 2 次元の項目は行内の全要素を戻す
-                int width = (mdef.Dims.Length > 1) ? mdef.Dims[1] : 1;
+                int width = 1;
+                for (int d = 1; d < mdef.Dims.Length; d++) width *= mdef.Dims[d];
                 for (int k = 0; k < width; k++) arr[pos + k] = CloneValue(mdef.Default);
             }
             return ErrNone;

@@ -408,8 +408,17 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <summary>文字列が値として正しいか(文字列プロパティは長さ・使える文字)</summary>
         public bool IsValidPropertyString(int propertyId, string text)
         {
-            object value = null;
-            return IsSuccess(GetStringToValue(propertyId, text, ref value));
+            SADevicePropertyTable.PropertyDefinition def = m_set.Find(propertyId);
+            if (null == def || null == text)
+            {
+                return false;
+            }
+            if (SADevicePropertyTable.ValueKinds.Text == def.Kind)
+            {
+                return def.IsValidText(text);
+            }
+            object value;
+            return def.TextToValue(text, this, out value);
         }
 
         /// <summary>配列の要素数(配列でなければ1、非対応は0)</summary>
@@ -447,7 +456,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <summary>値の表示文字列(配列は要素0)。非対応IDは「設定なし」の文言。</summary>
         public string GetValueToString(int propertyId)
         {
-            return GetValueToString(propertyId, 0);
+            SADevicePropertyTable.PropertyDefinition def = m_set.Find(propertyId);
+            if (null == def)
+            {
+                return OptionText.NotSetText;
+            }
+            return def.ValueToText(GetValue(propertyId), this);
         }
 
         /// <summary>
@@ -479,7 +493,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             return def.ValueToText(def.ConvertIn(value), this);
         }
 
-        /// <summary>文字列を値に変換します(範囲・選択肢・文字列規則を確認)。</summary>
+        /// <summary>文字列を値に変換します(数値の範囲・選択肢を確認。文字列の規則はIsValidPropertyString)。</summary>
         public int GetStringToValue(int propertyId, string text, ref object value)
         {
             SADevicePropertyTable.PropertyDefinition def = m_set.Find(propertyId);

@@ -220,12 +220,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                         }
                         return false;
                     case ValueKinds.Text:
-                        if (IsValidText(text))
-                        {
-                            value = text;
-                            return true;
-                        }
-                        return false;
+                        value = text;
+                        return true;
                     case ValueKinds.IpInfo:
                     case ValueKinds.IpAddress:
                     case ValueKinds.AlarmNotice:
@@ -279,7 +275,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 }
             }
 
-            private bool IsValidText(string text)
+            /// <summary>文字列プロパティの長さと使える文字</summary>
+            public bool IsValidText(string text)
             {
                 if (text.Length < MinLength || text.Length > Max)
                 {
@@ -882,8 +879,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             {
                 return new int[0];
             }
+            // 先頭の数字と . だけを見る("V1.40(E)" は 1.40)
             string text = version.Trim().TrimStart('V', 'v');
-            string[] parts = text.Split('.');
+            int length = 0;
+            while (length < text.Length && (char.IsDigit(text[length]) || '.' == text[length]))
+            {
+                length++;
+            }
+            string[] parts = text.Substring(0, length).TrimEnd('.').Split('.');
             List<int> numbers = new List<int>();
             for (int i = 0; i < parts.Length; i++)
             {

@@ -23,8 +23,8 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         public const int ErrNic = 2021;
         /// <summary>中断</summary>
         public const int Cancel = 2028;
-        /// <summary>時間内に機器の応答が無い</summary>
-        public const int ErrTimeout = 2036;
+        /// <summary>時間内に機器の応答が無い(その機器だけの失敗)</summary>
+        public const int ErrTimeout = 2031;
     }
 
     /// <summary>BOOTP の応答で機器が知らせるエラー情報のビット</summary>

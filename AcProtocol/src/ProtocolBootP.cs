@@ -365,7 +365,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             }
         }
 
-        private int SendDiscover()
+        public int SendDiscover()
         {
             BootpPacket p = new BootpPacket();
             p.Op = BootpPacket.BOOTREPLY;

@@ -256,6 +256,9 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             catch (ArgumentException)
             {
             }
+            catch (NotSupportedException)
+            {
+            }
             return Encoding.UTF8;
         }
     }

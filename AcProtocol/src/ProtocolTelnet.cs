@@ -274,6 +274,9 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             catch (ArgumentException)
             {
             }
+            catch (NotSupportedException)
+            {
+            }
             return Encoding.ASCII;
         }
 

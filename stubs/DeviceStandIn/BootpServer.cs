@@ -101,15 +101,19 @@ namespace DeviceStandIn
                     if (0 != Ip("addr add " + newIp + "/" + d.PrefixLength + " dev " + Program.Interface) ||
                         0 != Ip("addr del " + old + "/" + d.PrefixLength + " dev " + Program.Interface))
                     {
-                        result = 2036;
-                    }
-                    else if (camPort)
-                    {
-                        d.CamPortAddress = newIp;
+                        result = 500;
                     }
                     else
                     {
-                        d.Address = newIp;
+                        if (camPort)
+                        {
+                            d.CamPortAddress = newIp;
+                        }
+                        else
+                        {
+                            d.Address = newIp;
+                        }
+                        NtpServer.Listen(newIp);
                     }
                 }
                 Send(Announce(d, CMD_SETIP_RESULT, mac, newIp, result, data));
@@ -206,12 +210,28 @@ namespace DeviceStandIn
         }
     }
 
-    /// <summary>Answers NTP client requests (mode 3) with the current time, stratum 2, synchronised.</summary>
+    /// <summary>
+    /// Answers NTP client requests (mode 3) with the current time, stratum 2, synchronised. One
+    /// socket per device address, so each reply leaves from the address the request went to.
+    /// </summary>
     public static class NtpServer
     {
         public static void Start()
         {
-            UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Any, 123));
+            foreach (Device d in Program.Devices)
+            {
+                Listen(d.Address);
+                if (null != d.CamPortAddress)
+                {
+                    Listen(d.CamPortAddress);
+                }
+            }
+        }
+
+        /// <summary>Answers on one address (also called for the new address after an IP change).</summary>
+        public static void Listen(IPAddress address)
+        {
+            UdpClient udp = new UdpClient(new IPEndPoint(address, 123));
             Thread t = new Thread(() =>
             {
                 while (true)

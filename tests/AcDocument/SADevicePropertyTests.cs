@@ -24,7 +24,7 @@ namespace AdminConsole.Tests.AcDocument
         {
             // 1.20 is before H.264 (stream 2, id 39); 1.40 and later have it.
             SADeviceProperty older = Create(eSaDeviceKinds.DevCamera, ModelCamera.MC_SP302, SADeviceProperty.FindVersion.Yes, "1.20");
-            SADeviceProperty newer = Create(eSaDeviceKinds.DevCamera, ModelCamera.MC_SP302, SADeviceProperty.FindVersion.Yes, "V1.40.03");
+            SADeviceProperty newer = Create(eSaDeviceKinds.DevCamera, ModelCamera.MC_SP302, SADeviceProperty.FindVersion.Yes, "V1.40.03(E)");
 
             Assert.IsType<PropCamera>(older);
             Assert.Equal((int)ModelCamera.MC_SP302, older.ModelNo);
@@ -143,6 +143,8 @@ namespace AdminConsole.Tests.AcDocument
                 Assert.True(SADeviceProperty.IsSuccess(camera.GetStringToValue(8, camera.GetValueToString(8, (object)(int)eSaLineSpeedKinds.BPS_10HALF), ref value)));
                 Assert.Equal((int)eSaLineSpeedKinds.BPS_10HALF, value);
                 Assert.Equal("-", camera.GetValueToString(9999));
+                camera.SetValue((int)SADeviceProperty.PropertyTypes.VmTtl, 64);
+                Assert.Equal("64", camera.GetValueToString((int)SADeviceProperty.PropertyTypes.VmTtl));
 
                 camera.SetValue(61, 0, Area(1, 2, 300, 200));
                 Assert.Equal("1,2-300,200", camera.GetValueToString(61, 0));

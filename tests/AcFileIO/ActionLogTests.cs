@@ -24,7 +24,7 @@ namespace AdminConsole.Tests.AcFileIO
         }
 
         [Fact]
-        public void LogIsWrittenUnderItsNameWithSuccessesFirstThenByAddress()
+        public void LogIsWrittenUnderItsNameGroupedByResultThenByAddress()
         {
             var start = new DateTime(2026, 3, 4, 5, 6, 7);
             Assert.Equal("Upload_20260304_050607.log", AppLogFileCtrl.CreateLogFileName("Upload", start));
@@ -37,8 +37,8 @@ namespace AdminConsole.Tests.AcFileIO
 
             string[] lines = File.ReadAllLines(Path.Combine(m_dir, "Upload_20260304_050607.log"), Encoding.Unicode);
             string[] devLines = lines.Where(l => l.StartsWith("ND400\t")).ToArray();
-            Assert.Equal(new[] { "10.77.0.9", "10.77.0.30", "10.77.0.5" }, devLines.Select(l => l.Split('\t')[1]).ToArray());
-            Assert.Equal(new[] { "OK", "OK", "NG" }, devLines.Select(l => l.Split('\t')[5]).ToArray());
+            Assert.Equal(new[] { "10.77.0.5", "10.77.0.9", "10.77.0.30" }, devLines.Select(l => l.Split('\t')[1]).ToArray());
+            Assert.Equal(new[] { "NG", "OK", "OK" }, devLines.Select(l => l.Split('\t')[5]).ToArray());
             Assert.Contains(lines, l => l.StartsWith("[Hdr Date Time Start]\t2026/03/04 05:06:07"));
         }
     }

@@ -44,10 +44,21 @@ namespace AdminConsole.Tests.AcFileIO
         [Fact]
         public void LoadedFileIsSavedUnchangedApartFromItsChecksum()
         {
+            // Schedule block at 1024: camera records from +864, 260 bytes each; task slots from +4, 16 bytes each.
+            const int cam1 = 1024 + 864 + 260;
             string src = WriteSetup("src.bin", 25040, 0xFFFE, 0);
+            byte[] data = File.ReadAllBytes(src);
+            data[cam1] = 2;            // resolution (126)
+            data[cam1 + 4 + 13] = 1;   // task 0 post quality (139)
+            File.WriteAllBytes(src, data);
             var prop = new RecPropertiesHd600v10x();
             prop.InitFuncs(true);
             Assert.True(new DataFileCtrlHd600v10x().Load(Bin, src, prop));
+            int value = -1;
+            prop.GetValue(126, 1, ref value);
+            Assert.Equal(2, value);
+            prop.GetValue(139, 1, 0, ref value);
+            Assert.Equal(1, value);
 
             string out1 = Path.Combine(m_dir, "out1.bin");
             Assert.True(new DataFileCtrlHd600v10x().Save(Bin, out1, prop));
@@ -57,6 +68,12 @@ namespace AdminConsole.Tests.AcFileIO
             b[6] = a[6];
             b[7] = a[7];
             Assert.Equal(a, b);
+
+            // An edited value goes to its place in the file.
+            prop.SetValue(126, 1, 1);
+            string out3 = Path.Combine(m_dir, "out3.bin");
+            Assert.True(new DataFileCtrlHd600v10x().Save(Bin, out3, prop));
+            Assert.Equal(1, File.ReadAllBytes(out3)[cam1]);
 
             // A record that no file was loaded into has nothing to save.
             var fresh = new RecPropertiesHd600v10x();

@@ -165,9 +165,9 @@ namespace AdminConsole.Tests.AcForms
                 Assert.Equal(3, lines.Length);
                 Assert.Equal("No\tIP\tModel\tMAC\tVer\tSerial\tUser\tHTTP\tFTP\tTelnet\tResult", lines[0]);
                 Assert.StartsWith("  1\t10.77.0.5\t", lines[1]);
-                Assert.EndsWith("\tadmin\t80\t0\t0\t", lines[1]);
+                Assert.EndsWith("\tadmin\t80\t0\t23\t", lines[1]);
                 Assert.StartsWith("  2\t10.77.0.6\t", lines[2]);
-                Assert.EndsWith("\tSN1\tadmin\t80\t0\t0\tNG 7", lines[2]);
+                Assert.EndsWith("\tSN1\tadmin\t80\t0\t23\tNG 7", lines[2]);
 
                 Assert.False(form.Save(Path.Combine(path, "no-such-dir", "x.log")));
             }

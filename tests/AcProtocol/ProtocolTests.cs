@@ -99,6 +99,42 @@ namespace AdminConsole.Tests.AcProtocol
             Assert.NotEqual(200, new ProtocolIcmp().Ping(ConvertIp.ToInt(StandInFixture.CameraB), 1000));
         }
 
+        [Fact]
+        public void RealtimeDetectionOfRecordersReportsTheRecorderWithItsCameraPortOnly()
+        {
+            var seen = new System.Collections.Concurrent.ConcurrentQueue<object>();
+            ProtocolBootP bootp = new ProtocolBootP();
+            Assert.Equal(BootpResultCode.OK, bootp.StartRealtimeDetectDevice(PcNic(), 1, (kind, device) => seen.Enqueue(device)));
+            Assert.True(ProtocolBootP.IsRealtimeDeviceDetecting);
+            System.Threading.Thread.Sleep(2000);
+            bootp.StopRealtimeDetectDevice();
+            Assert.False(ProtocolBootP.IsRealtimeDeviceDetecting);
+
+            DetectedDeviceInfoRecorder rec = Assert.IsType<DetectedDeviceInfoRecorder>(Assert.Single(seen));
+            Assert.Equal(StandInFixture.MacRecorder, ConvertMAC.ToString(rec.RecPortPC.MacAddr, ":"));
+            Assert.Equal("NV200", rec.RecPortPC.ModelName);
+            Assert.Equal("00:80:45:00:01:04", ConvertMAC.ToString(rec.RecPortCamera.MacAddr, ":"));
+        }
+
+        [Fact]
+        public void RecorderIpChangeRunsInTheBackgroundAndReportsItsMacThenTheEnd()
+        {
+            var results = new System.Collections.Concurrent.BlockingCollection<Tuple<int, byte[]>>();
+            BootpRecorder bootp = new BootpRecorder(PcNic());
+            bootp.ChangeIP(new BootpInfoDevice[] { NewAddress(StandInFixture.MacRecorder, "10.77.0.44"), NewAddress("00:80:45:00:01:04", "10.77.0.45") });
+            Assert.False(bootp.ChackChangeIpRequest());
+            Assert.Equal(BootpResultCode.OK, bootp.StartChangeIP(5000, (result, mac) => results.Add(Tuple.Create(result, mac))));
+
+            Tuple<int, byte[]> first, last;
+            Assert.True(results.TryTake(out first, 10000));
+            Assert.True(results.TryTake(out last, 10000));
+            Assert.Equal(BootpResultCode.OK, first.Item1);
+            Assert.Equal(StandInFixture.MacRecorder, ConvertMAC.ToString(first.Item2, ":"));
+            Assert.Null(last.Item2);
+            Assert.True(bootp.ChackChangeIpRequest());
+            Assert.Equal(200, new ProtocolIcmp().Ping(ConvertIp.ToInt("10.77.0.45"), 1000));
+        }
+
         private static DetectedDeviceInfoCamera NewAddress(string mac, string ip)
         {
             DetectedDeviceInfoCamera d = new DetectedDeviceInfoCamera();

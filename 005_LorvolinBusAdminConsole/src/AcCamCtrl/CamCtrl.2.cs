@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Collections;
 using System.Net;
+using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using System.Net.Sockets;
 using System.Threading;
 

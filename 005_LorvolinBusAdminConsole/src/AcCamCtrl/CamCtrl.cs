@@ -274,8 +274,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 	            }
 	            #endregion
 
-	            // The result of building the file is replaced here, so a failure in that step
-	            // still ends as success.
+	            if (!DeviceCtrl.IsSuccess(dllRet))
+	            { return dllRet; }
 	            dllRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_RET_OK, DeviceCtrl.DLL_RET_OK);
 			}
 			catch (AdminConsoleException acExc)

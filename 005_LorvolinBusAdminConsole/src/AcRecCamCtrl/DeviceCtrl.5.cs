@@ -15,6 +15,21 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
     using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
     #endregion
 
+    /// <summary>CamCtrl の戻り値クラス(呼び出した機能)</summary>
+    public enum DllCallingInfo
+    {
+        DLLFNU_GET_DEVICE_INFO = (int)DeviceCtrl.eErrClasses.ErrClsDownload,
+        DLLFNU_GET_DEVICE_LOG = (int)DeviceCtrl.eErrClasses.ErrClsDownloadLog
+    }
+
+    /// <summary>CamCtrl の戻り値詳細</summary>
+    public enum ErrState
+    {
+        InvalidArgumrnt = (int)DeviceCtrl.eErrDetails.ErrBadParm,
+        ExceptionErr = (int)DeviceCtrl.eErrDetails.ErrUnknown
+    }
+
+
     /// <summary>
     /// DeviceCtrl: the result-code rules, the model table, the batch calls the tools and EasySetup use
     /// and the worker threads they start.
@@ -75,6 +90,29 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         public enum DevicePowerState { PlatformFirst = 0 }
 
         protected enum eCameraUpload { PARALLEL_COUNT = (int)LockKids.ExecutiveParallel }
+
+        /// <summary>TargetDeviceInfo.DevType の値</summary>
+        protected enum eProgressDeviceTypes
+        {
+            RECORDER = (int)SystemAdmin.eSaDeviceKinds.DevRecorder,
+            CAMERA = (int)SystemAdmin.eSaDeviceKinds.DevCamera,
+            MIRROR = (int)SystemAdmin.eSaDeviceKinds.DevEncoder
+        }
+
+        /// <summary>機種の制御クラスで設定をアップロードするレコーダ</summary>
+        protected enum eRecorderModelNo
+        {
+            VAL_751 = (int)SystemAdmin.ModelRecorder.MR_HD616,
+            VAL_752 = (int)SystemAdmin.ModelRecorder.MR_HD716,
+            VAL_753 = (int)SystemAdmin.ModelRecorder.MR_NV200
+        }
+
+        /// <summary>CSV で設定するカメラ(AcCommon の機種表に無い機種番号)</summary>
+        protected enum eCameraModelNo
+        {
+            Monitor_Other = (int)SystemAdmin.ModelCamera.NoOfCameraModels + 1,
+            HCL500 = (int)SystemAdmin.ModelCamera.NoOfCameraModels + 2
+        }
         #endregion
 
         #region fields
@@ -746,8 +784,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
             }
             finally
             {
-                Lock(LockKids.ExecutiveParallel, false);
                 FinishDevice(target, ret);
+                Lock(LockKids.ExecutiveParallel, false);
             }
         }
 
@@ -775,7 +813,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
                         {
                             prop.SerialNo = info.serialNo;
                             FileErrorInformation[] errs = null;
-                            int fileRet = new FileDeviceProperty().Save(savePath, new SADeviceProperty[] { prop }, ref errs);
+                            int fileRet = new FileDeviceProperty().Save(null, null, null, null, new SADeviceProperty[] { prop },
+                                FileDeviceProperty.FileFormat.CSV, savePath, out errs);
                             if (!FileCtrl.IsSuccess(fileRet))
                             {
                                 ret = MakeDllRetCode((int)eErrClasses.ErrClsDownload, (int)eErrDetails.ErrFileError);
@@ -794,8 +833,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
             }
             finally
             {
-                Lock(LockKids.ExecutiveParallel, false);
                 FinishDevice(target, ret);
+                Lock(LockKids.ExecutiveParallel, false);
             }
         }
 
@@ -834,8 +873,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
             }
             finally
             {
-                Lock(LockKids.ExecutiveParallel, false);
                 FinishDevice(target, ret);
+                Lock(LockKids.ExecutiveParallel, false);
             }
         }
 
@@ -891,8 +930,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
             }
             finally
             {
-                Lock(LockKids.ExecutiveParallel, false);
                 FinishDevice(target, ret);
+                Lock(LockKids.ExecutiveParallel, false);
             }
         }
         #endregion
@@ -978,7 +1017,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         {
             if (null != s_protocolBootP)
             {
-                s_protocolBootP.SendLookupCamera();
+                s_protocolBootP.SendDiscover();
             }
         }
         #endregion

@@ -123,7 +123,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
     public class RecCtrlNV200v12x : SARecControl
     {
         protected string SetupFolerName { get { return "setup"; } }
-        protected string CurSetupFileName { get { return "current_setup.dat"; } }
+        protected string CurSetupFileName { get { return "current.dat"; } }
 
         protected override void CreateCgiNameTable()
         {

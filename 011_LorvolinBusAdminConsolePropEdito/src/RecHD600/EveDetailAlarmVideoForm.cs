@@ -18,7 +18,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
     /// <summary>
     /// 連動動作詳細設定 HD600 ビデオロス画面
     /// </summary>
-    public class EveDetailAlarmVideoForm : Lorvolin.Bus.AdminConsole.AcForms.CommonForm
+    public class EveDetailAlarmVideoForm : CommonForm
     {
         #region DataMember
 

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Lorvolin.Bus.AdminConsole.CommonResource;
-using Lorvolin.Bus.AdminConsole.CommonResource.KeyResource;
-using Lorvolin.Bus.AdminConsole.CommonResource.PropResource;
 using Lorvolin.Bus.AdminConsole.AcForms;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600

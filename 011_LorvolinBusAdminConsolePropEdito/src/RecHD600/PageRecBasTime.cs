@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcForms;
-using Lorvolin.Bus.AdminConsole.PropRec;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {

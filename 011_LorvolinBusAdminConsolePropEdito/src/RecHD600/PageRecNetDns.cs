@@ -137,10 +137,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // Order of this array decides which octet goes to which box: index 0 is the leftmost
             // box at x=295.
             TextBoxExt[] textPrimary = new TextBoxExt[4] { txtPrimaryAdr1, txtPrimaryAdr2, txtPrimaryAdr3, txtPrimaryAdr4 };
-            Lorvolin.Bus.AdminConsole.AcForms.CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_PRIMARY, txtPrimaryAdr1);
-            Lorvolin.Bus.AdminConsole.AcForms.CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_PRIMARY, txtPrimaryAdr2);
-            Lorvolin.Bus.AdminConsole.AcForms.CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_PRIMARY, txtPrimaryAdr3);
-            Lorvolin.Bus.AdminConsole.AcForms.CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_PRIMARY, txtPrimaryAdr4);
+            CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_PRIMARY, txtPrimaryAdr1);
+            CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_PRIMARY, txtPrimaryAdr2);
+            CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_PRIMARY, txtPrimaryAdr3);
+            CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_PRIMARY, txtPrimaryAdr4);
 
             string valPrimary = null;
             MainApp.PropRec.GetValue((int)PropertyKindRec.DNS_IP_PRIMARY, ref valPrimary);
@@ -151,10 +151,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             TextBoxExt[] textSecondary = new TextBoxExt[4] { txtSecondaryAdr1, txtSecondaryAdr2, txtSecondaryAdr3, txtSecondaryAdr4 };
-            Lorvolin.Bus.AdminConsole.AcForms.CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_2ND, txtSecondaryAdr1);
-            Lorvolin.Bus.AdminConsole.AcForms.CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_2ND, txtSecondaryAdr2);
-            Lorvolin.Bus.AdminConsole.AcForms.CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_2ND, txtSecondaryAdr3);
-            Lorvolin.Bus.AdminConsole.AcForms.CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_2ND, txtSecondaryAdr4);
+            CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_2ND, txtSecondaryAdr1);
+            CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_2ND, txtSecondaryAdr2);
+            CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_2ND, txtSecondaryAdr3);
+            CommonControl.SetTextProperty((int)PropertyKindRec.DNS_IP_2ND, txtSecondaryAdr4);
 
             string valSecondary = null;
             MainApp.PropRec.GetValue((int)PropertyKindRec.DNS_IP_2ND, ref valSecondary);
@@ -165,7 +165,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 textSecondary[i].Text = valSecondaryBuf[i];
             }
             //DNSドメイン名
-            Lorvolin.Bus.AdminConsole.AcForms.CommonControl.SetTextProperty((int)PropertyKindRec.DDNS_DOMAIN, txtDomainName);
+            CommonControl.SetTextProperty((int)PropertyKindRec.DDNS_DOMAIN, txtDomainName);
             // Combo items must exist before SetInternalVal selects the stored DNS mode;
             // SetDnsComboItems first selects the first item, then the stored value replaces it.
             SetDnsComboItems();

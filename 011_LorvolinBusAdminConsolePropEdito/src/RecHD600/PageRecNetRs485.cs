@@ -466,7 +466,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             {
                 // The error is reported against the control that failed, using the code returned
                 // by CheckValue.
-                CommonControl.Error(this, ex.ErrorControl, ex.ErrorCode);
+                PropEditor.CommonControl.Error(this, ex.ErrorControl, ex.ErrorCode);
                 // Returning false tells the caller the page was not saved, and the remaining
                 // values are not written.
                 return false;

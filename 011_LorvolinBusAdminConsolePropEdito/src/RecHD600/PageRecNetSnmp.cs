@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Lorvolin.Bus.AdminConsole.CommonData;
-using Lorvolin.Bus.AdminConsole.XDDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Lorvolin.Bus.Utility;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -61,16 +60,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			dlg.UserIndex = nNum;
 			// 認証レベル取得
 			int level = 0;
-			MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, nNum, out level);
-			dlg.Level = (UsrUserForm.ListViewEnableVal)level;
+			MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, nNum, ref level);
+			dlg.Level = (int)(UsrUserForm.ListViewEnableVal)level;
 			// 優先カメラグループ取得
 			int priority = 0;
-			MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_PRIORITY, nNum, out priority);
-			dlg.Priority = (UsrUserForm.ListViewEnableVal)priority;
+			MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_PRIORITY, nNum, ref priority);
+			dlg.Priority = (int)(UsrUserForm.ListViewEnableVal)priority;
 			// 起動時画面表示
 			int startmonitor = 0;
-			MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_MONITOR, nNum, out startmonitor);
-			dlg.StartMonitor = (UsrUserForm.ListRadioRowNum)startmonitor;
+			MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_MONITOR, nNum, ref startmonitor);
+			dlg.StartMonitor = (int)(UsrUserForm.ListRadioRowNum)startmonitor;
 			dlg.Text = string.Format("No.{0}", nNum + 2);
 			dlg.Size = new System.Drawing.Size((int)FormSize.Width, (int)FormSize.Height);
 			// On cancel nothing has been written, so the property store stays untouched.
@@ -133,20 +132,20 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				dlg.Text = string.Format("No.{0}", m_nAdminCnt);
 				// ユーザー名取得
 				string strWkName = null;
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_NAME, out strWkName);
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_NAME, ref strWkName);
 				dlg.AdminName = strWkName;
 				// 認証レベル取得
 				int nWkLevel = 0;
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, out nWkLevel);
-				dlg.Level = (UsrAdminForm.ListViewEnableVal)nWkLevel;
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, ref nWkLevel);
+				dlg.Level = (int)(UsrAdminForm.ListViewEnableVal)nWkLevel;
 				// 優先カメラグループ取得
 				int nWkPriority = 0;
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_PRIORITY, out nWkPriority);
-				dlg.Priority = (UsrAdminForm.ListViewEnableVal)nWkPriority;
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_PRIORITY, ref nWkPriority);
+				dlg.Priority = (int)(UsrAdminForm.ListViewEnableVal)nWkPriority;
 				// 起動時画面表示取得
 				int nWkMonitor = 0;
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_MONITOR, out nWkMonitor);
-				dlg.StartMonitor = (UsrAdminForm.ListRadioRowNum)nWkMonitor;
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_MONITOR, ref nWkMonitor);
+				dlg.StartMonitor = (int)(UsrAdminForm.ListRadioRowNum)nWkMonitor;
 
 				if (DialogResult.Cancel == dlg.ShowDialog()){
 					dlg.Dispose();
@@ -154,7 +153,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				}
 				// 格納
 				// ユーザー名取得
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_NAME, out strWkName);
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_NAME, ref strWkName);
 				// Each AU_ value is re-read and written only when it differs. This way IsChanged
 				// is raised only by a real change.
 				if (dlg.AdminName != strWkName)
@@ -163,29 +162,29 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 					MainApp.PropRec.IsChanged = true;
 				}
 				// パスワード取得
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_PSWD, out strWkName);
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_PSWD, ref strWkName);
 				if (dlg.Password != strWkName)
 				{
 					MainApp.PropRec.SetValue((int)RecCtrl.PropAprm.AU_USER_PSWD, dlg.Password);
 					MainApp.PropRec.IsChanged = true;
 				}
 				// 認証レベル取得
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, out nWkLevel);
-				if (dlg.Level != (UsrAdminForm.ListViewEnableVal)nWkLevel)
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, ref nWkLevel);
+				if (dlg.Level != (int)(UsrAdminForm.ListViewEnableVal)nWkLevel)
 				{
 					MainApp.PropRec.SetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, dlg.Level);
 					MainApp.PropRec.IsChanged = true;
 				}
 				// 優先カメラグループ取得
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_PRIORITY, out nWkPriority);
-				if (dlg.Priority != (UsrAdminForm.ListViewEnableVal)nWkPriority)
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_PRIORITY, ref nWkPriority);
+				if (dlg.Priority != (int)(UsrAdminForm.ListViewEnableVal)nWkPriority)
 				{
 					MainApp.PropRec.SetValue((int)RecCtrl.PropAprm.AU_USER_PRIORITY, dlg.Priority);
 					MainApp.PropRec.IsChanged = true;
 				}
 				// 起動時画面表示
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_MONITOR, out nWkMonitor);
-				if (dlg.StartMonitor != (UsrAdminForm.ListRadioRowNum)nWkMonitor)
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_MONITOR, ref nWkMonitor);
+				if (dlg.StartMonitor != (int)(UsrAdminForm.ListRadioRowNum)nWkMonitor)
 				{
 					MainApp.PropRec.SetValue((int)RecCtrl.PropAprm.AU_USER_MONITOR, dlg.StartMonitor);
 					MainApp.PropRec.IsChanged = true;
@@ -195,8 +194,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				{
 					// nPriorityTmp holds the stored value per camera table so each table is
 					// compared on its own.
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_CAMERA, j, out nPriorityTmp[j]);
-					if (dlg.CamPart[j] != (UsrAdminForm.ListRadioRowNum)nPriorityTmp[j])
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_CAMERA, j, ref nPriorityTmp[j]);
+					if (dlg.CamPart[j] != (int)(UsrAdminForm.ListRadioRowNum)nPriorityTmp[j])
 					{
 						MainApp.PropRec.SetValue((int)RecCtrl.PropAprm.AU_USER_CAMERA, j, dlg.CamPart[j]);
 						MainApp.PropRec.IsChanged = true;
@@ -217,7 +216,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 				// 初期化する
 				bool isSet = false;
-				MainApp.PropRec.IsEmpty((int)RecCtrl.PropAprm.AL_USER_ACTV, dlg.UserIndex, out isSet);
+				MainApp.PropRec.IsEmpty((int)RecCtrl.PropAprm.AL_USER_ACTV, dlg.UserIndex, ref isSet);
 				// For an empty slot, the name and camera rights are not read, so the dialog opens
 				// with its own defaults for them.
 				if (isSet)
@@ -225,39 +224,39 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 					// ユーザー名の初期化（""が入っている）
 					// 認証レベル初期化
 					int nWkLevel = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, dlg.UserIndex, out nWkLevel);
-					dlg.Level = (UsrUserForm.ListViewEnableVal)nWkLevel;
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, dlg.UserIndex, ref nWkLevel);
+					dlg.Level = (int)(UsrUserForm.ListViewEnableVal)nWkLevel;
 					// 優先カメラグループ初期化
 					int nWkPriority = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_PRIORITY, dlg.UserIndex, out nWkPriority);
-					dlg.Priority = (UsrUserForm.ListViewEnableVal)nWkPriority;
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_PRIORITY, dlg.UserIndex, ref nWkPriority);
+					dlg.Priority = (int)(UsrUserForm.ListViewEnableVal)nWkPriority;
 					// 起動時画面表示初期化
 					int nWkMonitor = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_MONITOR, dlg.UserIndex, out nWkMonitor);
-					dlg.StartMonitor = (UsrUserForm.ListRadioRowNum)nWkMonitor;
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_MONITOR, dlg.UserIndex, ref nWkMonitor);
+					dlg.StartMonitor = (int)(UsrUserForm.ListRadioRowNum)nWkMonitor;
 				}
 				else
 				{
 					// ユーザー名取得
 					string strWkName = null;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_NAME, dlg.UserIndex, out strWkName);
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_NAME, dlg.UserIndex, ref strWkName);
 					dlg.AdminName = strWkName;
 					// 認証レベル取得
 					int nWkLevel = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, dlg.UserIndex, out nWkLevel);
-					dlg.Level = (UsrUserForm.ListViewEnableVal)nWkLevel;
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, dlg.UserIndex, ref nWkLevel);
+					dlg.Level = (int)(UsrUserForm.ListViewEnableVal)nWkLevel;
 					// 優先カメラグループ取得
 					int nWkPriority = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_PRIORITY, dlg.UserIndex, out nWkPriority);
-					dlg.Priority = (UsrUserForm.ListViewEnableVal)nWkPriority;
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_PRIORITY, dlg.UserIndex, ref nWkPriority);
+					dlg.Priority = (int)(UsrUserForm.ListViewEnableVal)nWkPriority;
 					// 起動時画面表示
 					int nWkMonitor = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_MONITOR, dlg.UserIndex, out nWkMonitor);
-					dlg.StartMonitor = (UsrUserForm.ListRadioRowNum)nWkMonitor;
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_MONITOR, dlg.UserIndex, ref nWkMonitor);
+					dlg.StartMonitor = (int)(UsrUserForm.ListRadioRowNum)nWkMonitor;
 					// カメラ操作権取得
 					for (int j = 0; j < m_nMaxCamTblCnt; j++)
 					{
-						MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_CAMERA, dlg.UserIndex, j, out dlg.CamPart[j]);
+						MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_CAMERA, dlg.UserIndex, j, ref dlg.CamPart[j]);
 					}
 				}
 
@@ -304,11 +303,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 		private void PageRecUsrUser_Load(object sender, EventArgs e)
 		{
 			// 管理者分の数を取得
-			MainApp.PropRec.GetArrayLength((int)RecCtrl.PropAprm.AU_USER_ACTV, out m_nAdminCnt);
+			MainApp.PropRec.GetArrayLength((int)RecCtrl.PropAprm.AU_USER_ACTV, ref m_nAdminCnt);
 			// 該当プロパティのデフォルト値配列数を取得
-			MainApp.PropRec.GetArrayLength((int)RecCtrl.PropAprm.AL_USER_ACTV, out m_nMaxUserCnt);
+			MainApp.PropRec.GetArrayLength((int)RecCtrl.PropAprm.AL_USER_ACTV, ref m_nMaxUserCnt);
 			// カメラテーブルの数を取得
-			MainApp.PropRec.GetArrayLength((int)RecCtrl.PropAprm.AL_USER_CAMERA_TBL, out m_nMaxCamTblCnt);
+			MainApp.PropRec.GetArrayLength((int)RecCtrl.PropAprm.AL_USER_CAMERA_TBL, ref m_nMaxCamTblCnt);
 
 			// The list capacity counts the administrator rows too. For example, 1 admin entry and
 			// 63 user slots give 64.
@@ -389,12 +388,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 					lstVwSetUsr.Items.Add(wkLstItem);
 					// ユーザー名取得
 					string strName = null;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_NAME, out strName);
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_NAME, ref strName);
 					wkLstItem.SubItems.Add(strName);
 
 					// 認証レベル取得
 					int nLevel = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, out nLevel);
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, ref nLevel);
 					wkLstItem.SubItems.Add(MainApp.PropRec.GetString((int)RecCtrl.PropAprm.AU_USER_LEVEL, nLevel));
 				}
 				else
@@ -402,7 +401,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 					// ２行目以降は一般ユーザー
 					// 有効なものか
 					bool isSet = false;
-					MainApp.PropRec.IsEmpty((int)RecCtrl.PropAprm.AL_USER_ACTV, nEmpCnt, out isSet);
+					MainApp.PropRec.IsEmpty((int)RecCtrl.PropAprm.AL_USER_ACTV, nEmpCnt, ref isSet);
 
 					if (isSet)
 					{
@@ -418,11 +417,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 						wkLstItem.Tag = (int)(i);
 						// ユーザー名取得
 						string strName = null;
-						MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_NAME, nEmpCnt, out strName);
+						MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_NAME, nEmpCnt, ref strName);
 						wkLstItem.SubItems.Add(strName);
 						// 認証レベル取得
 						int nLevel = 0;
-						MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, nEmpCnt, out nLevel);
+						MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, nEmpCnt, ref nLevel);
 						wkLstItem.SubItems.Add(MainApp.PropRec.GetString((int)RecCtrl.PropAprm.AL_USER_LEVEL, nLevel));
 						nEmpCnt++;
 					}

@@ -164,7 +164,7 @@ public class SchTimeTblForm : CommonForm
 	private void SchTimeTblForm_Load(object sender, System.EventArgs e)
 	{
 		// In English the header labels get a 6.5-point font. Only the title panel is changed.
-		if(AcCommon.WordingCtrl.LanguageType.LANG_E == AcCommon.SharedInstance.Language)
+		if(AcCommon.WordingCtrl.LanguageType.ENG == AcCommon.SharedInstance.Language)
 		{
 			AcForms.CmnForm.UpdateFontAll(this.panelTitleSchTimeTbl, AcCommon.SharedInstance.StdFontFaceName, 6.5f);
 		}

@@ -244,7 +244,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         {
             // Add writes into the smallest free slot of array property 40. The list keeps that
             // slot number because rows are labelled by slot index.
-            int addNo = CommonControl.GetSmallestNum(40);
+            int addNo = PropEditor.CommonControl.GetSmallestNum(40);
             SumTimeForm form = new SumTimeForm();
             // 新規追加時のインデックスを渡す
             form.Index = addNo;
@@ -364,7 +364,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // Answering No returns with nothing erased.
-            DialogResult result = CommonControl.ShowConfirmDeleteMsgBox(this);
+            DialogResult result = PropEditor.CommonControl.ShowConfirmDeleteMsgBox(this);
             if (DialogResult.No == result)
             {
                 return;
@@ -415,7 +415,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             result = MainApp.PropRec.CheckValue(20, dataFormat);
             if (result != 0)
             {
-                CommonControl.Error(this, comboDateFormat, result);
+                PropEditor.CommonControl.Error(this, comboDateFormat, result);
                 return false;
             }
 
@@ -435,7 +435,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             if (result != 0)
             {
                 // A time format error is shown against the 24h radio, whichever radio is checked.
-                CommonControl.Error(this, radioTimeFormat24H, result);
+                PropEditor.CommonControl.Error(this, radioTimeFormat24H, result);
                 return false;
             }
 
@@ -444,7 +444,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             result = MainApp.PropRec.CheckValue(22, timeZone);
             if (result != 0)
             {
-                CommonControl.Error(this, comboTimeZone, result);
+                PropEditor.CommonControl.Error(this, comboTimeZone, result);
                 return false;
             }
 
@@ -453,7 +453,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             result = MainApp.PropRec.CheckValue(23, autoAdjust);
             if (result != 0)
             {
-                CommonControl.Error(this, comboAutoAdjustTime, result);
+                PropEditor.CommonControl.Error(this, comboAutoAdjustTime, result);
                 return false;
             }
 
@@ -462,7 +462,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             result = MainApp.PropRec.CheckValue(24, adjustHour);
             if (result != 0)
             {
-                CommonControl.Error(this, comboAdjustHour, result);
+                PropEditor.CommonControl.Error(this, comboAdjustHour, result);
                 return false;
             }
 
@@ -481,7 +481,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             if (result != 0)
             {
                 // A daylight-saving mode error is shown against the Out radio.
-                CommonControl.Error(this, radioSummerTimeOut, result);
+                PropEditor.CommonControl.Error(this, radioSummerTimeOut, result);
                 return false;
             }
 

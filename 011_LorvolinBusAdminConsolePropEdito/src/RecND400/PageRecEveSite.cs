@@ -1,5 +1,4 @@
 using Lorvolin.Bus.AdminConsole.AcForms;
-using Lorvolin.Bus.AdminConsole.PropMng;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

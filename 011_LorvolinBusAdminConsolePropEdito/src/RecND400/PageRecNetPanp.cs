@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.PropEditor;
 using Lorvolin.Bus.AdminConsole.AcForms;
-using Lorvolin.Bus.AdminConsole.AcDoc;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {

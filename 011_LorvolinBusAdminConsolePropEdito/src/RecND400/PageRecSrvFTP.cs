@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole;
 using Lorvolin.Bus.AdminConsole.AcForms;
-using AcFileIO;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
 
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400

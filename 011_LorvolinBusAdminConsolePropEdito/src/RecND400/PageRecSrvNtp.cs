@@ -1,5 +1,4 @@
 using System;
-using Lorvolin.Bus.AdminConsole.PageProperty;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using Lorvolin.Bus.AdminConsole.PageProperty;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {

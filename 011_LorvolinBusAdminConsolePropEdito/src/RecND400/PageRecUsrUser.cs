@@ -10,7 +10,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
     /// <summary>
     /// ユーザー情報設定項目クラス
     /// </summary>
-    public class PageRecUsrUser : Lorvolin.Bus.AdminConsole.PropEditor.RecND400.CommonPageSetup
+    public class PageRecUsrUser : CommonPageSetup
     {
         #region 定数定義
         //サイズ

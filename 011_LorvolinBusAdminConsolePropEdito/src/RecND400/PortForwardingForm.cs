@@ -10,7 +10,7 @@ using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
-    public class PortForwardingForm : Lorvolin.Bus.AdminConsole.AcForms.CommonForm
+    public class PortForwardingForm : CommonForm
     {
         //----------------------------------------------------------
         // 定数

@@ -109,7 +109,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // Widths are set only for English and Chinese. Other languages keep the default column
             // width.
-            if (SharedInstance.Language == WordingCtrl.LanguageType.English)
+            if (SharedInstance.Language == WordingCtrl.LanguageType.ENG)
             {
                 this.lstVwSetPg.Columns[(int)ListViewColNo.No].Width = 31;
                 this.lstVwSetPg.Columns[(int)ListViewColNo.Model].Width = 79;
@@ -125,7 +125,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 this.lstVwSetPg.Columns[(int)ListViewColNo.AudioRec].Width = 39;
                 this.lstVwSetPg.Columns[(int)ListViewColNo.Sd].Width = 135;
             }
-            else if (SharedInstance.Language == WordingCtrl.LanguageType.Chinese)
+            else if (SharedInstance.Language == WordingCtrl.LanguageType.CHN)
             {
                 this.lstVwSetPg.Columns[(int)ListViewColNo.No].Width = 34;
                 this.lstVwSetPg.Columns[(int)ListViewColNo.Model].Width = 81;
@@ -176,7 +176,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             nRet = MainApp.PropRec.GetArrayLength(144, ref m_nMaxDeviceCnt);
             if (0 != nRet)
             {
-                throw new PropEditorException(ErrorMessageManager.EdtErrorId.CAMCOUNT);
+                throw new PropEditorException((int)PropEditorException.ApplErr.CamCountInvalid);
             }
 
             //録画レート設定を取得

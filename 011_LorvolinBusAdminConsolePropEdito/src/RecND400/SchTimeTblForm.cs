@@ -728,7 +728,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         {
             // Only the header panel gets the smaller font for Arabic, so the column titles fit the
             // fixed 98-pixel cells.
-            if (WordingCtrl.LanguageType.Arabic == SharedInstance.Language)
+            if ("Arabic" == SharedInstance.Language.ToString())
             {
                 CmnForm.UpdateFontAll(this.panelTitleSchTimeTbl, SharedInstance.StdFontFaceName, 6.5F);
             }

@@ -53,11 +53,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             retCode = MainApp.PropRec.CheckValue(0x14e, this.txtAdminName.Text);
             if (retCode != 0)
             {
-                CommonControl.Error(this, this.txtAdminName, retCode);
+                PropEditor.CommonControl.Error(this, this.txtAdminName, retCode);
             }
             else if (!this.CheckDuplication())
             {
-                CommonControl.ShowErrMsgBox(this, 3011015, 3011016);
+                PropEditor.CommonControl.ShowErrMsgBox(this, 3011015, 3011016);
                 this.txtAdminName.Focus();
             }
             else
@@ -65,18 +65,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 retCode = MainApp.PropRec.CheckValue(0x14f, this.txtPassword.Text);
                 if (retCode != 0)
                 {
-                    CommonControl.Error(this, this.txtPassword, retCode);
+                    PropEditor.CommonControl.Error(this, this.txtPassword, retCode);
                 }
                 else if (this.txtPassword.Text != this.txtChangePass.Text)
                 {
-                    CommonControl.ShowErrMsgBox(this, 12700031, 12700039);
+                    PropEditor.CommonControl.ShowErrMsgBox(this, 12700031, 12700039);
                 }
                 else
                 {
                     retCode = MainApp.PropRec.CheckValue(0x152, this.comboStartMonitor.GetInternalVal());
                     if (retCode != 0)
                     {
-                        CommonControl.Error(this, this.comboStartMonitor, retCode);
+                        PropEditor.CommonControl.Error(this, this.comboStartMonitor, retCode);
                     }
                     else
                     {
@@ -186,9 +186,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         {
             int[] option = null;
             base.m_userSetting = new UserAdminSetInfo[0x10];
-            CommonControl.SetTextProperty(0x14e, this.txtAdminName);
-            CommonControl.SetTextProperty(0x14f, this.txtPassword);
-            CommonControl.SetTextProperty(0x14f, this.txtChangePass);
+            PropEditor.CommonControl.SetTextProperty(0x14e, this.txtAdminName);
+            PropEditor.CommonControl.SetTextProperty(0x14f, this.txtPassword);
+            PropEditor.CommonControl.SetTextProperty(0x14f, this.txtChangePass);
             int infoID = 0x150;
             MainApp.PropRec.GetOption(infoID, ref option);
             // Each option value is added with its display text, so the combo maps stored values to

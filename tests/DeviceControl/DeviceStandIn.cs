@@ -1,0 +1,93 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Lorvolin.Bus.AdminConsole.AcCommon;
+using Xunit;
+
+namespace AdminConsole.Tests.DeviceControl
+{
+    /// <summary>
+    /// Starts the device stand-in (stubs/netns.sh up, namespace "acdev", PC side 10.77.0.1) with two
+    /// cameras and a recorder whose model names the suite's model tables know; stops it at the end.
+    /// </summary>
+    public sealed class DevicesFixture : IDisposable
+    {
+        public const string CameraA = "10.77.0.2";
+        public const string CameraB = "10.77.0.3";
+        public const string Recorder = "10.77.0.4";
+        public const string User = "admin";
+        public const string Password = "12345";
+
+        private readonly string m_script;
+        private readonly string m_run = Path.Combine(Path.GetTempPath(), "acstandin-devctl");
+
+        public DevicesFixture()
+        {
+            string dir = Path.GetDirectoryName(new Uri(typeof(DevicesFixture).Assembly.CodeBase).LocalPath);
+            string root = dir, exe = null;
+            while (null != root && !File.Exists(Path.Combine(root, "stubs", "netns.sh")))
+            {
+                if (null == exe && File.Exists(Path.Combine(root, "DeviceStandIn.exe")))
+                {
+                    exe = Path.Combine(root, "DeviceStandIn.exe");
+                }
+                root = Path.GetDirectoryName(root);
+            }
+            if (null == root || null == exe)
+            {
+                throw new InvalidOperationException("stubs/netns.sh or DeviceStandIn.exe not found above " + dir);
+            }
+            m_script = Path.Combine(root, "stubs", "netns.sh");
+            Directory.CreateDirectory(m_run);
+            if (null == SharedInstance.AppLog)
+            {
+                SharedInstance.AppLog = new AppLogCtrl(Path.Combine(m_run, "applog.txt"));
+            }
+            string data = Path.Combine(m_run, "devices.ini");
+            File.WriteAllText(data, string.Join("\n", new string[] {
+                "[" + CameraA + "]", "kind=camera", "model=SP302", "version=1.20", "mac=00:80:45:00:00:02", "serial=SN0002",
+                "user=" + User, "password=" + Password, "title=Entrance", "ftpserver=1", "telnetserver=1",
+                "file./log/system.log=boot ok\\nnetwork up", "file./var/log/messages=kernel: eth0 up",
+                "file./log/error.log=e1\\ne2\\ne3\\ne4\\ne5\\ne6\\ne7\\ne8\\ne9\\ne10\\ne11\\ne12", "file./log/access.log=a1",
+                "file./log/event.log=v1", "file./log/network.log=n1",
+                "[" + CameraB + "]", "kind=camera", "model=SP302", "version=2.10", "mac=00:80:45:00:00:03", "serial=SN0003",
+                "user=" + User, "password=" + Password, "title=Parking", "ftpserver=0", "telnetserver=1",
+                "file./log/system.log=boot ok", "file./var/log/messages=kernel: eth0 up",
+                "[" + Recorder + "]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:04", "serial=SN0004",
+                "user=" + User, "password=" + Password, "ftpserver=0",
+                "file./setup/current.dat=REC SETUP", "file./face/face.bin=FACEDATA", "" }));
+            Run("up " + data, exe);
+        }
+
+        public void Dispose()
+        {
+            Run("down", null);
+        }
+
+        private void Run(string args, string exe)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("bash", m_script + " " + args);
+            psi.UseShellExecute = false;
+            psi.RedirectStandardError = true;
+            psi.EnvironmentVariables["STANDIN_RUN"] = m_run;
+            if (null != exe)
+            {
+                psi.EnvironmentVariables["STANDIN_EXE"] = exe;
+            }
+            using (Process p = Process.Start(psi))
+            {
+                string err = p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                if (0 != p.ExitCode)
+                {
+                    throw new InvalidOperationException("netns.sh " + args + " failed: " + err);
+                }
+            }
+        }
+    }
+
+    [CollectionDefinition("DeviceControlStandIn")]
+    public class DeviceControlStandInCollection : ICollectionFixture<DevicesFixture>
+    {
+    }
+}
