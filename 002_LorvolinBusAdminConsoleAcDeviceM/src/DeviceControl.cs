@@ -861,11 +861,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
         /// <param name="parm"></param>
         private void ThreadDownloadHardInfo(object parm)
         {
-            m_threadSemaphore.WaitOne();
             int                 nRet = 0;
             DeviceInfo          devInfo = (DeviceInfo)parm;
 
             if  ( null == devInfo.UserSetupProperty ) return;
+            m_threadSemaphore.WaitOne();
 
             if ( 0 == devInfo.DeviceType )   // Recorder
             {

@@ -585,9 +585,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                     continue;
                                 }
 
-                                // The per-file error table is cleared so that errors from an
-                                // earlier file are not merged twice.
+                                // The per-file tables are cleared so that rows and errors from
+                                // an earlier file are not merged twice.
                                 errorInfoTable = null;
+                                tableCommon = null;
                                 ret = fcload.Load(fileName, ref tableCommon, ref errorInfoTable, iAdminConsoleExes);
                                 if (fcload.IsSuccess(ret) != true)
                                 {
@@ -597,9 +598,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                     this.CallbackProgress(Status.Loading, progress);
                                 }
 
-                                // tableCommon is not reset between files. If a reader leaves it
-                                // untouched, the previous file's rows would be merged again under
-                                // this file's type.
                                 if (null != tableCommon)
                                 {
                                     switch (fileInfomation.FileType)

@@ -340,5 +340,21 @@ namespace EasySetup
     FirmError,
     ModelError,
     NoOfCount,
+    // 処理状態 (MergeCameraInfo/MergeRecorderInfo.ProcState) の名前
+    CAM_DETECTED = Detecting,
+    CAM_CHG_IPv4_NG = NG,
+    CAM_CHG_NW_OK = IpModified,
+    PROC_SUCCESS = Initialized,
+    CAM_VERMISMATCH = FirmError,
+    CAM_MDLMISMATCH = ModelError,
+    // NetworkTreeView の状態表示の名前
+    Processing = Detecting,
+    Error = NG,
+    Maintenance = Unknown,
+    OtherMaint = UnConnect,
+    Remote = UnConnect,
+    WarmUp = Initializing,
+    DiagMode = RequireIPChange,
+    MaxDeviceStates = NoOfCount,
   }
 }

@@ -146,7 +146,7 @@ namespace EasySetup
             mnoProperty = null;
             // The property object is created for the model number the switch reported, so it
             // depends on the successful CreateInstance above.
-            res = SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.DevMNO, mnoCtrl.ModelNo, out mnoProperty);
+            res = SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.DevMNO, mnoCtrl.ModelNo, ref mnoProperty);
             if (!SADeviceProperty.IsSuccess(res))
             {
                 wCC = 27;
@@ -195,7 +195,7 @@ namespace EasySetup
             }
 
             mnoProperty = null;
-            res = SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.DevMNO, mnoCtrl.ModelNo, out mnoProperty);
+            res = SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.DevMNO, mnoCtrl.ModelNo, ref mnoProperty);
             if (!SADeviceProperty.IsSuccess(res))
             {
                 wCC = 27;
@@ -227,18 +227,20 @@ namespace EasySetup
             {
                 // Reads the PC's network cards into the shared DeviceManager.LocalNicInfo.
                 NetworkInterfaceInfo[] pNetIntInfo = null;
-                res = Network.GetNetworkCardInfo(out pNetIntInfo);
+                res = Network.GetNetworkCardInfo(ref pNetIntInfo);
                 if (Network.IsSuccess(res) == false)
                 {
                     return 0;
                 }
+                // The success code is not a count: counting starts from zero.
+                res = 0;
 
                 // Each non-null entry overwrites the same LocalNicInfo, so after the loop it holds
                 // the last one. The return value counts those entries, and 0 covers both "no
                 // cards" and a failed query.
                 foreach (NetworkInterfaceInfo tmp_nwInfo in pNetIntInfo)
                 {
-                    if (tmp_nwInfo != null)
+                    if (tmp_nwInfo != null && (null == DeviceManager.NIC_NAME || DeviceManager.NIC_NAME == tmp_nwInfo.NicName))
                     {
                         EasySetupMain.deviceManager.LocalNicInfo.GatewayAddress = tmp_nwInfo.GatewayAddress;
                         EasySetupMain.deviceManager.LocalNicInfo.IPv4Address = tmp_nwInfo.IPv4Address;
@@ -291,7 +293,7 @@ namespace EasySetup
             catch (Exception ex)
             {
                 AcCommon.SharedInstance.AppLog.Write(ex.ToString());
-                throw new AdminConsoleException(AdminConsoleException.ERR_ADMINCONSOLE_FAILED_REBOOT_Switch);
+                throw new AdminConsoleException(AdminConsoleCodes.ERR_ADMINCONSOLE_FAILED_REBOOT_Switch);
             }
             return true;
         }
@@ -333,8 +335,8 @@ namespace EasySetup
                 //手動で初期化できていないカメラをリストに詰め替える
 
                 EasySetupMain.deviceManager.GetListOfRemovesInitializedCameras(listRemoveTemp                                                            
-                                                             , out listRemoveInitializedCamera
-                                                             , out listRemoveUninitializedCamera);
+                                                             , ref listRemoveInitializedCamera
+                                                             , ref listRemoveUninitializedCamera);
 
                 //初回アクセスになる場合に備えて事前にプログレスバーを表示しておく
                 if (EasySetupMain.mainWindow.pubIsFirstDetectToStep1() == true)
@@ -356,7 +358,7 @@ namespace EasySetup
                     // Only cameras already initialized receive the new address. Uninitialized ones
                     // are passed only to ReflectResultOfUpdtCameraIPAddress. The outcome of the
                     // whole step is read from that call below, not from this upload.
-                    AcCamCtrl.CamCtrl.UploadIPAddress2(nicNo, 0, listRemoveInitializedCamera.ToArray());
+                    AcCamCtrl.CamCtrl.UploadIPAddress(nicNo, 0, listRemoveInitializedCamera.ToArray());
                 }
 
                 int resCameraUpdtIPAddress = EasySetupMain.deviceManager.ReflectResultOfUpdtCameraIPAddress(listRemoveInitializedCamera
@@ -434,7 +436,7 @@ namespace EasySetup
                     }
                 }
 
-                RecCtrl recCtrl = null;
+                SARecControl recCtrl = null;
 
                 // Only the first recorder in the list is contacted to change addresses. The loop
                 // below re-checks firmware for every recorder but uploads nothing.
@@ -444,7 +446,7 @@ namespace EasySetup
                     // A null control always returns false. ProcState is set to 11 only when the
                     // firmware check also fails.
                     bool checkFirm = false;
-                    EasySetupMain.deviceManager.CheckSupportedFirmVersionOfRecorder(tmplist[0], out checkFirm);
+                    EasySetupMain.deviceManager.CheckSupportedFirmVersionOfRecorder(tmplist[0], ref checkFirm);
                     if (checkFirm == false)
                     {
                         tmplist[0].ProcState = 11; //ファームバージョンエラー
@@ -559,7 +561,7 @@ namespace EasySetup
                     }
 
                     bool checkFirm = false;
-                    EasySetupMain.deviceManager.CheckSupportedFirmVersionOfRecorder(tmpMerge, out checkFirm);
+                    EasySetupMain.deviceManager.CheckSupportedFirmVersionOfRecorder(tmpMerge, ref checkFirm);
                     if (checkFirm == false)
                     {
                         tmpMerge.ProcState = 11; //ファームバージョンエラー

@@ -819,7 +819,7 @@ namespace EasySetup
                 // The merged record is passed in cast to its detected-device base type. A failed
                 // creation is logged and returns null rather than throwing, so callers must check
                 // for null.
-                Ret = MNOControl.CreateInstance((DetectedDeviceInfoCamera)switchInfo, ref ctrl);
+                Ret = MNOControl.CreateInstance((DetectedDeviceInfoCamera)switchInfo, out ctrl);
                 if (MNOControl.IsSuccess(Ret) == false)
                 {
                     string strLog = string.Format("[APP]CreateSwitchControl(失敗): Model:{0}, modelNo:{1}", ((DetectedDeviceInfoCamera)switchInfo).ModelName, ((DetectedDeviceInfoCamera)switchInfo).ModelNo);

@@ -34,7 +34,7 @@ namespace EasySetup
             {
                 // The model number comes from switchControl, not from switchInfo. switchInfo is
                 // used only for the failure log.
-                int result = AcDocument.SADeviceProperty.CreateInstance(AcCommon.SystemAdmin.eSaDeviceKinds.DevMNO, switchControl.ModelNo, out saSwitchProperty);
+                int result = AcDocument.SADeviceProperty.CreateInstance(AcCommon.SystemAdmin.eSaDeviceKinds.DevMNO, switchControl.ModelNo, ref saSwitchProperty);
                 if (AcDocument.SADeviceProperty.IsSuccess(result) == false)
                 {
                     string logText = string.Format("[APP]CreateSwitchProperty(失敗): " +
@@ -48,7 +48,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.ADMINSCONSOLE_PLUGINS_CREATE_INSTANCE_FAILED);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.ADMINSCONSOLE_PLUGINS_CREATE_INSTANCE_FAILED);
             }
 
             return saSwitchProperty;
@@ -104,7 +104,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_CREATE_INSTANCE);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_CREATE_INSTANCE);
             }
 
             // The "as" cast yields null rather than throwing if the instance is not a CamCtrl.
@@ -126,7 +126,7 @@ namespace EasySetup
                 // cameraControl.Version must already be filled in, so the control must have been
                 // created with FindVersion.Yes.
                 int result = AcDocument.SADeviceProperty.CreateInstance(AcCommon.SystemAdmin.eSaDeviceKinds.DevCamera, mergeCameraInfo.ModelNo,
-                AcDocument.SADeviceProperty.FindVersion.Yes, cameraControl.Version, out saCameraProperty);
+                AcDocument.SADeviceProperty.FindVersion.Yes, cameraControl.Version, ref saCameraProperty);
 
                 if (AcDocument.SADeviceProperty.IsSuccess(result) == false)
                 {
@@ -141,7 +141,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_CREATE_INSTANCE);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_CREATE_INSTANCE);
             }
 
             return saCameraProperty;
@@ -152,7 +152,7 @@ namespace EasySetup
         /// </summary>
         /// <param name="detectRecorderInfo"></param>
         /// <returns></returns>
-        public AcRecCtrl.RecCtrl CreateRecorderControl(MergeRecorderInfo detectRecorderInfo)
+        public AcRecCtrl.SARecControl CreateRecorderControl(MergeRecorderInfo detectRecorderInfo)
         {
             AcRecCamCtrl.DeviceCtrl recorderControl = null;
 
@@ -172,10 +172,10 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_CREATE_INSTANCE_RECORDER);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_CREATE_INSTANCE_RECORDER);
             }
 
-            return recorderControl as AcRecCtrl.RecCtrl;
+            return recorderControl as AcRecCtrl.SARecControl;
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace EasySetup
             try
             {
                 int result = AcDocument.SADeviceProperty.CreateInstance(AcCommon.SystemAdmin.eSaDeviceKinds.DevRecorder, mergeRecorderInfo.ModelNo,
-                AcDocument.SADeviceProperty.FindVersion.Yes, recorderControl.Version, out saRecorderProperty);
+                AcDocument.SADeviceProperty.FindVersion.Yes, recorderControl.Version, ref saRecorderProperty);
 
                 if (AcDocument.SADeviceProperty.IsSuccess(result) == false)
                 {
@@ -206,7 +206,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_CREATE_INSTANCE_RECORDER);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_CREATE_INSTANCE_RECORDER);
             }
 
             return saRecorderProperty;
@@ -262,7 +262,7 @@ namespace EasySetup
                         // MAC is a key in it are handled, and the rest are skipped this pass.
                         if (m_dictionaryOfCamProp.Count == 0)
                         {
-                            result = prvtDownloadCameraTitle(mergeCameraInfo, out cameraTitle);
+                            result = prvtDownloadCameraTitle(mergeCameraInfo, ref cameraTitle);
                         }
                         else
                         {
@@ -272,7 +272,7 @@ namespace EasySetup
                             }
 
                             DeviceCtrl camCtrl = m_dictionaryOfCamProp[AcCommon.ConvertMAC.ToString(mergeCameraInfo.MacAddr, AcCommon.ConvertMAC.SEPARATOR_COLON)];
-                            result = prvtDownloadCameraTitle(camCtrl, out cameraTitle);
+                            result = prvtDownloadCameraTitle(camCtrl, ref cameraTitle);
                         }
 
                         // On a non-success result the title, state and IsTitleGet flag are left
@@ -326,7 +326,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
             }
 
             return removeCameraInfoList;
@@ -357,7 +357,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST);
             }
 
             return removeSwitchInfo;
@@ -386,7 +386,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST);
             }
 
             return null;
@@ -536,7 +536,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
             }
 
             return unknownListBuff;
@@ -572,7 +572,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_CHECK_MACLIST);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_CHECK_MACLIST);
             }
 
             return false;
@@ -693,7 +693,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVEUNKNOWNLIST);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVEUNKNOWNLIST);
             }
 
             return removeUnknownItems;
@@ -717,7 +717,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVEUNKNOWNLIST);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVEUNKNOWNLIST);
             }
 
             return true;
@@ -749,7 +749,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVERECORDERLIST);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVERECORDERLIST);
             }
 
             return null;
@@ -772,7 +772,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
             }
 
             return true;
@@ -795,7 +795,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST);
             }
 
             return true;
@@ -818,7 +818,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
             }
 
             return true;
@@ -851,7 +851,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_RECMACADDRESS);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_RECMACADDRESS);
             }
         }
 
@@ -874,7 +874,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_SORT_CAMERALIST);
+                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_SORT_CAMERALIST);
             }
         }
     }

@@ -170,7 +170,7 @@ namespace EasySetup
                                     prpWriter.RegistDevice(
                                         mergeCamInfo.PortNo - 1,            // オフセットなので-1
                                         (SystemAdmin.ModelCamera)prpCamera.ModelNo,
-                                        SystemAdmin.eSaImageCompressionKinds.eSaIMG_COMPRESS_Unknown,
+                                        SystemAdmin.eSaImageCompressionKinds.IMGC_UNKNOWN,
                                         (PropCamera)prpCamera);
                                 }
                             }

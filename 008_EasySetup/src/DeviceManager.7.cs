@@ -94,7 +94,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListCopyError);
+                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListCopyError);
             }
             return list;
         }
@@ -124,7 +124,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListCopyError);
+                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListCopyError);
             }
         }
 
@@ -162,7 +162,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListCopyError);
+                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListCopyError);
             }
             return list;
         }
@@ -190,7 +190,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListCopyError);
+                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListCopyError);
             }
         }
 
@@ -234,11 +234,11 @@ namespace EasySetup
 
                 // サポートバージョンのチェック
                 // LAN側IPアドレスはインストール時点に確定しているのでDeviceCtrl.GetInfoPlusModelNo()を使用
-                int retryMax;
+                int retryMax = 0;
                 int retryCount;
                 int ret = -1;
                 DeviceCtrl.StGetInfo getInfo = null;
-                EasySetupMain.XmlManager.GetReTryCount(out retryMax);
+                EasySetupMain.XmlManager.GetReTryCount(ref retryMax);
                 // With a retry count of 0 the loop never runs, ret stays -1, and the method
                 // returns false.
                 for (retryCount = 0; retryCount < retryMax; retryCount++)
@@ -304,7 +304,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException(AdminConsoleException.Kind.DeviceArgumentErrorWarning);
+                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.DeviceArgumentErrorWarning);
             }
         }
 
@@ -350,7 +350,7 @@ namespace EasySetup
                     infoIpAddr,
                     SharedInstance.DefaultAdminUserNameRec,
                     SharedInstance.DefaultAdminPasswordRec,
-                    out recInfo);
+                    ref recInfo);
 
                 if (!DeviceCtrl.IsSuccess(ret))
                 {
@@ -396,7 +396,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException(AdminConsoleException.Kind.DeviceArgumentErrorWarning);
+                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.DeviceArgumentErrorWarning);
             }
         }
 
@@ -590,7 +590,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException(AdminConsoleException.Kind.DeviceArgumentError);
+                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.DeviceArgumentError);
             }
 
             strLog = string.Format(
@@ -674,7 +674,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException(AdminConsoleException.Kind.DeviceArgumentError);
+                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.DeviceArgumentError);
             }
         }
 
@@ -705,7 +705,7 @@ namespace EasySetup
                      mergeCameraInfo,
                     username,
                     password,
-                    out camInfo);
+                    ref camInfo);
                 if (!DeviceCtrl.IsSuccess(ret))
                 {
                     return false;
@@ -720,7 +720,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException(AdminConsoleException.Kind.DeviceArgumentErrorWarning);
+                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.DeviceArgumentErrorWarning);
             }
         }
 
@@ -745,7 +745,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListCopyError);
+                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListCopyError);
             }
 
             // The highest port number ends up last after the sort.
@@ -782,7 +782,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListRealtimeCheckError);
+                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListRealtimeCheckError);
             }
 
             // 処理中のカメラが存在しない
@@ -818,7 +818,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListRealtimeCheckError);
+                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListRealtimeCheckError);
             }
 
             // 処理中のレコーダが存在しない
@@ -867,7 +867,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListBlankPortCheckError);
+                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListBlankPortCheckError);
             }
 
             // The entries are already ascending because the input was sorted. This sort keeps that

@@ -13,18 +13,26 @@ namespace EasySetup
 	public partial class DeviceManager
 	{
 		#region 定数(パブリック)
-		public static string REC_IP_ADDRESS_1 = "192.168.0.250";
-		public static string REC_IP_ADDRESS_2 = "192.168.1.250";
-		public static string PC_IP_ADDRESS_1 = "192.168.0.20";
-		public static string PC_IP_ADDRESS_2 = "192.168.1.20";
-		public static string SWITCH_IP_ADDRESS = "192.168.0.30";
-		public static string CAM_IPv4_ADDRESS_START = "192.168.0.101";
-		public static string SUBNET_MASK_1 = "255.255.255.0";
-		public static string SUBNET_MASK_2 = "255.255.255.0";
-		public static string DEFAULT_GATE_WAY = "192.168.0.1";
+		public static string REC_IP_ADDRESS_1 = AddressSetting("REC_IP_ADDRESS_1", "192.168.0.250");
+		public static string REC_IP_ADDRESS_2 = AddressSetting("REC_IP_ADDRESS_2", "192.168.1.250");
+		public static string PC_IP_ADDRESS_1 = AddressSetting("PC_IP_ADDRESS_1", "192.168.0.20");
+		public static string PC_IP_ADDRESS_2 = AddressSetting("PC_IP_ADDRESS_2", "192.168.1.20");
+		public static string SWITCH_IP_ADDRESS = AddressSetting("SWITCH_IP_ADDRESS", "192.168.0.30");
+		public static string CAM_IPv4_ADDRESS_START = AddressSetting("CAM_IPv4_ADDRESS_START", "192.168.0.101");
+		public static string SUBNET_MASK_1 = AddressSetting("SUBNET_MASK_1", "255.255.255.0");
+		public static string SUBNET_MASK_2 = AddressSetting("SUBNET_MASK_2", "255.255.255.0");
+		public static string DEFAULT_GATE_WAY = AddressSetting("DEFAULT_GATE_WAY", "192.168.0.1");
 		public static int DEFAULT_HTTP_PORT = 80;
 		public static string IPEasyValidTimeUnlimited = "unlimited";
 		public static string IPEasyValidTimeLimited = "20";
+		/// <summary>使うNICの名前 (設定がなければPCのNICすべてが対象)</summary>
+		public static string NIC_NAME = AddressSetting("NIC_NAME", null);
+
+		/// <summary>アドレス計画の設定 (EasySetup.exe.config の appSettings、なければ既定値)</summary>
+		private static string AddressSetting(string key, string defaultValue)
+		{
+			return System.Configuration.ConfigurationManager.AppSettings[key] ?? defaultValue;
+		}
 		#endregion
 
 		#region メソッド(パブリック)
@@ -67,7 +75,7 @@ namespace EasySetup
 						// entirely for it.
 						if (BootpResultCode.OK != findCamera.ResultChangeIPAddress)
 						{
-							findCamera.ProcState = DeviceStates.CAM_CHG_IPv4_NG;
+							findCamera.ProcState = (int)DeviceStates.CAM_CHG_IPv4_NG;
 							str =
 							  String.Format("[APP][カメラIP変更] 失敗：Port={0,2:D2}, IP={1}, Model={2}, Ver={3}, State={4}",
 							  findCamera.PortNo.ToString(),
@@ -84,9 +92,9 @@ namespace EasySetup
 						{
 							// A mismatch state left over from an earlier pass is cleared first, so
 							// the firmware check below decides the state afresh.
-							if (findCamera.ProcState == DeviceStates.CAM_VERMISMATCH || findCamera.ProcState == DeviceStates.CAM_MDLMISMATCH)
+							if (findCamera.ProcState == (int)DeviceStates.CAM_VERMISMATCH || findCamera.ProcState == (int)DeviceStates.CAM_MDLMISMATCH)
 							{
-								findCamera.ProcState = DeviceStates.CAM_DETECTED;
+								findCamera.ProcState = (int)DeviceStates.CAM_DETECTED;
 							}
 	
 							// ファームチェック
@@ -101,7 +109,7 @@ namespace EasySetup
 								}
 
 								// IsExistFirmVersionErrorCamera looks for exactly this state.
-								findCamera.ProcState = DeviceStates.CAM_VERMISMATCH;
+								findCamera.ProcState = (int)DeviceStates.CAM_VERMISMATCH;
 								str =
 									String.Format("[APP][カメラIP変更] 未対応ファームバージョン：Port={0,2:D2}, IP={1}, Model={2}, Ver={3}, State={4}",
 								  findCamera.PortNo.ToString(),
@@ -125,7 +133,7 @@ namespace EasySetup
 								// PROC_SUCCESS; otherwise the next block marks it CAM_CHG_NW_OK.
 								if (findCamera.IsFinishedInitProcess)
 								{
-									findCamera.ProcState = DeviceStates.PROC_SUCCESS;
+									findCamera.ProcState = (int)DeviceStates.PROC_SUCCESS;
 
 									str =
 									  String.Format("[APP][カメラIP変更] 成功：Port={0,2:D2}, IP={1}, Model={2}, Ver={3}, State={4}",
@@ -142,9 +150,9 @@ namespace EasySetup
 								// Runs for cameras not yet initialised, and also for an
 								// initialised camera whose state was not just set, which cannot
 								// happen here, so each camera is logged once as a success.
-								if (findCamera.ProcState != DeviceStates.PROC_SUCCESS)
+								if (findCamera.ProcState != (int)DeviceStates.PROC_SUCCESS)
 								{
-									findCamera.ProcState = DeviceStates.CAM_CHG_NW_OK;
+									findCamera.ProcState = (int)DeviceStates.CAM_CHG_NW_OK;
 
 									str =
 									  String.Format("[APP][カメラIP変更] 成功：Port={0,2:D2}, IP={1}, Model={2}, Ver={3}, State={4}",
@@ -174,7 +182,7 @@ namespace EasySetup
 							return EasySetupMain.RTN_CANCEL;
 						}
 
-						info.ProcState = DeviceStates.CAM_VERMISMATCH;
+						info.ProcState = (int)DeviceStates.CAM_VERMISMATCH;
 						str =
 							String.Format("[APP][カメラIP変更] 未対応ファームバージョン(IP変更対象外カメラ)：Port={0,2:D2}, IP={1}, Model={2}, Ver={3}, State={4}",
 						  info.PortNo.ToString(),
@@ -192,7 +200,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException(AdminConsoleExceptionKind.RecCtrlApiGetInfoErr);
+				throw new AdminConsoleException((int)AdminConsoleExceptionKind.RecCtrlApiGetInfoErr);
 			}
 
 			// Returns the DeviceProcErrorCode as an int so it shares the return type with
@@ -222,7 +230,7 @@ namespace EasySetup
 				{
 					// Returns on the first camera with a version mismatch; an empty list gives
 					// false.
-					if (cameraInfo.ProcState == DeviceStates.CAM_VERMISMATCH)
+					if (cameraInfo.ProcState == (int)DeviceStates.CAM_VERMISMATCH)
 					{
 						return true;
 					}
@@ -232,7 +240,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException(AdminConsoleExceptionKind.DevManager);
+				throw new AdminConsoleException((int)AdminConsoleExceptionKind.DevManager);
 			}
 
 			return false;
@@ -258,7 +266,7 @@ namespace EasySetup
 				{
 					// Returns on the first camera with a model mismatch; an empty list gives
 					// false.
-					if (cameraInfo.ProcState == DeviceStates.CAM_MDLMISMATCH)
+					if (cameraInfo.ProcState == (int)DeviceStates.CAM_MDLMISMATCH)
 					{
 						return true;
 					}
@@ -268,7 +276,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException(AdminConsoleExceptionKind.DevManager);
+				throw new AdminConsoleException((int)AdminConsoleExceptionKind.DevManager);
 			}
 
 			return false;
@@ -294,7 +302,7 @@ namespace EasySetup
 				{
 					// Recorders reuse the camera state value CAM_VERMISMATCH for a firmware
 					// mismatch.
-					if (RecorderInfo.ProcState == DeviceStates.CAM_VERMISMATCH)
+					if (RecorderInfo.ProcState == (int)DeviceStates.CAM_VERMISMATCH)
 					{
 						return true;
 					}
@@ -304,7 +312,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException(AdminConsoleExceptionKind.DevManager);
+				throw new AdminConsoleException((int)AdminConsoleExceptionKind.DevManager);
 			}
 
 			return false;
@@ -316,8 +324,8 @@ namespace EasySetup
 		/// <returns>true:対応 false:未対応</returns>
 		public bool IsMNOSwitch(MergeCameraInfo switchInfo)
 		{
-			int majorVersionSW;
-			int minorVersionSW;
+			int majorVersionSW = 0;
+			int minorVersionSW = 0;
 			string str = null;
 			bool blnsupportMNO = false;
 
@@ -330,7 +338,7 @@ namespace EasySetup
 					case 2:
 						// A version string that cannot be split is logged and counted as
 						// unsupported rather than thrown.
-						if (!DeviceCtrl.SplitVersionMno(switchInfo.Version, out majorVersionSW, out minorVersionSW))
+						if (!DeviceCtrl.SplitVersionMno(switchInfo.Version, ref majorVersionSW, ref minorVersionSW))
 						{
 							str = string.Format("[APP][IsMNOSwitch] スイッチバージョン変換エラー swModelNo:{0}, swVersion:{1}", switchInfo.ModelNo, switchInfo.Version);
 							SharedInstance.AppLog.Write(str);
@@ -356,7 +364,7 @@ namespace EasySetup
 
 					// NP-SW603MA
 					case 5:
-						if (!DeviceCtrl.SplitVersionMno(switchInfo.Version, out majorVersionSW, out minorVersionSW))
+						if (!DeviceCtrl.SplitVersionMno(switchInfo.Version, ref majorVersionSW, ref minorVersionSW))
 						{
 							str = string.Format("[APP][IsMNOSwitch] スイッチバージョン変換エラー swModelNo:{0}, swVersion:{1}", switchInfo.ModelNo, switchInfo.Version);
 							SharedInstance.AppLog.Write(str);
@@ -407,7 +415,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException(AdminConsoleExceptionKind.DevManager);
+				throw new AdminConsoleException((int)AdminConsoleExceptionKind.DevManager);
 			}
 			
 			return blnsupportMNO;
@@ -456,7 +464,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException((AdminConsoleExceptionKind)36);
+				throw new AdminConsoleException(36);
 			}
 		}
 		#endregion
@@ -490,7 +498,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException(AdminConsoleExceptionKind.GetCameaListErr);
+				throw new AdminConsoleException((int)AdminConsoleExceptionKind.GetCameaListErr);
 			}
 			
 			return cloneList;
@@ -522,7 +530,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException(AdminConsoleExceptionKind.GetRecorderListErr);
+				throw new AdminConsoleException((int)AdminConsoleExceptionKind.GetRecorderListErr);
 			}
 		
 			return cloneList;
@@ -544,7 +552,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException((AdminConsoleExceptionKind)10);
+				throw new AdminConsoleException(10);
 			}
 			return true;
 		}
@@ -567,7 +575,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException(AdminConsoleExceptionKind.DevManagerIsDefaultTitle);
+				throw new AdminConsoleException((int)AdminConsoleExceptionKind.DevManagerIsDefaultTitle);
 			}
 			return false;
 		}
@@ -601,7 +609,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException(AdminConsoleExceptionKind.EtCmDateTimeErr);
+				throw new AdminConsoleException((int)AdminConsoleExceptionKind.EtCmDateTimeErr);
 			}
 			return true;
 		}
@@ -628,7 +636,7 @@ namespace EasySetup
 					// A camera counts only if the INF1 bit is set in its error flags and it has
 					// not yet reached PROC_SUCCESS.
 					if((cameraInfo.ErrorInformation & Protocol.CamDeviceErrinfo.INF1) == Protocol.CamDeviceErrinfo.INF1
-					 && cameraInfo.ProcState != DeviceStates.PROC_SUCCESS)
+					 && cameraInfo.ProcState != (int)DeviceStates.PROC_SUCCESS)
 					{
 						return true;
 					}
@@ -638,7 +646,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException(AdminConsoleExceptionKind.DevManager);
+				throw new AdminConsoleException((int)AdminConsoleExceptionKind.DevManager);
 			}
 
 			return false;

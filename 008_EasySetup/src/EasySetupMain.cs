@@ -19,6 +19,16 @@ namespace EasySetup
 	/// <summary>このアプリケーションのメイン クラスです。</summary>
 	internal static class EasySetupMain
 	{
+        /// <summary>キャンセルの戻り値</summary>
+        public const int RTN_CANCEL = 2;
+        /// <summary>機器の処理状態 (ProcState、DeviceStates の序数)</summary>
+        public enum ProcState
+        {
+            RESTART_COMPLETE = DeviceStates.OK,
+            ERROR = DeviceStates.NG,
+            INITIALIZE_SUCCESS = DeviceStates.Initialized,
+            ERROR_OVER = DeviceStates.EasyIpSetUnLimited,
+        }
         /// <summary>デバイスを管理するクラス</summary>
 		static public DeviceManager deviceManager;
 		/// <summary>メインウィンドウ</summary>
@@ -306,6 +316,11 @@ namespace EasySetup
                 // end the process with exit code -1.
                 Thread.GetDomain().UnhandledException += new UnhandledExceptionEventHandler(Application_UnhandledException);
 
+                // The log is made first, so every failure path below (wording file, instance
+                // check, EasySetup.xml) can write to it.
+                string logname = System.DateTime.Now.ToString("_yyyyMMdd");
+                AcCommon.SharedInstance.AppLog = new AcCommon.AppLogCtrl(System.IO.Path.Combine(AcCommon.SharedInstance.DataPath, "EasySetup" + logname + ".log"));
+
                 //決められたファイルを読み込んで、ファイル内容を返す
                 //引数の数は無制限
                 string[] wordingFileNames = { System.IO.Path.Combine(AcCommon.SharedInstance.DataPath, "words_Common.csv"), System.IO.Path.Combine(AcCommon.SharedInstance.DataPath, "words_EasySetup.csv") };
@@ -368,8 +383,6 @@ namespace EasySetup
 
                 // The log name gets an underscore and an eight-digit day suffix, so all runs on
                 // the same day append to one file.
-                string logname = System.DateTime.Now.ToString("_yyyyMMdd");
-                AcCommon.SharedInstance.AppLog = new AcCommon.AppLogCtrl(System.IO.Path.Combine(AcCommon.SharedInstance.DataPath, "EasySetup" + logname + ".log"));
                 AcCommon.SharedInstance.AppLog.Write("*****************************************");
                 AcCommon.SharedInstance.AppLog.Write("EasySetup Ver." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
                 AcCommon.SharedInstance.AppLog.Write("*****************************************");

@@ -164,11 +164,11 @@ namespace EasySetup
             // characters. Other models accept all characters, with the same list passed.
             if (ModelCamera.MC_UNKNOWN == this.m_modelCamera)
             {
-                this.txtEditCamera.SetInputMode(TextBoxExt.InputCharacterType.ALPHANUM_SPCHAR, ValidSpCharsCamTitle);
+                this.txtEditCamera.SetInputMode(TextBoxExt.InputModes.Alphanumeric, ValidSpCharsCamTitle);
             }
             else
             {
-                this.txtEditCamera.SetInputMode(TextBoxExt.InputCharacterType.ALL, ValidSpCharsCamTitle);
+                this.txtEditCamera.SetInputMode(TextBoxExt.InputModes.Any, ValidSpCharsCamTitle);
             }
 
             txtEditCamera.Text = m_cameraTitle;

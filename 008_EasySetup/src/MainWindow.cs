@@ -87,7 +87,7 @@ namespace EasySetup
         public System.Windows.Forms.Label lblErrMsg_1;
         public ButtonExt btnReload;
         private ButtonExt btnBack;
-        private ButtonExt btnSuspend;
+        internal ButtonExt btnSuspend;
         private System.Windows.Forms.Button btnVerInfo;
         private System.Windows.Forms.Panel pnlTop;
         public LabelExt lblScreenTitle;
@@ -1884,7 +1884,7 @@ namespace EasySetup
                 // レコーダーを検索
                 foreach (KeyValuePair<MergeRecorderInfo, DeviceCtrlAndProperty> tmpKVPR in EasySetupMain.deviceManager.TableRecorderManager)
                 {
-                    RecCtrl SaveManagementDeviceContext = (RecCtrl)tmpKVPR.Value.DevControl;
+                    SARecControl SaveManagementDeviceContext = (SARecControl)tmpKVPR.Value.DevControl;
                     PropRecorder outProperty = (PropRecorder)tmpKVPR.Value.DevProperty;
                     if (flg == 0)
                     {
@@ -2416,7 +2416,7 @@ namespace EasySetup
                     // The relative path resolves against the process working directory. If it
                     // exists after the version dialog closes on Step4, the wizard returns to Step3
                     // and rebuilds it through the Step2-to-Step3 thread.
-                    string cs_FolderPath = @"Datas\St.St\";
+                    string cs_FolderPath = Path.Combine("Datas", "St.St");
                     // ディレクトリがある場合
                     if (Directory.Exists(cs_FolderPath))
                     {

@@ -244,7 +244,7 @@ namespace EasySetup
 		{
 			// A new instance starts as a new camera in the detected state.
 			m_isNewFace = true;
-			m_procState = DeviceStates.CAM_DETECTED;
+			m_procState = (int)DeviceStates.CAM_DETECTED;
 		}
 
 		/// <summary>
@@ -257,7 +257,7 @@ namespace EasySetup
 		{
 			// Unlike the parameterless constructor, m_isNewFace keeps its field initialiser true
 			// here.
-			m_procState = DeviceStates.CAM_DETECTED;
+			m_procState = (int)DeviceStates.CAM_DETECTED;
 			// Throws if the port text from the MAC table is not a whole number.
 			m_portNo = int.Parse(macInfo.PortNo);
 		}
@@ -270,7 +270,7 @@ namespace EasySetup
 			: base(camInfo)
 		{
 			// The port number stays 0 because no MAC table entry is given.
-			m_procState = DeviceStates.CAM_DETECTED;
+			m_procState = (int)DeviceStates.CAM_DETECTED;
 		}
 	}
 }

@@ -120,7 +120,7 @@ namespace EasySetup
 				// state as it is.
 				if(m_isFinishedInitProcess)
 				{
-					m_procState = DeviceStates.PROC_SUCCESS;
+					m_procState = (int)DeviceStates.PROC_SUCCESS;
 				}
 			}
 		}
@@ -187,7 +187,7 @@ namespace EasySetup
 		/// </summary>
 		public MergeRecorderInfo()
 		{
-			m_procState = DeviceStates.CAM_DETECTED;
+			m_procState = (int)DeviceStates.CAM_DETECTED;
 		}
 
 		/// <summary>
@@ -198,7 +198,7 @@ namespace EasySetup
 		public MergeRecorderInfo(DetectedDeviceInfoRecorder recInfo, MacAddressInformation macInfo)
 			: base(recInfo)
 		{
-			m_procState = DeviceStates.CAM_DETECTED;
+			m_procState = (int)DeviceStates.CAM_DETECTED;
 			// Throws if the port text from the MAC table is not a whole number.
 			m_port_no = int.Parse(macInfo.PortNo);
 		}
@@ -210,7 +210,7 @@ namespace EasySetup
 		public MergeRecorderInfo(DetectedDeviceInfoRecorder recInfo)
 			: base(recInfo)
 		{
-			m_procState = DeviceStates.CAM_DETECTED;
+			m_procState = (int)DeviceStates.CAM_DETECTED;
 		}
 
 		/// <summary>
@@ -236,7 +236,7 @@ namespace EasySetup
 			}
 
 			// Set after the port data so the object ends in the detected state.
-			this.ProcState = DeviceStates.CAM_DETECTED;
+			this.ProcState = (int)DeviceStates.CAM_DETECTED;
 			// This constructor does not copy the version from the info data, unlike the one below.
 			this.PortNo = int.Parse(macInfo.PortNo);
 		}
@@ -260,7 +260,7 @@ namespace EasySetup
 					break;
 			}
 
-			this.ProcState = DeviceStates.CAM_DETECTED;
+			this.ProcState = (int)DeviceStates.CAM_DETECTED;
 			// The version is taken from the info API data and is later used for the firmware
 			// check.
 			this.Version = getInfoData.ver;

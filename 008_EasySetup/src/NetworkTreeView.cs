@@ -7,6 +7,7 @@ using System.Text;
 using System.Management;
 using System.Collections.Generic;
 using Lorvolin.Bus.AdminConsole;
+using AcCommon = Lorvolin.Bus.AdminConsole.AcCommon;
 
 
 namespace EasySetup
@@ -159,6 +160,13 @@ namespace EasySetup
             // The array has one slot per DeviceStates value; a state with no brush assigned here
             // leaves a null entry, and drawing its dot throws.
             this.m_deviceStateBrushes    = new Brush[(int)DeviceStates.MaxDeviceStates];
+            this.m_deviceStateBrushes[(int)DeviceStates.OK]             = Brushes.LimeGreen;
+            this.m_deviceStateBrushes[(int)DeviceStates.IpModified]     = Brushes.LimeGreen;
+            this.m_deviceStateBrushes[(int)DeviceStates.Initialized]    = Brushes.LimeGreen;
+            this.m_deviceStateBrushes[(int)DeviceStates.TitleGet]       = Brushes.LimeGreen;
+            this.m_deviceStateBrushes[(int)DeviceStates.EasyIpSetUnLimited] = Brushes.LimeGreen;
+            this.m_deviceStateBrushes[(int)DeviceStates.FirmError]      = Brushes.Red;
+            this.m_deviceStateBrushes[(int)DeviceStates.ModelError]     = Brushes.Red;
             this.m_deviceStateBrushes[(int)DeviceStates.Processing]     = Brushes.Blue;
             this.m_deviceStateBrushes[(int)DeviceStates.Error]          = Brushes.Red;
             this.m_deviceStateBrushes[(int)DeviceStates.Maintenance]    = Brushes.Gray;

@@ -12,6 +12,7 @@ using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch;
+using MNOSwitch = Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using EasySetup.Properties;

@@ -209,13 +209,13 @@ namespace EasySetup
                 }
 
                 // ビューデバイスを作成する。
-                if (q != null)
+                if (onAddTreeDetectDevice != null)
                 {
                     // The lock is taken here and released in the finally block. BeginInvoke
                     // returns at once, so the unlock can happen before the queued delegate has run
                     // on the UI thread.
                     pubLockThread();
-                    delegateAddTreeDetectDevice invokeDeleg = new delegateAddTreeDetectDevice(q);
+                    delegateAddTreeDetectDevice invokeDeleg = new delegateAddTreeDetectDevice(onAddTreeDetectDevice);
                     object[] parameter = { eSaDeviceKinds.DevRecorder };
 
                     // スレッド処理はメインスレッドで

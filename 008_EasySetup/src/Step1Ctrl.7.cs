@@ -765,7 +765,7 @@ namespace EasySetup
                 // to Confirmed if the attempt fails or throws.
                 listSwitchInfo[0].ProcState = DeviceProcStates.Security;
 
-                if (prvtChallengeConnect(listSwitchInfo[0], out mnoCtrl, out mnoSwitchDeviceProperty) == false)
+                if (prvtChallengeConnect(listSwitchInfo[0], ref mnoCtrl, ref mnoSwitchDeviceProperty) == false)
                 {
                     listSwitchInfo[0].ProcState = DeviceProcStates.Confirmed;
                     return false;
@@ -815,7 +815,7 @@ namespace EasySetup
             {
                 // If no display handler is set, nothing is queued, but the method still returns
                 // true. The finally block unlocks even though no lock was taken on that path.
-                if (q != null)
+                if (onAddTreeDetectDevice != null)
                 {
                     pubLockThread();
 
@@ -824,7 +824,7 @@ namespace EasySetup
                         return false;
                     }
 
-                    delegateAddTreeDetectDevice del0 = new delegateAddTreeDetectDevice(q);
+                    delegateAddTreeDetectDevice del0 = new delegateAddTreeDetectDevice(onAddTreeDetectDevice);
                     // Queuing with BeginInvoke keeps the detection thread from blocking on the UI
                     // thread while it holds the thread lock.
                     this.BeginInvoke(del0, new object[] { deviceType });
@@ -856,7 +856,7 @@ namespace EasySetup
 
                 // A model name that cannot be mapped to a code rejects the device, and it is not
                 // shown.
-                if (DeviceInfoBasic.ChangeModelNo(((DetectedDeviceInfoCamera)detectedDevice).ModelName, out modelCode, out modelNo) == false)
+                if (DeviceInfoBasic.ChangeModelNo(((DetectedDeviceInfoCamera)detectedDevice).ModelName, ref modelCode, ref modelNo) == false)
                 {
                     return false;
                 }

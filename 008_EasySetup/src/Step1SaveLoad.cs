@@ -13,6 +13,8 @@ namespace EasySetup
 	/// </summary>
 	class Step1SaveLoad
 	{
+		/// <summary>読込エラー (15:ファイルなし 16:ファイル不正)</summary>
+		public enum ErrRet { NoFile = 15, Err = 16 }
 		private List<MergeCameraInfo> m_listSwitchInfo;
 		private List<MergeCameraInfo> m_listCameraInfo;
 		private List<MergeRecorderInfo> m_listRecorderInfo;
@@ -20,7 +22,7 @@ namespace EasySetup
 
         #region メンバ変数
 
-        private string m_outDir = "Datas\\";
+        private string m_outDir = "Datas" + System.IO.Path.DirectorySeparatorChar;
         private string m_switchFile = "SwitchComponent.csv";
         private string m_cameraFile = "CameraComponent.csv";
         private string m_recorderFile = "RecorderComponent.csv";
@@ -29,7 +31,7 @@ namespace EasySetup
         private string m_PCPort = "PCPort";
         private Char m_Delimiter = '\t';
         //ComponentFile待避先フォルダ
-        private string m_storedDir = "Stored\\";
+        private string m_storedDir = "Stored" + System.IO.Path.DirectorySeparatorChar;
 
         #endregion
 

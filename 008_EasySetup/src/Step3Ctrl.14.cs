@@ -79,7 +79,7 @@ namespace EasySetup
                     SADeviceProperty deviceProp = null;
                     // The property is fetched fresh for each slot, and the loop writes straight
                     // into the returned object's flag array.
-                    Int32 ret = Step3recProperty.GetRegistedDeviceProperty(i, out deviceProp);
+                    Int32 ret = Step3recProperty.GetRegistedDeviceProperty(i, ref deviceProp);
                     if (SADeviceProperty.IsSuccess(ret) == false)
                     {
                         // A camera whose property cannot be fetched is logged and skipped. The
@@ -139,7 +139,7 @@ namespace EasySetup
                 DateTime nowTime = DateTime.Now; 
 
                 Lorvolin.Bus.AdminConsole.AcDocument.SADeviceProperty deviceProp = null;
-                Int32 ret = Step3recProperty.GetRegistedDeviceProperty(iCamNo, out deviceProp);
+                Int32 ret = Step3recProperty.GetRegistedDeviceProperty(iCamNo, ref deviceProp);
                 if (Lorvolin.Bus.AdminConsole.AcDocument.SADeviceProperty.IsSuccess(ret) == false)
                 {
                     AcCommon.SharedInstance.AppLog.Write("[APP][カメラ情報設定処理(i-PRO)]：登録カメラの取得失敗 (ret)：" + ret.ToString());
@@ -352,13 +352,13 @@ namespace EasySetup
                                     AcCommon.SharedInstance.AppLog.Write(string.Format("[APP][カメラ情報設定処理(i-PRO)]：画質:{0}", caminfo[iCamNo].iQuality));
                                 }
                             }
-                            // The refresh cycle is fixed to Saf1P2 and is not taken from caminfo.
+                            // The refresh cycle is fixed to MpegRefreshCycle0_5 and is not taken from caminfo.
                             // Validity is checked against the enum cast to int.
                             if (deviceProp.IsSupportProperty(31) == true && // 2013/08/01組合せ申請3次対応
-                            deviceProp.IsValidPropertyValue(31, (int)AcCommon.SystemAdmin.eSaMpegRefreshCycles.Saf1P2) == true)
+                            deviceProp.IsValidPropertyValue(31, (int)AcCommon.SystemAdmin.eSaMpegRefreshCycles.MpegRefreshCycle0_5) == true)
                             {
                                 deviceProp.UploadTargetFlag[31] = true;
-                                deviceProp.SetValue(31, AcCommon.SystemAdmin.eSaMpegRefreshCycles.Saf1P2);
+                                deviceProp.SetValue(31, AcCommon.SystemAdmin.eSaMpegRefreshCycles.MpegRefreshCycle0_5);
                                 AcCommon.SharedInstance.AppLog.Write(string.Format("[APP][カメラ情報設定処理(i-PRO)]：リフレッシュ間隔:1秒", ""));
                             }
                         }
@@ -498,11 +498,11 @@ namespace EasySetup
                     // just below, under its own support check.
                     if (deviceProp.IsSupportProperty(12) == true && // 2013/08/01組合せ申請3次対応
                     deviceProp.IsValidPropertyValue(12, 
-                    (int)AcCommon.SystemAdmin.eSaCamTimeAdjustKinds.ApprovalFromNtpServer) == true)
+                    (int)AcCommon.SystemAdmin.eSaCamTimeAdjustKinds.NTP) == true)
                     {
                         deviceProp.UploadTargetFlag[12] = true;
                         deviceProp.SetValue(12, 
-                        AcCommon.SystemAdmin.eSaCamTimeAdjustKinds.ApprovalFromNtpServer);
+                        AcCommon.SystemAdmin.eSaCamTimeAdjustKinds.NTP);
                         AcCommon.SharedInstance.AppLog.Write(string.Format("[APP][カメラ情報設定処理(i-PRO)]：サーバー-NTP(時刻調整):NTPサーバ同期", ""));
                     }
 
@@ -532,7 +532,7 @@ namespace EasySetup
                         deviceProp.IsValidPropertyValue(8, 0) == true)
                     {//通信速度 "AUTO"の値が0で定義されている
                         deviceProp.UploadTargetFlag[8] = true;
-                        deviceProp.SetValue(8, AcCommon.SystemAdmin.eSaLineSpeedKinds.Auto);
+                        deviceProp.SetValue(8, AcCommon.SystemAdmin.eSaLineSpeedKinds.BPS_AUTO);
                         AcCommon.SharedInstance.AppLog.Write(string.Format("[APP][カメラ情報設定処理(i-PRO)]：通信速度:AUTO", ""));
                     }
 

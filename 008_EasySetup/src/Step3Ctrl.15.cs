@@ -241,10 +241,10 @@ namespace EasySetup
 
                     //サーバー - NTP(自動調整)
                     if (temp_prop.IsSupportProperty(NetSda.ElementEnum.STGV3_CAMERA_ISTIMEADJUSTED) == true &&
-                        temp_prop.IsValidPropertyValue(NetSda.ElementEnum.STGV3_CAMERA_ISTIMEADJUSTED, (int)SystemAdmin.eSaCamTimeAdjustKinds.SA_TIME_ADJUST_AUTO))
+                        temp_prop.IsValidPropertyValue(NetSda.ElementEnum.STGV3_CAMERA_ISTIMEADJUSTED, (int)SystemAdmin.eSaCamTimeAdjustKinds.NTP))
                     {
                         temp_prop.UploadTargetFlag[(int)NetSda.ElementEnum.STGV3_CAMERA_ISTIMEADJUSTED] = true;
-                        temp_prop.SetValue(NetSda.ElementEnum.STGV3_CAMERA_ISTIMEADJUSTED, SystemAdmin.eSaCamTimeAdjustKinds.SA_TIME_ADJUST_AUTO);
+                        temp_prop.SetValue(NetSda.ElementEnum.STGV3_CAMERA_ISTIMEADJUSTED, SystemAdmin.eSaCamTimeAdjustKinds.NTP);
 
                         SharedInstance.AppLog.Write(string.Format("[APP][カメラ情報設定処理(BB)]：サーバー-NTP(自動調整):行う"));
                     }
@@ -672,10 +672,10 @@ namespace EasySetup
 
                     //接続タイプ
                     if (temp_prop.IsSupportProperty(NetSda.ElementEnum.STGV3_CAMERA_LINESPEED) == true &&
-                        temp_prop.IsValidPropertyValue(NetSda.ElementEnum.STGV3_CAMERA_LINESPEED, (int)SystemAdmin.eSaLineSpeedKinds.SA_LINESPEED_AUTO) == true)
+                        temp_prop.IsValidPropertyValue(NetSda.ElementEnum.STGV3_CAMERA_LINESPEED, (int)SystemAdmin.eSaLineSpeedKinds.BPS_AUTO) == true)
                     {
                         temp_prop.UploadTargetFlag[(int)NetSda.ElementEnum.STGV3_CAMERA_LINESPEED] = true;
-                        temp_prop.SetValue(NetSda.ElementEnum.STGV3_CAMERA_LINESPEED, SystemAdmin.eSaLineSpeedKinds.SA_LINESPEED_AUTO);
+                        temp_prop.SetValue(NetSda.ElementEnum.STGV3_CAMERA_LINESPEED, SystemAdmin.eSaLineSpeedKinds.BPS_AUTO);
 
                         SharedInstance.AppLog.Write(string.Format("[APP][カメラ情報設定処理(BB)]：(旧カメラ)接続タイプ：自動"));
                     }

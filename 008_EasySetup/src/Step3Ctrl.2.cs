@@ -968,13 +968,13 @@ namespace EasySetup
         #region--【定数】--
 
         //出力先のファイル格納場所
-        String m_outDir = "Datas\\";
+        String m_outDir = "Datas" + System.IO.Path.DirectorySeparatorChar;
         //Componentファイル名
         String m_recinfoFile = "RecInfoComponent.csv";
         //区切り文字
         Char m_Delimiter = '\t';
         //退避用格納場所
-        String m_storedDir = "Stored\\";
+        String m_storedDir = "Stored" + System.IO.Path.DirectorySeparatorChar;
 
         #endregion
 

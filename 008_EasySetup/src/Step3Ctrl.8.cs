@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole;
+using AcCommon = Lorvolin.Bus.AdminConsole.AcCommon;
+using AcCamCtrl = Lorvolin.Bus.AdminConsole.AcCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcForms;
 
 namespace EasySetup
@@ -58,7 +60,7 @@ namespace EasySetup
                         {
                             //iMPEG-4
                             if (pGetIndexToStringParam(caminfo[iCnt].iMpegVideoEncodingFormat,
-                                                       (int)CmnForm.DisplayParam.ImgVideoComp,
+                                                       XML_PARAM_ENCODING_FORMAT,
                                                        ref sTemp) == false)
                             {
                                 sTemp = "-";
@@ -68,7 +70,7 @@ namespace EasySetup
                         {
                             //Ｍ－ＪＰＥＧ
                             if (pGetIndexToStringParam(caminfo[iCnt].iImageCompression,
-                                    (int)CmnForm.DisplayParam.Comp,
+                                    XML_PARAM_IMAGE_COMPRESSION,
                                     ref sTemp) == false)
                             {
                                 sTemp = "-";
@@ -89,7 +91,7 @@ namespace EasySetup
                         {
                             sTemp = "-";
                             if (pGetIndexToStringParam(caminfo[iCnt].iResolution,
-                                    (int)CmnForm.DisplayParam.Resolution,
+                                    XML_PARAM_RESOLUTION,
                                     ref sTemp) == false)
                             {
                                 sTemp = "-";
@@ -108,10 +110,10 @@ namespace EasySetup
                             {
                                 sTemp = null;
                                 sTemp2 = null;
-                                if (pXmlfileGetStringParam(caminfo[iCnt].iModelCamera, caminfo[iCnt].icamQualityKind, caminfo[iCnt].icamRateKind, i, (int)AcMgrCmnXml.XmlCmnDefinition.RefParam.Power, ref sTemp2))
+                                if (pXmlfileGetStringParam(caminfo[iCnt].iModelCamera, caminfo[iCnt].icamQualityKind, caminfo[iCnt].icamRateKind, i, XML_PARAM_RESOLUTION, ref sTemp2))
                                 {
                                     if (pGetIndexToStringParam(i,
-                                                              (int)CmnForm.DisplayParam.Resolution,
+                                                              XML_PARAM_RESOLUTION,
                                                               ref sTemp))
                                     {
                                         // Each match overwrites iMax, and the loop counts down.
@@ -133,7 +135,7 @@ namespace EasySetup
                             {
                                 //ファイルから取得
                                 if (pGetIndexToStringParam(stStep3SelectParam._CamResolution[iCnt],
-                                              (int)CmnForm.DisplayParam.Resolution,
+                                              XML_PARAM_RESOLUTION,
                                               ref sTemp))
                                 {
                                     cbocboResolutions[iCnt].SelectedItem = sTemp;
@@ -152,10 +154,10 @@ namespace EasySetup
                                     {
                                         sTemp = null;
                                         sTemp2 = null;
-                                        if (pXmlfileGetStringParam(caminfo[iCnt].iModelCamera, caminfo[iCnt].icamQualityKind, caminfo[iCnt].icamRateKind, i, (int)AcMgrCmnXml.XmlCmnDefinition.RefParam.Power, ref sTemp2))
+                                        if (pXmlfileGetStringParam(caminfo[iCnt].iModelCamera, caminfo[iCnt].icamQualityKind, caminfo[iCnt].icamRateKind, i, XML_PARAM_RESOLUTION, ref sTemp2))
                                         {
                                             if (pGetIndexToStringParam(i,
-                                                                      (int)CmnForm.DisplayParam.Resolution,
+                                                                      XML_PARAM_RESOLUTION,
                                                                       ref sTemp))
                                             {
                                                 if (sTemp2 == "1")
@@ -194,7 +196,7 @@ namespace EasySetup
                             {
                                 //繋がっているカメラの最大
                                 if (pGetIndexToStringParam(iMax,
-                                              (int)CmnForm.DisplayParam.Resolution,
+                                              XML_PARAM_RESOLUTION,
                                               ref sTemp))
                                 {
                                     cbocboResolutions[iCnt].SelectedItem = sTemp;
@@ -1341,7 +1343,7 @@ namespace EasySetup
 
                 // For every mode except the one combining video and VMD, the schedule change
                 // handler is replayed, once the first setup has been done.
-                if (stStep3SelectParam._RecMode != (int)stRecModel.recModelVideoandVMD)
+                if (stStep3SelectParam._RecMode != (int)Common.eENUM_RECORDING_MODE.ENUM_MOTION)
                 {
                     //録画登録情報の画像保存期間を変更
                     if (stStep3SelectParam._firstSetflag == true)

@@ -90,7 +90,7 @@ namespace EasySetup
 				double num12 = num10 + num11;
 				int num13 = this.cboStartTimeHour1.SelectedIndex * 60 + this.cboStartTimeMinute1.SelectedIndex;
 				// When the end hour equals I_IMS_24GB, the only end minute offered is 00.
-				if (this.cboEndTimeHour1.SelectedIndex == this.I_IMS_24GB)
+				if (this.cboEndTimeHour1.SelectedIndex == I_IMS_24GB)
 				{
 					if (this.cboEndTimeMinute1.Items.Count > 1)
 					{
@@ -124,7 +124,7 @@ namespace EasySetup
 					this.pSetScheduleRecTimeSetting();
 					if (this._bSetErr < 3)
 					{
-						this.psetStep3errormessageToScreen(this.INT_ERRORCODE_SCHTIMESTARTENDREV);
+						this.psetStep3errormessageToScreen(INT_ERRORCODE_SCHTIMESTARTENDREV);
 					}
 					this.pButtonForwordEnabled();
 					return;
@@ -197,7 +197,7 @@ namespace EasySetup
 				double num21 = (double)this.cboStartTimeMinute2.SelectedIndex / 60.0;
 				double num22 = num20 + num21;
 				int num23 = this.cboStartTimeHour2.SelectedIndex * 60 + this.cboStartTimeMinute2.SelectedIndex;
-				if (this.cboEndTimeHour2.SelectedIndex == this.I_IMS_24GB)
+				if (this.cboEndTimeHour2.SelectedIndex == I_IMS_24GB)
 				{
 					if (this.cboEndTimeMinute2.Items.Count > 1)
 					{
@@ -229,7 +229,7 @@ namespace EasySetup
 					this.pSetScheduleRecTimeSetting();
 					if (this._bSetErr < 3)
 					{
-						this.psetStep3errormessageToScreen(this.INT_ERRORCODE_SCHTIMESTARTENDREV);
+						this.psetStep3errormessageToScreen(INT_ERRORCODE_SCHTIMESTARTENDREV);
 					}
 					this.pButtonForwordEnabled();
 					return;
@@ -243,11 +243,11 @@ namespace EasySetup
 					// INT_ERRORCODE_INPUTBITRATEERROR minutes is rejected, and so is the case
 					// where both schedules are zero length. The threshold reuses an error-code
 					// constant as a minute count, and the error shown is SCHTIME15THAN.
-					if (num8 < this.INT_ERRORCODE_INPUTBITRATEERROR && num8 > 0)
+					if (num8 < INT_ERRORCODE_INPUTBITRATEERROR && num8 > 0)
 					{
 						flag2 = true;
 					}
-					else if (num9 < this.INT_ERRORCODE_INPUTBITRATEERROR && num9 > 0)
+					else if (num9 < INT_ERRORCODE_INPUTBITRATEERROR && num9 > 0)
 					{
 						flag2 = true;
 					}
@@ -260,7 +260,7 @@ namespace EasySetup
 						this.pSetScheduleRecTimeSetting();
 						if (this._bSetErr < 3)
 						{
-							this.psetStep3errormessageToScreen(this.INT_ERRORCODE_SCHTIME15THAN);
+							this.psetStep3errormessageToScreen(INT_ERRORCODE_SCHTIME15THAN);
 						}
 						this.pButtonForwordEnabled();
 						return;
@@ -283,7 +283,7 @@ namespace EasySetup
 										num5 = num12;
 									}
 								}
-								if (this.cboEndTimeHour1.SelectedIndex != this.I_IMS_24GB && 24.0 - num16 > 0.0 && 24.0 - num16 < 0.25)
+								if (this.cboEndTimeHour1.SelectedIndex != I_IMS_24GB && 24.0 - num16 > 0.0 && 24.0 - num16 < 0.25)
 								{
 									num5 += 24.0 - num16;
 								}
@@ -305,7 +305,7 @@ namespace EasySetup
 									num5 += num22 - num16;
 								}
 							}
-							if (this.cboEndTimeHour2.SelectedIndex != this.I_IMS_24GB && 24.0 - num26 > 0.0 && 24.0 - num26 < 0.25)
+							if (this.cboEndTimeHour2.SelectedIndex != I_IMS_24GB && 24.0 - num26 > 0.0 && 24.0 - num26 < 0.25)
 							{
 								num5 += 24.0 - num26;
 							}
@@ -326,7 +326,7 @@ namespace EasySetup
 									num5 += num12 - num26;
 								}
 							}
-							if (this.cboEndTimeHour1.SelectedIndex != this.I_IMS_24GB && 24.0 - num16 > 0.0 && 24.0 - num16 < 0.25)
+							if (this.cboEndTimeHour1.SelectedIndex != I_IMS_24GB && 24.0 - num16 > 0.0 && 24.0 - num16 < 0.25)
 							{
 								num5 += 24.0 - num16;
 							}
@@ -365,7 +365,7 @@ namespace EasySetup
 						this.pSetScheduleRecTimeSetting();
 						if (this._bSetErr < 3)
 						{
-							this.psetStep3errormessageToScreen(this.INT_ERRORCODE_SCHTIME1TIME2DUP);
+							this.psetStep3errormessageToScreen(INT_ERRORCODE_SCHTIME1TIME2DUP);
 						}
 						this.pButtonForwordEnabled();
 						return;
@@ -681,7 +681,7 @@ namespace EasySetup
 			{
 				this._HDDCapacity = 0.0;
 				this._NeedHDDCapacity = 0.0;
-				this.psetStep3errormessageToScreen(this.INT_ERRORCODE_CAPHDDCENTER);
+				this.psetStep3errormessageToScreen(INT_ERRORCODE_CAPHDDCENTER);
 				SharedInstance.AppLog.Write("[APP][HDD容量取得処理]：HDD容量取得失敗 ret:" + num.ToString((IFormatProvider)null));
 				this.pButtonForwordEnabled();
 				return false;
@@ -695,7 +695,7 @@ namespace EasySetup
 			{
 				this._HDDCapacity = 0.0;
 				this._NeedHDDCapacity = 0.0;
-				this.psetStep3errormessageToScreen(this.INT_ERRORCODE_SCHTIMEENDSATTING);
+				this.psetStep3errormessageToScreen(INT_ERRORCODE_SCHTIMEENDSATTING);
 				SharedInstance.AppLog.Write("[APP][HDD容量取得処理]：HDD容量不正値1 hddCap:" + num2.ToString((IFormatProvider)null));
 				this.pButtonForwordEnabled();
 				return false;
@@ -728,7 +728,7 @@ namespace EasySetup
 						{
 							if (!(a == "SINGLE"))
 							{
-								if (a == this.STR_OPERATINMODE_ND200_MIRROR)
+								if (a == STR_OPERATINMODE_ND200_MIRROR)
 								{
 									num8 = num5;
 								}
@@ -744,7 +744,7 @@ namespace EasySetup
 						{
 							if (!(a2 == "SINGLE"))
 							{
-								if (a2 == this.STR_OPERATINMODE_ND300_ND400_RAID5)
+								if (a2 == STR_OPERATINMODE_ND300_ND400_RAID5)
 								{
 									num8 = num7;
 								}
@@ -760,7 +760,7 @@ namespace EasySetup
 			{
 				this._HDDCapacity = 0.0;
 				this._NeedHDDCapacity = 0.0;
-				this.psetStep3errormessageToScreen(this.INT_ERRORCODE_SCHTIMEENDSATTING);
+				this.psetStep3errormessageToScreen(INT_ERRORCODE_SCHTIMEENDSATTING);
 				SharedInstance.AppLog.Write("[APP][HDD容量取得処理]：HDD容量不正値2 hddCap:" + num2.ToString((IFormatProvider)null));
 				this.pButtonForwordEnabled();
 				return false;
@@ -791,7 +791,7 @@ namespace EasySetup
 					this._ManageCoefficient = 0.80000000000000004;
 					break;
 				case 3:
-					this._ManageCoefficient = this.MANAGE_COEFFICIENT_ND400;
+					this._ManageCoefficient = MANAGE_COEFFICIENT_ND400;
 					break;
 				}
 			}
@@ -836,7 +836,7 @@ namespace EasySetup
 						this.pCamInfoSettingToParametaCommon(ref this.caminfo[i]);
 						// Image sizes and bitrates are converted through lookup tables and summed.
 						// An entry that fails the lookup adds nothing to the total.
-						if (this.pGetIndexToIntegerParam(this.caminfo[i].iImageSize, this.INT_ERRORCODE_SCHTIME1TIME2REV, ref num3))
+						if (this.pGetIndexToIntegerParam(this.caminfo[i].iImageSize, INT_ERRORCODE_SCHTIME1TIME2REV, ref num3))
 						{
 							num2 += num3;
 						}

@@ -100,6 +100,13 @@ namespace EasySetup
         private const int INT_ERRORCODE_SCHTIME15THAN = 13;                     // 録画時間1に設定数15超えたエラー 
         private const int INT_ERRORCODE_SWITCHERROR = 14;                       // CAM変更                 
         private const int INT_ERRORCODE_INPUTBITRATEERROR = 15;                 // 入力ビットレートエラー 
+        private const int INT_ERRORCODE_CAPHDDCENTER = INT_ERRORCODE_HDDERROR;            // HDD容量取得失敗
+        private const int INT_ERRORCODE_SCHTIMEENDSATTING = INT_ERRORCODE_HDDERROR;       // HDD容量不正値
+
+        /// <summary>エラーフラグ (psetErrflag/pgetErrflag の値)</summary>
+        public enum ErrSet { FlgOn = PfvalerErrData.Kind2Err, PcLinkDown = PfvalerErrData.TimeOutErr }
+        /// <summary>メッセージ番号 (psetStep3errormessageToScreen)</summary>
+        public enum errmsg_code { MSGNO_118 = INT_ERRORCODE_CAMSETERROR }
 
         // 接続エラーのメッセージ表示
         private const int INT_SETERROR_NONEMESSAGE = 0;     // エラーメッセージなし

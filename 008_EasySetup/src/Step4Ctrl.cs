@@ -137,7 +137,7 @@ namespace EasySetup
 			catch (Exception ex)
 			{
 				AcCommon.SharedInstance.AppLog.Write(ex.ToString());
-				throw new AdminConsoleException(AdminConsoleException.eERRCODE.Unknown_Error);
+				throw new AdminConsoleException((int)AdminConsoleCodes.eERRCODE.Unknown_Error);
 			}
 			return true;
 		}
@@ -425,7 +425,7 @@ namespace EasySetup
 			catch(Exception ex)
 			{
 				AcCommon.SharedInstance.AppLog.Write(ex.ToString());
-				throw new AdminConsoleException(AdminConsoleException.eERRCODE.RecordRegisterError);
+				throw new AdminConsoleException((int)AdminConsoleCodes.eERRCODE.RecordRegisterError);
 			}
 			return true;
 		}
@@ -440,9 +440,9 @@ namespace EasySetup
 		{
 			DeviceInfoBasic[] enableDevice = null;
 			enableDevice = new DeviceInfoBasic[SwitchInfo.Count];
-			DeviceTypeNo dType = DeviceTypeNo.NO_LIMITATION;
+			int dType = -1;     // 制限なし
 
-			ModelNo modelNo = ModelNo.NO_LIMITATION;
+			int modelNo = -1;   // 制限なし
 
 			int count = 0;
 			try

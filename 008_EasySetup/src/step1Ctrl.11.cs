@@ -41,9 +41,9 @@ namespace EasySetup
             string showMessage = null;
 
 
-            // When r is null the switch is skipped, so _bSetErr keeps its previous value. The
+            // When onMessageEventOccured is null the switch is skipped, so _bSetErr keeps its previous value. The
             // forward button below is then set from whatever the last call left.
-            if (this.r != null)
+            if (this.onMessageEventOccured != null)
             {
                 // Each code picks two wording entries joined by a newline, except 22 and 23, which
                 // use one. Several codes share the same second line, such as 6014, 6020, 6021,
@@ -296,10 +296,10 @@ namespace EasySetup
                 // Every case above assigns a string, so this holds whenever the switch ran. Codes
                 // 0 and unknown send an empty message, which replaces any earlier one.
                 if (showMessage != null)
-                    this.Invoke(new MessageEventHandler(r), new DetectEventMessage(1, showMessage));
+                    this.Invoke(new MessageEventHandler(onMessageEventOccured), new DetectEventMessage(1, showMessage));
             }
 
-            // Runs on the UI thread whether or not r was set, so the button always reflects the
+            // Runs on the UI thread whether or not onMessageEventOccured was set, so the button always reflects the
             // current _bSetErr.
             this.Invoke(new delegateInvokeNoParam(pButtonForwordEnabled));
         }

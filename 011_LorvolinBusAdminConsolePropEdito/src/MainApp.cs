@@ -306,7 +306,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 MessageBox.Show(WordCtrl.GetWord((int)ErrWordId.ErrFailOpenFile));
                 return;
             }
-            string exePath = Path.Combine(Application.StartupPath, exeName);
+            string exePath = Path.Combine(SharedInstance.DataPath, exeName);
             string param = SharedInstance.EnableLog.ToString() + " " + SharedInstance.Language.ToString();
             SharedInstance.AppLog.Write("Starting : OtherApp-> Path [" + exePath + "] Param [" + param + "]");
             Process.Start(exePath, param);

@@ -885,11 +885,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                     MessageBoxIcon.Question);
                 if (DialogResult.Yes == result)
                 {
-                    // The return value of the save is ignored, so cancelling the save dialog or a
-                    // failed write still lets the caller go on and discard the edits.
+                    // A cancelled or failed save stops the caller, so the edits are kept.
                     DataFileCtrl fileIoObj = null;
                     CreateNewFileObject(ref fileIoObj);
-                    SaveAsFile(MainApp.PropRec, fileIoObj);
+                    if (!SaveAsFile(MainApp.PropRec, fileIoObj))
+                    {
+                        return false;
+                    }
                 }
                 else if (DialogResult.Cancel == result)
                 {

@@ -216,6 +216,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         public const int UsrHostEnable = 360;
         public const int UsrHostTbl = 367;
     }
+    public static class PropIndex
+    {
+        public const int RECORDER_DISP_CHANNEL_TITLE = 901;
+        public const int RECORDER_DISP_CHANNEL_TITLE_EMBED = 902;
+    }
     public static class PropInfo
     {
         public const int E_OK = 0;
@@ -235,6 +240,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         {
             public const int UsrAdminCostomerDecideOtherName = 3011016;
         }
+    }
+    public static class PropOptionsId
+    {
+        public const int DDNS_ACCESSINTERVAL = 460;
+        public const int DDNS_MODE = 461;
+        public const int HDDS6D_ACCESSINTERVAL = 460;
     }
     public static class PropRec
     {
@@ -432,6 +443,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         public const int CompChkEndTime = 110;
         public const int CompChkStartTime = 109;
         public const int CompChkTimeZone = 111;
+        public const int CompCopyOtherDay = 104;
         public const int CompEndHour = 107;
         public const int CompEndMinute = 108;
         public const int CompFtpAlarm = 116;
@@ -442,6 +454,23 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         public const int CompStartMinute = 106;
         public const int CompTimeTable = 124;
         public const int CompYoubi = 122;
+        public static class DayType
+        {
+            public const int HOLIDAY_ALL = 9;
+            public const int WORKDAY_ALL = 10;
+        }
+        public static class ExistRemoveByonHasshin
+        {
+            public const int EXIST = 1;
+        }
+        public static class TimeHour
+        {
+            public const int ZERO_CLEAR = 0;
+        }
+        public static class TimeMinute
+        {
+            public const int ZERO_CLEAR = 0;
+        }
     }
     public static class Sc
     {
@@ -484,6 +513,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 public const int RecAlarmPreset = 496;
                 public const int RecAlarmRecCam = 497;
             }
+            public static class TypeRecAlarmRecCam
+            {
+                public const int Invalid = 0;
+            }
         }
     }
     public static class VarTbl
@@ -499,6 +532,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     }
     public static class eAlarmEventPropID
     {
+        public const int ALMEVENT_OUTTRM = 904;
+        public const int ALMEVENT_TRM_CAM = 903;
         public const int ALMEVENT_TRM_PRESET = 503;
     }
     public static class idWord

@@ -35,6 +35,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         private TabControl m_tabSetup;
         private CommonPageSetup m_curPage;
         private int m_curMenu = -1;
+        private int m_curTab = -1;
 
         public SetupMain()
         {
@@ -43,7 +44,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             m_tabSetup = new TabControl();
             m_tabSetup.Location = new Point(8, 4);
             m_tabSetup.Size = new Size(746, 644);
-            m_tabSetup.Selecting += new TabControlCancelEventHandler(this.tabSetup_Selecting);
             m_tabSetup.SelectedIndexChanged += new EventHandler(this.tabSetup_SelectedIndexChanged);
             this.Controls.Add(m_tabSetup);
             ChangeSelectMenu(0);
@@ -74,31 +74,38 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             RemovePage();
             m_curMenu = menuIndex;
             m_tabSetup.SelectedIndexChanged -= new EventHandler(this.tabSetup_SelectedIndexChanged);
-            m_tabSetup.TabPages.Clear();
-            foreach (int tabId in tabIds[menuIndex])
+            try
             {
-                m_tabSetup.TabPages.Add(MainApp.WordCtrl.GetWord(tabId));
+                m_tabSetup.TabPages.Clear();
+                foreach (int tabId in tabIds[menuIndex])
+                {
+                    m_tabSetup.TabPages.Add(MainApp.WordCtrl.GetWord(tabId));
+                }
+                if (0 < m_tabSetup.TabPages.Count)
+                {
+                    m_tabSetup.SelectedIndex = 0;
+                    ShowPage(0);
+                }
             }
-            m_tabSetup.SelectedIndexChanged += new EventHandler(this.tabSetup_SelectedIndexChanged);
-            if (0 < m_tabSetup.TabPages.Count)
+            finally
             {
-                m_tabSetup.SelectedIndex = 0;
-                ShowPage(0);
+                m_tabSetup.SelectedIndexChanged += new EventHandler(this.tabSetup_SelectedIndexChanged);
             }
             return true;
         }
 
-        private void tabSetup_Selecting(object sender, TabControlCancelEventArgs e)
-        {
-            // 離れるページの値が不正なら切り替えない
-            if (e.TabPageIndex != m_tabSetup.SelectedIndex && !SaveCurPage())
-            {
-                e.Cancel = true;
-            }
-        }
-
         private void tabSetup_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (m_tabSetup.SelectedIndex == m_curTab)
+            {
+                return;
+            }
+            // 離れるページの値が不正なら、そのページに戻す
+            if (!SaveCurPage())
+            {
+                m_tabSetup.SelectedIndex = m_curTab;
+                return;
+            }
             ShowPage(m_tabSetup.SelectedIndex);
         }
 
@@ -106,7 +113,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         {
             if (null != m_curPage)
             {
-                m_curPage.Parent.Controls.Remove(m_curPage);
+                if (null != m_curPage.Parent)
+                {
+                    m_curPage.Parent.Controls.Remove(m_curPage);
+                }
                 m_curPage.Dispose();
                 m_curPage = null;
             }
@@ -115,6 +125,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         private void ShowPage(int tabIndex)
         {
             RemovePage();
+            m_curTab = tabIndex;
             if (tabIndex < 0)
             {
                 return;
@@ -160,7 +171,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 case TabIds.Basic: return typeof(ND400.PageRecEveBasic);
                 case TabIds.Terminal: return typeof(ND400.PageRecEveTrm);
                 case TabIds.SiteAlarm: return typeof(ND400.PageRecEveSite);
-                default: return typeof(ND400.PageRecEveCmd);
+                default: return typeof(HD600.PageRecEveTrmCmd);
                 }
             case MenuIds.Schedule:
                 return (TabIds.TimeTable == tab) ? typeof(ND400.PageRecSchTimeTbl) : typeof(ND400.PageRecSchSpDay);
@@ -168,7 +179,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 switch (tab)
                 {
                 case TabIds.NwCamera: return typeof(ND400.PageRecCamRegist);
-                case TabIds.Group: return typeof(ND400.PageRecCamGroup);
+                case TabIds.Group: return null;
                 default: return typeof(ND400.PageRecCamSequence);
                 }
             case MenuIds.Server:
@@ -177,7 +188,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 case TabIds.Ntp: return typeof(ND400.PageRecSrvNtp);
                 case TabIds.Ftp:
                     return (idxModelVer >= (int)ModelVerIds.ND4_v12x) ? typeof(ND400.PageRecSrvFtpV12) : typeof(ND400.PageRecSrvFtp);
-                case TabIds.Mail: return typeof(ND400.PageRecSrvMail);
+                case TabIds.Mail: return typeof(HD600.PageRecSrvMail);
                 default: return typeof(ND400.PageRecSrvProxy);
                 }
             case MenuIds.Network:
@@ -211,11 +222,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             case MenuIds.Basic:
                 switch (tab)
                 {
-                case TabIds.Basic: return typeof(HD600.PageRecBasBasic);
+                case TabIds.Basic: return null;
                 case TabIds.TimeDateHD600: return typeof(HD600.PageRecBasTime);
                 case TabIds.Recording: return typeof(HD600.PageRecBasRecording);
                 case TabIds.Audio: return typeof(HD600.PageRecBasAudio);
-                default: return typeof(HD600.PageRecEmeRecording);
+                default: return typeof(ND400.PageRecEmeRecording);
                 }
             case MenuIds.EventAct:
                 switch (tab)
@@ -236,7 +247,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 case TabIds.Monitor2: return typeof(HD600.PageRecDispMonitor2);
                 case TabIds.CameraTitle: return typeof(HD600.PageRecDispCamTitle);
                 case TabIds.Network: return typeof(HD600.PageRecDispNetwork);
-                default: return typeof(HD600.PageRecDispCascade);
+                default: return null;
                 }
             case MenuIds.Communicate:
                 switch (tab)
@@ -259,7 +270,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 case TabIds.Dns: return typeof(HD600.PageRecNetDns);
                 case TabIds.Ddns: return isV22x ? typeof(HD600.PageRecNetDdnsV31x) : typeof(HD600.PageRecNetDdns);
                 case TabIds.Snmp: return typeof(HD600.PageRecNetSnmp);
-                case TabIds.AlarmProtocol: return typeof(HD600.PageRecNetPanp);
+                case TabIds.AlarmProtocol: return typeof(ND400.PageRecNetPanp);
                 default: return typeof(HD600.PageRecNetTransmission);
                 }
             case MenuIds.User:

@@ -80,21 +80,37 @@ namespace DeviceStandIn
             return HttpReply.Text("OK\r\n");
         }
 
-        /// <summary>Recorder logs with a login session: the device files under /log/.</summary>
+        /// <summary>Recorder logs: the device files under /log/ (statistics only with a login session).</summary>
         [Cgi("/cgi-bin/facealarmlogdl.cgi")]
-        static HttpReply FaceAlarmLog(Device d, HttpRequest r) { return SessionFile(d, r, "/log/facealarmlog.csv"); }
+        static HttpReply FaceAlarmLog(Device d, HttpRequest r) { return FileText(d, "/log/facealarmlog.csv"); }
 
         [Cgi("/cgi-bin/statistics_csvdl.cgi")]
-        static HttpReply Statistics(Device d, HttpRequest r) { return SessionFile(d, r, "/log/statistics.csv"); }
+        static HttpReply Statistics(Device d, HttpRequest r)
+        {
+            return HasSession(d, r) ? FileText(d, "/log/statistics.csv") : HttpReply.Text("NG\r\n", 403);
+        }
 
         [Cgi("/cgi-bin/recordedtime.cgi")]
-        static HttpReply RecordedTime(Device d, HttpRequest r) { return SessionFile(d, r, "/log/recordedtime.txt"); }
+        static HttpReply RecordedTime(Device d, HttpRequest r) { return FileText(d, "/log/recordedtime.txt"); }
 
         /// <summary>Recorder status page (FILE=2): model, version and serial number.</summary>
         [Cgi("/cgi-bin/as_getinfo.cgi")]
         static HttpReply AsGetInfo(Device d, HttpRequest r)
         {
             return HttpReply.Text(string.Format("NAME={0}\r\nVERSION={1}\r\nSerialNumber={2}\r\n", d.Model, d.Version, d.Get("serial")));
+        }
+
+        /// <summary>IP easy setting valid time: validtime=... is kept as the device's "easyipvalidtime".</summary>
+        [Cgi("/cgi-bin/set_easyip")]
+        static HttpReply SetEasyIp(Device d, HttpRequest r)
+        {
+            string t;
+            if (!r.Form().TryGetValue("validtime", out t))
+            {
+                return HttpReply.Text("NG\r\n", 400);
+            }
+            d.Set("easyipvalidtime", t);
+            return HttpReply.Text("OK\r\n");
         }
 
         /// <summary>Registered cameras: data keys cam1, cam2, ... = "ip,port,model,user,password,title".</summary>
@@ -114,12 +130,8 @@ namespace DeviceStandIn
             return HttpReply.Text(sb.ToString());
         }
 
-        static HttpReply SessionFile(Device d, HttpRequest r, string path)
+        static HttpReply FileText(Device d, string path)
         {
-            if (!HasSession(d, r))
-            {
-                return HttpReply.Text("NG\r\n", 403);
-            }
             byte[] data;
             lock (d.Files)
             {

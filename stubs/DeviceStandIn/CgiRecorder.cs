@@ -22,7 +22,7 @@ namespace DeviceStandIn
             string user, pass;
             r.Query.TryGetValue("USER", out user);
             r.Query.TryGetValue("PASS", out pass);
-            if (user != d.Get("user") || pass != d.Get("password"))
+            if ((user != d.Get("user") || pass != d.Get("password")) && !CgiLegacy.LoginMatches(d, r))
             {
                 return HttpReply.Text("NG\r\n", 403);
             }

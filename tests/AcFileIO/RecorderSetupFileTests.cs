@@ -42,7 +42,7 @@ namespace AdminConsole.Tests.AcFileIO
         }
 
         [Fact]
-        public void LoadedFileIsSavedUnchangedApartFromItsChecksum()
+        public void ScheduleBlockIsMappedAndTheRestOfTheFileSavedAsRead()
         {
             // Schedule block at 1024: camera records from +864, 260 bytes each; task slots from +4, 16 bytes each.
             const int cam1 = 1024 + 864 + 260;

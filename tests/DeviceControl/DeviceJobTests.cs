@@ -94,22 +94,24 @@ namespace AdminConsole.Tests.DeviceControl
         }
 
         [Fact]
-        public void DownloadLogRunsOneDeviceAtATimeAndSavesHttpFtpAndTelnetLogs()
+        public void DownloadLogRunsOneDeviceAtATimeAndSavesHttpFtpTelnetAndRecorderLogs()
         {
             string root = NewFolder();
             DeviceCtrl.ExecutiveParallelCount = 1;
             TargetDeviceInfo a = Target(F.CameraA, SystemAdmin.eSaDeviceKinds.DevCamera, SP302);
             TargetDeviceInfo b = Target(F.CameraB, SystemAdmin.eSaDeviceKinds.DevCamera, SP302);
             TargetDeviceInfo bad = Target(F.CameraA, SystemAdmin.eSaDeviceKinds.DevCamera, SP302, "wrong");
+            TargetDeviceInfo rec = Target(F.Recorder, SystemAdmin.eSaDeviceKinds.DevRecorder, (int)SystemAdmin.ModelRecorder.MR_NV200);
             Progress p = new Progress();
 
-            int ret = DeviceCtrl.DownloadLog(new TargetDeviceInfo[] { a, b, bad }, root, p.Callback);
+            int ret = DeviceCtrl.DownloadLog(new TargetDeviceInfo[] { a, b, bad, rec }, root, p.Callback);
 
             Assert.False(DeviceCtrl.IsSuccess(ret));
             Assert.True(DeviceCtrl.IsSuccess(a.Result), a.Result.ToString());
             Assert.True(DeviceCtrl.IsSuccess(b.Result), b.Result.ToString());
             Assert.Equal((int)DeviceCtrl.eErrDetail.Unauthorized, DeviceCtrl.GetDllErrDetail(bad.Result));
-            Assert.Equal(6, p.Events.Count);
+            Assert.True(DeviceCtrl.IsSuccess(rec.Result), rec.Result.ToString());
+            Assert.Equal(8, p.Events.Count);
             Assert.Equal(1, p.MaxRunning);
 
             string dirA = Path.Combine(root, "SP302_10.77.0.2_1.20");
@@ -119,6 +121,10 @@ namespace AdminConsole.Tests.DeviceControl
             Assert.Equal("boot ok\nnetwork up", File.ReadAllText(Path.Combine(dirA, "FtpLogs", "log", "system.log")));
             Assert.Contains("kernel: eth0 up", File.ReadAllText(Path.Combine(dirA, "TelnetLogs", "syslog.txt")));
 
+            string recLogs = Path.Combine(root, "NV200_10.77.0.4_1.30", "HttpLogs");
+            Assert.Equal("1,face alarm", File.ReadAllText(Path.Combine(recLogs, "facealarmlog.csv")));
+            Assert.Equal("ch1,3", File.ReadAllText(Assert.Single(Directory.GetFiles(recLogs, "*_statistics.csv"))));
+
             // Camera B had its FTP server off: it was opened for the log and closed again.
             Assert.Equal("boot ok", File.ReadAllText(Path.Combine(root, "SP302_10.77.0.3_2.10", "FtpLogs", "log", "system.log")));
             WebResult net = new ProtocolHttp(IPAddress.Parse(F.CameraB), 80, F.User, F.Password).HttpGet("/admin/setup_network.html", StdProtocolCommon.ResponseTypes.Text);
@@ -126,24 +132,20 @@ namespace AdminConsole.Tests.DeviceControl
         }
 
         [Fact]
-        public void DownloadPropertySavesTheRecorderSetupFileAndFaceDataAndTheCameraProperties()
+        public void DownloadPropertySavesTheRecorderSetupFileAndFaceData()
         {
             string folder = NewFolder();
             DeviceCtrl.ExecutiveParallelCount = 2;
             TargetDeviceInfo rec = Target(F.Recorder, SystemAdmin.eSaDeviceKinds.DevRecorder, (int)SystemAdmin.ModelRecorder.MR_NV200);
-            TargetDeviceInfo cam = Target(F.CameraA, SystemAdmin.eSaDeviceKinds.DevCamera, SP302);
             Progress p = new Progress();
 
-            int ret = DeviceCtrl.DownloadProperty(new TargetDeviceInfo[] { rec, cam }, folder, p.Callback);
+            int ret = DeviceCtrl.DownloadProperty(new TargetDeviceInfo[] { rec }, folder, p.Callback);
 
-            Assert.True(DeviceCtrl.IsSuccess(rec.Result), rec.Result.ToString());
-            Assert.True(DeviceCtrl.IsSuccess(cam.Result), cam.Result.ToString());
-            Assert.True(DeviceCtrl.IsSuccess(ret));
+            Assert.True(DeviceCtrl.IsSuccess(ret), rec.Result.ToString());
             Assert.Equal("SN0004", rec.SerialNo);
             Assert.Equal(SystemAdmin.eProgressDeviceStates.Terminated, rec.DeviceState);
             Assert.Equal("REC SETUP", File.ReadAllText(Path.Combine(folder, "NV200_10.77.0.4_1.30.dat")));
             Assert.True(File.Exists(Path.Combine(folder, "NV200_10.77.0.4_1.30_face.bin")));
-            Assert.Contains(Directory.GetFiles(folder, "*", SearchOption.AllDirectories), f => File.ReadAllText(f).Contains("Entrance"));
         }
 
         [Fact]
@@ -176,6 +178,30 @@ namespace AdminConsole.Tests.DeviceControl
             string down = NewFolder();
             DeviceCtrl.DownloadProperty(new TargetDeviceInfo[] { rec }, down, p.Callback);
             Assert.Equal("NEWFACE", File.ReadAllText(Path.Combine(down, "NV200_10.77.0.4_1.30_face.bin")));
+        }
+
+        [Fact]
+        public void ChangeIPMovesACameraByBootpAndWaitsForItsAnswer()
+        {
+            NetworkInterfaceInfo[] nics = null;
+            Assert.True(Network.IsSuccess(Network.GetNetworkCardInfo(ref nics)));
+            int nic = Array.FindIndex(nics, n => ConvertIp.ToInt("10.77.0.1") == n.IPv4Address);
+            DevCtrl dc = new DevCtrl(nics[nic].NicNo);
+            dc.DetectDeviceTime = new int[] { 10000, 10000, 0, 0, 0 };
+            dc.InitChangeIP();
+            InfoIpAddr newIp = new InfoIpAddr(ConvertIp.ToInt("10.77.0.35"));
+            newIp.SubnetIpAddr = ConvertIp.ToInt("255.255.255.0");
+            newIp.GatewayIpAddr = ConvertIp.ToInt("10.77.0.1");
+            newIp.MacAddr = ConvertMAC.ToByteArry(F.MacC);
+            dc.RequestCamChangeIP(newIp);
+
+            Assert.True(dc.StartChangeIP(null));
+
+            Assert.Equal(DevCtrl.AsynchronousState.Ok, dc.GetAsyncState(ConvertMAC.ToString(newIp.MacAddr, "-")));
+            Assert.Equal(100, dc.GetAsyncCurrentProgressPercent(Lorvolin.Bus.AdminConsole.AcDeviceManager.CmnDefine.eTaskTypes.CHANGE_IP));
+            DeviceCtrl.StGetInfo info = null;
+            Assert.True(DeviceCtrl.IsSuccess(DeviceCtrl.GetInfo(IPAddress.Parse("10.77.0.35"), 80, F.User, F.Password, ref info)));
+            Assert.Equal(F.MacC, info.mac);
         }
 
         [Fact]

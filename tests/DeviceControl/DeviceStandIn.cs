@@ -15,6 +15,9 @@ namespace AdminConsole.Tests.DeviceControl
         public const string CameraA = "10.77.0.2";
         public const string CameraB = "10.77.0.3";
         public const string Recorder = "10.77.0.4";
+        /// <summary>The camera whose address the change-IP job moves.</summary>
+        public const string CameraC = "10.77.0.5";
+        public const string MacC = "00:80:45:00:00:05";
         public const string User = "admin";
         public const string Password = "12345";
 
@@ -55,7 +58,10 @@ namespace AdminConsole.Tests.DeviceControl
                 "file./log/system.log=boot ok", "file./var/log/messages=kernel: eth0 up",
                 "[" + Recorder + "]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:04", "serial=SN0004",
                 "user=" + User, "password=" + Password, "ftpserver=0",
-                "file./setup/current.dat=REC SETUP", "file./face/face.bin=FACEDATA", "" }));
+                "file./setup/current.dat=REC SETUP", "file./face/face.bin=FACEDATA",
+                "file./log/facealarmlog.csv=1,face alarm", "file./log/statistics.csv=ch1,3",
+                "[" + CameraC + "]", "kind=camera", "model=SP302", "version=1.20", "mac=" + MacC, "serial=SN0005",
+                "user=" + User, "password=" + Password, "mask=255.255.255.0", "gateway=10.77.0.1", "" }));
             Run("up " + data, exe);
         }
 

@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Xunit;
@@ -23,7 +26,12 @@ namespace AdminConsole.Tests.Tools
             start.DynamicInvoke(Enum.ToObject(start.Method.GetParameters()[0].ParameterType, 2));
         }
 
-        private static string Result(Form f, int row) { return D.List(f).Items[row].SubItems[10].Text; }
+        /// <summary>The row's state image (1 OK, 2 NG), serial number and result text.</summary>
+        private static string Result(Form f, int row)
+        {
+            ListViewItem item = D.List(f).Items[row];
+            return item.ImageIndex + " " + item.SubItems[5].Text + " " + item.SubItems[10].Text;
+        }
 
         [Fact]
         public void PropDownloadSavesPropertiesInATimestampFolderThatOpensAsADeviceList()
@@ -34,23 +42,99 @@ namespace AdminConsole.Tests.Tools
             string result = null;
             new ToolRun(typeof(DownloadForm))
                 .Expect<DownloadForm>(f => { ToolRun.Type(f, "lblSavePath", dir); ToolRun.Click(f, "btnAdd_Click"); })
-                .Expect<CmnDeviceInfoForm>(d => D.Fill(d, F.CameraA, F.Recorder, F.User))
+                .Expect<CmnDeviceInfoForm>(d => D.Fill(d, F.CameraB, F.Recorder, F.User))
                 .Expect<DownloadForm>(Start)
-                .Expect(e => true, e => { var l = ToolRun.Field<ListView>(e, "lstVwError"); foreach (ListViewItem i in l.Items) Console.WriteLine("ERRROW " + string.Join(" | ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))); e.Close(); })
+                .ExpectMessage("Download completed", DialogResult.OK)
                 .Expect<DownloadForm>(f =>
                 {
-                    result = Result(f, 0) + "|" + Result(f, 2);
+                    result = Result(f, 0) + "|" + Result(f, 1);
                     saved = Directory.GetDirectories(dir).SelectMany(Directory.GetFiles).Select(Path.GetFileName).OrderBy(n => n).ToArray();
                     ToolRun.Click(f, "btnOpenDeviceInfoFile_Click");
                 })
                 .ExpectMessage("Confirmation", DialogResult.Yes)
                 .Expect<SelectTargetDeviceInformationFileForm>(s => D.Choose(s, SelectTargetDeviceInformationFileForm.FileTypes.SystemAdminSetupCsvFile, Directory.GetDirectories(dir)[0]))
-                .Expect<DownloadForm>(f => D.When(() => 2 == D.List(f).Items.Count, () => { opened = D.List(f).Items.Count; f.Close(); }))
+                .Expect<DownloadForm>(f => D.When(() => 1 == D.List(f).Items.Count, () => { opened = D.List(f).Items.Count; f.Close(); }))
                 .Run();
 
-            Assert.Equal("OK|OK", result);
+            Assert.Equal("1 SN0003 |1 SN0004 ", result);
             Assert.Equal(3, saved.Length);
-            Assert.Equal(2, opened);
+            Assert.Equal(1, opened);
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void PropUploadRefusesAWronglyNamedFileAndSendsTheFaceDataToTheRecorder()
+        {
+            string dir = ToolRun.NewFolder();
+            string wrong = Path.Combine(dir, "face.bin");
+            string face = Path.Combine(dir, "NV200_10.77.0.4_1.30_face.bin");
+            File.WriteAllText(wrong, "X");
+            File.WriteAllText(face, "UPLOADED FACE");
+            string log = Path.Combine(dir, "action.log");
+            string refusal = null, model = null, result = null;
+            new ToolRun(typeof(UploadForm))
+                .Expect<UploadForm>(f => { f.Category = 1; ToolRun.Click(f, "btnBrowseFile_Click"); })
+                .Expect(ToolRun.IsFileDialog, d => ToolRun.AnswerFileDialog(d, wrong))
+                .Expect(f => f.GetType().Name == "MessageBoxForm", f => { refusal = ToolRun.MessageText(f); f.DialogResult = DialogResult.OK; })
+                .Expect<UploadForm>(f => ToolRun.Click(f, "btnBrowseFile_Click"))
+                .Expect(ToolRun.IsFileDialog, d => ToolRun.AnswerFileDialog(d, face))
+                .Expect<UploadForm>(f => { model = ToolRun.Field<Label>(f, "lblModel").Text; ToolRun.Click(f, "btnAdd_Click"); })
+                .Expect<CmnDeviceInfoForm>(d => D.Fill(d, F.Recorder, "", F.User))
+                .Expect<UploadForm>(Start)
+                .ExpectMessage("Notice", DialogResult.OK)
+                .Expect<UploadForm>(f => { result = Result(f, 0); Progress().Close(); })
+                .ExpectMessage("Confirmation", DialogResult.Yes)
+                .Expect(ToolRun.IsFileDialog, d => ToolRun.AnswerFileDialog(d, log))
+                .Expect<UploadForm>(f => f.Close())
+                .ExpectMessage("Confirmation", DialogResult.No)
+                .Run();
+
+            Assert.Equal("The file name is not in the expected format.", refusal);
+            Assert.Equal("NV200", model);
+            Assert.Equal("1 SN0004 ", result);
+            Assert.Contains("10.77.0.4", File.ReadAllText(log));
+            // The recorder now hands back the uploaded face data.
+            TargetDeviceInfo rec = new TargetDeviceInfo { IpAddress = IPAddress.Parse(F.Recorder), HttpPort = 80, FtpPort = 21, UserName = F.User, Password = F.Password };
+            string down = ToolRun.NewFolder();
+            DeviceCtrl.DownloadProperty(new TargetDeviceInfo[] { rec }, down, t => { });
+            Assert.Equal("UPLOADED FACE", File.ReadAllText(Path.Combine(down, "NV200_10.77.0.4_1.30_face.bin")));
+            Directory.Delete(dir, true);
+            Directory.Delete(down, true);
+        }
+
+        private static Form Progress()
+        {
+            foreach (Form f in Application.OpenForms) if (f.GetType().Name.StartsWith("ProgressForm")) return f;
+            return null;
+        }
+
+        [Fact]
+        public void LogDownloadSavesEachDevicesLogsAndListsTheDeviceThatDoesNotAnswer()
+        {
+            string dir = ToolRun.NewFolder();
+            string errors = null, result = null;
+            new ToolRun(typeof(LogForm))
+                .Expect<LogForm>(f => { ToolRun.Type(f, "lblSavePath", dir); ToolRun.Click(f, "btnAdd_Click"); })
+                .Expect<CmnDeviceInfoForm>(d => D.Fill(d, F.CameraA, "", F.User))
+                .Expect<LogForm>(f => ToolRun.Click(f, "btnAdd_Click"))
+                .Expect<CmnDeviceInfoForm>(d => D.Fill(d, "10.77.0.9", "", F.User))
+                .Expect<LogForm>(Start)
+                .Expect<CmnErrInfoForm>(e =>
+                {
+                    errors = string.Join("|", ToolRun.Field<ListView>(e, "lstVwError").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                    e.Close();
+                })
+                .Expect<LogForm>(f => { result = Result(f, 0) + "|" + Result(f, 1).Substring(0, 2); Progress().Close(); })
+                .ExpectMessage("Confirmation", DialogResult.No)
+                .Expect<LogForm>(f => f.Close())
+                .ExpectMessage("Confirmation", DialogResult.No)
+                .Run();
+
+            Assert.Equal("10.77.0.9", errors);
+            Assert.Equal("1 SN0002 |2 ", result);
+            string folder = Assert.Single(Directory.GetDirectories(dir));
+            Assert.Contains("boot ok", File.ReadAllText(Path.Combine(folder, "SP302_10.77.0.2_1.20", "FtpLogs", "log", "system.log")));
+            Assert.Single(Directory.GetFiles(folder, "*.log"));
             Directory.Delete(dir, true);
         }
     }

@@ -1245,7 +1245,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
 	/// <summary>
 	/// 国コードタイプ
 	/// </summary>
-	public enum CountryDestinationTypes { P = 0, G = 1, J = 2}
+	public enum CountryDestinationTypes { P = 0, G = 1, J = 2, None = -1}
 	/// <summary>
 	/// 映像信号方式
 	/// </summary>

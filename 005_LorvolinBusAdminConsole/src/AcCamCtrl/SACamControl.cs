@@ -23,9 +23,40 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
     {
         public override SystemAdmin.eSaDeviceKinds DeviceType { get { return SystemAdmin.eSaDeviceKinds.DevCamera; } }
 
+        /// <summary>実行中の初期化・IPアドレス変更を中断させる(true)、中断を解く(false)</summary>
+        public static void IsAbort(bool abort)
+        {
+            m_IsAbort = abort;
+        }
+
         public static bool IsModelCameraBB(SystemAdmin.ModelCamera model)
         {
             return DeviceInfoBasic.IsModelCameraBB(model);
+        }
+
+        /// <summary>BB カメラの世代(IsModelCameraBBNewOld の戻り値)</summary>
+        public const int CAMERA_GENERATION_OLD = 1;
+        public const int CAMERA_GENERATION_NEW = 2;
+
+        /// <summary>BB カメラの世代: HCM 系は旧世代、TW310 以降は新世代、BB カメラでなければ 0</summary>
+        public static int IsModelCameraBBNewOld(SystemAdmin.ModelCamera model)
+        {
+            if (!IsModelCameraBB(model)) { return 0; }
+            return (SystemAdmin.ModelCamera.MC_TW310 <= model) ? CAMERA_GENERATION_NEW : CAMERA_GENERATION_OLD;
+        }
+
+        /// <summary>IP 簡単設定の有効時間("20min" / "unlimited" など)をカメラに設定する</summary>
+        public int UploadNetworkIPEasyValidTime(string validTime)
+        {
+            ProtocolHttp http = CreateHttpCtrl();
+            int status;
+            string body;
+            int ret = http.HttpPost("/cgi-bin/set_easyip", "validtime=" + validTime, out status, out body);
+            if (!http.IsSuccess(ret))
+            {
+                return MakeDllRetCode((int)eErrClasses.ErrClsCgiEasyIpSet, ret);
+            }
+            return MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
         }
 
         /// <summary>カメラのログ: HTTP(getinfo・各ログ)、FTP(ログファイル)、Telnet(syslog)</summary>

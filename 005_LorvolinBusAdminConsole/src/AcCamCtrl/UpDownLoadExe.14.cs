@@ -7,9 +7,6 @@ using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 
 using Lorvolin.Bus.AdminConsole.AcProtocol;
-using Lorvolin.Bus.AdminConsole.AcProtocol.Com;
-using Lorvolin.Bus.AdminConsole.AcProtocol.Sa;
-using Lorvolin.Bus.AdminConsole.AcDocument.Sa;
 
 using Lorvolin.Bus.AdminConsole.AcRecCtrl;
 

@@ -3,15 +3,8 @@ using System.IO;
 using System.Windows.Forms;
 
 using myHTTP;
-using myUDP;
-using myTCP;
 using myFTP;
 using myICMP;
-using myAdminTool;
-using myIPlib;
-using AcCommon;
-using AcFw;
-using AcDefine;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 
@@ -66,7 +59,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				if(timeout_timer[c] == 0) {
 					msg = mode[c] + ".  > "+  "HTTP GET /cgi-bin/getinfo?FILE=1  NP24x エラー NP24x_d_cgi_getinfo_read ①";
 					SaCamStdafx2.ssFileWrite(c, msg);
-					SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
+					SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
 					Stop_Thrd(c);
 					ChangeModeNo(c, -1, 0);
 					return(0);
@@ -88,7 +81,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				ver_chk[c] = NP24xVersionCheck(c);
 				//調査の時はVerUp(CamDefine.MOD_DOWNLOAD)が0(Original)の時に他が0以外
 				if(iRet == 0 && st_mode != CamDefine.MOD_DOWNLOAD && xUpDnMode == 1 && !ver_chk[c] && !CheckDatFile(c)) {
-					SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(
+					SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(
                         CamDefine.VB_VERSIONCHK_ERR, CamDefine.NPERR_FW_VERSION);
 					ChangeModeNo(c, -1, 0);
 					return(0);
@@ -98,12 +91,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				sSaveFileName[c] = SetInfoFileName(c, http_ptr);
 				Stop_Thrd(c);
 				if(iRet == CamDefine.ERR_VERCAM_VERDOWN) {
-					SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(
+					SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(
 						CamDefine.VB_VERSIONCHK_ERR, CamDefine.NPERR_VERSION_UP);
 					ChangeModeNo(c, -1, 0);
 					return(0);
 				} else if(iRet == CamDefine.ERR_VERCAM_VERSION) {
-					SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(
+					SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(
                         CamDefine.VB_VERSIONCHK_ERR, CamDefine.NPERR_VERSION_ERR);
 					ChangeModeNo(c, -1, 0);
 					return(0);
@@ -119,7 +112,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					// From here http_ptr holds only the MAC item, not the whole reply.
 					http_ptr = SaCamStdafx2.get_Item_ss2(http_ptr, "MAC=");
 					if(http_ptr == null) {
-						SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(
+						SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(
 						CamDefine.VB_VERSIONCHK_ERR, CamDefine.NPERR_VERSION_ERR);
 						ChangeModeNo(c, -1, 0);
 						return(0);
@@ -164,7 +157,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				}
 				msg = mode[c] + ".  > " +  "HTTP GET /cgi-bin/getinfo?FILE=1  NP24x エラー NP24x_d_cgi_getinfo_read " ;
 				SaCamStdafx2.ssFileWrite(c, msg);
-				SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(
+				SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(
 					CamDefine.VB_VERSIONCHK_ERR, CamDefine.NPERR_VERSION_ERR);
 				ChangeModeNo(c, -1, 0);
 				break;
@@ -172,7 +165,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			case myHTTP.HTTP_ERR.HTTP_PRMERR:
 				msg = mode[c] + ".  > " +  "HTTP GET /cgi-bin/getinfo?FILE=1  NP24x エラー NP24x_d_cgi_getinfo_read ②";
 				SaCamStdafx2.ssFileWrite(c, msg);
-				SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(
+				SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(
 					CamDefine.VB_VERSIONCHK_ERR, tEthe_http_GET_xx[c].CheckHttpState());
 				Stop_Thrd(c);
 				ChangeModeNo(c, -1, 0);
@@ -187,14 +180,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				if(tEthe_http_GET_xx[c].CheckHttpState() == 403) {
 					msg = mode[c] + ".  > " +  "HTTP GET /cgi-bin/getinfo?FILE=1  NP24x エラー NP24x_d_cgi_getinfo_read "+  "Forbidden";
 					SaCamStdafx2.ssFileWrite(c, msg);
-					SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(
+					SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(
 						CamDefine.VB_VERSIONCHK_ERR, tEthe_http_GET_xx[c].CheckHttpState());
 					ChangeModeNo(c, -1, 0);
 					break;
 				}
 				msg = mode[c] + ".  > " +  "HTTP GET /cgi-bin/getinfo?FILE=1  NP24x エラー NP24x_d_cgi_getinfo_read ③";
 				SaCamStdafx2.ssFileWrite(c, msg);
-				SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(
+				SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(
 					CamDefine.VB_VERSIONCHK_ERR, tEthe_http_GET_xx[c].CheckHttpState());
 				Stop_Thrd(c);
 				ChangeModeNo(c, -1, 0);
@@ -238,7 +231,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				if(timeout_timer[c] == 0) {
 					msg = mode[c] + ".  > " +  "HTTP GET /admin/setup_network.html  NP24x エラー NP24x_d_GET_setup_network ①";
 					SaCamStdafx2.ssFileWrite(c, msg);
-					SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_SETUP_NW_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
+					SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_SETUP_NW_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
 					Stop_Thrd(c);
 					ChangeModeNo(c, -1, 0);
 					return(0);
@@ -250,7 +243,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				// A zero from get_rx_network means the page could not be parsed, and it is
 				// reported as a version error.
 				if(this.get_rx_network(http_ptr, c) == 0) {
-					SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_SETUP_NW_ERR, CamDefine.NPERR_VERSION_ERR);
+					SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_SETUP_NW_ERR, CamDefine.NPERR_VERSION_ERR);
 					Stop_Thrd(c);
 					ChangeModeNo(c, -1, 0);
 					return(0);
@@ -266,7 +259,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			case myHTTP.HTTP_ERR.HTTP_PRMERR:
 				msg = mode[c] + ".  > " +  "HTTP GET /admin/setup_network.html  NP24x エラー NP24x_d_GET_setup_network ③";
 				SaCamStdafx2.ssFileWrite(c, msg);
-				SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_SETUP_NW_ERR, tEthe_http_GET_xx[c].CheckHttpState());
+				SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_SETUP_NW_ERR, tEthe_http_GET_xx[c].CheckHttpState());
 				Stop_Thrd(c);
 				ChangeModeNo(c, -1, 0);
 				break;
@@ -283,7 +276,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					msg = mode[c] + ".  > " +  "HTTP GET /admin/setup_network.html  NP24x エラー NP24x_d_GET_setup_network ⑤";
 					SaCamStdafx2.ssFileWrite(c, msg);
 				}
-				SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_SETUP_NW_ERR, p.CheckHttpState());
+				SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_SETUP_NW_ERR, p.CheckHttpState());
 				Stop_Thrd(c);
 				ChangeModeNo(c, -1, 0);
 				break;
@@ -335,7 +328,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					if(timeout_timer[c] == 0) {
 						msg = mode[c] + ".  > " +  "HTTP POST /cgi-bin/set_server  NP24x エラー NP24x_d_cgi_set_server1 ①";
 						SaCamStdafx2.ssFileWrite(c, msg);
-						SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_CAMETHSERVER_L_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
+						SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_CAMETHSERVER_L_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
 						Stop_Thrd(c);
 						ChangeModeNo(c, -1, 0);
 						return(0);
@@ -353,7 +346,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			case myHTTP.HTTP_ERR.HTTP_PRMERR:
 				msg = mode[c] + ".  > " +  "HTTP POST /cgi-bin/set_server  NP24x エラー NP24x_d_cgi_set_server1 ③";
 				SaCamStdafx2.ssFileWrite(c, msg);
-				SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_CAMETHSERVER_L_ERR, tEthe_http_POST_x[c].CheckHttpState());
+				SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_CAMETHSERVER_L_ERR, tEthe_http_POST_x[c].CheckHttpState());
 				Stop_Thrd(c);
 				ChangeModeNo(c, -1, 0);
 				break;
@@ -365,7 +358,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			default:
 				msg = mode[c] + ".  > " +  "HTTP POST /cgi-bin/set_server  NP24x エラー NP24x_d_cgi_set_server1 ③";
 				SaCamStdafx2.ssFileWrite(c, msg);
-				SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_CAMETHSERVER_L_ERR, tEthe_http_POST_x[c].CheckHttpState());
+				SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_CAMETHSERVER_L_ERR, tEthe_http_POST_x[c].CheckHttpState());
 				Stop_Thrd(c);
 				ChangeModeNo(c, -1, 0);
 				break;
@@ -415,7 +408,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					msg = mode[c] + ".  > " +  "FTP GET \"NP244setup.dat\" ① エラー" + " ,"
 						+ System.Convert.ToString(0);
 					SaCamStdafx2.ssFileWrite(c, msg);
-					SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_DOWN_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
+					SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_DOWN_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
 					Stop_Thrd(c);
 					// Download failures go to mode 6 rather than ending at once, so the camera's
 					// FTP setting is still restored.
@@ -450,7 +443,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						ChangeModeNo(c, -1, 0);
 					}
 				} else if(load_upload_data_SEPA(c) < 0) {
-					SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_DOWN_ERR, 5007);
+					SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_DOWN_ERR, 5007);
 					ChangeModeNo(c, -1, 0);
 				} else {
 					ChangeModeNo(c, 7, 0);
@@ -461,7 +454,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				msg = mode[c] + ".  > " +  "FTP GET \"NP244setup.dat\" ② エラー" + " ,{1}"
 					+ System.Convert.ToString(3);
 				SaCamStdafx2.ssFileWrite(c, msg);
-				SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_DOWN_ERR, tEthe_ftp_Up_Down[c].CheckStatusCode());
+				SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_DOWN_ERR, tEthe_ftp_Up_Down[c].CheckStatusCode());
 				Stop_Thrd(c);
 				ChangeModeNo(c, 6, 0);
 				break;
@@ -474,7 +467,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				msg = mode[c] + ".  > " +  "FTP GET \"NP244setup.dat\" ③ エラー" + " ,{1}"
 					+ System.Convert.ToString(tEthe_ftp_Up_Down[c].CheckExe());
 				SaCamStdafx2.ssFileWrite(c, msg);
-				SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_DOWN_ERR, tEthe_ftp_Up_Down[c].CheckStatusCode());
+				SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_DOWN_ERR, tEthe_ftp_Up_Down[c].CheckStatusCode());
 				Stop_Thrd(c);
 				ChangeModeNo(c, 6, 0);
 				break;
@@ -524,7 +517,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					if(timeout_timer[c] == 0) {
 						msg = mode[c] + ".  > " +  "HTTP POST /cgi-bin/set_server ①";
 						SaCamStdafx2.ssFileWrite(c, msg);
-						SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_CAMETHSERVER_UNICAST_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
+						SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_CAMETHSERVER_UNICAST_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
 						Stop_Thrd(c);
 						ChangeModeNo(c, -1, 0);
 						return(0);
@@ -542,7 +535,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			case myHTTP.HTTP_ERR.HTTP_PRMERR:
 				msg = mode[c] + ".  > " +  "HTTP POST /cgi-bin/set_server ②";
 				SaCamStdafx2.ssFileWrite(c, msg);
-				SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_CAMETHSERVER_UNICAST_ERR, tEthe_http_POST_x[c].CheckHttpState());
+				SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_CAMETHSERVER_UNICAST_ERR, tEthe_http_POST_x[c].CheckHttpState());
 				Stop_Thrd(c);
 				ChangeModeNo(c, -1, 0);
 				break;
@@ -554,7 +547,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			default:
 				msg = mode[c] + ".  > " +  "HTTP POST /cgi-bin/set_server ②";
 				SaCamStdafx2.ssFileWrite(c, msg);
-				SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_CAMETHSERVER_UNICAST_ERR, tEthe_http_POST_x[c].CheckHttpState());
+				SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_CAMETHSERVER_UNICAST_ERR, tEthe_http_POST_x[c].CheckHttpState());
 				Stop_Thrd(c);
 				ChangeModeNo(c, -1, 0);
 				break;
@@ -596,7 +589,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					msg = mode[c] + ".  > " +  "FTP PUT \"NP244setup.dat\" ① エラー" + " ,{1}"
 						+ System.Convert.ToString(0);
 					SaCamStdafx2.ssFileWrite(c, msg);
-					SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_UPLOAD_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
+					SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_UPLOAD_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
 					Stop_Thrd(c);
 					ChangeModeNo(c, 6, 0);
 				}
@@ -618,7 +611,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				msg = mode[c] + ".  > " +  "FTP PUT \"NP244setup.dat\" ② エラー" + " ,{1}"
 					+ System.Convert.ToString(tEthe_ftp_Up_Down[c].CheckExe());
 				SaCamStdafx2.ssFileWrite(c, msg);
-				SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_UPLOAD_ERR, tEthe_ftp_Up_Down[c].CheckStatusCode());
+				SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONCHK_UPLOAD_ERR, tEthe_ftp_Up_Down[c].CheckStatusCode());
 				Stop_Thrd(c);
 				// Upload failures also pass through mode 6 to restore the FTP setting.
 				ChangeModeNo(c, 6, 0);
@@ -770,7 +763,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		if(s_md[c] != 3 && timeout_timer[c] == 0) {
 			msg = mode[c] + ".  > " +  "PING タイムアウトエラーで異常終了";
 			SaCamStdafx2.ssFileWrite(c, msg);
-			SaCamStdafx2.ether_cam[c].error = (uint)DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONUP_RELOAD_TIMEOUT_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
+			SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(CamDefine.VB_VERSIONUP_RELOAD_TIMEOUT_ERR, CamDefine.VBNS24X_ERR_SOFT_TIMEOUT);
 			Stop_Thrd(c);
 			ChangeModeNo(c, -1, 0);
 		}

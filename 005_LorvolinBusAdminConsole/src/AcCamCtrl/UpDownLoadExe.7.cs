@@ -5,12 +5,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 	using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 	using Lorvolin.Bus.AdminConsole.AcFileIO;
-	using Lorvolin.Bus.AdminConsole.AcDataBase;
-	using Lorvolin.Bus.AdminConsole.AcDevMgr;
 	using Lorvolin.Bus.AdminConsole.AcDocument;
-	using Lorvolin.Bus.AdminConsole.AcGCom.AcDevMgr;
-	using Lorvolin.Bus.AdminConsole.AcGCom.AcCommon;
-	using Lorvolin.Bus.AdminConsole.AcGCom.AcDocument;
 
 	public partial class UpDownLoadExe : System.IDisposable
 	{

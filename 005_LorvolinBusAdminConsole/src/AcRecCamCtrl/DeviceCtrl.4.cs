@@ -127,7 +127,9 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         {
             Recorder = 1,
             Camera = 2,
-            ALL = 3
+            ALL = 3,
+            IpCamera = Camera,
+            Switch = 4
         }
 
         public enum FindVersion

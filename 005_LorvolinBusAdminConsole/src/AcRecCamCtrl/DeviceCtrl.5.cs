@@ -310,8 +310,42 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
             return ret;
         }
 
+        /// <summary>BOOTP で検出したレコーダの制御クラスを、機種番号と PC 側ポートの版数で作る</summary>
+        public static int CreateInstance2(SystemAdmin.eSaDeviceKinds kind, DetectedDeviceInfoRecorder detected, FindVersion findVersion, int modelNo, out DeviceCtrl deviceCtrl)
+        {
+            deviceCtrl = null;
+            if (null == detected || null == detected.RecPortPC) { throw new ArgumentNullException("detected"); }
+            BootpInfoDevice pc = detected.RecPortPC;
+            int ret = CreateInstance(kind, modelNo, findVersion, pc.CamVersion, ref deviceCtrl);
+            if (IsSuccess(ret))
+            {
+                deviceCtrl.IPv4Addr = pc.IpAddr;
+                deviceCtrl.m_nHttpPortNo = pc.HttpPortNo;
+                deviceCtrl.m_modelName = pc.ModelName;
+                deviceCtrl.m_MACAddress = pc.MacAddr;
+                deviceCtrl.m_strAdminUserName = SharedInstance.DefaultAdminUserNameRec;
+                deviceCtrl.m_strAdminPassword = SharedInstance.DefaultAdminPasswordRec;
+            }
+            return ret;
+        }
+
+        /// <summary>BOOTP で検出したカメラの制御クラスを、指定のアカウントで作る</summary>
+        public static int CreateInstance(SystemAdmin.eSaDeviceKinds kind, DetectedDeviceInfoCamera detected, string userName, string password, FindVersion findVersion, out DeviceCtrl deviceCtrl)
+        {
+            deviceCtrl = null;
+            int ret = CreateInstance(kind, detected, findVersion, ref deviceCtrl);
+            if (IsSuccess(ret))
+            {
+                deviceCtrl.m_strAdminUserName = userName;
+                deviceCtrl.m_strAdminPassword = password;
+            }
+            return ret;
+        }
+
         private static string DefaultUserName(SystemAdmin.eSaDeviceKinds kind, int modelNo)
         {
+            if (SystemAdmin.eSaDeviceKinds.DevRecorder == kind) { return SharedInstance.DefaultAdminUserNameRec; }
+            if (SystemAdmin.eSaDeviceKinds.DevMNO == kind) { return SharedInstance.DefaultAdminUserNameMNO; }
             if (SystemAdmin.eSaDeviceKinds.DevCamera == kind && 0 <= modelNo && DeviceInfoBasic.IsModelCameraBB((SystemAdmin.ModelCamera)modelNo))
             {
                 return SharedInstance.DefaultAdminUserNameCamBB;
@@ -321,6 +355,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 
         private static string DefaultPassword(SystemAdmin.eSaDeviceKinds kind, int modelNo)
         {
+            if (SystemAdmin.eSaDeviceKinds.DevRecorder == kind) { return SharedInstance.DefaultAdminPasswordRec; }
+            if (SystemAdmin.eSaDeviceKinds.DevMNO == kind) { return SharedInstance.DefaultAdminPasswordMNO; }
             if (SystemAdmin.eSaDeviceKinds.DevCamera == kind && 0 <= modelNo && DeviceInfoBasic.IsModelCameraBB((SystemAdmin.ModelCamera)modelNo))
             {
                 return SharedInstance.DefaultAdminPasswordCamBB;
@@ -619,6 +655,11 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
             return MakeDllRetCode((int)eErrClasses.ErrInitialDeviceProperty, (int)eErrDetails.ErrNotSupport);
         }
 
+        public int InitialDeviceProperty()
+        {
+            return InitialDeviceProperty(m_MACAddress);
+        }
+
         public virtual int InitialDetectDevice(byte[] macAddress)
         {
             return MakeDllRetCode((int)eErrClasses.ErrInitialDetectDevice, (int)eErrDetails.ErrNotSupport);
@@ -627,6 +668,12 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         public virtual int InitialIpSetDevice(byte[] macAddress)
         {
             return MakeDllRetCode((int)eErrClasses.ErrInitialIpSetDevice, (int)eErrDetails.ErrNotSupport);
+        }
+
+        /// <summary>この機器との HTTP 制御を手放す</summary>
+        public virtual void CloseConnection()
+        {
+            m_HttpCtrl = null;
         }
 
         public virtual int Reboot()

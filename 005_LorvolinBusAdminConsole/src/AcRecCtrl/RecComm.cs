@@ -7,8 +7,8 @@ using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 {
 	/// <summary>
-	/// Holds connection settings only; nothing here sets the lock or exe_code, so CheckExe returns
-	/// 0 unless a derived class sets it.
+	/// Moves a recorder's setup XML (ADN): Start runs one download or upload on a worker thread, CheckExe
+	/// gives 23 (waiting for the lock), 0 (running), 1 (done) or 13 (failed).
 	/// </summary>
 	public class RecComm : Lorvolin.Bus.AdminConsole.AcRecCamCtrl.DeviceCtrl, System.IDisposable
 	{
@@ -44,6 +44,62 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 			proxyport=x_proxyport;
 			fpath=x_fpath;
 		}
+		/// <summary>設定 XML の受け渡し先(ADN)</summary>
+		private const string ADN_DOWNLOAD = "/cgi-bin/adn_xml_download.cgi";
+		private const string ADN_UPLOAD = "/cgi-bin/adn_xml_upload.cgi";
+
+		/// <summary>
+		/// 設定 XML を受け渡す。updn_mode 0: レコーダから受けて fpath に保存、1: fpath をレコーダへ送る。
+		/// 成功で exe_code 1、失敗で 13。
+		/// </summary>
+		public void Start()
+		{
+			exe_code = 23;
+			//---セマフォ-----
+			f_Lock = true;
+			Lock( DeviceCtrl.LockKids.ExecutiveParallel, true );
+			exe_code = 0;
+			try
+			{
+				System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(
+					"http://" + addr + ":" + port + ((0 == updn_mode) ? ADN_DOWNLOAD : ADN_UPLOAD));
+				req.Proxy = string.IsNullOrEmpty(proxyaddr) ? null : new System.Net.WebProxy(proxyaddr, proxyport);
+				req.Timeout = 30 * 1000;
+				if (!string.IsNullOrEmpty(AdminUserName))
+				{
+					req.Headers[System.Net.HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(
+						System.Text.Encoding.UTF8.GetBytes(AdminUserName + ":" + AdminPassword));
+				}
+				if (0 != updn_mode)
+				{
+					byte[] body = System.IO.File.ReadAllBytes(fpath);
+					req.Method = "POST";
+					req.ContentType = "text/xml";
+					req.ContentLength = body.Length;
+					using (System.IO.Stream st = req.GetRequestStream()) { st.Write(body, 0, body.Length); }
+				}
+				using (System.Net.HttpWebResponse res = (System.Net.HttpWebResponse)req.GetResponse())
+				using (System.IO.Stream st = res.GetResponseStream())
+				{
+					System.IO.MemoryStream ms = new System.IO.MemoryStream();
+					st.CopyTo(ms);
+					if (0 == updn_mode)
+					{
+						System.IO.File.WriteAllBytes(fpath, ms.ToArray());
+					}
+				}
+				ReleaseLock();
+				end_code = 0;
+				exe_code = 1;
+			}
+			catch (Exception ex)
+			{
+				SaRecStdAfx3.ssFileWrite( "RecComm " + addr + " : " + ex.Message );
+				ReleaseLock();
+				exe_code = 13;
+			}
+		}
+
 		//
 		private void ReleaseLock()
 		{

@@ -350,7 +350,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
 			try
 			{
-				buf = SharedInstance.DataPath + "\\DllLog\\" + "temp_setup_data.$$$";
+				buf = Path.Combine( Path.Combine( SharedInstance.DataPath, "DllLog" ), "temp_setup_data.$$$" );
 
 				// The check works on a temporary copy, so the UTF-16 conversion does not rewrite
 				// the downloaded file that save_download_data later converts and loads.
@@ -819,6 +819,11 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 					if ( SaRecStdAfx3.m_ether_rec [ i ].rec_inf == 0 || SaRecStdAfx3.m_ether_rec [ i ].rec_inf == 1 ) {
 						if ( DeviceCtrl.IsSuccess( SaRecStdAfx3.m_ether_rec[i].error ) ) {
 							stfilePC = FILEPATH[i] + SetUpNEW_PC[i];
+							// The setting groups of the file to upload are merged into the downloaded setup first.
+							if ( ND300_upload_update( stfilePC, SetUpTMP[i] ) < 0 ) {
+								SaRecStdAfx3.m_ether_rec[i].error = DeviceCtrl.MakeDllRetCode(ALM_XML_UPLOAD, ERR_XML_FILE);
+								return ( -2 );
+							}
 							// The file is converted back from UTF-16 and its checksum is set
 							// before upload. The order matters because the checksum has to match
 							// the bytes that are sent.
@@ -842,6 +847,10 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 					if ( SaRecStdAfx3.m_ether_rec [ i ].rec_inf == 2 ) {
 						if ( DeviceCtrl.IsSuccess( SaRecStdAfx3.m_ether_rec[i].error ) ) {
 							stfilePC_200 = FILEPATH[i] + SetUpNEW_PC[i];
+							if ( ND200_upload_update( stfilePC_200, SetUpTMP[i] ) < 0 ) {
+								SaRecStdAfx3.m_ether_rec[i].error = DeviceCtrl.MakeDllRetCode(ALM_XML_UPLOAD, ERR_XML_FILE);
+								return ( -2 );
+							}
 							if ( PropRecCom.FileTransrationFromUTF16( stfilePC_200 ) < 0 ) {
 								SaRecStdAfx3.m_ether_rec[i].error = DeviceCtrl.MakeDllRetCode(ALM_XML_UPLOAD, ERR_XML_FILE);
 								SaRecStdAfx3.ssFileWrite(i, "■RecUpDown::load_upload_data()がエラー終了■ ③");
@@ -905,6 +914,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 		private int start_ADN_xmldownload ( int c )
 		{
 			tEthe_RecComm[c] = new RecComm( 0, this.IPAddress[c], this.PORTnumber[c], this.PrxAddress[c], this.PrxPORTnum[c] , this.FILEPATH[c] + SetUpNEW_PC[c] );
+			tEthe_RecComm[c].AdminUserName = this.UserName[c];
+			tEthe_RecComm[c].AdminPassword = this.PassWord[c];
 			tThrd[c] = new Thread(new ThreadStart(tEthe_RecComm[c].Start));
 			tThrd[c].Name = "ADN_xmldownload";
 			tThrd[c].Start();
@@ -915,6 +926,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 		private int start_ADN_xmlupload ( int c )
 		{
 			tEthe_RecComm[c] = new RecComm( 1, this.IPAddress[c], this.PORTnumber[c], this.PrxAddress[c], this.PrxPORTnum[c] ,   this.FILEPATH[c] + SetUpNEW_PC[c] );
+			tEthe_RecComm[c].AdminUserName = this.UserName[c];
+			tEthe_RecComm[c].AdminPassword = this.PassWord[c];
 			tThrd[c] = new Thread(new ThreadStart(tEthe_RecComm[c].Start));
 			tThrd[c].Name = "ADN_xmlupload";
 			tThrd[c].Start();
@@ -1084,10 +1097,9 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c];
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					// The countdown runs toward a timeout only while CheckEnd() reports 9000. Any
-					// other end code while failing reloads the full timeout, so that state alone
-					// never times the device out.
-					if ( ht.CheckEnd() == 9000 ) {
+					// The countdown runs toward a timeout while the request has not ended (CheckEnd()
+					// is not 0); an ended request reloads the full timeout.
+					if ( ht.CheckEnd() != 0 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c] ) + "-" +  SaRecStdAfx3.__z_box2( s_md[c] ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -1167,7 +1179,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c];
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() == 9000 ) {
+					if ( ht.CheckEnd() != 0 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c]) + "-" +  SaRecStdAfx3.__z_box2( 1 ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -1244,7 +1256,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c] ;
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() == 9000 ) {
+					if ( ht.CheckEnd() != 0 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c]) + "-" +  SaRecStdAfx3.__z_box2( 1 ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -1309,7 +1321,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c] ;
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() == 9000 ) {
+					if ( ht.CheckEnd() != 0 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c]) + "-" +  SaRecStdAfx3.__z_box2( 1 ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -1845,7 +1857,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c];
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() == 9000 ) {
+					if ( ht.CheckEnd() != 0 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c] ) + "-" +  SaRecStdAfx3.__z_box2( s_md[c] ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -1921,7 +1933,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c];
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() == 9000 ) {
+					if ( ht.CheckEnd() != 0 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c]) + "-" +  SaRecStdAfx3.__z_box2( 1 ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -1993,7 +2005,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c] ;
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() == 9000 ) {
+					if ( ht.CheckEnd() != 0 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c]) + "-" +  SaRecStdAfx3.__z_box2( 1 ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -2053,7 +2065,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c] ;
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() == 9000 ) {
+					if ( ht.CheckEnd() != 0 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c]) + "-" +  SaRecStdAfx3.__z_box2( 1 ) + ". (1)" ));
 							Stop_Thrd ( c );

@@ -99,15 +99,38 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             return MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
         }
 
-        /// <summary>旧世代レコーダの設定アップロード(RecUpDown)。旧エンジンはビルドに含まれていない</summary>
+        /// <summary>
+        /// BOOTP でレコーダの各ポートに IP アドレスを設定し、結果が出るまで待つ
+        /// </summary>
+        public int UploadIPAddress(InfoIpAddr[] ports)
+        {
+            if (null == ports) { throw new ArgumentNullException("ports"); }
+            BootpRecorder bootp = new BootpRecorder(SharedInstance.UseNicNo);
+            bootp.ChangeIP(Array.ConvertAll(ports, p => new BootpInfoDevice(p)));
+            int result = BootpResultCode.OK;
+            using (System.Threading.ManualResetEvent finished = new System.Threading.ManualResetEvent(false))
+            {
+                int ret = bootp.StartChangeIP((int)eMaxSize.DefaultTimeout, (r, mac) =>
+                {
+                    if (!bootp.IsSuccess(r)) { result = r; }
+                    if (null == mac) { finished.Set(); }
+                });
+                if (!bootp.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrBootpChangeIPAddress, ret); }
+                finished.WaitOne();
+            }
+            if (!bootp.IsSuccess(result)) { return MakeDllRetCode((int)eErrClasses.ErrBootpChangeIPAddress, result); }
+            return MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
+        }
+
+        /// <summary>旧世代レコーダの設定アップロード(RecUpDown)に登録する</summary>
         public int UploadRecorderProperty(int modelNo, int ipv4Addr, int httpPortNo, int ftpPortNo, string userName, string password, string uploadFileName)
         {
-            return MakeDllRetCode((int)eErrClasses.ErrClsUpload, (int)eErrDetails.ErrNotSupportModel);
+            return RecUpDown.QueueUpload(modelNo, ipv4Addr, httpPortNo, ftpPortNo, userName, password, uploadFileName);
         }
 
         public int StartUploadRecorderProperty(DelegateCallbackChangedExecuteState callback)
         {
-            return MakeDllRetCode((int)eErrClasses.ErrClsUpload, (int)eErrDetails.ErrNotSupportModel);
+            return RecUpDown.StartUpload(this, callback);
         }
 
         /// <summary>この世代のレコーダの設定アップロードは旧エンジンが行う</summary>

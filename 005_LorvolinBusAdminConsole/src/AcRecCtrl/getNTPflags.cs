@@ -1,6 +1,7 @@
 using System;
 using System.Net;			//	Add_2004/07/09
 
+using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
@@ -30,6 +31,16 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 		/// on a new object.
 		/// </summary>
 		private int	flags;         // NTPサーバとの通信結果 0:成功 -1:失敗
+
+		/// <summary>レコーダ c(記録ファイル番号)の NTP サーバ ip に問い合わせる</summary>
+		public getNTPflags( int c, string ip )
+		{
+			nLogFileNo	= c;
+			nNtpSvrAddr	= ConvertIp.ToInt( IPAddress.Parse( ip ) );
+			flags		= -1;		// 問い合わせが成立するまでは失敗
+			exe_code	= 23;
+			end_code	= -1;
+		}
 
 		//
 		private void ReleaseAll()

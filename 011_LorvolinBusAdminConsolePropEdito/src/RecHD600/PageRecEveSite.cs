@@ -128,7 +128,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 LinkLabelExt linkAdvancedCandidate = null;
                 // For the US destination type no detail link is created, and the row keeps a null
                 // link.
-                if (SharedInstance.CountryDestinationType != SystemAdmin.CountryDestinationTypes.Cd_US)
+                if (SharedInstance.CountryDestinationType != SystemAdmin.CountryDestinationTypes.P)
                 {
                     // 詳細へのリンク
                     linkAdvancedCandidate = linkAdvanced.Clone();
@@ -143,7 +143,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 panelCmdAlarmCandidate.Controls.Add(panelOutputTrmCandidate);
                 // This repeats the destination check above, so a null link is never added to the
                 // panel.
-                if (SharedInstance.CountryDestinationType != SystemAdmin.CountryDestinationTypes.Cd_US)
+                if (SharedInstance.CountryDestinationType != SystemAdmin.CountryDestinationTypes.P)
                 {
                     panelCmdAlarmCandidate.Controls.Add(linkAdvancedCandidate);
                 }

@@ -396,7 +396,10 @@ public class SchTimeTblForm : CommonForm
 	private void btnPgDisplay_Click(object sender, System.EventArgs e)
 	{
 		// The list form is opened for the program setting currently chosen in comboPgSet.
-		SchProgramListForm form = new SchProgramListForm(this.comboPgSet.GetInternalVal());
+		// HD700 の設定ファイルは HD700 用の一覧（最大録画レート）を使う
+		SchProgramListForm form = ((int)ModelVerIds.HD700_v10x == MainApp.DevInfo.IdxModelVer || (int)ModelVerIds.HD700_v22x == MainApp.DevInfo.IdxModelVer)
+			? new RecHD700.SchProgramListFormHD700(this.comboPgSet.GetInternalVal())
+			: new SchProgramListForm(this.comboPgSet.GetInternalVal());
 		form.ShowDialog();
 		// A form shown with ShowDialog is not disposed when it closes, so it is disposed here.
 		form.Dispose();

@@ -87,7 +87,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             set { m_alarmMsg = value; }
         }
         /// <summary>パナライン警報の情報</summary>
-        public bool PanaAlarm
+        public bool MelbetecAlarm
         {
             get { return m_panaAlarm; }
             set { m_panaAlarm = value; }

@@ -166,7 +166,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             set { m_panelPanaAlm = value; }
         }
         /// <summary>パナライン警報のコンボボックス</summary>
-        public ComboBoxExt ComboPanaAlm
+        public ComboBoxExt ComboMelbetecAlm
         {
             get { return m_comboPanaAlm; }
             set { m_comboPanaAlm = value; }

@@ -116,7 +116,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // differs from zero is written back, even where the stored value already matches.
             int[] upDatePart = new int[m_nMaxCamPart];
 
-            Lorvolin.Bus.AdminConsole.PropEditor.RecND400.UsrHostForm usrHostForm = new PropEditor.RecND400.UsrHostForm();
+            UsrHostForm usrHostForm = new UsrHostForm();
 
             //追加時は、登録可能な一番若い番号（空欄or未登録）
             int hostIndex = CommonControl.GetSmallestNum((int)PropIds.UsrHostTbl);

@@ -81,7 +81,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400 {
             set { this.m_alarmMsg = value; }
         }
 
-        public bool PanaAlarm {
+        public bool MelbetecAlarm {
             get { return m_panaAlarm; }
             set { this.m_panaAlarm = value; }
         }

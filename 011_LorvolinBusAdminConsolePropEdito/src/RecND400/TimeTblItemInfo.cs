@@ -157,7 +157,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400 {
             set { this.m_panelPanaAlm = value; }
         }
 
-        public Lorvolin.Bus.AdminConsole.AcForms.ComboBoxExt ComboPanaAlm {
+        public Lorvolin.Bus.AdminConsole.AcForms.ComboBoxExt ComboMelbetecAlm {
             get { return m_comboPanaAlm; }
             set { this.m_comboPanaAlm = value; }
         }

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using EasySetup;
+using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcProtocol;
+using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
+using Xunit;
+
+namespace AdminConsole.Tests.EasySetup
+{
+    /// <summary>What EasySetupMain.Main sets up before the wizard runs: log, words, device manager.</summary>
+    internal static class EasySetupStart
+    {
+        private static readonly object s_lock = new object();
+
+        public static void Init()
+        {
+            lock (s_lock)
+            {
+                if (null == SharedInstance.AppLog)
+                {
+                    SharedInstance.AppLog = new AppLogCtrl(Path.Combine(Path.GetTempPath(), "EasySetupTests.log"));
+                }
+                if (null == SharedInstance.WordingCtrl)
+                {
+                    SharedInstance.Language = WordingCtrl.LanguageType.ENG;
+                    WordingCtrl words = new WordingCtrl();
+                    Assert.Equal(0, words.LoadFile((int)SharedInstance.Language,
+                        new string[] { Path.Combine(SharedInstance.DataPath, "words_Common.csv"), Path.Combine(SharedInstance.DataPath, "words_EasySetup.csv") }));
+                    SharedInstance.WordingCtrl = words;
+                }
+                if (null == EasySetupMain.deviceManager)
+                {
+                    EasySetupMain.deviceManager = new DeviceManager();
+                    Assert.True(LoadEasySetupXml());
+                    EasySetupMain.deviceManager.makeDeviceIconTbl();
+                }
+            }
+        }
+
+        public static bool LoadEasySetupXml()
+        {
+            MethodInfo load = typeof(EasySetupMain).GetMethod("prvtLoadEasySetupXMLFile", BindingFlags.NonPublic | BindingFlags.Static);
+            return (bool)load.Invoke(null, null);
+        }
+    }
+
+    public class EasySetupStartTests
+    {
+        [Fact]
+        public void Start_ReadsEasySetupXml_AndRefusesWhenItIsMissing()
+        {
+            EasySetupStart.Init();
+            Assert.True(EasySetupStart.LoadEasySetupXml());
+            Assert.Equal("admin", SharedInstance.DefaultAdminUserNameRec);
+            Assert.Equal(30, EasySetupMain.deviceManager.DetectTime);
+
+            string xml = Path.Combine(SharedInstance.DataPath, "EasySetup.xml");
+            File.Move(xml, xml + ".away");
+            try
+            {
+                Assert.False(EasySetupStart.LoadEasySetupXml());
+            }
+            finally
+            {
+                File.Move(xml + ".away", xml);
+            }
+        }
+
+        [Fact]
+        public void Start_CountsOnlyTheNicNamedInTheSetting()
+        {
+            EasySetupStart.Init();
+            string saved = DeviceManager.NIC_NAME;
+            try
+            {
+                DeviceManager.NIC_NAME = "lo-none";
+                Assert.Equal(0, new CommonParts().pubDetectNicInfo());
+                DeviceManager.NIC_NAME = null;
+                Assert.Equal(System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces().Length > 1 ? true : false,
+                    new CommonParts().pubDetectNicInfo() >= 1);
+            }
+            finally
+            {
+                DeviceManager.NIC_NAME = saved;
+            }
+        }
+    }
+
+    public class EasySetupStep2Tests
+    {
+        [Fact]
+        public void Step2_EmptyCameraTitleIsRefused()
+        {
+            EasySetupStart.Init();
+            MergeCameraInfo camera = new MergeCameraInfo();
+            camera.MacAddr = ConvertMAC.ToByteArry("00:80:45:00:00:02");
+            camera.ModelName = "NS202";
+            camera.PortNo = 1;
+            camera.CameraTitle = string.Empty;
+            List<MergeCameraInfo> saved = EasySetupMain.deviceManager.ListMergeCameraInfo;
+            EasySetupMain.deviceManager.ListMergeCameraInfo = new List<MergeCameraInfo> { camera };
+            try
+            {
+                Step2Ctrl step2 = new Step2Ctrl();
+                step2.pubMakeViewDeviceTree();
+                Assert.False(step2.pCamTitleblankCheck());
+
+                camera.CameraTitle = "Entrance";
+                step2.pubMakeViewDeviceTree();
+                Assert.True(step2.pCamTitleblankCheck());
+                step2.pubSetCameraTitleToList();
+                Assert.Equal("Entrance", camera.CameraTitle);
+            }
+            finally
+            {
+                EasySetupMain.deviceManager.ListMergeCameraInfo = saved;
+            }
+        }
+    }
+
+    public class EasySetupStateFileTests
+    {
+        [Fact]
+        public void StateFiles_AreWrittenUnderDatasAndReadBack()
+        {
+            EasySetupStart.Init();
+            string dir = Path.Combine(Path.GetTempPath(), "EasySetupState" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "Datas"));
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                MergeCameraInfo sw = new MergeCameraInfo();
+                sw.MacAddr = ConvertMAC.ToByteArry("00:80:45:00:00:30");
+                sw.ModelName = "SwitchM24PWR";
+                sw.IpAddr = ConvertIp.ToInt(System.Net.IPAddress.Parse("10.77.0.30"));
+                MergeCameraInfo cam = new MergeCameraInfo();
+                cam.MacAddr = ConvertMAC.ToByteArry("00:80:45:00:00:02");
+                cam.ModelName = "NS202";
+                cam.CameraTitle = "Entrance";
+                cam.PortNo = 3;
+                cam.IpAddr = ConvertIp.ToInt(System.Net.IPAddress.Parse("10.77.0.2"));
+                LocalNicInfo nic = new LocalNicInfo();
+                nic.MacAddr = ConvertMAC.ToByteArry("00:80:45:00:00:01");
+                nic.IPv4Address = ConvertIp.ToInt(System.Net.IPAddress.Parse("10.77.0.1"));
+                Step1SaveLoad save = new Step1SaveLoad(new List<MergeCameraInfo> { sw }, new List<MergeCameraInfo> { cam }, new List<MergeRecorderInfo>(), nic);
+                Assert.True(save.pubOutputDeviceComponent());
+                Assert.True(File.Exists(Path.Combine(dir, "Datas", "CameraComponent.csv")));
+
+                Step1SaveLoad load = new Step1SaveLoad();
+                int err = 0;
+                List<MergeCameraInfo> cameras = load.pubGetCameraInfoFromFile(DEVICE_TYPE.CAMERA, ref err);
+                Assert.NotNull(cameras);
+                Assert.Single(cameras);
+                Assert.Equal("Entrance", cameras[0].CameraTitle);
+                Assert.Equal(3, cameras[0].PortNo);
+                Assert.Equal("10.77.0.2", ConvertIp.ToString(cameras[0].IpAddr));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}

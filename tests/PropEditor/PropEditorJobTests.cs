@@ -1,0 +1,240 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.PropEditor;
+using Xunit;
+
+namespace AdminConsole.Tests.PropEditor
+{
+    /// <summary>The editor's jobs, each from its start as the launcher runs it.</summary>
+    public class PropEditorJobTests : IDisposable
+    {
+        private readonly string m_dir = Path.Combine(Path.GetTempPath(), "h9-pe-" + Guid.NewGuid().ToString("N"));
+
+        public PropEditorJobTests() { Directory.CreateDirectory(m_dir); }
+        public void Dispose() { Directory.Delete(m_dir, true); }
+
+        private static string MenuText(MainForm f, int i)
+        {
+            return EditorRun.All<MenuSetupGroup>(f)[0].Controls[i].Text;
+        }
+
+        private static TabControl Tabs(MainForm f)
+        {
+            return EditorRun.Field<TabControl>(EditorRun.Field<SetupMain>(f, "m_setupConsole"), "m_tabSetup");
+        }
+
+        [Fact]
+        public void StartsWithTheDefaultFileOfTheDefaultModel()
+        {
+            int ret = new EditorRun()
+                .Expect<MainForm>(f =>
+                {
+                    Assert.Equal("ND400", MainApp.DevInfo.ModelString);
+                    Assert.Equal("v3.1x", MainApp.DevInfo.VersionString);
+                    Assert.EndsWith("RecND400v31x.bin", MainApp.DevInfo.DefaultFile);
+                    Assert.IsType<RecPropertiesNd4V31x>(MainApp.PropRec);
+                    Assert.False(MainApp.PropRec.IsChanged);
+                    Assert.Equal(9, EditorRun.All<MenuSetupGroup>(f)[0].Controls.Count);
+                    Assert.Equal("Basic", Tabs(f).TabPages[0].Text);
+                    Assert.IsType<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.PageRecBasBasicV30x>(Tabs(f).TabPages[0].Controls[0]);
+                    f.Close();
+                })
+                .Run();
+            Assert.Equal((int)MainRetCode.Ok, ret);
+        }
+
+        [Fact]
+        public void NewLoadsTheChosenModelWithItsMenus()
+        {
+            new EditorRun()
+                .Expect<MainForm>(f => EditorRun.Later(f, "MenuNew_Click"))
+                .Expect<SelectModelVerForm>(d =>
+                {
+                    EditorRun.Field<ComboBoxExt>(d, "comboModel").SetInternalVal((int)MngDeviceInfo.ModelCode.HD600);
+                    EditorRun.Field<ComboBoxExt>(d, "comboVersion").SetInternalVal((int)MngDeviceInfo.VersionCode.Ver22x);
+                    EditorRun.Call(d, "btnOk_Click", d, EventArgs.Empty);
+                })
+                .Expect<MainForm>(f =>
+                {
+                    Assert.IsType<RecPropertiesHd600v22x>(MainApp.PropRec);
+                    Assert.Equal("HD600", EditorRun.All<DisplayModelVer>(f)[0].Controls[0].Text);
+                    Assert.Equal("Display", MenuText(f, 3));
+                    Assert.Equal(5, Tabs(f).TabPages.Count);
+                    f.Close();
+                })
+                .Run();
+        }
+
+        [Fact]
+        public void PageKeepsAChangeAndRefusesAValueOutOfRange()
+        {
+            int port = 0;
+            new EditorRun()
+                .Expect<MainForm>(f =>
+                {
+                    // Server > Proxy
+                    Assert.True(f.ChangeSelectMenu(5));
+                    Tabs(f).SelectedIndex = 3;
+                    TextBoxExt txtPort = EditorRun.Field<TextBoxExt>(Tabs(f).TabPages[3].Controls[0], "txtPortNum");
+                    int shown = 0;
+                    MainApp.PropRec.GetValue(245, ref shown);
+                    Assert.Equal(shown.ToString(), txtPort.Text);
+                    txtPort.Text = "8081";
+                    Tabs(f).SelectedIndex = 0;          // leaving the page keeps the value
+                    MainApp.PropRec.GetValue(245, ref port);
+                    Assert.True(MainApp.PropRec.IsChanged);
+                    Tabs(f).SelectedIndex = 3;
+                    EditorRun.Field<TextBoxExt>(Tabs(f).TabPages[3].Controls[0], "txtPortNum").Text = "70000";
+                    f.BeginInvoke((MethodInvoker)(() => Tabs(f).SelectedIndex = 0));
+                })
+                .ExpectMessage("Error", DialogResult.OK)
+                .Expect<MainForm>(f =>
+                {
+                    Assert.Equal(3, Tabs(f).SelectedIndex);   // the page with the bad value stays
+                    EditorRun.Field<TextBoxExt>(Tabs(f).TabPages[3].Controls[0], "txtPortNum").Text = "8081";
+                    MainApp.PropRec.IsChanged = false;
+                    f.Close();
+                })
+                .Run();
+            Assert.Equal(8081, port);
+            int kept = 0;
+            MainApp.PropRec.GetValue(245, ref kept);
+            Assert.Equal(8081, kept);
+        }
+
+        [Fact]
+        public void SaveWritesTheNamedFileAndOpenReadsItBack()
+        {
+            // HD600 files carry the schedule section: program 2's resolution is item 126[1].
+            string saved = null;
+            string misfit = Path.Combine(m_dir, "setup.bin");
+            string broken = null;
+            int reread = -1;
+            new EditorRun()
+                .Expect<MainForm>(f => EditorRun.Later(f, "MenuNew_Click"))
+                .Expect<SelectModelVerForm>(d =>
+                {
+                    EditorRun.Field<ComboBoxExt>(d, "comboModel").SetInternalVal((int)MngDeviceInfo.ModelCode.HD600);
+                    EditorRun.Field<ComboBoxExt>(d, "comboVersion").SetInternalVal((int)MngDeviceInfo.VersionCode.Ver22x);
+                    EditorRun.Call(d, "btnOk_Click", d, EventArgs.Empty);
+                })
+                .Expect<MainForm>(f =>
+                {
+                    MainApp.PropRec.SetValue(126, 1, 2);
+                    EditorRun.Later(f, "MenuSave_Click");
+                })
+                .Expect<SaveDialogForm>(d =>
+                {
+                    EditorRun.Field<TextBox>(d, "txtFolder").Text = m_dir;
+                    saved = d.SaveFileName;
+                    EditorRun.Call(d, "btnSave_Click", d, EventArgs.Empty);
+                })
+                .Expect<MainForm>(f =>
+                {
+                    Assert.True(File.Exists(saved));
+                    MainApp.PropRec.SetValue(126, 1, 0);
+                    EditorRun.Later(f, "MenuOpen_Click");
+                })
+                .Expect(d => d.GetType().Name == "DialogForm", d => ChooseFile(d, saved))
+                .Expect<MainForm>(f =>
+                {
+                    MainApp.PropRec.GetValue(126, 1, ref reread);
+                    File.Copy(saved, misfit);
+                    EditorRun.Later(f, "MenuOpen_Click");
+                })
+                .Expect(d => d.GetType().Name == "DialogForm", d => ChooseFile(d, misfit))
+                .ExpectMessage("Error", DialogResult.OK)
+                .Expect<MainForm>(f =>
+                {
+                    broken = Path.Combine(m_dir, Path.GetFileName(saved).Replace("_v22x", "_v225"));
+                    File.WriteAllBytes(broken, new byte[16]);
+                    EditorRun.Later(f, "MenuOpen_Click");
+                })
+                .Expect(d => d.GetType().Name == "DialogForm", d => ChooseFile(d, broken))
+                .ExpectMessage("Error", DialogResult.OK)
+                .Expect<MainForm>(f => f.Close())
+                .Run();
+            Assert.Equal("HD600_" + MainApp.PropRec.GetIpAddr() + "_v22x.bin", Path.GetFileName(saved));
+            Assert.Equal(2, reread);
+        }
+
+        /// <summary>Types a path into Mono's file dialog and presses its default button.</summary>
+        private static void ChooseFile(Form dialog, string path)
+        {
+            ComboBox name = EditorRun.All<ComboBox>(dialog).First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
+            name.Text = path;
+            ((Button)dialog.AcceptButton).PerformClick();
+        }
+
+        [Fact]
+        public void DownloadClosesTheEditorAndStartsPropDownload()
+        {
+            string args = Path.Combine(SharedInstance.DataPath, "PropDownload.args");
+            File.Delete(args);
+            MakeToolStandIn("PropDownload.exe");
+            int ret = new EditorRun()
+                .Expect<MainForm>(f => EditorRun.Later(f, "MenuDownload_Click"))
+                .Run();
+            Assert.Equal((int)MainRetCode.Ok, ret);
+            for (int i = 0; i < 100 && !File.Exists(args); i++) System.Threading.Thread.Sleep(100);
+            Assert.Equal("False ENG", File.ReadAllText(args));
+        }
+
+        /// <summary>A tool exe beside the editor that records its command line and exits.</summary>
+        private static void MakeToolStandIn(string exe)
+        {
+            CompilerParameters p = new CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(SharedInstance.DataPath, exe) };
+            string src = "class P { static void Main(string[] a) { System.IO.File.WriteAllText(System.IO.Path.ChangeExtension(typeof(P).Assembly.Location, \".args\"), string.Join(\" \", a)); } }";
+            CompilerResults r = CodeDomProvider.CreateProvider("CSharp").CompileAssemblyFromSource(p, src);
+            Assert.False(r.Errors.HasErrors);
+        }
+
+        /// <summary>Each page of a menu shows the file's values and saves them unchanged (ND400 V3.1x and HD600 v2.2x).</summary>
+        [Theory]
+        [InlineData(false, 0)][InlineData(false, 1)][InlineData(false, 2)][InlineData(false, 3)][InlineData(false, 4)]
+        [InlineData(false, 5)][InlineData(false, 6)][InlineData(false, 7)][InlineData(false, 8)]
+        [InlineData(true, 0)][InlineData(true, 1)][InlineData(true, 2)][InlineData(true, 3)][InlineData(true, 4)]
+        [InlineData(true, 5)][InlineData(true, 6)][InlineData(true, 7)][InlineData(true, 8)]
+        public void EveryPageOfAMenuOpensAndSaves(bool hd600, int menu)
+        {
+            var failed = new System.Collections.Generic.List<string>();
+            var run = new EditorRun { Messages = failed };
+            if (hd600)
+            {
+                run.Expect<MainForm>(f => EditorRun.Later(f, "MenuNew_Click"))
+                   .Expect<SelectModelVerForm>(d =>
+                   {
+                       EditorRun.Field<ComboBoxExt>(d, "comboModel").SetInternalVal((int)MngDeviceInfo.ModelCode.HD600);
+                       EditorRun.Field<ComboBoxExt>(d, "comboVersion").SetInternalVal((int)MngDeviceInfo.VersionCode.Ver22x);
+                       EditorRun.Call(d, "btnOk_Click", d, EventArgs.Empty);
+                   });
+            }
+            run.Expect<MainForm>(f =>
+            {
+                try
+                {
+                    Assert.True(f.ChangeSelectMenu(menu));
+                    for (int t = 0; t < Tabs(f).TabPages.Count; t++)
+                    {
+                        string name = MainApp.DevInfo.ModelString + " " + MenuText(f, menu) + "/" + Tabs(f).TabPages[t].Text;
+                        Tabs(f).SelectedIndex = t;
+                        if (0 == Tabs(f).TabPages[t].Controls.Count) failed.Add(name + ": no page");
+                        else if (!((CommonPageSetup)Tabs(f).TabPages[t].Controls[0]).SaveProperties()) failed.Add(name + ": not saved");
+                    }
+                }
+                catch (Exception e) { failed.Add((e.InnerException ?? e).ToString()); }
+                MainApp.PropRec.IsChanged = false;
+                if (f.IsHandleCreated) f.Close();
+            });
+            run.Run();
+            Assert.True(0 == failed.Count, string.Join("\n", failed));
+        }
+    }
+}
