@@ -39,7 +39,6 @@ namespace AdminConsole.Tests.PropEditor
                     File.Copy(Path.Combine(data, name), Path.Combine(SharedInstance.DataPath, name));
                 }
             }
-            Environment.SetEnvironmentVariable(SharedInstance.MainMutex, "1");
         }
 
         public EditorRun Expect(Func<Form, bool> match, Action<Form> act)
@@ -63,6 +62,15 @@ namespace AdminConsole.Tests.PropEditor
         public int Run()
         {
             ProvideLauncherData();
+            // The launcher marks the environment of the tools it starts.
+            string mark = Environment.GetEnvironmentVariable(SharedInstance.MainMutex);
+            Environment.SetEnvironmentVariable(SharedInstance.MainMutex, "1");
+            try { return RunMain(); }
+            finally { Environment.SetEnvironmentVariable(SharedInstance.MainMutex, mark); }
+        }
+
+        private int RunMain()
+        {
             WordingCtrl words = SharedInstance.WordingCtrl;
             AppLogCtrl log = SharedInstance.AppLog;
             int ret = -1;

@@ -176,24 +176,73 @@ namespace AdminConsole.Tests.PropEditor
         [Fact]
         public void DownloadClosesTheEditorAndStartsPropDownload()
         {
-            string args = Path.Combine(SharedInstance.DataPath, "PropDownload.args");
-            File.Delete(args);
-            MakeToolStandIn("PropDownload.exe");
-            int ret = new EditorRun()
-                .Expect<MainForm>(f => EditorRun.Later(f, "MenuDownload_Click"))
-                .Run();
-            Assert.Equal((int)MainRetCode.Ok, ret);
-            for (int i = 0; i < 100 && !File.Exists(args); i++) System.Threading.Thread.Sleep(100);
-            Assert.Equal("False ENG", File.ReadAllText(args));
+            string exe = Path.Combine(SharedInstance.DataPath, "PropDownload.exe");
+            string args = Path.ChangeExtension(exe, ".args");
+            string real = Path.Combine(m_dir, "PropDownload.exe");
+            if (File.Exists(exe)) File.Move(exe, real);
+            try
+            {
+                File.Delete(args);
+                MakeToolStandIn(exe);
+                int ret = new EditorRun()
+                    .Expect<MainForm>(f => EditorRun.Later(f, "MenuDownload_Click"))
+                    .Run();
+                Assert.Equal((int)MainRetCode.Ok, ret);
+                for (int i = 0; i < 100 && !File.Exists(args); i++) System.Threading.Thread.Sleep(100);
+                Assert.Equal("False ENG", File.ReadAllText(args));
+            }
+            finally
+            {
+                File.Delete(exe);
+                File.Delete(args);
+                if (File.Exists(real)) File.Move(real, exe);
+            }
         }
 
         /// <summary>A tool exe beside the editor that records its command line and exits.</summary>
         private static void MakeToolStandIn(string exe)
         {
-            CompilerParameters p = new CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(SharedInstance.DataPath, exe) };
+            CompilerParameters p = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
             string src = "class P { static void Main(string[] a) { System.IO.File.WriteAllText(System.IO.Path.ChangeExtension(typeof(P).Assembly.Location, \".args\"), string.Join(\" \", a)); } }";
             CompilerResults r = CodeDomProvider.CreateProvider("CSharp").CompileAssemblyFromSource(p, src);
             Assert.False(r.Errors.HasErrors);
+        }
+
+        [Fact]
+        public void TimetableDialogEditsACopyAndHandsItBackOnOk()
+        {
+            int chosen = -1;
+            int written = -2;
+            bool changed = false;
+            new EditorRun()
+                .Expect<MainForm>(f =>
+                {
+                    Assert.True(f.ChangeSelectMenu(3));      // Schedule > Timetable
+                    Control page = Tabs(f).TabPages[0].Controls[0];
+                    ListView days = EditorRun.All<ListView>(page)[0];
+                    days.Items[0].Selected = true;
+                    f.BeginInvoke((MethodInvoker)(() => EditorRun.Call(page, "btnEdit_Click", page, EventArgs.Empty)));
+                })
+                .Expect<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.SchTimeTblForm>(d =>
+                {
+                    ComboBoxExt program = EditorRun.Field<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.TimeTblItemInfo[]>(d, "m_timeTblCtrls")[0].ComboPgm;
+                    program.SelectedIndex = program.Items.Count - 1;
+                    chosen = program.GetInternalVal();
+                    int before = 0;
+                    MainApp.PropRec.GetValue(112, 0, 0, ref before);
+                    Assert.NotEqual(before, chosen);
+                    EditorRun.Call(d, "btnSave_Click", d, EventArgs.Empty);
+                })
+                .Expect<MainForm>(f =>
+                {
+                    MainApp.PropRec.GetValue(112, 0, 0, ref written);
+                    changed = MainApp.PropRec.IsChanged;
+                    MainApp.PropRec.IsChanged = false;
+                    f.Close();
+                })
+                .Run();
+            Assert.Equal(chosen, written);
+            Assert.True(changed);
         }
 
         /// <summary>Each page of a menu shows the file's values and saves them unchanged (ND400 V3.1x and HD600 v2.2x).</summary>
