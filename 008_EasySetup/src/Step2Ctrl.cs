@@ -315,10 +315,23 @@ namespace EasySetup
             SetCamRegistChange();
         }
 
+        private static void prvtClearTree(NetworkTreeView tree)
+        {
+            List<NetworkTreeNode> nodes = new List<NetworkTreeNode>();
+            foreach (ListViewItem item in tree.Items)
+            {
+                nodes.Add((NetworkTreeNode)item);
+            }
+            foreach (NetworkTreeNode node in nodes)
+            {
+                tree.RemoveNode(node);
+            }
+        }
+
         /// <summary>スイッチのツリーを作成する</summary>
         public void pubMakeViewSwitchTree()
         {
-            vwSwitchTree.Items.Clear();
+            prvtClearTree(vwSwitchTree);
             foreach (MergeCameraInfo info in EasySetupMain.deviceManager.ListSwitchInfo)
             {
                 NetworkTreeNode node = vwSwitchTree.AddNode(ConvertMAC.ToString(info.MacAddr, ":"), info.PortNo.ToString(),
@@ -340,7 +353,7 @@ namespace EasySetup
         /// <summary>カメラ（タイトル入力欄つき）・レコーダー・PC のツリーを作成する</summary>
         public void pubMakeViewDeviceTree()
         {
-            vwDeviceTree.Items.Clear();
+            prvtClearTree(vwDeviceTree);
             foreach (MergeCameraInfo info in EasySetupMain.deviceManager.ListMergeCameraInfo)
             {
                 NetworkTreeNode node = vwDeviceTree.AddNode(ConvertMAC.ToString(info.MacAddr, ":"), info.PortNo.ToString(),

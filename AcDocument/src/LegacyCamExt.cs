@@ -605,7 +605,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public static void put_usPortNo_302(int cam, int value) { Store.Put(cam, "usPortNo", value); }
         public static void put_usPulseRange_302(int cam, int value) { Store.Put(cam, "usPulseRange", value); }
         public static void put_usRetryNum_302(int cam, int value) { Store.Put(cam, "usRetryNum", value); }
-        public static int set_EEP_data_302(int cam, int block, string text) { return Store.SetBlock(cam, block, text); }
+        public static bool set_EEP_data_302(int cam, int block, string text) { return Store.SetBlock(cam, block, text); }
         public static int ulCheckSum_302;
     }
 
@@ -647,7 +647,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public static void put_giSpeed_502(int cam, int value) { Store.Put(cam, "giSpeed", value); }
         public static void put_ucCrspSpeed_502(int cam, int value) { Store.Put(cam, "ucCrspSpeed", value); }
         public static void put_ucTimeRegulation_502(int cam, int value) { Store.Put(cam, "ucTimeRegulation", value); }
-        public static int set_EEP_data_502(int cam, int block, string text) { return Store.SetBlock(cam, block, text); }
+        public static bool set_EEP_data_502(int cam, int block, string text) { return Store.SetBlock(cam, block, text); }
         public static int ulCheckSum_502;
     }
 
@@ -959,8 +959,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public static void put_usPortNo_202(int cam, int value) { Store.Put(cam, "usPortNo", value); }
         public static void put_usPulseRange_202(int cam, int value) { Store.Put(cam, "usPulseRange", value); }
         public static void put_usRetryNum_202(int cam, int value) { Store.Put(cam, "usRetryNum", value); }
-        public static int set_EEP_data_202(int cam, int block, string text) { return Store.SetBlock(cam, block, text); }
-        public static int set_EEP_data_484(int cam, int block, string text) { return Store.SetBlock(cam, block, text); }
+        public static bool set_EEP_data_202(int cam, int block, string text) { return Store.SetBlock(cam, block, text); }
+        public static bool set_EEP_data_484(int cam, int block, string text) { return Store.SetBlock(cam, block, text); }
         public static int ulCheckSum_202;
     }
 
@@ -1245,7 +1245,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public static void put_iBandWidth_950(int cam, int value) { Store.Put(cam, "iBandWidth", value); }
         public static void put_ucCrspSpeed_950(int cam, int value) { Store.Put(cam, "ucCrspSpeed", value); }
         public static void put_ucTimeRegulation_950(int cam, int value) { Store.Put(cam, "ucTimeRegulation", value); }
-        public static int set_EEP_data_950(int cam, int block, string text) { return Store.SetBlock(cam, block, text); }
+        public static bool set_EEP_data_950(int cam, int block, string text) { return Store.SetBlock(cam, block, text); }
         public static int ulCheckSum_950;
     }
 

@@ -49,6 +49,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public static readonly string[] NP244_VERSION_TBL = { "1.", "2." };
         public static readonly string[] NP502_VERSION_TBL = { "1.", "2." };
         public static readonly string[] NS950_VERSION_TBL = { "1.", "2." };
+        public static readonly string[] NS202_VERSION_TBL = { "1.", "2." };
+        public static readonly string[] NW484_VERSION_TBL = { "1.", "2." };
+        public static readonly string[] NF302_VERSION_TBL = { "1.", "2." };
+        public static readonly string[] NP1000_VERSION_TBL = { "1.", "2." };
 
         private static readonly Dictionary<int, string> s_strLength = new Dictionary<int, string>();
         private static readonly object s_logLock = new object();

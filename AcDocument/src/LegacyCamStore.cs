@@ -168,11 +168,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             return GetStr(cam, "EEP", block);
         }
 
-        /// <summary>カメラから受けた EEPROM 頁 block の文面を持つ。0:成功</summary>
-        public int SetBlock(int cam, int block, string text)
+        /// <summary>カメラから受けた EEPROM 頁 block の文面を持つ。true:受け付けた</summary>
+        public bool SetBlock(int cam, int block, string text)
         {
             Put(cam, "EEP", block, text ?? string.Empty);
-            return 0;
+            return true;
         }
     }
 

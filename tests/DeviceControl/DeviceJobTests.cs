@@ -132,16 +132,23 @@ namespace AdminConsole.Tests.DeviceControl
         }
 
         [Fact]
-        public void DownloadPropertySavesTheRecorderSetupFileAndFaceData()
+        public void DownloadPropertySavesTheRecorderSetupFileAndFaceDataAndTheCameraTitle()
         {
+            // The words the property CSV is written with, as PropDownload loads them at its start.
+            WordingCtrl words = new WordingCtrl();
+            Assert.Equal((int)WordingCtrl.eRET.OK, words.LoadFile((int)WordingCtrl.LanguageType.ENG, new[] { Path.Combine(SharedInstance.DataPath, "words_FileIO.csv") }));
+            SharedInstance.WordingCtrl = words;
+            Lorvolin.Bus.AdminConsole.AcDocument.SADeviceProperty.CreateStaticVariableData(words);
             string folder = NewFolder();
             DeviceCtrl.ExecutiveParallelCount = 2;
             TargetDeviceInfo rec = Target(F.Recorder, SystemAdmin.eSaDeviceKinds.DevRecorder, (int)SystemAdmin.ModelRecorder.MR_NV200);
+            TargetDeviceInfo cam = Target(F.CameraA, SystemAdmin.eSaDeviceKinds.DevCamera, SP302);
             Progress p = new Progress();
 
-            int ret = DeviceCtrl.DownloadProperty(new TargetDeviceInfo[] { rec }, folder, p.Callback);
+            int ret = DeviceCtrl.DownloadProperty(new TargetDeviceInfo[] { rec, cam }, folder, p.Callback);
 
-            Assert.True(DeviceCtrl.IsSuccess(ret), rec.Result.ToString());
+            Assert.True(DeviceCtrl.IsSuccess(ret), rec.Result + " " + cam.Result);
+            Assert.Contains(Directory.GetFiles(folder, "*.csv"), f => File.ReadAllText(f).Contains("Entrance"));
             Assert.Equal("SN0004", rec.SerialNo);
             Assert.Equal(SystemAdmin.eProgressDeviceStates.Terminated, rec.DeviceState);
             Assert.Equal("REC SETUP", File.ReadAllText(Path.Combine(folder, "NV200_10.77.0.4_1.30.dat")));

@@ -66,6 +66,8 @@ namespace AdminConsole.Tests.EasySetup
             }
             finally
             {
+                // The failed load leaves an empty EasySetup.xml behind (XmlCtrl.Load creates it).
+                File.Delete(xml);
                 File.Move(xml + ".away", xml);
             }
         }

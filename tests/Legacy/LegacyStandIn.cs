@@ -8,11 +8,13 @@ namespace AdminConsole.Tests.Legacy
 {
     /// <summary>
     /// Starts the device stand-in (stubs/netns.sh up, namespace "acdev", PC side 10.77.0.1) with a recorder
-    /// of the ND300 family; stops it at the end.
+    /// of the ND300 family and a camera of the NS950 family; stops it at the end.
     /// </summary>
     public sealed class LegacyDevicesFixture : IDisposable
     {
         public const string Recorder = "10.77.0.6";
+        /// <summary>A camera of the NS950 family (legacy camera engine)</summary>
+        public const string Camera = "10.77.0.7";
         public const string User = "admin";
         public const string Password = "12345";
 
@@ -44,7 +46,9 @@ namespace AdminConsole.Tests.Legacy
             string data = Path.Combine(m_run, "devices.ini");
             File.WriteAllText(data, string.Join("\n", new string[] {
                 "[" + Recorder + "]", "kind=recorder", "model=WJ-ND300", "version=2.10", "mac=00:80:45:00:00:06", "serial=SN0006",
-                "user=" + User, "password=" + Password, "" }));
+                "user=" + User, "password=" + Password,
+                "[" + Camera + "]", "kind=camera", "model=WV-NS950", "version=1.00", "mac=00-80-45-00-00-07", "serial=SN0007",
+                "user=" + User, "password=" + Password, "ftpserver=0", "speed=0", "file./ns950setup.dat=NS950 setup v1", "" }));
             Run("up " + data, exe);
         }
 

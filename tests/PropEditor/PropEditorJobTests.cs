@@ -280,7 +280,9 @@ namespace AdminConsole.Tests.PropEditor
                 }
                 catch (Exception e) { failed.Add((e.InnerException ?? e).ToString()); }
                 MainApp.PropRec.IsChanged = false;
+                // A page that throws while loading leaves the window without its handle under Mono.
                 if (f.IsHandleCreated) f.Close();
+                else Application.ExitThread();
             });
             run.Run();
             Assert.True(0 == failed.Count, string.Join("\n", failed));

@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
     /// <summary>
     /// カメラ制御の基底。AcDeviceManager が使うカメラの確認と、カメラのログ一覧・設定アップロードを持つ。
     /// </summary>
-    public class SACamControl : DeviceCtrl
+    public partial class SACamControl : DeviceCtrl
     {
         public override SystemAdmin.eSaDeviceKinds DeviceType { get { return SystemAdmin.eSaDeviceKinds.DevCamera; } }
 
@@ -161,15 +161,15 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             return MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
         }
 
-        /// <summary>旧世代カメラの設定アップロード(UpDownLoadExe)。旧エンジンはビルドに含まれていない</summary>
+        /// <summary>旧世代カメラの設定アップロード(UpDownLoadExe)に登録する</summary>
         public int UploadCameraProperty(int modelNo, int ipv4Addr, int httpPortNo, int ftpPortNo, string userName, string password, string uploadFileName)
         {
-            return MakeDllRetCode((int)eErrClasses.ErrClsUpload, (int)eErrDetails.ErrNotSupportModel);
+            return UpDownLoadExe.QueueUpload(modelNo, ipv4Addr, httpPortNo, ftpPortNo, userName, password, uploadFileName);
         }
 
         public int StartUploadCameraProperty(DelegateCallbackChangedExecuteState callback)
         {
-            return MakeDllRetCode((int)eErrClasses.ErrClsUpload, (int)eErrDetails.ErrNotSupportModel);
+            return UpDownLoadExe.StartUpload(this, callback);
         }
 
         /// <summary>
