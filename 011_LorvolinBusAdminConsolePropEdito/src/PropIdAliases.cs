@@ -218,8 +218,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     }
     public static class PropIndex
     {
-        public const int RECORDER_DISP_CHANNEL_TITLE = 901;
-        public const int RECORDER_DISP_CHANNEL_TITLE_EMBED = 902;
+        public const int RECORDER_DISP_CHANNEL_TITLE = 179;
+        public const int RECORDER_DISP_CHANNEL_TITLE_EMBED = 180;
     }
     public static class PropInfo
     {
@@ -380,11 +380,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         }
         public static class Id
         {
-            public const int DiskDelAuto = 394;
+            public const int DiskDelAuto = 400;
             public const int DiskEndEvent = 391;
             public const int DiskHourMeter = 398;
-            public const int DiskRestEvent = 396;
-            public const int DiskRestNormal = 395;
+            public const int DiskRestEvent = 395;
+            public const int DiskRestNormal = 394;
             public const int DiskSize = 390;
         }
     }
@@ -532,9 +532,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     }
     public static class eAlarmEventPropID
     {
-        public const int ALMEVENT_OUTTRM = 904;
-        public const int ALMEVENT_TRM_CAM = 903;
-        public const int ALMEVENT_TRM_PRESET = 503;
+        public const int ALMEVENT_OUTTRM = 63;
+        public const int ALMEVENT_TRM_CAM = 61;
+        public const int ALMEVENT_TRM_PRESET = 62;
     }
     public static class idWord
     {

@@ -179,7 +179,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 switch (tab)
                 {
                 case TabIds.NwCamera: return typeof(ND400.PageRecCamRegist);
-                case TabIds.Group: return null;
+                case TabIds.Group: return typeof(ND400.PageRecCamGroup);
                 default: return typeof(ND400.PageRecCamSequence);
                 }
             case MenuIds.Server:
@@ -222,7 +222,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             case MenuIds.Basic:
                 switch (tab)
                 {
-                case TabIds.Basic: return null;
+                case TabIds.Basic: return typeof(ND400.PageRecBasBasic);
                 case TabIds.TimeDateHD600: return typeof(HD600.PageRecBasTime);
                 case TabIds.Recording: return typeof(HD600.PageRecBasRecording);
                 case TabIds.Audio: return typeof(HD600.PageRecBasAudio);

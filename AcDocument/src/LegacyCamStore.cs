@@ -56,6 +56,18 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public void Put(int cam, string name, int i, int j, int value) { m_slots[cam][Key(name, new int[] { i, j })] = value; }
         public void Put(int cam, string name, int i, int j, string value) { m_slots[cam][Key(name, new int[] { i, j })] = value ?? string.Empty; }
 
+        /// <summary>スロット cam の全項目の写し(機器プロパティの設定バッファ用)</summary>
+        public Dictionary<string, object> Snapshot(int cam)
+        {
+            return new Dictionary<string, object>(m_slots[cam]);
+        }
+
+        /// <summary>設定バッファの項目をスロット cam に入れる(null なら空)</summary>
+        public void Restore(int cam, Dictionary<string, object> items)
+        {
+            m_slots[cam] = (null == items) ? new Dictionary<string, object>() : new Dictionary<string, object>(items);
+        }
+
         /// <summary>スロット from の全項目をスロット to へ写す</summary>
         public void Copy(int to, int from)
         {

@@ -120,7 +120,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
     }
 
     /// <summary>旧レコーダ(ND200/ND300系)の設定 XML の処理</summary>
-    public static class PropRecCom
+    public static partial class PropRecCom
     {
         /// <summary>チェックサムの要素</summary>
         private const string SUM_PATH = "<xml_data><checksum>";

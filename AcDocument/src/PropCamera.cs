@@ -6,7 +6,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
     /// <summary>
     /// カメラ(とエンコーダ)の機器プロパティ。アドレスとタイトルはプロパティIDの値そのもの。
     /// </summary>
-    public class PropCamera : SADeviceProperty
+    public partial class PropCamera : SADeviceProperty
     {
         /// <summary>エンコーダのモデル欄で受け付けない機種</summary>
         public enum eModel
@@ -55,7 +55,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>機器が返したカメラ種別</summary>
-        public string CamType { get; set; }
+        public string CamType { get { return camType; } set { camType = value; } }
 
         /// <summary>機器が返したカメラバージョン</summary>
         public string CamVersion { get; set; }

@@ -163,7 +163,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
     /// <summary>
     /// 記録機の機器プロパティ。録画・スケジュール・ユーザー等の設定を型付きのフィールドで持ちます。
     /// </summary>
-    public class PropRecorder : SADeviceProperty
+    public partial class PropRecorder : SADeviceProperty
     {
         internal PropRecorder(SADevicePropertyTable.PropertySet set, int modelNo)
             : base(set, modelNo)

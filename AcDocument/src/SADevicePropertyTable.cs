@@ -662,6 +662,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         private static readonly PropertyDefinition[] Recorder =
         {
             Opt((int)eNpDevicePropAbout.NPD_PROP_IMAGE_COMPRESSION, Compression),
+            // HDD の情報(EasySetup の録画条件、DownloadProperty で取る): 2〜7 容量等, 20 運用モード
+            Def(2, ValueKinds.Any), Def(3, ValueKinds.Any), Def(4, ValueKinds.Any), Def(5, ValueKinds.Any),
+            Def(6, ValueKinds.Any), Def(7, ValueKinds.Any), Def(20, ValueKinds.Any),
         };
 
         /// <summary>共通設定(値の文字列変換だけに使う)</summary>

@@ -73,7 +73,7 @@ namespace DeviceStandIn
                 }
                 else
                 {
-                    output = "sh: " + words[0] + ": not found\n";
+                    output = CgiEasySetup.SwitchCli(d, line.Trim()) ?? "sh: " + words[0] + ": not found\n";
                 }
                 if (0 < output.Length && !output.EndsWith("\n")) output += "\n";
                 Send(s, output.Replace("\r\n", "\n").Replace("\n", "\r\n") + "$ ");

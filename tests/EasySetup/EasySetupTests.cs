@@ -48,6 +48,7 @@ namespace AdminConsole.Tests.EasySetup
         }
     }
 
+    [Collection("EasySetup")]
     public class EasySetupStartTests
     {
         [Fact]
@@ -92,6 +93,7 @@ namespace AdminConsole.Tests.EasySetup
         }
     }
 
+    [Collection("EasySetup")]
     public class EasySetupStep2Tests
     {
         [Fact]
@@ -124,6 +126,7 @@ namespace AdminConsole.Tests.EasySetup
         }
     }
 
+    [Collection("EasySetup")]
     public class EasySetupStateFileTests
     {
         [Fact]
@@ -166,6 +169,93 @@ namespace AdminConsole.Tests.EasySetup
             {
                 Environment.CurrentDirectory = cwd;
                 Directory.Delete(dir, true);
+            }
+        }
+    }
+}
+
+namespace AdminConsole.Tests.EasySetup
+{
+    using AdminConsole.Tests.AcProtocol;
+
+    [Collection("EasySetup")]
+    public class EasySetupStep1Tests : IClassFixture<StandInFixture>
+    {
+        [Fact]
+        public void Step1_DetectsTheStandInCamerasAndRecorder()
+        {
+            EasySetupStart.Init();
+            NetworkInterfaceInfo[] nics = null;
+            Network.GetNetworkCardInfo(ref nics);
+            int nicNo = Array.Find(nics, n => "acpc0" == n.NicName).NicNo;
+            List<string> found = new List<string>();
+            CommonParts parts = new CommonParts();
+            Assert.True(parts.pubRealTimeDetectDevices(nicNo, DeviceCtrl.DetectDeviceType.ALL, (kind, device) =>
+            {
+                DetectedDeviceInfoCamera camera = device as DetectedDeviceInfoCamera;
+                DetectedDeviceInfoRecorder recorder = device as DetectedDeviceInfoRecorder;
+                lock (found)
+                {
+                    found.Add(ConvertMAC.ToString(null != camera ? camera.MacAddr : recorder.RecPortPC.MacAddr, ":"));
+                }
+            }));
+            try
+            {
+                DateTime end = DateTime.Now.AddSeconds(20);
+                while (DateTime.Now < end)
+                {
+                    lock (found)
+                    {
+                        if (found.Contains(StandInFixture.MacA) && found.Contains(StandInFixture.MacB) && found.Contains(StandInFixture.MacRecorder))
+                        {
+                            break;
+                        }
+                    }
+                    Thread.Sleep(200);
+                }
+            }
+            finally
+            {
+                parts.pubStopDetectDevice();
+            }
+            Assert.Contains(StandInFixture.MacA, found);
+            Assert.Contains(StandInFixture.MacB, found);
+            Assert.Contains(StandInFixture.MacRecorder, found);
+        }
+    }
+}
+
+namespace AdminConsole.Tests.EasySetup
+{
+    [Collection("EasySetup")]
+    public class EasySetupStep4Tests
+    {
+        [Fact]
+        public void Step4_WritesTheDeviceBookmarkAndNetworkSwitchInfo()
+        {
+            EasySetupStart.Init();
+            // Mono has no Favorites folder: the bookmarks go to <user profile>/Favorites/<word 1503>.
+            string favorites = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Favorites", SharedInstance.WordingCtrl.GetWord(1503));
+            string results = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), SharedInstance.WordingCtrl.GetWord(1505));
+            try
+            {
+                new FavoriteManager().pubRegistDeviceURL("10.77.0.4", "Rec1");
+                Assert.Contains("URL=http://10.77.0.4", File.ReadAllText(Path.Combine(favorites, "Rec1.url")));
+
+                DeviceInfoBasic sw = new DeviceInfoBasic();
+                sw.DevType = (int)Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.eSaDeviceKinds.DevMNO;
+                sw.ModelNo = (int)Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.ModelMNO.SwitchM24PWR;
+                sw.IpAddress = System.Net.IPAddress.Parse("10.77.0.30");
+                sw.MacAddr = ConvertMAC.ToByteArry("00:80:45:00:00:30");
+                Assert.True(new DeviceFileManager((int)FileSaveLocation.ALLUSER).pubOutputSwitchInfo(new DeviceInfoBasic[] { sw }));
+                string[] files = Directory.GetFiles(results, "NetworkSwitchInfo.txt", SearchOption.AllDirectories);
+                Assert.Single(files);
+                Assert.Contains("10.77.0.30", File.ReadAllText(files[0]));
+            }
+            finally
+            {
+                if (Directory.Exists(favorites)) { Directory.Delete(favorites, true); }
+                if (Directory.Exists(results)) { Directory.Delete(results, true); }
             }
         }
     }

@@ -20,7 +20,19 @@ namespace AdminConsole.Tests.Legacy
 
         public CameraTransferTests(LegacyDevicesFixture devices) { m_devices = devices; }
 
-        private static TargetDeviceInfo Upload(string file, string password)
+        /// <summary>Uploads the file as PropUpload does (DeviceCtrl.UploadProperty, which hands legacy cameras to the engine).</summary>
+        private static TargetDeviceInfo Upload(string file)
+        {
+            TargetDeviceInfo done = null;
+            int ret = DeviceCtrl.UploadProperty((int)SystemAdmin.ModelCamera.MC_NS950, new TargetDeviceInfo[] { Target(F.Password) }, file,
+                d => { if (SystemAdmin.eProgressDeviceStates.Terminated == d.DeviceState) { done = d; } }, 2);
+            Assert.NotNull(done);
+            Assert.True(DeviceCtrl.IsSuccess(ret), "upload " + ret + ", camera " + done.Result);
+            return done;
+        }
+
+        /// <summary>Queues the camera on the engine directly (SACamControl) and waits for its result.</summary>
+        private static TargetDeviceInfo UploadToEngine(string file, string password)
         {
             SACamControl cam = new SACamControl();
             int ret = cam.UploadCameraProperty((int)SystemAdmin.ModelCamera.MC_NS950, ConvertIp.ToInt(IPAddress.Parse(F.Camera)), 80, 21, F.User, password, file);
@@ -35,19 +47,25 @@ namespace AdminConsole.Tests.Legacy
             return done;
         }
 
+        private static TargetDeviceInfo Target(string password)
+        {
+            TargetDeviceInfo t = new TargetDeviceInfo();
+            t.DevType = (int)SystemAdmin.eSaDeviceKinds.DevCamera;
+            t.ModelNo = (int)SystemAdmin.ModelCamera.MC_NS950;
+            t.IpAddress = IPAddress.Parse(F.Camera);
+            t.HttpPort = 80;
+            t.FtpPort = 21;
+            t.UserName = F.User;
+            t.Password = password;
+            return t;
+        }
+
         /// <summary>Downloads the camera's setup file with the engine in download mode (no EEPROM read).</summary>
         private static byte[] Download(out int result)
         {
             using (UpDownLoadExe udl = new UpDownLoadExe(new SACamControl(), null, 0, 0))
             {
-                TargetDeviceInfo t = new TargetDeviceInfo();
-                t.ModelNo = (int)SystemAdmin.ModelCamera.MC_NS950;
-                t.IpAddress = IPAddress.Parse(F.Camera);
-                t.HttpPort = 80;
-                t.FtpPort = 21;
-                t.UserName = F.User;
-                t.Password = F.Password;
-                udl.SetTarget(0, t, null);
+                udl.SetTarget(0, Target(F.Password), null);
                 DateTime end = DateTime.Now.AddSeconds(180);
                 while (udl.CheckCommStatus(0) >= 0 && DateTime.Now < end)
                 {
@@ -66,7 +84,7 @@ namespace AdminConsole.Tests.Legacy
             byte[] setup = Encoding.ASCII.GetBytes("NS950 setup uploaded " + Guid.NewGuid().ToString("N"));
             File.WriteAllBytes(file, setup);
 
-            TargetDeviceInfo done = Upload(file, F.Password);
+            TargetDeviceInfo done = Upload(file);
 
             Assert.True(DeviceCtrl.IsSuccess(done.Result), "result " + done.Result);
             int result;
@@ -77,12 +95,12 @@ namespace AdminConsole.Tests.Legacy
         }
 
         [Fact]
-        public void WrongPasswordEndsTheUploadWithAnError()
+        public void WrongPasswordEndsTheEnginesRunWithAnError()
         {
             string file = Path.Combine(Path.GetTempPath(), "h12-ns950-" + Guid.NewGuid().ToString("N") + ".dat");
             File.WriteAllText(file, "NS950 setup");
 
-            TargetDeviceInfo done = Upload(file, "wrong");
+            TargetDeviceInfo done = UploadToEngine(file, "wrong");
 
             Assert.False(DeviceCtrl.IsSuccess(done.Result));
             File.Delete(file);

@@ -47,7 +47,7 @@ namespace AdminConsole.Tests.Legacy
             File.WriteAllText(data, string.Join("\n", new string[] {
                 "[" + Recorder + "]", "kind=recorder", "model=WJ-ND300", "version=2.10", "mac=00:80:45:00:00:06", "serial=SN0006",
                 "user=" + User, "password=" + Password,
-                "[" + Camera + "]", "kind=camera", "model=WV-NS950", "version=1.00", "mac=00-80-45-00-00-07", "serial=SN0007",
+                "[" + Camera + "]", "kind=camera", "model=NS950", "version=1.00", "mac=00-80-45-00-00-07", "serial=SN0007",
                 "user=" + User, "password=" + Password, "ftpserver=0", "speed=0", "file./ns950setup.dat=NS950 setup v1", "" }));
             Run("up " + data, exe);
         }

@@ -14,14 +14,14 @@ namespace AdminConsole.Tests.Tools
         internal static ListView List(Form f) { return ToolRun.Field<ListView>(f, "lstVwDevices"); }
 
         /// <summary>Fills the device dialog and presses its save button.</summary>
-        internal static void Fill(Form d, string from, string to, string user)
+        internal static void Fill(Form d, string from, string to, string user, string password = "12345")
         {
             ToolRun.Type(d, "txtIPv4From", from);
             ToolRun.Type(d, "txtIPv4To", to);
             ToolRun.Type(d, "txtHttpPortNo", "80");
             ToolRun.Type(d, "txtFtpPortNo", "21");
             ToolRun.Type(d, "txtUserName", user);
-            ToolRun.Type(d, "txtPassword", "12345");
+            ToolRun.Type(d, "txtPassword", password);
             ToolRun.Click(d, "btnSave_Click");
         }
 

@@ -2,10 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using Xunit;
 using D = AdminConsole.Tests.Tools.DeviceListTests;
 using F = AdminConsole.Tests.DeviceControl.DevicesFixture;
@@ -57,6 +57,7 @@ namespace AdminConsole.Tests.Tools
                 .Run();
 
             Assert.Equal("1 SN0003 |1 SN0004 ", result);
+            Assert.Matches(@"^\d{8}_\d{6}$", Path.GetFileName(Assert.Single(Directory.GetDirectories(dir))));
             Assert.Equal(3, saved.Length);
             Assert.Equal(1, opened);
             Directory.Delete(dir, true);
@@ -104,18 +105,23 @@ namespace AdminConsole.Tests.Tools
 
         private static Form Progress()
         {
-            foreach (Form f in Application.OpenForms) if (f.GetType().Name.StartsWith("ProgressForm")) return f;
+            foreach (Form f in Application.OpenForms) if (f.Visible && f.GetType().Name.StartsWith("ProgressForm")) return f;
             return null;
         }
 
         [Fact]
-        public void LogDownloadSavesEachDevicesLogsAndListsTheDeviceThatDoesNotAnswer()
+        public void LogDownloadSavesEachDevicesLogsAndListsTheDevicesThatFail()
         {
             string dir = ToolRun.NewFolder();
             string errors = null, result = null;
             new ToolRun(typeof(LogForm))
                 .Expect<LogForm>(f => { ToolRun.Type(f, "lblSavePath", dir); ToolRun.Click(f, "btnAdd_Click"); })
+                // The telnet port box is filled, but a bad address is still refused.
+                .Expect<CmnDeviceInfoForm>(d => D.Fill(d, "10.77.0.256", "", F.User))
+                .ExpectMessage("Input error", DialogResult.OK)
                 .Expect<CmnDeviceInfoForm>(d => D.Fill(d, F.CameraA, "", F.User))
+                .Expect<LogForm>(f => ToolRun.Click(f, "btnAdd_Click"))
+                .Expect<CmnDeviceInfoForm>(d => D.Fill(d, F.CameraB, "", F.User, "wrong"))
                 .Expect<LogForm>(f => ToolRun.Click(f, "btnAdd_Click"))
                 .Expect<CmnDeviceInfoForm>(d => D.Fill(d, "10.77.0.9", "", F.User))
                 .Expect<LogForm>(Start)
@@ -124,14 +130,14 @@ namespace AdminConsole.Tests.Tools
                     errors = string.Join("|", ToolRun.Field<ListView>(e, "lstVwError").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
                     e.Close();
                 })
-                .Expect<LogForm>(f => { result = Result(f, 0) + "|" + Result(f, 1).Substring(0, 2); Progress().Close(); })
+                .Expect<LogForm>(f => { result = Result(f, 0) + "|" + Result(f, 1) + "|" + Result(f, 2).Substring(0, 2); Progress().Close(); })
                 .ExpectMessage("Confirmation", DialogResult.No)
                 .Expect<LogForm>(f => f.Close())
                 .ExpectMessage("Confirmation", DialogResult.No)
                 .Run();
 
-            Assert.Equal("10.77.0.9", errors);
-            Assert.Equal("1 SN0002 |2 ", result);
+            Assert.Equal("10.77.0.9|10.77.0.3", errors);
+            Assert.Equal("1 SN0002 |2  The user name or password is not correct.|2 ", result);
             string folder = Assert.Single(Directory.GetDirectories(dir));
             Assert.Contains("boot ok", File.ReadAllText(Path.Combine(folder, "SP302_10.77.0.2_1.20", "FtpLogs", "log", "system.log")));
             Assert.Single(Directory.GetFiles(folder, "*.log"));

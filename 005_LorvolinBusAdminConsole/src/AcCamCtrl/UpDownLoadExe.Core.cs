@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
 using System.Threading;
 using System.Timers;
 
@@ -267,14 +266,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			if (f_nest == false)
 			{
 				f_nest = true;
-				try
-				{
-					timer1_Tick2();
-				}
-				catch (Exception ex)
-				{
-					SaCamStdafx2.ssFileWrite(0, ex.ToString());
-				}
+				timer1_Tick2();
 				f_nest = false;
 			}
 		}
@@ -294,13 +286,23 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				end_net[i] = false;
 				if (SaCamStdafx2.ether_cam[i].check == false || mode[i] < 0) continue;
 				busy++;
-				if (mode[i] == MOD_START)
+				try
 				{
-					up_down_start(i);
+					if (mode[i] == MOD_START)
+					{
+						up_down_start(i);
+					}
+					else
+					{
+						exe_step(i);
+					}
 				}
-				else
+				catch (Exception ex)
 				{
-					exe_step(i);
+					// A step that throws (e.g. on a reply it cannot parse) ends that camera with an error.
+					SaCamStdafx2.ssFileWrite(i, ex.ToString());
+					SaCamStdafx2.ether_cam[i].error = DeviceCtrl.DLL_RET_DLLERR;
+					ChangeModeNo(i, -1, 0);
 				}
 			}
 			if (busy == 0)

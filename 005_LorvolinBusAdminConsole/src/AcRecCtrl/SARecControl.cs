@@ -224,6 +224,35 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             return ret;
         }
 
+        /// <summary>
+        /// HDD の情報(EasySetup の録画条件): ID 2〜7 は容量等の整数、ID 20 は運用モード。
+        /// レコーダは /cgi-bin/hddinfo に "ID=値" の行で答える
+        /// </summary>
+        public override int DownloadProperty(IPAddress iPAddr, int httpPort, string userName, string password, ref SADeviceProperty deviceProperty)
+        {
+            SADeviceProperty prop = null;
+            if (!SADeviceProperty.IsSuccess(SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.DevRecorder, ModelNo, SADeviceProperty.FindVersion.Latest, Version, ref prop)))
+            {
+                return MakeDllRetCode((int)eErrClasses.ErrClsDownload, (int)eErrDetails.ErrNotSupportModel);
+            }
+            ProtocolHttp http = CreateHttpCtrl(iPAddr, httpPort, userName, password);
+            WebResult res = http.HttpGet("/cgi-bin/hddinfo", StdProtocolCommon.ResponseTypes.Text);
+            if (!http.IsSuccess(res.StatusCode))
+            {
+                return MakeDllRetCode((int)eErrClasses.ErrClsDownload, res.StatusCode);
+            }
+            foreach (string line in (res.ResponseString ?? string.Empty).Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int pos = line.IndexOf('=');
+                int id, value;
+                if (0 >= pos || !int.TryParse(line.Substring(0, pos), out id)) { continue; }
+                string text = line.Substring(pos + 1).Trim();
+                prop.SetValue(id, (20 == id || !int.TryParse(text, out value)) ? (object)text : value);
+            }
+            deviceProperty = prop;
+            return MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
+        }
+
         /// <summary>ログイン中の UID を CGI に埋めて HTTP のログを保存する</summary>
         public override int DownloadLog(IPAddress iPAddr, int nHttpPortNo, int nFtpPortNo, int telnetPortNo, string strUserName, string strPassword, string strSaveRootPath, ref StGetInfo getInfo)
         {
