@@ -480,6 +480,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             Text((int)SADeviceProperty.PropertyTypes.SerialNo, 0, 32, TextRules.Printable).Bind(Bindings.SerialNo),
             Bool(4),                                                        // FTP応答診断
             Def((int)SADeviceProperty.PropertyTypes.IpAddrInfo, ValueKinds.IpInfo),
+            Def((int)SADeviceProperty.PropertyTypes.Network, ValueKinds.Any),   // 検出時のネットワーク情報(EasySetup)
             Text((int)SADeviceProperty.PropertyTypes.AllowedIpAddress, 0, 15, TextRules.Host),
             Opt(8, LineSpeed),                                              // 通信速度
             Text((int)SADeviceProperty.PropertyTypes.UserName, 1, 32, TextRules.Account),

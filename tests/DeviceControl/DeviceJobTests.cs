@@ -136,7 +136,7 @@ namespace AdminConsole.Tests.DeviceControl
         {
             // The words the property CSV is written with, as PropDownload loads them at its start.
             WordingCtrl words = new WordingCtrl();
-            Assert.Equal((int)WordingCtrl.eRET.OK, words.LoadFile((int)WordingCtrl.LanguageType.ENG, new[] { Path.Combine(SharedInstance.DataPath, "words_FileIO.csv") }));
+            Assert.Equal((int)WordingCtrl.eRET.OK, words.LoadFile((int)WordingCtrl.LanguageType.ENG, new[] { Path.Combine(SharedInstance.DataPath, "words_Common.csv") }));
             SharedInstance.WordingCtrl = words;
             Lorvolin.Bus.AdminConsole.AcDocument.SADeviceProperty.CreateStaticVariableData(words);
             string folder = NewFolder();

@@ -43,11 +43,11 @@ namespace AdminConsole.Tests.EasySetup
             string data = Path.Combine(m_run, "devices.ini");
             File.WriteAllText(data, string.Join("\n", new string[] {
                 "[" + Switch + "]", "kind=switch", "model=SwitchM24PWR", "version=1.00", "mac=00:80:45:00:00:05", "user=admin", "password=12345", "telnetserver=1",
-                "[" + CameraA + "]", "kind=camera", "model=NS202", "version=1.00", "mac=" + MacA, "user=admin", "password=12345", "title=Entrance", "port=1",
-                "[" + CameraB + "]", "kind=camera", "model=NS202", "version=1.00", "mac=" + MacB, "user=admin", "password=12345", "title=Parking", "port=2",
+                "[" + CameraA + "]", "kind=camera", "model=NS202", "version=2.10", "mac=" + MacA, "user=admin", "password=12345", "title=Entrance", "port=1",
+                "[" + CameraB + "]", "kind=camera", "model=NS202", "version=2.10", "mac=" + MacB, "user=admin", "password=12345", "title=Parking", "port=2",
                 "[" + CameraX + "]", "kind=camera", "model=VP101", "version=1.00", "mac=" + MacX, "user=admin", "password=12345", "port=3",
                 "[" + Recorder + "]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:04", "user=admin", "password=12345",
-                "camport=10.77.0.14", "camportmac=00:80:45:00:01:04", "port=4", "hdd.3=1000", "hdd.4=900", "hdd.5=2", "hdd.20=SINGLE",
+                "camport=10.77.0.14", "camportmac=00:80:45:00:01:04", "port=4", "hdd.2=450", "hdd.3=1000", "hdd.4=900", "hdd.5=2", "hdd.6=0", "hdd.7=600", "hdd.20=SINGLE",
                 "[" + BadRecorder + "]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:07", "user=admin", "password=12345",
                 "camport=10.77.0.17", "camportmac=00:80:45:00:01:07", "hdd.3=1000", "hdd.4=0", "hdd.5=2", "" }));
             Run("up " + data, exe);
@@ -203,7 +203,11 @@ namespace AdminConsole.Tests.EasySetup
             DeviceCtrl.StGetInfo info = null;
             Assert.True(DeviceCtrl.IsSuccess(DeviceCtrl.GetInfo(IPAddress.Parse(recorderIp), 80, "admin", "12345", ref info)));
             MergeRecorderInfo recorder = new MergeRecorderInfo(info, (int)Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.ModelRecorder.MR_NV200);
+            // as Step1's recorder detection by CGI fills it in
+            recorder.DevType = (int)Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.eSaDeviceKinds.DevRecorder;
+            recorder.ModelNo = (int)Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.ModelRecorder.MR_NV200;
             recorder.RecPortPC.IpAddr = ConvertIp.ToInt(IPAddress.Parse(recorderIp));
+            recorder.RecPortPC.CamVersion = info.ver;
             SARecControl rec = EasySetupMain.deviceManager.CreateRecorderControl(recorder);
             Assert.NotNull(rec);
             PropRecorder prop = (PropRecorder)EasySetupMain.deviceManager.CreateRecorderProperty(recorder, rec);
@@ -219,6 +223,40 @@ namespace AdminConsole.Tests.EasySetup
             StartOnAcPc0();
             Assert.Equal(900.0, Step3HddCapacity(EasySetupSiteFixture.Recorder));
             Assert.Equal(0.0, Step3HddCapacity(EasySetupSiteFixture.BadRecorder));
+        }
+
+        [Fact]
+        public void Step4_UploadsTheCameraSettingsToTheCameras_AndWritesTheAdminConsoleFiles()
+        {
+            StartOnAcPc0();
+            List<MergeCameraInfo> saved = EasySetupMain.deviceManager.ListMergeCameraInfo;
+            EasySetupMain.deviceManager.ListMergeCameraInfo = SupportedCameras();
+            string results = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), SharedInstance.WordingCtrl.GetWord(1505));
+            try
+            {
+                CommonParts parts = new CommonParts();
+                Assert.True(parts.pubMakeCameraManagementTable());
+                foreach (DeviceCtrlAndProperty camera in EasySetupMain.deviceManager.TableCameraManager.Values)
+                {
+                    camera.DevProperty.SetValue(SADeviceProperty.eIndex.TITLE, "Gate" + camera.DevControl.IPv4Addr.ToString("X"));
+                }
+                Assert.True(parts.pubUpdtCameraSettingInfo(EasySetupMain.deviceManager.TableCameraManager));
+                foreach (MergeCameraInfo camera in EasySetupMain.deviceManager.ListMergeCameraInfo)
+                {
+                    string title = null;
+                    Assert.True(DeviceCtrl.IsSuccess(EasySetupMain.deviceManager.prvtDownloadCameraTitle(camera, ref title)));
+                    Assert.Equal("Gate" + camera.IpAddr.ToString("X"), title);
+                }
+
+                Assert.True(new Step4Ctrl().pubOutputCoordinatedFileOfAdminConsole());
+                Assert.NotEmpty(Directory.GetFiles(results, "*", SearchOption.AllDirectories));
+            }
+            finally
+            {
+                EasySetupMain.deviceManager.ListMergeCameraInfo = saved;
+                EasySetupMain.deviceManager.TableCameraManager.Clear();
+                if (Directory.Exists(results)) { Directory.Delete(results, true); }
+            }
         }
     }
 }

@@ -129,6 +129,26 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		}
 
 		/// <summary>
+		/// カメラ設定情報(DownloadProperty で取るカメラタイトル)を基本設定ページに送る
+		/// </summary>
+		public override int UploadProperty(SADeviceProperty deviceProperty, string strAdminUser, string strAdminPass)
+		{
+			if (null == deviceProperty)
+			{
+				throw new ArgumentNullException("deviceProperty");
+			}
+			ProtocolHttp httpAccess = new ProtocolHttp(m_IPAddress, m_nHttpPortNo, strAdminUser, strAdminPass);
+			int status;
+			string recv;
+			int ret = httpAccess.HttpPost("/cgi-bin/set_basic", "sTitle=" + Uri.EscapeDataString((string)deviceProperty.GetValue(SADeviceProperty.eIndex.TITLE) ?? string.Empty), out status, out recv);
+			if (!httpAccess.IsSuccess(ret))
+			{
+				return DeviceCtrl.MakeDllRetCode((int)eErrClasses.ErrClsUpload, ret);
+			}
+			return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_RET_OK, DeviceCtrl.DLL_RET_OK);
+		}
+
+		/// <summary>
 		/// カメラ設定データの取得を行う
 		/// </summary>
         /// <param name="ipAddr">IPアドレス</param>
