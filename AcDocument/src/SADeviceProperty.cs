@@ -349,6 +349,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 case SADevicePropertyTable.Bindings.ModelNo: return ModelNo;
                 case SADevicePropertyTable.Bindings.Version: return Version;
                 case SADevicePropertyTable.Bindings.SerialNo: return SerialNo;
+                case SADevicePropertyTable.Bindings.LoginAdminUserName: return LoginAdminUserName;
+                case SADevicePropertyTable.Bindings.LoginAdminPassword: return LoginAdminPassword;
             }
             object stored = m_values[def.StoreId];
             return (0 < def.Count) ? ((object[])stored)[index] : stored;
@@ -382,6 +384,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 case SADevicePropertyTable.Bindings.ModelNo: ModelNo = (int)converted; return;
                 case SADevicePropertyTable.Bindings.Version: Version = (string)converted; return;
                 case SADevicePropertyTable.Bindings.SerialNo: SerialNo = (string)converted; return;
+                case SADevicePropertyTable.Bindings.LoginAdminUserName: LoginAdminUserName = (string)converted; return;
+                case SADevicePropertyTable.Bindings.LoginAdminPassword: LoginAdminPassword = (string)converted; return;
             }
             if (0 < def.Count)
             {

@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             Any,            // 型を問わない
         }
 
-        internal enum Bindings { None, ModelNo, Version, SerialNo }
+        internal enum Bindings { None, ModelNo, Version, SerialNo, LoginAdminUserName, LoginAdminPassword }
 
         internal enum TextRules
         {
@@ -483,12 +483,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             Def((int)SADeviceProperty.PropertyTypes.Network, ValueKinds.Any),   // 検出時のネットワーク情報(EasySetup)
             Text((int)SADeviceProperty.PropertyTypes.AllowedIpAddress, 0, 15, TextRules.Host),
             Opt(8, LineSpeed),                                              // 通信速度
-            Text((int)SADeviceProperty.PropertyTypes.UserName, 1, 32, TextRules.Account),
+            Text((int)SADeviceProperty.PropertyTypes.UserName, 1, 32, TextRules.Account).Bind(Bindings.LoginAdminUserName),
             Def(10, ValueKinds.DateTime),                                   // 時刻
             Opt(11, TimeZone),                                              // タイムゾーン
             Opt(12, TimeAdjust),                                            // 時刻調整
             Text(13, 0, 128, TextRules.Host),                               // NTPサーバアドレス
-            Text((int)SADeviceProperty.PropertyTypes.Password, 1, 32, TextRules.Account),
+            Text((int)SADeviceProperty.PropertyTypes.Password, 1, 32, TextRules.Account).Bind(Bindings.LoginAdminPassword),
             Opt((int)SADeviceProperty.PropertyTypes.PerceptionAlarm, OnOff),
             Opt((int)SADeviceProperty.PropertyTypes.AutoIlluminationCorrect, OnOff),
             Int(17, 1, 2),                                                  // 日付時刻表示 1:On 2:Off
@@ -570,8 +570,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             Text((int)SADeviceProperty.PropertyTypes.Version, 0, 32, TextRules.Printable).Bind(Bindings.Version),
             Text((int)SADeviceProperty.PropertyTypes.SerialNo, 0, 32, TextRules.Printable).Bind(Bindings.SerialNo),
             Def((int)SADeviceProperty.PropertyTypes.IpAddrInfo, ValueKinds.IpInfo),
-            Text((int)SADeviceProperty.PropertyTypes.UserName, 1, 32, TextRules.Account),
-            Text((int)SADeviceProperty.PropertyTypes.Password, 1, 32, TextRules.Account),
+            Text((int)SADeviceProperty.PropertyTypes.UserName, 1, 32, TextRules.Account).Bind(Bindings.LoginAdminUserName),
+            Text((int)SADeviceProperty.PropertyTypes.Password, 1, 32, TextRules.Account).Bind(Bindings.LoginAdminPassword),
             Def((int)NetSda.ElementEnum.STGV3_CAMERA_CURRENTDATETIME, ValueKinds.DateTime),
             Opt((int)NetSda.ElementEnum.STGV3_CAMERA_ISTIMEADJUSTED, TimeAdjust),
             Text((int)NetSda.ElementEnum.STGV3_CAMERA_NTPSERVERADDRESS, 0, 128, TextRules.Host),
@@ -635,8 +635,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             Text((int)SADeviceProperty.ePropertyTypes.TYPE_ALARM_DESCRIPTION_A3, 0, 20, TextRules.Printable),
             Text((int)SADeviceProperty.ePropertyTypes.TYPE_ALARM_DESCRIPTION_A4, 0, 20, TextRules.Printable),
             Text((int)SADeviceProperty.ePropertyTypes.TYPE_ALARM_DESCRIPTION_A5, 0, 20, TextRules.Printable),
-            Text((int)SADeviceProperty.ePropertyTypes.TYPE_HTTPUSERNAME, 1, 32, TextRules.Account),
-            Text((int)SADeviceProperty.ePropertyTypes.TYPE_HTTPPASSWORD, 1, 32, TextRules.Account),
+            Text((int)SADeviceProperty.ePropertyTypes.TYPE_HTTPUSERNAME, 1, 32, TextRules.Account).Bind(Bindings.LoginAdminUserName),
+            Text((int)SADeviceProperty.ePropertyTypes.TYPE_HTTPPASSWORD, 1, 32, TextRules.Account).Bind(Bindings.LoginAdminPassword),
         };
 
         /// <summary>デコーダ</summary>
@@ -646,8 +646,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             Text((int)SADeviceProperty.PropertyTypes.Version, 0, 32, TextRules.Printable).Bind(Bindings.Version),
             Text((int)SADeviceProperty.PropertyTypes.SerialNo, 0, 32, TextRules.Printable).Bind(Bindings.SerialNo),
             Def((int)SADeviceProperty.PropertyTypes.Network, ValueKinds.IpInfo),
-            Text((int)SADeviceProperty.PropertyTypes.UserName, 1, 32, TextRules.Account),
-            Text((int)SADeviceProperty.PropertyTypes.Password, 1, 32, TextRules.Account),
+            Text((int)SADeviceProperty.PropertyTypes.UserName, 1, 32, TextRules.Account).Bind(Bindings.LoginAdminUserName),
+            Text((int)SADeviceProperty.PropertyTypes.Password, 1, 32, TextRules.Account).Bind(Bindings.LoginAdminPassword),
         };
 
         /// <summary>PoEスイッチ(MNO): 1 レコーダIP、2 SNTP取得間隔、4 レコーダ接続ポート(カメラ側/PC側)、6 カメラ情報</summary>

@@ -108,6 +108,21 @@ namespace AdminConsole.Tests.AcDocument
         }
 
         [Fact]
+        public void LoginAccount_IsTheUserNameAndPasswordThatDeviceCsvFilesCarry()
+        {
+            // The camera CSV reads/writes the ids; device control logs in with LoginAdmin*.
+            SADeviceProperty camera = Create(eSaDeviceKinds.DevCamera, ModelCamera.MC_SP302, SADeviceProperty.FindVersion.Latest, null);
+            camera.SetValue(SADeviceProperty.PropertyTypes.UserName, "admin");
+            camera.LoginAdminPassword = "pass1234";
+            Assert.Equal("admin", camera.LoginAdminUserName);
+            Assert.Equal("pass1234", camera.GetValue(SADeviceProperty.PropertyTypes.Password));
+
+            SADeviceProperty encoder = Create(eSaDeviceKinds.DevEncoder, ModelCamera.MC_GXE500, SADeviceProperty.FindVersion.Latest, null);
+            encoder.SetValue(SADeviceProperty.ePropertyTypes.TYPE_HTTPUSERNAME, "enc");
+            Assert.Equal("enc", encoder.LoginAdminUserName);
+        }
+
+        [Fact]
         public void UnsupportedPropertyOrBadValue_IsRefused()
         {
             SADeviceProperty camera = Create(eSaDeviceKinds.DevCamera, ModelCamera.MC_SP302, SADeviceProperty.FindVersion.Yes, "1.00");

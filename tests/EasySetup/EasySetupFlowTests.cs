@@ -253,9 +253,62 @@ namespace AdminConsole.Tests.EasySetup
             }
             finally
             {
+                // the other tests read the stand-in's own titles
+                foreach (KeyValuePair<string, DeviceCtrlAndProperty> camera in EasySetupMain.deviceManager.TableCameraManager)
+                {
+                    camera.Value.DevProperty.SetValue(SADeviceProperty.eIndex.TITLE, EasySetupSiteFixture.MacA == camera.Key ? "Entrance" : "Parking");
+                }
+                new CommonParts().pubUpdtCameraSettingInfo(EasySetupMain.deviceManager.TableCameraManager);
                 EasySetupMain.deviceManager.ListMergeCameraInfo = saved;
                 EasySetupMain.deviceManager.TableCameraManager.Clear();
                 if (Directory.Exists(results)) { Directory.Delete(results, true); }
+            }
+        }
+    }
+}
+
+namespace AdminConsole.Tests.EasySetup
+{
+    [Collection("EasySetup")]
+    public class EasySetupSuspendTests
+    {
+        [Fact]
+        public void Suspend_KeepsTheRecordingConditions_ForTheNextStart()
+        {
+            EasySetupStart.Init();
+            string dir = Path.Combine(Path.GetTempPath(), "EasySetupRecInfo" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "Datas"));
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                // what MainWindow's suspend does once Step3 has been shown
+                Step3Ctrl step3 = new Step3Ctrl();
+                Step3Ctrl.Step3SelectParam conditions = step3.stStep3SelectParam;
+                conditions._firstSetflag = true;
+                conditions._CamResolution = new int[64];
+                conditions._CamResolution[1] = 3;
+                conditions._PreservDays = 12;
+                conditions._RecMode = 1;
+                conditions._ScheRecStartHour1 = 8;
+                conditions._ScheRecEndHour1 = 18;
+                step3.Step3Load(conditions);
+                Assert.True(step3.pubOutputRecInfoComponent());
+
+                int err = 0;
+                bool recInfoErr = false;
+                Step3Ctrl.Step3SelectParam back = new Step3Ctrl().pubGetRecInfoFromFile(ref err, ref recInfoErr);
+                Assert.Equal(0, err);
+                Assert.Equal(12, back._PreservDays);
+                Assert.Equal(1, back._RecMode);
+                Assert.Equal(8, back._ScheRecStartHour1);
+                Assert.Equal(18, back._ScheRecEndHour1);
+                Assert.Equal(3, back._CamResolution[1]);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                Directory.Delete(dir, true);
             }
         }
     }

@@ -42,24 +42,25 @@ namespace AdminConsole.Tests.Tools
             string result = null;
             new ToolRun(typeof(DownloadForm))
                 .Expect<DownloadForm>(f => { ToolRun.Type(f, "lblSavePath", dir); ToolRun.Click(f, "btnAdd_Click"); })
-                .Expect<CmnDeviceInfoForm>(d => D.Fill(d, F.CameraB, F.Recorder, F.User))
+                .Expect<CmnDeviceInfoForm>(d => D.Fill(d, F.CameraA, F.Recorder, F.User))
                 .Expect<DownloadForm>(Start)
                 .ExpectMessage("Download completed", DialogResult.OK)
                 .Expect<DownloadForm>(f =>
                 {
-                    result = Result(f, 0) + "|" + Result(f, 1);
+                    result = Result(f, 0) + "|" + Result(f, 1) + "|" + Result(f, 2);
                     saved = Directory.GetDirectories(dir).SelectMany(Directory.GetFiles).Select(Path.GetFileName).OrderBy(n => n).ToArray();
                     ToolRun.Click(f, "btnOpenDeviceInfoFile_Click");
                 })
                 .ExpectMessage("Confirmation", DialogResult.Yes)
                 .Expect<SelectTargetDeviceInformationFileForm>(s => D.Choose(s, SelectTargetDeviceInformationFileForm.FileTypes.SystemAdminSetupCsvFile, Directory.GetDirectories(dir)[0]))
-                .Expect<DownloadForm>(f => D.When(() => 1 == D.List(f).Items.Count, () => { opened = D.List(f).Items.Count; f.Close(); }))
+                .Expect<DownloadForm>(f => D.When(() => 2 == D.List(f).Items.Count, () => { opened = D.List(f).Items.Count; f.Close(); }))
                 .Run();
 
-            Assert.Equal("1 SN0003 |1 SN0004 ", result);
+            Assert.Equal("1 SN0002 |1 SN0003 |1 SN0004 ", result);
             Assert.Matches(@"^\d{8}_\d{6}$", Path.GetFileName(Assert.Single(Directory.GetDirectories(dir))));
+            // Both cameras share the one CsvCamera.csv and load back from it.
             Assert.Equal(3, saved.Length);
-            Assert.Equal(1, opened);
+            Assert.Equal(2, opened);
             Directory.Delete(dir, true);
         }
 

@@ -121,6 +121,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         protected bool m_IsExecOpenFtpPort = false;
         protected Dictionary<int, string> m_CgiParameterNameTable;
         protected List<CGIText> m_UploadCgiSequence;
+        /// <summary>この一括ダウンロードで取得したカメラ(共有の CsvCamera.csv に全台をまとめて書く)</summary>
+        private readonly List<SADeviceProperty> m_downloadedCameras = new List<SADeviceProperty>();
         #endregion
 
         /// <summary>最初の使用の前に静的な初期化(Init)を行う</summary>
@@ -860,8 +862,18 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
                         {
                             prop.SerialNo = info.serialNo;
                             FileErrorInformation[] errs = null;
-                            int fileRet = new FileDeviceProperty().Save(null, null, null, null, new SADeviceProperty[] { prop },
-                                FileDeviceProperty.FileFormat.CSV, savePath, out errs);
+                            int fileRet;
+                            SharedInstance.Lock(true);
+                            try
+                            {
+                                m_downloadedCameras.Add(prop);
+                                fileRet = new FileDeviceProperty().Save(null, null, null, null, m_downloadedCameras.ToArray(),
+                                    FileDeviceProperty.FileFormat.CSV, savePath, out errs);
+                            }
+                            finally
+                            {
+                                SharedInstance.Lock(false);
+                            }
                             if (!FileCtrl.IsSuccess(fileRet))
                             {
                                 ret = MakeDllRetCode((int)eErrClasses.ErrClsDownload, (int)eErrDetails.ErrFileError);

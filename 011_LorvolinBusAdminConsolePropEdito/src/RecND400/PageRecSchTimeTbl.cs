@@ -83,7 +83,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
         }
 
-        private static void SetRow(int day, int row, TimeTableSetInfo info)
+        /// <summary>ND400 のタイムテーブルには FTP 送信の項目（115）がある。</summary>
+        protected virtual bool HasFtpSend { get { return true; } }
+
+        private void SetRow(int day, int row, TimeTableSetInfo info)
         {
             SetIfChanged(105, day, row, info.StartHour);
             SetIfChanged(106, day, row, info.StartMinute);
@@ -91,7 +94,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             SetIfChanged(108, day, row, info.EndMinute);
             SetIfChanged(112, day, row, info.Program);
             SetIfChanged(113, day, row, info.Event);
-            SetIfChanged(115, day, row, info.FtpSend);
+            if (HasFtpSend) SetIfChanged(115, day, row, info.FtpSend);
             SetIfChanged(116, day, row, info.FtpAlarm);
             SetIfChanged(117, day, row, info.AlarmMsg);
             SetIfChanged(118, day, row, info.MelbetecAlarm);
