@@ -1,7 +1,9 @@
 // Stand-in for the cameras, recorders and switches: what the PoE switch (MNO) answers EasySetup over
 // Telnet, and the recorder's HDD figures (GET /cgi-bin/hddinfo). The switch's CLI commands: "show mac address-table" lists every other device of the data
 // file that has a "port=N" key (a recorder with both of its MACs), "mac address-table aging-time N"
-// keeps N as the switch's "agingtime", "copy running-config startup-config" and "reload" are taken.
+// keeps N as the switch's "agingtime", "sntp server IP" / "sntp poll-interval N" keep the SNTP
+// settings, "show running-config" prints those three, "copy running-config startup-config" and
+// "reload" are taken.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -39,6 +41,16 @@ namespace DeviceStandIn
                 if (!int.TryParse(words[3], out seconds)) return "% Invalid input\n";
                 d.Set("agingtime", seconds.ToString());
                 return "\n";
+            }
+            if (3 == words.Length && "sntp" == words[0] && ("server" == words[1] || "poll-interval" == words[1]))
+            {
+                d.Set("sntp" + words[1], words[2]);
+                return "\n";
+            }
+            if (line == "show running-config")
+            {
+                return string.Format("mac address-table aging-time {0}\nsntp server {1}\nsntp poll-interval {2}\n",
+                    d.Get("agingtime", "300"), d.Get("sntpserver"), d.Get("sntppoll-interval"));
             }
             if (line == "copy running-config startup-config" || line == "reload")
             {

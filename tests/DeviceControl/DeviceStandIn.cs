@@ -1,7 +1,3 @@
-using System;
-using System.Diagnostics;
-using System.IO;
-using Lorvolin.Bus.AdminConsole.AcCommon;
 using Xunit;
 
 namespace AdminConsole.Tests.DeviceControl
@@ -10,7 +6,7 @@ namespace AdminConsole.Tests.DeviceControl
     /// Starts the device stand-in (stubs/netns.sh up, namespace "acdev", PC side 10.77.0.1) with two
     /// cameras and a recorder whose model names the suite's model tables know; stops it at the end.
     /// </summary>
-    public sealed class DevicesFixture : IDisposable
+    public sealed class DevicesFixture : StandInNetwork
     {
         public const string CameraA = "10.77.0.2";
         public const string CameraB = "10.77.0.3";
@@ -21,33 +17,7 @@ namespace AdminConsole.Tests.DeviceControl
         public const string User = "admin";
         public const string Password = "12345";
 
-        private readonly string m_script;
-        private readonly string m_run = Path.Combine(Path.GetTempPath(), "acstandin-devctl");
-
-        public DevicesFixture()
-        {
-            string dir = Path.GetDirectoryName(new Uri(typeof(DevicesFixture).Assembly.CodeBase).LocalPath);
-            string root = dir, exe = null;
-            while (null != root && !File.Exists(Path.Combine(root, "stubs", "netns.sh")))
-            {
-                if (null == exe && File.Exists(Path.Combine(root, "DeviceStandIn.exe")))
-                {
-                    exe = Path.Combine(root, "DeviceStandIn.exe");
-                }
-                root = Path.GetDirectoryName(root);
-            }
-            if (null == root || null == exe)
-            {
-                throw new InvalidOperationException("stubs/netns.sh or DeviceStandIn.exe not found above " + dir);
-            }
-            m_script = Path.Combine(root, "stubs", "netns.sh");
-            Directory.CreateDirectory(m_run);
-            if (null == SharedInstance.AppLog)
-            {
-                SharedInstance.AppLog = new AppLogCtrl(Path.Combine(m_run, "applog.txt"));
-            }
-            string data = Path.Combine(m_run, "devices.ini");
-            File.WriteAllText(data, string.Join("\n", new string[] {
+        public DevicesFixture() : base("acstandin-devctl",
                 "[" + CameraA + "]", "kind=camera", "model=SP302", "version=1.20", "mac=00:80:45:00:00:02", "serial=SN0002",
                 "user=" + User, "password=" + Password, "title=Entrance", "ftpserver=1", "telnetserver=1",
                 "file./log/system.log=boot ok\\nnetwork up", "file./var/log/messages=kernel: eth0 up",
@@ -61,34 +31,8 @@ namespace AdminConsole.Tests.DeviceControl
                 "file./setup/current.dat=REC SETUP", "file./face/face.bin=FACEDATA",
                 "file./log/facealarmlog.csv=1,face alarm", "file./log/statistics.csv=ch1,3",
                 "[" + CameraC + "]", "kind=camera", "model=SP302", "version=1.20", "mac=" + MacC, "serial=SN0005",
-                "user=" + User, "password=" + Password, "mask=255.255.255.0", "gateway=10.77.0.1", "" }));
-            Run("up " + data, exe);
-        }
-
-        public void Dispose()
+                "user=" + User, "password=" + Password, "mask=255.255.255.0", "gateway=10.77.0.1")
         {
-            Run("down", null);
-        }
-
-        private void Run(string args, string exe)
-        {
-            ProcessStartInfo psi = new ProcessStartInfo("bash", m_script + " " + args);
-            psi.UseShellExecute = false;
-            psi.RedirectStandardError = true;
-            psi.EnvironmentVariables["STANDIN_RUN"] = m_run;
-            if (null != exe)
-            {
-                psi.EnvironmentVariables["STANDIN_EXE"] = exe;
-            }
-            using (Process p = Process.Start(psi))
-            {
-                string err = p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                if (0 != p.ExitCode)
-                {
-                    throw new InvalidOperationException("netns.sh " + args + " failed: " + err);
-                }
-            }
         }
     }
 

@@ -19,29 +19,15 @@ namespace AdminConsole.Tests.EasySetup
     /// <summary>
     /// The stand-in site for the wizard: a PoE switch (Telnet CLI, MAC table by port), two cameras of
     /// supported models on ports 1 and 2, a camera of an unsupported model on port 3 and a recorder on
-    /// port 4. Runs stubs/netns.sh up/down like StandInFixture, with this data file.
+    /// port 4 (it reports its disk sizes), a recorder reporting a zero disk size.
     /// </summary>
-    public sealed class EasySetupSiteFixture : IDisposable
+    public sealed class EasySetupSiteFixture : StandInNetwork
     {
         public const string Switch = "10.77.0.5";
         public const string CameraA = "10.77.0.2", CameraB = "10.77.0.3", CameraX = "10.77.0.6", Recorder = "10.77.0.4", BadRecorder = "10.77.0.7";
         public const string MacA = "00:80:45:00:00:02", MacB = "00:80:45:00:00:03", MacX = "00:80:45:00:00:06";
-        private readonly string m_script;
-        private readonly string m_run = Path.Combine(Path.GetTempPath(), "acstandin-easysetup");
 
-        public EasySetupSiteFixture()
-        {
-            string dir = Path.GetDirectoryName(new Uri(typeof(EasySetupSiteFixture).Assembly.CodeBase).LocalPath);
-            string root = dir, exe = null;
-            while (null != root && !File.Exists(Path.Combine(root, "stubs", "netns.sh")))
-            {
-                if (null == exe && File.Exists(Path.Combine(root, "DeviceStandIn.exe"))) { exe = Path.Combine(root, "DeviceStandIn.exe"); }
-                root = Path.GetDirectoryName(root);
-            }
-            m_script = Path.Combine(root, "stubs", "netns.sh");
-            Directory.CreateDirectory(m_run);
-            string data = Path.Combine(m_run, "devices.ini");
-            File.WriteAllText(data, string.Join("\n", new string[] {
+        public EasySetupSiteFixture() : base("acstandin-easysetup",
                 "[" + Switch + "]", "kind=switch", "model=SwitchM24PWR", "version=1.00", "mac=00:80:45:00:00:05", "user=admin", "password=12345", "telnetserver=1",
                 "[" + CameraA + "]", "kind=camera", "model=NS202", "version=2.10", "mac=" + MacA, "user=admin", "password=12345", "title=Entrance", "port=1",
                 "[" + CameraB + "]", "kind=camera", "model=NS202", "version=2.10", "mac=" + MacB, "user=admin", "password=12345", "title=Parking", "port=2",
@@ -49,28 +35,8 @@ namespace AdminConsole.Tests.EasySetup
                 "[" + Recorder + "]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:04", "user=admin", "password=12345",
                 "camport=10.77.0.14", "camportmac=00:80:45:00:01:04", "port=4", "hdd.2=450", "hdd.3=1000", "hdd.4=900", "hdd.5=2", "hdd.6=0", "hdd.7=600", "hdd.20=SINGLE",
                 "[" + BadRecorder + "]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:07", "user=admin", "password=12345",
-                "camport=10.77.0.17", "camportmac=00:80:45:00:01:07", "hdd.3=1000", "hdd.4=0", "hdd.5=2", "" }));
-            Run("up " + data, exe);
-        }
-
-        public void Dispose()
+                "camport=10.77.0.17", "camportmac=00:80:45:00:01:07", "hdd.3=1000", "hdd.4=0", "hdd.5=2")
         {
-            Run("down", null);
-        }
-
-        private void Run(string args, string exe)
-        {
-            ProcessStartInfo psi = new ProcessStartInfo("bash", m_script + " " + args);
-            psi.UseShellExecute = false;
-            psi.RedirectStandardError = true;
-            psi.EnvironmentVariables["STANDIN_RUN"] = m_run;
-            if (null != exe) { psi.EnvironmentVariables["STANDIN_EXE"] = exe; }
-            using (Process p = Process.Start(psi))
-            {
-                string err = p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                if (0 != p.ExitCode) { throw new InvalidOperationException("netns.sh " + args + " failed: " + err); }
-            }
         }
     }
 
@@ -223,6 +189,38 @@ namespace AdminConsole.Tests.EasySetup
             StartOnAcPc0();
             Assert.Equal(900.0, Step3HddCapacity(EasySetupSiteFixture.Recorder));
             Assert.Equal(0.0, Step3HddCapacity(EasySetupSiteFixture.BadRecorder));
+        }
+
+        [Fact]
+        public void Step4_UploadsTheSntpSettingsToTheSwitch()
+        {
+            StartOnAcPc0();
+            DetectedDeviceInfoCamera found = DetectCameras(4).Find(c => "00:80:45:00:00:05" == ConvertMAC.ToString(c.MacAddr, ":"));
+            Assert.NotNull(found);
+            bool isMno = false;
+            MNOControl mno = null;
+            SADeviceProperty mnoProperty = null;
+            CommonParts parts = new CommonParts();
+            Assert.Equal(0, parts.pubCreateInstanceOfMNO(new MergeCameraInfo(found), ref isMno, ref mno, ref mnoProperty));
+            EasySetupMain.deviceManager.MnoSwitchControl = mno;
+            EasySetupMain.deviceManager.MnoSwitchProperty = mnoProperty;
+            EasySetupMain.mainWindow.m_IsMnoSwitch = true;
+            try
+            {
+                Assert.True(parts.pubSetSwitchInfo());
+                Assert.True(parts.pubUpdtMnoSwitchSettingInfo(mno, mnoProperty));
+            }
+            finally
+            {
+                EasySetupMain.mainWindow.m_IsMnoSwitch = false;
+            }
+            ProtocolTelnet telnet = new ProtocolTelnet();
+            Assert.True(telnet.IsSuccess(telnet.Connect(IPAddress.Parse(EasySetupSiteFixture.Switch), 23, 5000, "admin", "12345")));
+            string config = null;
+            telnet.SendCommand("show running-config", 3000, ref config);
+            telnet.Disconnect();
+            Assert.Contains("sntp server " + DeviceManager.REC_IP_ADDRESS_1, config);
+            Assert.Contains("sntp poll-interval " + EasySetupMain.deviceManager.SntpPollInterval, config);
         }
 
         [Fact]

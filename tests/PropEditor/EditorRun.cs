@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -103,6 +104,9 @@ namespace AdminConsole.Tests.PropEditor
                     top.BeginInvoke((MethodInvoker)(() =>
                     {
                         if (form.IsDisposed || !form.Visible) { handled = null; return; }
+                        // A dialog just closed may still be in its modal loop, which would run this step
+                        // before ShowDialog returns to the window below; look again once the loop has ended.
+                        if (RunLoops() > 1 + OpenForms().FindAll(o => o.Modal && o.Visible).Count) { handled = null; return; }
                         m_seen.Add(form.GetType().Name + " \"" + form.Text + "\"");
                         if (null != Messages && form.GetType().Name == "MessageBoxForm" &&
                             (0 == m_steps.Count || !m_steps.Peek().Key(form)))
@@ -183,6 +187,18 @@ namespace AdminConsole.Tests.PropEditor
             List<Form> forms = new List<Form>();
             try { foreach (Form f in Application.OpenForms) forms.Add(f); } catch (InvalidOperationException) { }
             return forms;
+        }
+
+        /// <summary>Message loops (Mono's Application.RunLoop: the main one and one per modal dialog) the UI thread is in.</summary>
+        private static int RunLoops()
+        {
+            int n = 0;
+            foreach (StackFrame frame in new StackTrace().GetFrames())
+            {
+                MethodBase m = frame.GetMethod();
+                if (null != m && "RunLoop" == m.Name && typeof(Application) == m.DeclaringType) n++;
+            }
+            return n;
         }
 
         private static Form TopForm()

@@ -146,7 +146,6 @@ namespace AdminConsole.Tests.PropEditor
                 .Expect<MainForm>(f =>
                 {
                     MainApp.PropRec.GetValue(126, 1, ref reread);
-                    System.IO.File.AppendAllText("/tmp/h15/diag.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " reread=" + reread + " now=" + EditorRun.Field<string>(f, "m_nowEditFile") + " mode=" + MainApp.ApplicationMode + " st=" + new StackTrace().ToString().Replace("\n"," | ") + "\n");
                     File.Copy(saved, misfit);
                     EditorRun.Later(f, "MenuOpen_Click");
                 })

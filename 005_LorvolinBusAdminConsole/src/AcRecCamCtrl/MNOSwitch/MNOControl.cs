@@ -91,6 +91,17 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
             return ExecuteCli(IPv4Addr, m_strAdminUserName, m_strAdminPassword, new string[] { "reload" }, ref resp);
         }
 
+        /// <summary>設定(ID 1: SNTP サーバ, ID 2: ポーリング間隔[秒])を CLI で書き、保存する</summary>
+        public override int UploadProperty(SADeviceProperty deviceProperty, string strAdminUser, string strAdminPass)
+        {
+            if (null == deviceProperty) { throw new ArgumentNullException("deviceProperty"); }
+            string resp = null;
+            return ExecuteCli(IPv4Addr, strAdminUser, strAdminPass, new string[] {
+                "sntp server " + Convert.ToString(deviceProperty.GetValue(1)),
+                "sntp poll-interval " + Convert.ToString(deviceProperty.GetValue(2)),
+                "copy running-config startup-config" }, ref resp);
+        }
+
         /// <summary>"show mac address-table" の MAC とポート番号の一覧</summary>
         public int DownloadShowMacAddressList(ref List<MacAddressInformation> macList)
         {
