@@ -87,6 +87,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			SetUpTMP[c] = uploadFile;
 			t.DeviceState = SystemAdmin.eProgressDeviceStates.Run;
 			SaCamStdafx2.ether_cam[c].cam_inf = ToCamInf(t.ModelNo);
+			// The slot's model name comes from this camera's getinfo; one left by another job (SetupCsv
+			// writes slot 0) would fail get_CAM_ETHE_VER's model check.
+			SaCamStdafx2.camType[c] = string.Empty;
 			SaCamStdafx2.ether_cam[c].ip_addr = IPAddress[c];
 			SaCamStdafx2.ether_cam[c].http_port = t.HttpPort;
 			SaCamStdafx2.ether_cam[c].ftpPort = t.FtpPort;
