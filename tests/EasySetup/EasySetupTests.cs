@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -15,6 +16,7 @@ namespace AdminConsole.Tests.EasySetup
     internal static class EasySetupStart
     {
         private static readonly object s_lock = new object();
+        private static WordingCtrl s_words;
 
         public static void Init()
         {
@@ -24,14 +26,16 @@ namespace AdminConsole.Tests.EasySetup
                 {
                     SharedInstance.AppLog = new AppLogCtrl(Path.Combine(Path.GetTempPath(), "EasySetupTests.log"));
                 }
-                if (null == SharedInstance.WordingCtrl)
+                // EasySetup's own words, whatever another part's tests loaded before.
+                SharedInstance.Language = WordingCtrl.LanguageType.ENG;
+                if (null == s_words)
                 {
-                    SharedInstance.Language = WordingCtrl.LanguageType.ENG;
                     WordingCtrl words = new WordingCtrl();
                     Assert.Equal(0, words.LoadFile((int)SharedInstance.Language,
                         new string[] { Path.Combine(SharedInstance.DataPath, "words_Common.csv"), Path.Combine(SharedInstance.DataPath, "words_EasySetup.csv") }));
-                    SharedInstance.WordingCtrl = words;
+                    s_words = words;
                 }
+                SharedInstance.WordingCtrl = s_words;
                 if (null == EasySetupMain.deviceManager)
                 {
                     EasySetupMain.deviceManager = new DeviceManager();
@@ -46,6 +50,74 @@ namespace AdminConsole.Tests.EasySetup
             MethodInfo load = typeof(EasySetupMain).GetMethod("prvtLoadEasySetupXMLFile", BindingFlags.NonPublic | BindingFlags.Static);
             return (bool)load.Invoke(null, null);
         }
+    }
+
+    /// <summary>
+    /// EasySetup's start changes the whole process: SharedInstance's words, language, log and default
+    /// accounts, and the models EasySetup.xml leaves out are removed from DeviceCtrl's and
+    /// SADeviceProperty's model tables. The other parts' tests run in the same process, so all of it is
+    /// given back as it was once EasySetup's tests are done.
+    /// </summary>
+    public sealed class EasySetupProcessState : IDisposable
+    {
+        private readonly Dictionary<PropertyInfo, object> m_shared = new Dictionary<PropertyInfo, object>();
+        private readonly Dictionary<int, Dictionary<string, Type>>[] m_ctrlModels;
+        private readonly IList m_propertyRows;
+        private readonly object[] m_propertyRowsSaved;
+
+        public EasySetupProcessState()
+        {
+            foreach (PropertyInfo p in typeof(SharedInstance).GetProperties(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (p.CanWrite) { m_shared[p] = p.GetValue(null); }
+            }
+            // DeviceCtrl's static constructor fills the table.
+            DeviceCtrl.IsSupportedModel(Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.eSaDeviceKinds.DevCamera, 0);
+            Dictionary<int, Dictionary<string, Type>>[] ctrl = CtrlModels();
+            m_ctrlModels = Array.ConvertAll(ctrl, t => new Dictionary<int, Dictionary<string, Type>>(t));
+            m_propertyRows = (IList)PropertyTable().GetField("s_rows", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            m_propertyRowsSaved = new object[m_propertyRows.Count];
+            m_propertyRows.CopyTo(m_propertyRowsSaved, 0);
+            // EasySetup starts in a process of its own, with the property definitions of every model
+            // (another part's tests may have removed some).
+            SetPropertyRows((IList)PropertyTable().GetMethod("CreateRows", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+        }
+
+        public void Dispose()
+        {
+            foreach (KeyValuePair<PropertyInfo, object> p in m_shared) { p.Key.SetValue(null, p.Value); }
+            Dictionary<int, Dictionary<string, Type>>[] ctrl = CtrlModels();
+            for (int k = 0; k < ctrl.Length; k++)
+            {
+                ctrl[k].Clear();
+                foreach (KeyValuePair<int, Dictionary<string, Type>> model in m_ctrlModels[k]) { ctrl[k].Add(model.Key, model.Value); }
+            }
+            SetPropertyRows(m_propertyRowsSaved);
+        }
+
+        private void SetPropertyRows(IEnumerable rows)
+        {
+            lock (m_propertyRows)
+            {
+                m_propertyRows.Clear();
+                foreach (object row in rows) { m_propertyRows.Add(row); }
+            }
+        }
+
+        private static Dictionary<int, Dictionary<string, Type>>[] CtrlModels()
+        {
+            return (Dictionary<int, Dictionary<string, Type>>[])typeof(DeviceCtrl).GetField("m_SupportedCtrlClassTypes", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        private static Type PropertyTable()
+        {
+            return typeof(Lorvolin.Bus.AdminConsole.AcDocument.SADeviceProperty).Assembly.GetType("Lorvolin.Bus.AdminConsole.AcDocument.SADevicePropertyTable");
+        }
+    }
+
+    [CollectionDefinition("EasySetup")]
+    public class EasySetupCollection : ICollectionFixture<EasySetupProcessState>
+    {
     }
 
     [Collection("EasySetup")]
