@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Text;
 using Microsoft.Win32;
 using Lorvolin.Bus.AdminConsole.AcLangString;
 
@@ -61,8 +63,16 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         {
         }
 
+        // 本体(ヘッダの後)の記録: 項目番号(int)、平らな添字(int)、型(byte)、値。項目番号 0 で終わる。
+        // 記録のない値は定義表の既定値なので、本体がすべて 0 のファイルは既定値のみ
+        private const byte c_TagInt = 1;       // int 4バイト
+        private const byte c_TagBool = 2;      // 1バイト(0/1)
+        private const byte c_TagFloat = 3;     // 4バイト
+        private const byte c_TagBytes = 4;     // 長さ(int)+バイト列(IPアドレス)
+        private const byte c_TagString = 5;    // 長さ(int)+UTF-8
+
         /// <summary>
-        /// バイナリファイルの読み込み(ファイルの内容のまま保持する)
+        /// バイナリファイルの読み込み(既定値に戻してから、本体の記録の値を設定する)
         /// </summary>
         protected override int LoadBin(string fileName, RecProperties propRec)
         {
@@ -72,12 +82,70 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             {
                 return ret;
             }
+            propRec.InitFuncs(true);
+            try
+            {
+                BinaryReader br = new BinaryReader(new MemoryStream(image, c_HeaderSize, image.Length - c_HeaderSize));
+                int id;
+                while (0 != (id = br.ReadInt32()))
+                {
+                    int index = br.ReadInt32();
+                    byte tag = br.ReadByte();
+                    object value;
+                    switch (tag)
+                    {
+                        case c_TagInt:
+                            value = br.ReadInt32();
+                            break;
+                        case c_TagBool:
+                            byte b = br.ReadByte();
+                            if (1 < b)
+                            {
+                                return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
+                            }
+                            value = (1 == b);
+                            break;
+                        case c_TagFloat:
+                            value = br.ReadSingle();
+                            break;
+                        case c_TagBytes:
+                            value = ReadBlock(br);
+                            break;
+                        case c_TagString:
+                            value = Encoding.UTF8.GetString(ReadBlock(br));
+                            break;
+                        default:
+                            return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
+                    }
+                    if (0 != propRec.SetValueAt(id, index, value))
+                    {
+                        AppLog.Write(string.Format("Nd400 Setup Error!:{0:D}[{1:D}] {2}", id, index, value));
+                        return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                // 記録が本体の終わりを越える
+                return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
+            }
             KeepSetupImage(propRec, image);
             return (int)AppRetCode.ID.OK;
         }
 
+        //----- 長さ付きのバイト列(本体の終わりを越える長さは例外)
+        private static byte[] ReadBlock(BinaryReader br)
+        {
+            int len = br.ReadInt32();
+            if (len < 0 || len > br.BaseStream.Length - br.BaseStream.Position)
+            {
+                throw new EndOfStreamException();
+            }
+            return br.ReadBytes(len);
+        }
+
         /// <summary>
-        /// バイナリファイルの書き込み
+        /// バイナリファイルの書き込み(既定値と異なる値を本体の記録にする)
         /// </summary>
         protected override int SaveBin(RecProperties propRec, string strFileName)
         {
@@ -86,6 +154,26 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             {
                 return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
             }
+            MemoryStream body = new MemoryStream();
+            BinaryWriter bw = new BinaryWriter(body);
+            propRec.GetChangedValues((id, index, value) =>
+            {
+                bw.Write(id);
+                bw.Write(index);
+                if (value is int) { bw.Write(c_TagInt); bw.Write((int)value); }
+                else if (value is bool) { bw.Write(c_TagBool); bw.Write((bool)value); }
+                else if (value is float) { bw.Write(c_TagFloat); bw.Write((float)value); }
+                else if (value is byte[]) { bw.Write(c_TagBytes); bw.Write(((byte[])value).Length); bw.Write((byte[])value); }
+                else { byte[] s = Encoding.UTF8.GetBytes((string)value); bw.Write(c_TagString); bw.Write(s.Length); bw.Write(s); }
+            });
+            bw.Write(0);
+            byte[] records = body.ToArray();
+            if (records.Length > image.Length - c_HeaderSize)
+            {
+                return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
+            }
+            Array.Clear(image, c_HeaderSize, image.Length - c_HeaderSize);
+            Array.Copy(records, 0, image, c_HeaderSize, records.Length);
             return WriteSetupFile(strFileName, image);
         }
 

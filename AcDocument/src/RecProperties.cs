@@ -449,6 +449,37 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
         #endregion
 
+        #region 設定ファイルとの受け渡し
+        /// <summary>既定値と異なる値を項目番号順に渡す（項目番号, 平らな添字, 値）</summary>
+        public void GetChangedValues(Action<int, int, object> take)
+        {
+            List<int> ids = new List<int>(m_values.Keys);
+            ids.Sort();
+            foreach (int id in ids)
+            {
+                object def = m_defs[id].Default;
+                object[] arr = m_values[id];
+                for (int i = 0; i < arr.Length; i++)
+                {
+                    if (!Equals(arr[i], def) && !SameBytes(arr[i], def)) take(id, i, CloneValue(arr[i]));
+                }
+            }
+        }
+
+        /// <summary>平らな添字で値を検査して設定する（設定ファイルの読み込み用）</summary>
+        public int SetValueAt(int id, int index, object value)
+        {
+            RecPropertiesTable.Def def;
+            object[] arr;
+            if (!m_defs.TryGetValue(id, out def) || !def.HasValue || !m_values.TryGetValue(id, out arr)) return Fail(ErrId);
+            if (index < 0 || index >= arr.Length) return Fail(ErrIndex);
+            int ret = Check(id, new int[0], value);
+            if (ret != ErrNone) return ret;
+            arr[index] = def.Coerce(value);
+            return ErrNone;
+        }
+        #endregion
+
         #region 機種ごとの判定（ND4 カメラ登録・録画設定）
         // カメラ機種と圧縮方式の組番号 = 機種 * 16 + 圧縮。組み合わせがなければ負。
         public virtual int ConvertCamModelCompress(int model, int compress)
