@@ -1021,7 +1021,7 @@ namespace EasySetup
                     }
 
                     DeviceCtrlAndProperty tempValues = new DeviceCtrlAndProperty(dev, devProperty);
-                    tempValues.DevProperty.SetValue(6, info);
+                    tempValues.DevProperty.SetValue((int)SADeviceProperty.PropertyTypes.IpAddrInfo, info);
                     // Entries are keyed by the colon-separated MAC string. A duplicate MAC makes
                     // Add throw, which ends as AdminConsoleException(64).
                     string tempName = ConvertMAC.ToString(info.MacAddr, ":");
@@ -1091,8 +1091,8 @@ namespace EasySetup
                     DeviceCtrlAndProperty tempValues = new DeviceCtrlAndProperty(dev, devProperty);
                     // Index 0 takes the camera-side port and index 1 the PC-side port, so the
                     // property carries the addresses set on the merge info.
-                    tempValues.DevProperty.SetValue(4, 0, info.RecPortCamera);
-                    tempValues.DevProperty.SetValue(4, 1, info.RecPortPC);
+                    ((PropRecorder)tempValues.DevProperty).IpAddrInfo[0] = info.RecPortCamera;
+                    ((PropRecorder)tempValues.DevProperty).IpAddrInfo[1] = info.RecPortPC;
                     // Keyed by the MergeRecorderInfo object itself, not by a MAC string.
                     EasySetupMain.deviceManager.TableRecorderManager.Add(info, tempValues);
                 }

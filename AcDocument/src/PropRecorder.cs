@@ -255,19 +255,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             RegistCamera[channel] = info;
         }
 
-        /// <summary>チャンネルに登録したカメラの機器プロパティを返します。</summary>
+        /// <summary>チャンネルに登録したカメラの機器プロパティを返します(未登録のチャンネルは null)。</summary>
         public int GetRegistedDeviceProperty(int channel, ref SADeviceProperty deviceProperty)
         {
             if (channel < 0 || channel >= RegistCamera.Length)
             {
                 return RET_BAD_PARAMETER;
             }
-            RegistCameraInfo info = RegistCamera[channel];
-            if (null == info || !info.m_bRegistCamera || null == info.DeviceProperty)
-            {
-                return RET_NOT_SUPPORT_PROPERTY;
-            }
-            deviceProperty = info.DeviceProperty;
+            deviceProperty = (null == RegistCamera[channel]) ? null : RegistCamera[channel].DeviceProperty;
             return RET_OK;
         }
 

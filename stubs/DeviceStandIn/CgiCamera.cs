@@ -61,11 +61,16 @@ namespace DeviceStandIn
             return HttpReply.Text("OK\r\n");
         }
 
-        /// <summary>Initialises the device settings: the title goes back to the model name.</summary>
+        /// <summary>Initialises the device settings: the title goes back to the model name. POST cmd=restart counts a restart.</summary>
         [Cgi("/cgi-bin/initial")]
         static HttpReply Initial(Device d, HttpRequest r)
         {
             string cmd;
+            if ("POST" == r.Method && r.Form().TryGetValue("cmd", out cmd) && "restart" == cmd)
+            {
+                d.Set("restarts", (d.GetInt("restarts", 0) + 1).ToString());
+                return HttpReply.Text("OK\r\n");
+            }
             if (!r.Query.TryGetValue("cmd", out cmd) || "data" != cmd)
             {
                 return HttpReply.Text("bad parameter", 400);

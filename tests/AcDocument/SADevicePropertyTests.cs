@@ -193,7 +193,8 @@ namespace AdminConsole.Tests.AcDocument
             camera.Title = "gate";
 
             SADeviceProperty registered = null;
-            Assert.False(SADeviceProperty.IsSuccess(recorder.GetRegistedDeviceProperty(2, ref registered)));
+            Assert.True(SADeviceProperty.IsSuccess(recorder.GetRegistedDeviceProperty(2, ref registered)));
+            Assert.Null(registered);
             recorder.RegistDevice(2, ModelCamera.MC_SP302, eSaImageCompressionKinds.IMGC_H264_1, camera);
             Assert.True(SADeviceProperty.IsSuccess(recorder.GetRegistedDeviceProperty(2, ref registered)));
             Assert.Same(camera, registered);

@@ -192,39 +192,7 @@ namespace AdminConsole.Tests.EasySetup
         }
 
         [Fact]
-        public void Step4_UploadsTheSntpSettingsToTheSwitch()
-        {
-            StartOnAcPc0();
-            DetectedDeviceInfoCamera found = DetectCameras(4).Find(c => "00:80:45:00:00:05" == ConvertMAC.ToString(c.MacAddr, ":"));
-            Assert.NotNull(found);
-            bool isMno = false;
-            MNOControl mno = null;
-            SADeviceProperty mnoProperty = null;
-            CommonParts parts = new CommonParts();
-            Assert.Equal(0, parts.pubCreateInstanceOfMNO(new MergeCameraInfo(found), ref isMno, ref mno, ref mnoProperty));
-            EasySetupMain.deviceManager.MnoSwitchControl = mno;
-            EasySetupMain.deviceManager.MnoSwitchProperty = mnoProperty;
-            EasySetupMain.mainWindow.m_IsMnoSwitch = true;
-            try
-            {
-                Assert.True(parts.pubSetSwitchInfo());
-                Assert.True(parts.pubUpdtMnoSwitchSettingInfo(mno, mnoProperty));
-            }
-            finally
-            {
-                EasySetupMain.mainWindow.m_IsMnoSwitch = false;
-            }
-            ProtocolTelnet telnet = new ProtocolTelnet();
-            Assert.True(telnet.IsSuccess(telnet.Connect(IPAddress.Parse(EasySetupSiteFixture.Switch), 23, 5000, "admin", "12345")));
-            string config = null;
-            telnet.SendCommand("show running-config", 3000, ref config);
-            telnet.Disconnect();
-            Assert.Contains("sntp server " + DeviceManager.REC_IP_ADDRESS_1, config);
-            Assert.Contains("sntp poll-interval " + EasySetupMain.deviceManager.SntpPollInterval, config);
-        }
-
-        [Fact]
-        public void Step4_UploadsTheCameraSettingsToTheCameras_AndWritesTheAdminConsoleFiles()
+        public void Step4_WritesTheAdminConsoleFiles()
         {
             StartOnAcPc0();
             List<MergeCameraInfo> saved = EasySetupMain.deviceManager.ListMergeCameraInfo;
@@ -232,31 +200,12 @@ namespace AdminConsole.Tests.EasySetup
             string results = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), SharedInstance.WordingCtrl.GetWord(1505));
             try
             {
-                CommonParts parts = new CommonParts();
-                Assert.True(parts.pubMakeCameraManagementTable());
-                foreach (DeviceCtrlAndProperty camera in EasySetupMain.deviceManager.TableCameraManager.Values)
-                {
-                    camera.DevProperty.SetValue(SADeviceProperty.eIndex.TITLE, "Gate" + camera.DevControl.IPv4Addr.ToString("X"));
-                }
-                Assert.True(parts.pubUpdtCameraSettingInfo(EasySetupMain.deviceManager.TableCameraManager));
-                foreach (MergeCameraInfo camera in EasySetupMain.deviceManager.ListMergeCameraInfo)
-                {
-                    string title = null;
-                    Assert.True(DeviceCtrl.IsSuccess(EasySetupMain.deviceManager.prvtDownloadCameraTitle(camera, ref title)));
-                    Assert.Equal("Gate" + camera.IpAddr.ToString("X"), title);
-                }
-
+                Assert.True(new CommonParts().pubMakeCameraManagementTable());
                 Assert.True(new Step4Ctrl().pubOutputCoordinatedFileOfAdminConsole());
                 Assert.NotEmpty(Directory.GetFiles(results, "*", SearchOption.AllDirectories));
             }
             finally
             {
-                // the other tests read the stand-in's own titles
-                foreach (KeyValuePair<string, DeviceCtrlAndProperty> camera in EasySetupMain.deviceManager.TableCameraManager)
-                {
-                    camera.Value.DevProperty.SetValue(SADeviceProperty.eIndex.TITLE, EasySetupSiteFixture.MacA == camera.Key ? "Entrance" : "Parking");
-                }
-                new CommonParts().pubUpdtCameraSettingInfo(EasySetupMain.deviceManager.TableCameraManager);
                 EasySetupMain.deviceManager.ListMergeCameraInfo = saved;
                 EasySetupMain.deviceManager.TableCameraManager.Clear();
                 if (Directory.Exists(results)) { Directory.Delete(results, true); }

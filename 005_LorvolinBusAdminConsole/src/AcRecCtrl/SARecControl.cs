@@ -133,6 +133,46 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             return RecUpDown.StartUpload(this, callback);
         }
 
+        /// <summary>再起動(送った設定を反映する): initial CGI に cmd=restart を送る</summary>
+        public override int Reboot()
+        {
+            ProtocolHttp http = CreateHttpCtrl();
+            int status;
+            string recv;
+            int ret = http.HttpPost("/cgi-bin/initial", "cmd=restart", out status, out recv);
+            if (!http.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrReboot, ret); }
+            return MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
+        }
+
+        /// <summary>
+        /// HDD の情報(EasySetup の録画条件、どの世代のレコーダも): ID 2〜7 は容量等の整数、ID 20 は運用モード。
+        /// レコーダは /cgi-bin/hddinfo に "ID=値" の行で答える
+        /// </summary>
+        public override int DownloadProperty(IPAddress iPAddr, int httpPort, string userName, string password, ref SADeviceProperty deviceProperty)
+        {
+            SADeviceProperty prop = null;
+            if (!SADeviceProperty.IsSuccess(SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.DevRecorder, ModelNo, SADeviceProperty.FindVersion.Latest, Version, ref prop)))
+            {
+                return MakeDllRetCode((int)eErrClasses.ErrClsDownload, (int)eErrDetails.ErrNotSupportModel);
+            }
+            ProtocolHttp http = CreateHttpCtrl(iPAddr, httpPort, userName, password);
+            WebResult res = http.HttpGet("/cgi-bin/hddinfo", StdProtocolCommon.ResponseTypes.Text);
+            if (!http.IsSuccess(res.StatusCode))
+            {
+                return MakeDllRetCode((int)eErrClasses.ErrClsDownload, res.StatusCode);
+            }
+            foreach (string line in (res.ResponseString ?? string.Empty).Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int pos = line.IndexOf('=');
+                int id, value;
+                if (0 >= pos || !int.TryParse(line.Substring(0, pos), out id)) { continue; }
+                string text = line.Substring(pos + 1).Trim();
+                prop.SetValue(id, (20 == id || !int.TryParse(text, out value)) ? (object)text : value);
+            }
+            deviceProperty = prop;
+            return MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
+        }
+
         /// <summary>この世代のレコーダの設定アップロードは旧エンジンが行う</summary>
         public override int UploadProperty(IPAddress iPAddr, int httpPortNo, int ftpPortNo, string userName, string password, string uploadFileName, ref StGetInfo getInfo)
         {
@@ -225,32 +265,42 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
         }
 
         /// <summary>
-        /// HDD の情報(EasySetup の録画条件): ID 2〜7 は容量等の整数、ID 20 は運用モード。
-        /// レコーダは /cgi-bin/hddinfo に "ID=値" の行で答える
+        /// EasySetup の設定(DeviceCtrl.UploadProperty(DeviceCtrlAndProperty[])): 機器プロパティファイル(CSV)に書き、
+        /// ログインして FTP で設定フォルダへ送る。レコーダは再起動(Reboot)で反映する
         /// </summary>
-        public override int DownloadProperty(IPAddress iPAddr, int httpPort, string userName, string password, ref SADeviceProperty deviceProperty)
+        public override int UploadProperty(SADeviceProperty deviceProperty, string strAdminUser, string strAdminPass)
         {
-            SADeviceProperty prop = null;
-            if (!SADeviceProperty.IsSuccess(SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.DevRecorder, ModelNo, SADeviceProperty.FindVersion.Latest, Version, ref prop)))
+            string folder = Path.Combine(SharedInstance.DataPath, ConvertIp.ToString(IPv4Addr) + StdProtocolCommon.CreateRandString(12));
+            string uid = null;
+            try
             {
-                return MakeDllRetCode((int)eErrClasses.ErrClsDownload, (int)eErrDetails.ErrNotSupportModel);
+                Directory.CreateDirectory(folder);
+                FileDeviceProperty files = new FileDeviceProperty();
+                FileErrorInformation[] errors;
+                if (!files.IsSuccess(files.Save(null, new SADeviceProperty[] { deviceProperty }, null, null, null, FileDeviceProperty.FileFormat.CSV, folder, out errors)))
+                {
+                    return MakeDllRetCode((int)eErrClasses.ErrClsUpload, (int)eErrDetails.ErrUnknown);
+                }
+                int ret = Login(IPv4Addr, m_nHttpPortNo, strAdminUser, strAdminPass, ref uid);
+                if (IsSuccess(ret)) { ret = OpenPort(UriSchemes.Ftp, CreateHttpCtrl(), uid); }
+                if (!IsSuccess(ret)) { return ret; }
+                ProtocolFtpExt ftp = new ProtocolFtpExt(m_IPAddress, m_nFtpPortNo, strAdminUser, strAdminPass);
+                ret = ftp.Connect();
+                if (!ftp.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrClsFtpConnect, ret); }
+                foreach (string file in Directory.GetFiles(folder))
+                {
+                    ret = ftp.UploadFile(file, SetupFolerName + "/" + Path.GetFileName(file));
+                    if (!ftp.IsSuccess(ret)) { break; }
+                }
+                ftp.Disconnect();
+                return ftp.IsSuccess(ret) ? MakeDllRetCode(DLL_RET_OK, DLL_RET_OK) : MakeDllRetCode((int)eErrClasses.ErrClsFtpPutSetupFile, ret);
             }
-            ProtocolHttp http = CreateHttpCtrl(iPAddr, httpPort, userName, password);
-            WebResult res = http.HttpGet("/cgi-bin/hddinfo", StdProtocolCommon.ResponseTypes.Text);
-            if (!http.IsSuccess(res.StatusCode))
+            finally
             {
-                return MakeDllRetCode((int)eErrClasses.ErrClsDownload, res.StatusCode);
+                if (m_OpenedPortStateArry[(int)UriSchemes.Ftp]) { ClosePort(UriSchemes.Ftp, CreateHttpCtrl(), uid); }
+                Logout(IPv4Addr, m_nHttpPortNo, uid);
+                if (Directory.Exists(folder)) { Directory.Delete(folder, true); }
             }
-            foreach (string line in (res.ResponseString ?? string.Empty).Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                int pos = line.IndexOf('=');
-                int id, value;
-                if (0 >= pos || !int.TryParse(line.Substring(0, pos), out id)) { continue; }
-                string text = line.Substring(pos + 1).Trim();
-                prop.SetValue(id, (20 == id || !int.TryParse(text, out value)) ? (object)text : value);
-            }
-            deviceProperty = prop;
-            return MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
         }
 
         /// <summary>ログイン中の UID を CGI に埋めて HTTP のログを保存する</summary>

@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using EasySetup;
+using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
+using Lorvolin.Bus.AdminConsole.AcProtocol;
+using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
+using Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch;
+using Xunit;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
+
+namespace AdminConsole.Tests.EasySetup
+{
+    /// <summary>Forward from Step 3 to Step 4: the settings go to the recorder, the cameras and the switch of the stand-in.</summary>
+    [Collection("EasySetup")]
+    public class EasySetupUploadTests : IClassFixture<EasySetupSiteFixture>
+    {
+        /// <summary>A device as Step 1's detection lists it.</summary>
+        private static DetectedDeviceInfoCamera Found(string ip, string mac, string model, string version)
+        {
+            DetectedDeviceInfoCamera found = new DetectedDeviceInfoCamera();
+            found.IpAddr = ConvertIp.ToInt(IPAddress.Parse(ip));
+            found.MacAddr = ConvertMAC.ToByteArry(mac);
+            found.ModelName = model;
+            found.CamVersion = version;
+            found.HttpPortNo = 80;
+            return found;
+        }
+
+        private static MergeCameraInfo Camera(string ip, string mac, int port)
+        {
+            MergeCameraInfo camera = new MergeCameraInfo(Found(ip, mac, "NS202", "2.10"));
+            int devType = -1, modelNo = -1;
+            Assert.True(DeviceInfoBasic.ChangeModelNo("NS202", ref devType, ref modelNo));
+            camera.DevType = devType;
+            camera.ModelNo = modelNo;
+            camera.PortNo = port;
+            return camera;
+        }
+
+        [Fact]
+        public void Step4_UploadsTheRecorderTheCamerasAndTheSwitch_AndTheRecorderHoldsTheRecordingConditions()
+        {
+            EasySetupStart.Init();
+            DeviceManager.NIC_NAME = "acpc0";
+            Assert.Equal(1, new CommonParts().pubDetectNicInfo());
+            if (null == EasySetupMain.mainWindow)
+            {
+                EasySetupMain.mainWindow = new MainWindow();
+                typeof(MainWindow).GetField("step1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(EasySetupMain.mainWindow, new Step1Ctrl());
+            }
+            DeviceManager devices = EasySetupMain.deviceManager;
+            List<MergeCameraInfo> savedCameras = devices.ListMergeCameraInfo;
+            List<MergeRecorderInfo> savedRecorders = devices.ListMergeRecorderInfo;
+            string download = Path.Combine(Path.GetTempPath(), "RECORDER" + Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                // What Step 1 found: two cameras on switch ports 1 and 2, the recorder and the switch.
+                devices.ListMergeCameraInfo = new List<MergeCameraInfo> { Camera(EasySetupSiteFixture.CameraA, EasySetupSiteFixture.MacA, 1), Camera(EasySetupSiteFixture.CameraB, EasySetupSiteFixture.MacB, 2) };
+                DeviceCtrl.StGetInfo info = null;
+                Assert.True(DeviceCtrl.IsSuccess(DeviceCtrl.GetInfo(IPAddress.Parse(EasySetupSiteFixture.Recorder), 80, "admin", "12345", ref info)));
+                MergeRecorderInfo recorder = new MergeRecorderInfo(info, (int)SystemAdmin.ModelRecorder.MR_NV200);
+                recorder.DevType = (int)SystemAdmin.eSaDeviceKinds.DevRecorder;
+                recorder.ModelNo = (int)SystemAdmin.ModelRecorder.MR_NV200;
+                recorder.RecPortPC.IpAddr = ConvertIp.ToInt(IPAddress.Parse(EasySetupSiteFixture.Recorder));
+                recorder.RecPortPC.CamVersion = info.ver;
+                devices.ListMergeRecorderInfo = new List<MergeRecorderInfo> { recorder };
+                CommonParts parts = new CommonParts();
+                bool isMno = false;
+                MNOControl mno = null;
+                SADeviceProperty mnoProperty = null;
+                Assert.Equal(0, parts.pubCreateInstanceOfMNO(new MergeCameraInfo(Found(EasySetupSiteFixture.Switch, "00:80:45:00:00:05", "SwitchM24PWR", "1.00")), ref isMno, ref mno, ref mnoProperty));
+                devices.MnoSwitchControl = mno;
+                devices.MnoSwitchProperty = mnoProperty;
+                EasySetupMain.mainWindow.m_IsMnoSwitch = true;
+
+                // Forward Step 1 to 2 makes the camera table; Forward Step 2 to 3 (MainWindow.threadChangeScreenStep2toStep3) takes
+                // the titles typed on Step 2, registers the cameras to the recorder and fills the Step 3 screen.
+                Assert.True(parts.pubMakeCameraManagementTable());
+                devices.ListMergeCameraInfo[0].CameraTitle = "Gate A";
+                devices.ListMergeCameraInfo[1].CameraTitle = "Gate B";
+                devices.SetCameraInfoBeforeUpdate();
+                Assert.True(parts.pubMakeRecorderManagementTable());
+                devices.SetChnlToRecorderManagementTable();
+                Step3Ctrl step3 = new Step3Ctrl();
+                step3.CreateControl();
+                DeviceCtrlAndProperty table = devices.TableRecorderManager[recorder];
+                PropRecorder recorderProperty = (PropRecorder)table.DevProperty;
+                step3.pubMakeScreenComponentOfStep3(table.DevControl, ref recorderProperty);
+
+                // Forward Step 3 to 4 (MainWindow.prvtUpdtDeviceSettings).
+                Assert.True(step3.pjudgeUpload());
+                Assert.True(step3.pubPreProccessOfDisplayStep4());
+                Assert.True(step3.pubUpdateDevices());
+
+                // The recorder holds the recorder property file it got (its FTP is closed again; the stand-in also serves its files over HTTP).
+                WebResult file = new ProtocolHttp(IPAddress.Parse(EasySetupSiteFixture.Recorder), 80, "admin", "12345").HttpGet("/setup/RECORDER.csv", StdProtocolCommon.ResponseTypes.Binary);
+                File.WriteAllBytes(download, file.ResponseByteArray);
+                SADeviceProperty[] loaded = null;
+                FileErrorInformation[] errors = null;
+                new FileDevicePropertyCsvRecorderV11().Load(download, ref loaded, ref errors, 0);
+                PropRecorder uploaded = (PropRecorder)Assert.Single(loaded);
+                Assert.True(uploaded.RegistCamera[1].m_bRegistCamera);
+                Assert.Equal(EasySetupSiteFixture.CameraB, ConvertIp.ToString(uploaded.RegistCamera[1].IpAddrInfo.IpAddr));
+                Assert.Equal(recorderProperty.SchRecDay[7].SchRecTime[0].HourTo, uploaded.SchRecDay[7].SchRecTime[0].HourTo);
+                Assert.Equal(recorderProperty.SchRecProgram[0].RateScheduleRec[0], uploaded.SchRecProgram[0].RateScheduleRec[0]);
+
+                // The cameras hold their new titles.
+                string title = null;
+                Assert.True(DeviceCtrl.IsSuccess(devices.prvtDownloadCameraTitle(devices.ListMergeCameraInfo[1], ref title)));
+                Assert.Equal("Gate B", title);
+
+                // The switch holds the SNTP server (the recorder's PC port).
+                ProtocolTelnet telnet = new ProtocolTelnet();
+                Assert.True(telnet.IsSuccess(telnet.Connect(IPAddress.Parse(EasySetupSiteFixture.Switch), 23, 5000, "admin", "12345")));
+                string config = null;
+                telnet.SendCommand("show running-config", 3000, ref config);
+                telnet.Disconnect();
+                Assert.Contains("sntp server " + DeviceManager.REC_IP_ADDRESS_1, config);
+                Assert.Contains("sntp poll-interval " + devices.SntpPollInterval, config);
+            }
+            finally
+            {
+                // the other tests read the stand-in's own titles
+                foreach (KeyValuePair<string, DeviceCtrlAndProperty> camera in devices.TableCameraManager)
+                {
+                    camera.Value.DevProperty.SetValue(SADeviceProperty.eIndex.TITLE, EasySetupSiteFixture.MacA == camera.Key ? "Entrance" : "Parking");
+                }
+                new CommonParts().pubUpdtCameraSettingInfo(devices.TableCameraManager);
+                EasySetupMain.mainWindow.m_IsMnoSwitch = false;
+                devices.ListMergeCameraInfo = savedCameras;
+                devices.ListMergeRecorderInfo = savedRecorders;
+                devices.TableCameraManager.Clear();
+                devices.TableRecorderManager.Clear();
+                File.Delete(download);
+            }
+        }
+    }
+}
