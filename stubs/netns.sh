@@ -3,6 +3,8 @@
 # joined to the PC by a veth pair (PC side acpc0 = 10.77.0.1/24 in the root namespace, device side
 # acdev0 in the namespace carrying every device address of the data file), and starts the device
 # stand-in (DeviceStandIn.exe) inside it. Needs root and iproute2.
+# With PC_NS=<name> set, the PC side acpc0 goes into a network namespace of that name instead of the
+# root namespace, as its one NIC (for EasySetup: ip netns exec <name> mono EasySetup.exe).
 #
 #   stubs/netns.sh up [data file]   (re)make the namespace and start the stand-in; without a data
 #                                   file it writes a default one (two cameras and a recorder)
@@ -14,6 +16,7 @@ NS=acdev
 PC_IF=acpc0
 DEV_IF=acdev0
 PC_IP=10.77.0.1
+PC_NS=${PC_NS:-}
 RUN=${STANDIN_RUN:-/tmp/acstandin}
 HERE=$(cd "$(dirname "$0")" && pwd)
 EXE=${STANDIN_EXE:-$HERE/../bin/DeviceStandIn.exe}
@@ -27,6 +30,12 @@ down() {
   fi
   ip netns del "$NS" 2>/dev/null || true
   ip link del "$PC_IF" 2>/dev/null || true
+  [ -z "$PC_NS" ] || ip netns del "$PC_NS" 2>/dev/null || true
+}
+
+# runs a command on the PC side (the root namespace, or PC_NS)
+pc() {
+  if [ -n "$PC_NS" ]; then ip netns exec "$PC_NS" "$@"; else "$@"; fi
 }
 
 default_data() {
@@ -88,8 +97,13 @@ up() {
   ip netns add "$NS"
   ip link add "$PC_IF" type veth peer name "$DEV_IF"
   ip link set "$DEV_IF" netns "$NS"
-  ip addr add "$PC_IP/24" dev "$PC_IF"
-  ip link set "$PC_IF" up
+  if [ -n "$PC_NS" ]; then
+    ip netns add "$PC_NS"
+    ip link set "$PC_IF" netns "$PC_NS"
+    pc ip link set lo up
+  fi
+  pc ip addr add "$PC_IP/24" dev "$PC_IF"
+  pc ip link set "$PC_IF" up
   # Keep the other addresses when a device's (primary) address is removed by an IP change.
   ip netns exec "$NS" sh -c "echo 1 > /proc/sys/net/ipv4/conf/all/promote_secondaries; echo 1 > /proc/sys/net/ipv4/conf/$DEV_IF/promote_secondaries"
   ip netns exec "$NS" ip link set lo up

@@ -194,7 +194,8 @@ namespace EasySetup
     public static class DeviceProcStates
     {
         public const int Normal = (int)DeviceStates.OK;
-        public const int Security = (int)DeviceStates.Detecting;
+        // 接続を確かめたスイッチは初期化中 (ApplicationStatus.DuringInitialize) として InitListOfSwitchInfo に渡る
+        public const int Security = (int)DeviceStates.Initializing;
         public const int Confirmed = (int)DeviceStates.Initialized;
     }
     public static class eDeviceState
@@ -213,7 +214,8 @@ namespace EasySetup
     {
         public const int DetectedAbnormal = (int)DeviceStates.NG;
         public const int NoDetected = (int)DeviceStates.UnConnect;
-        public const int PowerOff = (int)DeviceStates.UnConnect;
+        // IP アドレスを変えて再起動したカメラ (CAM_CHG_NW_OK): InitListOfCameraInfo の初期化対象
+        public const int PowerOff = (int)DeviceStates.IpModified;
         public const int Undetected = (int)DeviceStates.Unknown;
         public const int PowerInitializationInProgress = (int)DeviceStates.Initializing;
     }
@@ -223,7 +225,8 @@ namespace EasySetup
         public const int Done = (int)DeviceStates.TitleGet;
     }
 
-    public enum SwitchStatus : uint { NonAccess = 0 }
+    // 検出したばかりのスイッチ (MergeCameraInfo の状態 CAM_DETECTED)
+    public enum SwitchStatus : uint { NonAccess = (uint)DeviceStates.CAM_DETECTED }
 
     public static class ConstData
     {
@@ -265,8 +268,8 @@ namespace EasySetup
         public enum PROCESS_TYPE { NON_INITIALIZE = 0, INITIALIZE = 1 }
         public static class eProcessMode
         {
-            public const int NonInitial = (int)PROCESS_TYPE.NON_INITIALIZE;
-            public const int Initial = (int)PROCESS_TYPE.INITIALIZE;
+            // 機器を初期化しないモード (Step1Ctrl のリトライは Initial で ToNonInitial の処理をとる)
+            public const int Initial = (int)PROCESS_TYPE.NON_INITIALIZE;
         }
         /// <summary>InitListOfSwitchInfo の結果 (0:初期化させた 1:初期化させていない -1:エラー)</summary>
         public enum ProcResult

@@ -98,7 +98,7 @@ namespace EasySetup
         {
             pubRemoveAllTreeItem();
             // 機器を初期化する処理モードの時は初期化モードを表示する
-            bool initial = EasySetupMain.deviceManager.processmode == DeviceManager.eProcessMode.Initial;
+            bool initial = EasySetupMain.deviceManager.processmode == (int)DeviceManager.PROCESS_TYPE.INITIALIZE;
             this.lblInitMode.Visible = initial;
             this.pictureBoxInitMode.Visible = initial;
             ShowGuidanceImage(ModelMNO.Any);

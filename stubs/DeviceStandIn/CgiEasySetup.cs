@@ -1,5 +1,5 @@
 // Stand-in for the cameras, recorders and switches: what the PoE switch (MNO) answers EasySetup over
-// Telnet, and the recorder's HDD figures (GET /cgi-bin/hddinfo). The switch's CLI commands: "show mac address-table" lists every other device of the data
+// Telnet, and the recorder's HDD figures (GET /cgi-bin/hddinfo). The switch's CLI commands: "show mac address-table" lists the switch itself (port 0) and every other device of the data
 // file that has a "port=N" key (a recorder with both of its MACs), "mac address-table aging-time N"
 // keeps N as the switch's "agingtime", "sntp server IP" / "sntp poll-interval N" keep the SNTP
 // settings, "show running-config" prints those three, "copy running-config startup-config" and
@@ -27,8 +27,9 @@ namespace DeviceStandIn
                 {
                     foreach (Device other in Program.Devices)
                     {
-                        string port = other.Get("port");
-                        if (other == d || port.Length == 0) continue;
+                        // the switch's own MAC (its CPU) is learned on port 0
+                        string port = other == d ? "0" : other.Get("port");
+                        if (port.Length == 0) continue;
                         sb.AppendFormat("{0}    {1}\n", other.Mac, port);
                         if (other.Get("camportmac").Length != 0) sb.AppendFormat("{0}    {1}\n", other.Get("camportmac"), port);
                     }

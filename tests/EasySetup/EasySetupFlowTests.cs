@@ -94,7 +94,8 @@ namespace AdminConsole.Tests.EasySetup
             {
                 MacAddressInformation port = table.Find(m => m.MacAddress == ConvertMAC.ToString(found.MacAddr, ":"));
                 int devType = -1, modelNo = -1;
-                if (null == port || !DeviceInfoBasic.ChangeModelNo(found.ModelName, ref devType, ref modelNo)) { continue; }
+                if (null == port || !DeviceInfoBasic.ChangeModelNo(found.ModelName, ref devType, ref modelNo)
+                    || (int)Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.eSaDeviceKinds.DevCamera != devType) { continue; }
                 MergeCameraInfo camera = new MergeCameraInfo(found, port);
                 camera.DevType = devType;
                 camera.ModelNo = modelNo;

@@ -50,7 +50,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         /// <summary>スイッチのプレ版コンフィグリビジョン番号</summary>
         public const int PRE_CONFIG_REVISIONVERSION = 0;
 
-        public enum ErrorCode { Success = ((int)eErrClasses.OK << 16) | (int)eErrDetails.OK }
+        /// <summary>EasySetup のスイッチ制御生成(CommonParts.pubCreateInstanceOfMNO)の結果: 0 が成功</summary>
+        public enum ErrorCode { Success = 0 }
 
         /// <summary>CamCtrl の戻り値クラス</summary>
         public enum DllErrMain

@@ -50,6 +50,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
             if (!IsSuccess(ret)) { return ret; }
             mnoControl = (MNOControl)dev;
             mnoControl.IPv4Addr = detected.IpAddr;
+            mnoControl.m_nHttpPortNo = detected.HttpPortNo;
             mnoControl.m_modelName = detected.ModelName;
             mnoControl.m_MACAddress = detected.MacAddr;
             mnoControl.m_strAdminUserName = SharedInstance.DefaultAdminUserNameMNO;
@@ -83,6 +84,18 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
             string resp = null;
             return ExecuteCli(ipv4Addr, SharedInstance.DefaultAdminUserNameMNO, SharedInstance.DefaultAdminPasswordMNO,
                 new string[] { "mac address-table aging-time " + agingTime.ToString(), "copy running-config startup-config" }, ref resp);
+        }
+
+        /// <summary>スイッチの設定を初期化する(EasySetup のスイッチ初期化、カメラと同じ初期化 CGI)</summary>
+        public override int InitialDeviceProperty(byte[] macAddress)
+        {
+            ProtocolHttp http = CreateHttpCtrl();
+            WebResult res = http.HttpGet("/cgi-bin/initial?cmd=data", StdProtocolCommon.ResponseTypes.HEAD);
+            if (!http.IsSuccess(res.StatusCode))
+            {
+                return MakeDllRetCode((int)eErrClasses.ErrInitialDeviceProperty, res.StatusCode);
+            }
+            return MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
         }
 
         public override int Reboot()

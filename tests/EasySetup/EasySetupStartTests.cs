@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.NetworkInformation;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using EasySetup;
+using Lorvolin.Bus.AdminConsole.AcCommon;
+using Xunit;
+
+namespace AdminConsole.Tests.EasySetup
+{
+    /// <summary>
+    /// A new site: a PoE switch, two cameras on ports 1 and 2, a camera on port 3 of a model the test's
+    /// EasySetup.xml leaves out, and a recorder at its default address on port 4.
+    /// </summary>
+    public sealed class EasySetupNewSiteFixture : StandInNetwork
+    {
+        public EasySetupNewSiteFixture() : base("acstandin-easysetup-start",
+                "[10.77.0.5]", "kind=switch", "model=SwitchM24PWR", "version=1.00", "mac=00:80:45:00:00:05", "user=admin", "password=12345", "telnetserver=1",
+                "[10.77.0.2]", "kind=camera", "model=NS202", "version=2.10", "mac=00:80:45:00:00:02", "user=admin", "password=12345", "port=1",
+                "[10.77.0.3]", "kind=camera", "model=NS202", "version=2.10", "mac=00:80:45:00:00:03", "user=admin", "password=12345", "port=2",
+                "[10.77.0.6]", "kind=camera", "model=NF28X", "version=1.00", "mac=00:80:45:00:00:06", "user=admin", "password=12345", "port=3",
+                "[10.77.0.250]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:04", "user=admin", "password=12345",
+                "port=4")
+        {
+            // In a network namespace made by unshare (not "ip netns exec"), /sys still shows another
+            // namespace's NICs, and the link state of acpc0 is read from there: mount this one's.
+            if (!Directory.Exists("/sys/class/net/acpc0"))
+            {
+                using (Process mount = Process.Start("mount", "-t sysfs sysfs /sys")) { mount.WaitForExit(); }
+            }
+        }
+    }
+
+    /// <summary>EasySetupMain.Main as the program starts, Forward and OK on Step0, then Step1's detection.</summary>
+    [Collection("EasySetup")]
+    public class EasySetupRunTests : IClassFixture<EasySetupNewSiteFixture>
+    {
+        /// <summary>What EasySetup.exe.config's appSettings set for the stand-in's network (acpc0 is its NIC).</summary>
+        private static readonly Dictionary<string, string> s_plan = new Dictionary<string, string>
+        {
+            { "NIC_NAME", "acpc0" }, { "PC_IP_ADDRESS_1", "10.77.0.20" }, { "PC_IP_ADDRESS_2", "10.77.1.20" }, { "DEFAULT_GATE_WAY", "10.77.0.1" },
+            { "SWITCH_IP_ADDRESS", "10.77.0.30" }, { "CAM_IPv4_ADDRESS_START", "10.77.0.101" }, { "REC_IP_ADDRESS_1", "10.77.0.250" }, { "REC_IP_ADDRESS_2", "10.77.1.250" },
+        };
+
+        private static T WaitFor<T>(Func<T> get, int seconds) where T : class
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            for (T value = get(); ; value = get())
+            {
+                if (null != value) { return value; }
+                Assert.True(DateTime.Now < end, "timed out");
+                Thread.Sleep(300);
+            }
+        }
+
+        private static string ReadLog(string path, long from)
+        {
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                fs.Seek(from, SeekOrigin.Begin);
+                return new StreamReader(fs, Encoding.UTF8).ReadToEnd();
+            }
+        }
+
+        private static void Click(MainWindow window, string handler, object button)
+        {
+            typeof(MainWindow).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { button, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void Step1_FromTheStart_SetsThePcAddress_ShowsTheSiteInTheTrees_AndReloadShowsItAgain()
+        {
+            string xml = Path.Combine(SharedInstance.DataPath, "EasySetup.xml");
+            string log = Path.Combine(SharedInstance.DataPath, "EasySetup" + DateTime.Now.ToString("_yyyyMMdd") + ".log");
+            long logStart = File.Exists(log) ? new FileInfo(log).Length : 0;
+            string shippedXml = File.ReadAllText(xml);
+            Dictionary<FieldInfo, object> plan = new Dictionary<FieldInfo, object>();
+            Thread ui = null;
+            MainWindow window = null;
+            try
+            {
+                // EasySetup.xml as a site would set it: shorter waits, and the camera model of port 3 left out.
+                File.WriteAllText(xml, shippedXml.Replace("<WaitTimeBootCamera>60<", "<WaitTimeBootCamera>5<")
+                    .Replace("<DeviceDetectTime>30<", "<DeviceDetectTime>10<").Replace("<Camera>MC_NF28X,", "<Camera>"));
+                foreach (KeyValuePair<string, string> setting in s_plan)
+                {
+                    FieldInfo field = typeof(DeviceManager).GetField(setting.Key);
+                    plan[field] = field.GetValue(null);
+                    field.SetValue(null, setting.Value);
+                }
+                EasySetupMain.mainWindow = null;
+                ui = new Thread(() => typeof(EasySetupMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.IsBackground = true;
+                ui.Start();
+
+                window = WaitFor(() => null != EasySetupMain.mainWindow && EasySetupMain.mainWindow.IsHandleCreated
+                    && (bool)EasySetupMain.mainWindow.Invoke((Func<bool>)(() => EasySetupMain.mainWindow.btnForward.Enabled)) ? EasySetupMain.mainWindow : null, 60);
+                MainWindow w = window;
+                w.BeginInvoke((Action)(() => Click(w, "btnForward_Click", w.btnForward)));
+                Form confirm = WaitFor(() => (Form)w.Invoke((Func<Form>)(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is ExclamationDlg))), 10);
+                confirm.BeginInvoke((Action)(() => confirm.DialogResult = DialogResult.OK));
+                string run = WaitFor(() => { string s = ReadLog(log, logStart); return s.Contains("[APP][threadStartSeq] END") ? s : null; }, 180);
+
+                // The PC's one NIC got the address plan's PC address through the WMI stand-in.
+                Assert.Contains("運用PCのIPアドレス変更の所要時間", run);
+                Assert.DoesNotContain("結果:NG", run);
+                NetworkInterface nic = NetworkInterface.GetAllNetworkInterfaces().First(n => "acpc0" == n.Name);
+                Assert.Contains("10.77.0.20", nic.GetIPProperties().UnicastAddresses.Select(a => a.Address.ToString()));
+
+                // The switch, the cameras and the recorder got their addresses and show in the trees;
+                // the camera of the left-out model shows with the unknown-device state.
+                Assert.Equal("10.77.0.30", ConvertIp.ToString(EasySetupMain.deviceManager.ListSwitchInfo.Single().IpAddr));
+                Assert.Equal(new[] { "10.77.0.101", "10.77.0.102", "10.77.0.6" },
+                    EasySetupMain.deviceManager.ListMergeCameraInfo.OrderBy(c => c.PortNo).Select(c => ConvertIp.ToString(c.IpAddr)));
+                Step1Ctrl step1 = (Step1Ctrl)typeof(MainWindow).GetField("step1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
+                Func<string[]> rows = () => (string[])w.Invoke((Func<string[]>)(() => step1.ViewDeviceTree.Items.Cast<NetworkTreeNode>()
+                    .Select(n => n.PortNo + " " + n.SubItems[1].Text + " " + (DeviceStates.Unknown == n.DeviceState ? "unknown" : "known")).OrderBy(r => r).ToArray()));
+                string[] site = { "1 NS202 known", "2 NS202 known", "3 NF28X unknown", "4 NV200 known" };
+                Assert.Equal(site, rows());
+                Assert.Equal(1, (int)w.Invoke((Func<int>)(() => step1.ViewSwitchTree.Nodes.Count)));
+                // Step1 ends with Forward open and no error shown.
+                Func<string> state = () => (string)w.Invoke((Func<string>)(() => w.btnForward.Enabled + " " + w.lblErrMsg_1.Text));
+                for (int i = 0; i < 20 && "True " != state(); i++) { Thread.Sleep(500); }
+                Assert.Equal("True ", state());
+
+                // Reload on Step1 detects the site again, and the trees show it as before.
+                long reloadStart = new FileInfo(log).Length;
+                w.BeginInvoke((Action)(() => Click(w, "btnReload_Click", w.btnReload)));
+                string reload = WaitFor(() => { string s = ReadLog(log, reloadStart); return s.Contains("MainWindow.threadReloadSeq() END") ? s : null; }, 180);
+                Assert.Contains("[APP][pubDetectDevices][機器検出] 情報１：機器検出終了", reload);
+                Assert.Equal(site, rows());
+                Assert.Equal("10.77.0.30", ConvertIp.ToString(EasySetupMain.deviceManager.ListSwitchInfo.Single().IpAddr));
+            }
+            finally
+            {
+                if (null != window)
+                {
+                    window.m_FormClosing = true;
+                    window.Invoke((Action)Application.ExitThread);
+                }
+                if (null != ui) { ui.Join(30000); }
+                foreach (KeyValuePair<FieldInfo, object> setting in plan) { setting.Key.SetValue(null, setting.Value); }
+                File.WriteAllText(xml, shippedXml);
+                // The other EasySetup tests make their own window and device manager.
+                EasySetupMain.mainWindow = null;
+                EasySetupMain.deviceManager = null;
+            }
+        }
+    }
+}
