@@ -42,6 +42,19 @@ namespace AdminConsole.Tests.EasySetup
             return camera;
         }
 
+        /// <summary>A recorder as Step 1's detection lists it (getinfo of the stand-in).</summary>
+        private static MergeRecorderInfo Recorder(string ip, SystemAdmin.ModelRecorder model)
+        {
+            DeviceCtrl.StGetInfo info = null;
+            Assert.True(DeviceCtrl.IsSuccess(DeviceCtrl.GetInfo(IPAddress.Parse(ip), 80, "admin", "12345", ref info)));
+            MergeRecorderInfo recorder = new MergeRecorderInfo(info, (int)model);
+            recorder.DevType = (int)SystemAdmin.eSaDeviceKinds.DevRecorder;
+            recorder.ModelNo = (int)model;
+            recorder.RecPortPC.IpAddr = ConvertIp.ToInt(IPAddress.Parse(ip));
+            recorder.RecPortPC.CamVersion = info.ver;
+            return recorder;
+        }
+
         [Fact]
         public void Step4_UploadsTheRecorderTheCamerasAndTheSwitch_AndTheRecorderHoldsTheRecordingConditions()
         {
@@ -61,13 +74,7 @@ namespace AdminConsole.Tests.EasySetup
             {
                 // What Step 1 found: two cameras on switch ports 1 and 2, the recorder and the switch.
                 devices.ListMergeCameraInfo = new List<MergeCameraInfo> { Camera(EasySetupSiteFixture.CameraA, EasySetupSiteFixture.MacA, 1), Camera(EasySetupSiteFixture.CameraB, EasySetupSiteFixture.MacB, 2) };
-                DeviceCtrl.StGetInfo info = null;
-                Assert.True(DeviceCtrl.IsSuccess(DeviceCtrl.GetInfo(IPAddress.Parse(EasySetupSiteFixture.Recorder), 80, "admin", "12345", ref info)));
-                MergeRecorderInfo recorder = new MergeRecorderInfo(info, (int)SystemAdmin.ModelRecorder.MR_NV200);
-                recorder.DevType = (int)SystemAdmin.eSaDeviceKinds.DevRecorder;
-                recorder.ModelNo = (int)SystemAdmin.ModelRecorder.MR_NV200;
-                recorder.RecPortPC.IpAddr = ConvertIp.ToInt(IPAddress.Parse(EasySetupSiteFixture.Recorder));
-                recorder.RecPortPC.CamVersion = info.ver;
+                MergeRecorderInfo recorder = Recorder(EasySetupSiteFixture.Recorder, SystemAdmin.ModelRecorder.MR_NV200);
                 devices.ListMergeRecorderInfo = new List<MergeRecorderInfo> { recorder };
                 CommonParts parts = new CommonParts();
                 bool isMno = false;
@@ -114,6 +121,16 @@ namespace AdminConsole.Tests.EasySetup
                 Assert.True(DeviceCtrl.IsSuccess(devices.prvtDownloadCameraTitle(devices.ListMergeCameraInfo[1], ref title)));
                 Assert.Equal("Gate B", title);
 
+                // The cameras hold the camera property file they got by FTP, with the settings Step 3 prepared.
+                ProtocolFtpExt ftp = new ProtocolFtpExt(IPAddress.Parse(EasySetupSiteFixture.CameraB), "admin", "12345");
+                Assert.True(ftp.IsSuccess(ftp.Connect()));
+                Assert.True(ftp.IsSuccess(ftp.DownloadFile("CsvCamera.csv", download)));
+                ftp.Disconnect();
+                new FileDevicePropertyCsvCameraV1().Load(download, ref loaded, ref errors, 0);
+                SADeviceProperty camera = Assert.Single(loaded);
+                // pSetregisteredCameraToIPROCam: the first alarm destination is the recorder
+                Assert.Equal(EasySetupSiteFixture.Recorder, ConvertIp.ToString(((AlarmNoticeInformation)camera.GetValue((int)SADeviceProperty.PropertyTypes.AlarmNoticeInformationList, 0)).IPAddress));
+
                 // The switch holds the SNTP server (the recorder's PC port).
                 ProtocolTelnet telnet = new ProtocolTelnet();
                 Assert.True(telnet.IsSuccess(telnet.Connect(IPAddress.Parse(EasySetupSiteFixture.Switch), 23, 5000, "admin", "12345")));
@@ -138,6 +155,21 @@ namespace AdminConsole.Tests.EasySetup
                 devices.TableRecorderManager.Clear();
                 File.Delete(download);
             }
+        }
+
+        /// <summary>The other recorder families EasySetup drives take the same upload as the NV200 family.</summary>
+        [Fact]
+        public void Step4_AnND400RecorderTakesTheUploadToo()
+        {
+            EasySetupStart.Init();
+            DeviceManager devices = EasySetupMain.deviceManager;
+            MergeRecorderInfo recorder = Recorder(EasySetupSiteFixture.BadRecorder, SystemAdmin.ModelRecorder.MR_ND400);
+            DeviceCtrl control = devices.CreateRecorderControl(recorder);
+            DeviceCtrlAndProperty table = new DeviceCtrlAndProperty(control, devices.CreateRecorderProperty(recorder, control));
+            Assert.True(new CommonParts().pubUpdtRecorderSettingInfo(new Dictionary<MergeRecorderInfo, DeviceCtrlAndProperty> { { recorder, table } }));
+
+            ProtocolHttp http = new ProtocolHttp(IPAddress.Parse(EasySetupSiteFixture.BadRecorder), 80, "admin", "12345");
+            Assert.True(http.IsSuccess(http.HttpGet("/setup/RECORDER.csv", StdProtocolCommon.ResponseTypes.Binary).StatusCode));
         }
     }
 }

@@ -129,7 +129,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		}
 
 		/// <summary>
-		/// カメラ設定情報(DownloadProperty で取るカメラタイトル)を基本設定ページに送る
+		/// カメラ設定情報: タイトル(DownloadProperty で取る)は基本設定ページに送り、設定は機器プロパティファイル(カメラ CSV)に書いて FTP で送る
 		/// </summary>
 		public override int UploadProperty(SADeviceProperty deviceProperty, string strAdminUser, string strAdminPass)
 		{
@@ -144,6 +144,27 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			if (!httpAccess.IsSuccess(ret))
 			{
 				return DeviceCtrl.MakeDllRetCode((int)eErrClasses.ErrClsUpload, ret);
+			}
+			string folder = Path.Combine(SharedInstance.DataPath, ConvertIp.ToString(IPv4Addr) + StdProtocolCommon.CreateRandString(12));
+			try
+			{
+				Directory.CreateDirectory(folder);
+				FileDeviceProperty files = new FileDeviceProperty();
+				FileErrorInformation[] errors;
+				if (!files.IsSuccess(files.Save(null, null, null, null, new SADeviceProperty[] { deviceProperty }, FileDeviceProperty.FileFormat.CSV, folder, out errors)))
+				{
+					return DeviceCtrl.MakeDllRetCode((int)eErrClasses.ErrClsUpload, (int)eErrDetails.ErrUnknown);
+				}
+				StGetInfo getInfo = null;
+				foreach (string file in Directory.GetFiles(folder))
+				{
+					ret = UploadProperty(m_IPAddress, m_nHttpPortNo, m_nFtpPortNo, strAdminUser, strAdminPass, file, ref getInfo);
+					if (!DeviceCtrl.IsSuccess(ret)) { return ret; }
+				}
+			}
+			finally
+			{
+				if (Directory.Exists(folder)) { Directory.Delete(folder, true); }
 			}
 			return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_RET_OK, DeviceCtrl.DLL_RET_OK);
 		}

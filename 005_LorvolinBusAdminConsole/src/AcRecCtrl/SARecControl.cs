@@ -173,37 +173,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             return MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
         }
 
-        /// <summary>この世代のレコーダの設定アップロードは旧エンジンが行う</summary>
-        public override int UploadProperty(IPAddress iPAddr, int httpPortNo, int ftpPortNo, string userName, string password, string uploadFileName, ref StGetInfo getInfo)
-        {
-            return MakeDllRetCode((int)eErrClasses.ErrClsUpload, (int)eErrDetails.ErrNotSupportModel);
-        }
-    }
-
-    /// <summary>
-    /// NV200 V1.2x: ログイン(UID)、FTP での設定ファイルの受け渡し、UID 付きのログ取得
-    /// </summary>
-    public class RecCtrlNV200v12x : SARecControl
-    {
         protected string SetupFolerName { get { return "setup"; } }
-        protected string CurSetupFileName { get { return "current.dat"; } }
-
-        protected override void CreateCgiNameTable()
-        {
-            base.CreateCgiNameTable();
-            m_CgiNameTable[(int)eCGIKinds.OpenPortFtp] = "/cgi-bin/ftpserver.cgi?UID={0}&FTP=1";
-            m_CgiNameTable[(int)eCGIKinds.ClosePortFtp] = "/cgi-bin/ftpserver.cgi?UID={0}&FTP=0";
-        }
-
-        protected virtual RecProperties CreateRecorderProperty()
-        {
-            return new RecPropertiesNd4V10x();
-        }
-
-        protected virtual DataFileCtrl CreateDataFileControl()
-        {
-            return new DataFileNv2V12x();
-        }
 
         /// <summary>start.cgi の鍵で ulogin.cgi にログインし UID を得る</summary>
         protected int Login(int ipv4Addr, int httpPortNo, string userName, string password, ref string uid)
@@ -235,37 +205,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
         }
 
         /// <summary>
-        /// 結合済みの設定ファイルを FTP で送り(ポートは DownloadSetupFile で開いたまま)、ポートを閉じてログアウトする
-        /// </summary>
-        protected int UploadProperties(IPAddress ipAddr, string uid, string setupFile, bool closePort)
-        {
-            ProtocolHttp http = CreateHttpCtrl();
-            ProtocolFtpExt ftp = CreateFtpExtCtrl();
-            int ret;
-            try
-            {
-                ret = ftp.Connect();
-                if (!ftp.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrClsFtpConnect, ret); }
-                ret = ftp.ChangeDirectory(SetupFolerName);
-                if (!ftp.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrClsFtpChangeDir, ret); }
-                ret = ftp.UploadFile(setupFile, CurSetupFileName);
-                if (!ftp.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrClsFtpPutSetupFile, ret); }
-                ret = MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
-            }
-            finally
-            {
-                if (ftp.IsConnected) { ftp.Disconnect(); }
-                if (closePort && m_OpenedPortStateArry[(int)UriSchemes.Ftp])
-                {
-                    ClosePort(UriSchemes.Ftp, http, uid);
-                }
-                Logout(IPv4Addr, m_nHttpPortNo, uid);
-            }
-            return ret;
-        }
-
-        /// <summary>
-        /// EasySetup の設定(DeviceCtrl.UploadProperty(DeviceCtrlAndProperty[])): 機器プロパティファイル(CSV)に書き、
+        /// EasySetup の設定(DeviceCtrl.UploadProperty(DeviceCtrlAndProperty[])、どの世代のレコーダも): 機器プロパティファイル(CSV)に書き、
         /// ログインして FTP で設定フォルダへ送る。レコーダは再起動(Reboot)で反映する
         /// </summary>
         public override int UploadProperty(SADeviceProperty deviceProperty, string strAdminUser, string strAdminPass)
@@ -301,6 +241,67 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 Logout(IPv4Addr, m_nHttpPortNo, uid);
                 if (Directory.Exists(folder)) { Directory.Delete(folder, true); }
             }
+        }
+
+        /// <summary>この世代のレコーダの設定アップロードは旧エンジンが行う</summary>
+        public override int UploadProperty(IPAddress iPAddr, int httpPortNo, int ftpPortNo, string userName, string password, string uploadFileName, ref StGetInfo getInfo)
+        {
+            return MakeDllRetCode((int)eErrClasses.ErrClsUpload, (int)eErrDetails.ErrNotSupportModel);
+        }
+    }
+
+    /// <summary>
+    /// NV200 V1.2x: ログイン(UID)、FTP での設定ファイルの受け渡し、UID 付きのログ取得
+    /// </summary>
+    public class RecCtrlNV200v12x : SARecControl
+    {
+        protected string CurSetupFileName { get { return "current.dat"; } }
+
+        protected override void CreateCgiNameTable()
+        {
+            base.CreateCgiNameTable();
+            m_CgiNameTable[(int)eCGIKinds.OpenPortFtp] = "/cgi-bin/ftpserver.cgi?UID={0}&FTP=1";
+            m_CgiNameTable[(int)eCGIKinds.ClosePortFtp] = "/cgi-bin/ftpserver.cgi?UID={0}&FTP=0";
+        }
+
+        protected virtual RecProperties CreateRecorderProperty()
+        {
+            return new RecPropertiesNd4V10x();
+        }
+
+        protected virtual DataFileCtrl CreateDataFileControl()
+        {
+            return new DataFileNv2V12x();
+        }
+
+        /// <summary>
+        /// 結合済みの設定ファイルを FTP で送り(ポートは DownloadSetupFile で開いたまま)、ポートを閉じてログアウトする
+        /// </summary>
+        protected int UploadProperties(IPAddress ipAddr, string uid, string setupFile, bool closePort)
+        {
+            ProtocolHttp http = CreateHttpCtrl();
+            ProtocolFtpExt ftp = CreateFtpExtCtrl();
+            int ret;
+            try
+            {
+                ret = ftp.Connect();
+                if (!ftp.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrClsFtpConnect, ret); }
+                ret = ftp.ChangeDirectory(SetupFolerName);
+                if (!ftp.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrClsFtpChangeDir, ret); }
+                ret = ftp.UploadFile(setupFile, CurSetupFileName);
+                if (!ftp.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrClsFtpPutSetupFile, ret); }
+                ret = MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
+            }
+            finally
+            {
+                if (ftp.IsConnected) { ftp.Disconnect(); }
+                if (closePort && m_OpenedPortStateArry[(int)UriSchemes.Ftp])
+                {
+                    ClosePort(UriSchemes.Ftp, http, uid);
+                }
+                Logout(IPv4Addr, m_nHttpPortNo, uid);
+            }
+            return ret;
         }
 
         /// <summary>ログイン中の UID を CGI に埋めて HTTP のログを保存する</summary>
