@@ -1,6 +1,6 @@
 // Stand-in for the cameras, recorders and switches: what the PoE switch (MNO) answers EasySetup over
 // Telnet, and the recorder's HDD figures (GET /cgi-bin/hddinfo). The switch's CLI commands: "show mac address-table" lists the switch itself (port 0) and every other device of the data
-// file that has a "port=N" key (a recorder with both of its MACs), "mac address-table aging-time N"
+// file that has a "port=N" key (a recorder with its PC-side MAC: its camera port is on a network of its own), "mac address-table aging-time N"
 // keeps N as the switch's "agingtime", "sntp server IP" / "sntp poll-interval N" keep the SNTP
 // settings, "show running-config" prints those three, "copy running-config startup-config" and
 // "reload" are taken.
@@ -31,7 +31,6 @@ namespace DeviceStandIn
                         string port = other == d ? "0" : other.Get("port");
                         if (port.Length == 0) continue;
                         sb.AppendFormat("{0}    {1}\n", other.Mac, port);
-                        if (other.Get("camportmac").Length != 0) sb.AppendFormat("{0}    {1}\n", other.Get("camportmac"), port);
                     }
                 }
                 return sb.ToString();

@@ -16,7 +16,8 @@ namespace AdminConsole.Tests.EasySetup
 {
     /// <summary>
     /// A new site: a PoE switch, two cameras on ports 1 and 2, a camera on port 3 of a model the test's
-    /// EasySetup.xml leaves out, and a recorder at its default address on port 4.
+    /// EasySetup.xml leaves out, and a recorder on port 4 with its PC port at its default address and its
+    /// camera port elsewhere.
     /// </summary>
     public sealed class EasySetupNewSiteFixture : StandInNetwork
     {
@@ -26,7 +27,7 @@ namespace AdminConsole.Tests.EasySetup
                 "[10.77.0.3]", "kind=camera", "model=NS202", "version=2.10", "mac=00:80:45:00:00:03", "user=admin", "password=12345", "port=2",
                 "[10.77.0.6]", "kind=camera", "model=NF28X", "version=1.00", "mac=00:80:45:00:00:06", "user=admin", "password=12345", "port=3",
                 "[10.77.0.250]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:04", "user=admin", "password=12345",
-                "port=4")
+                "camport=10.77.0.14", "camportmac=00:80:45:00:01:04", "port=4")
         {
             // In a network namespace made by unshare (not "ip netns exec"), /sys still shows another
             // namespace's NICs, and the link state of acpc0 is read from there: mount this one's.
@@ -125,6 +126,8 @@ namespace AdminConsole.Tests.EasySetup
                 string[] site = { "1 NS202 known", "2 NS202 known", "3 NF28X unknown", "4 NV200 known" };
                 Assert.Equal(site, rows());
                 Assert.Equal(1, (int)w.Invoke((Func<int>)(() => step1.ViewSwitchTree.Nodes.Count)));
+                // The recorder's camera port was moved to the plan's camera-side address by BOOTP.
+                Assert.Contains("[レコーダーIP変更] 成功: Port= 4, IP(Camera)=10.77.1.250, IP(PC)=10.77.0.250", run);
                 // Step1 ends with Forward open and no error shown.
                 Func<string> state = () => (string)w.Invoke((Func<string>)(() => w.btnForward.Enabled + " " + w.lblErrMsg_1.Text));
                 for (int i = 0; i < 20 && "True " != state(); i++) { Thread.Sleep(500); }
@@ -135,6 +138,7 @@ namespace AdminConsole.Tests.EasySetup
                 w.BeginInvoke((Action)(() => Click(w, "btnReload_Click", w.btnReload)));
                 string reload = WaitFor(() => { string s = ReadLog(log, reloadStart); return s.Contains("MainWindow.threadReloadSeq() END") ? s : null; }, 180);
                 Assert.Contains("[APP][pubDetectDevices][機器検出] 情報１：機器検出終了", reload);
+                Assert.Contains("検出レコーダ：IPアドレス （カメラポート）=> [10.77.1.250]", reload);
                 Assert.Equal(site, rows());
                 Assert.Equal("10.77.0.30", ConvertIp.ToString(EasySetupMain.deviceManager.ListSwitchInfo.Single().IpAddr));
             }
