@@ -128,6 +128,7 @@ namespace AdminConsole.Tests.EasySetup
                 Assert.Equal(1, (int)w.Invoke((Func<int>)(() => step1.ViewSwitchTree.Nodes.Count)));
                 // The recorder's camera port was moved to the plan's camera-side address by BOOTP.
                 Assert.Contains("[レコーダーIP変更] 成功: Port= 4, IP(Camera)=10.77.1.250, IP(PC)=10.77.0.250", run);
+                Assert.Contains("[レコーダー初期化] 成功", run);
                 // Step1 ends with Forward open and no error shown.
                 Func<string> state = () => (string)w.Invoke((Func<string>)(() => w.btnForward.Enabled + " " + w.lblErrMsg_1.Text));
                 for (int i = 0; i < 20 && "True " != state(); i++) { Thread.Sleep(500); }

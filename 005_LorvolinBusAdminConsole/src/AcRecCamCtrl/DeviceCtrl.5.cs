@@ -653,9 +653,16 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         #endregion
 
         #region virtuals the per-model classes implement
+        /// <summary>機器の設定を初期化する(EasySetup のスイッチ・レコーダー初期化、カメラと同じ初期化 CGI)</summary>
         public virtual int InitialDeviceProperty(byte[] macAddress)
         {
-            return MakeDllRetCode((int)eErrClasses.ErrInitialDeviceProperty, (int)eErrDetails.ErrNotSupport);
+            ProtocolHttp http = CreateHttpCtrl();
+            WebResult res = http.HttpGet("/cgi-bin/initial?cmd=data", StdProtocolCommon.ResponseTypes.HEAD);
+            if (!http.IsSuccess(res.StatusCode))
+            {
+                return MakeDllRetCode((int)eErrClasses.ErrInitialDeviceProperty, res.StatusCode);
+            }
+            return MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
         }
 
         public int InitialDeviceProperty()

@@ -86,18 +86,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
                 new string[] { "mac address-table aging-time " + agingTime.ToString(), "copy running-config startup-config" }, ref resp);
         }
 
-        /// <summary>スイッチの設定を初期化する(EasySetup のスイッチ初期化、カメラと同じ初期化 CGI)</summary>
-        public override int InitialDeviceProperty(byte[] macAddress)
-        {
-            ProtocolHttp http = CreateHttpCtrl();
-            WebResult res = http.HttpGet("/cgi-bin/initial?cmd=data", StdProtocolCommon.ResponseTypes.HEAD);
-            if (!http.IsSuccess(res.StatusCode))
-            {
-                return MakeDllRetCode((int)eErrClasses.ErrInitialDeviceProperty, res.StatusCode);
-            }
-            return MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
-        }
-
         public override int Reboot()
         {
             string resp = null;
