@@ -26,7 +26,7 @@ namespace AdminConsole.Tests.EasySetup
                 "[10.77.0.2]", "kind=camera", "model=NS202", "version=2.10", "mac=00:80:45:00:00:02", "user=admin", "password=12345", "port=1",
                 "[10.77.0.3]", "kind=camera", "model=NS202", "version=2.10", "mac=00:80:45:00:00:03", "user=admin", "password=12345", "port=2",
                 "[10.77.0.6]", "kind=camera", "model=NF28X", "version=1.00", "mac=00:80:45:00:00:06", "user=admin", "password=12345", "port=3",
-                "[10.77.0.250]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:04", "user=admin", "password=12345",
+                "[10.77.0.4]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:04", "user=admin", "password=12345",
                 "camport=10.77.0.14", "camportmac=00:80:45:00:01:04", "port=4")
         {
             // In a network namespace made by unshare (not "ip netns exec"), /sys still shows another
