@@ -16,8 +16,8 @@ namespace AdminConsole.Tests.EasySetup
 {
     /// <summary>
     /// A new site: a PoE switch, two cameras on ports 1 and 2, a camera on port 3 of a model the test's
-    /// EasySetup.xml leaves out, and a recorder on port 4 with its PC port at its default address and its
-    /// camera port elsewhere.
+    /// EasySetup.xml leaves out, and a recorder on port 4 with both ports outside the address plan (a recorder the plan
+    /// has not yet given its addresses: getinfo at the plan's addresses does not find it before its IP change).
     /// </summary>
     public sealed class EasySetupNewSiteFixture : StandInNetwork
     {
@@ -38,7 +38,7 @@ namespace AdminConsole.Tests.EasySetup
         }
     }
 
-    /// <summary>EasySetupMain.Main as the program starts, Forward and OK on Step0, then Step1's detection.</summary>
+    /// <summary>EasySetupMain.Main as the program starts, Forward and OK on Step0, then Step1's detection, Reload, Suspend and the next start.</summary>
     [Collection("EasySetup")]
     public class EasySetupRunTests : IClassFixture<EasySetupNewSiteFixture>
     {
@@ -75,7 +75,7 @@ namespace AdminConsole.Tests.EasySetup
         }
 
         [Fact]
-        public void Step1_FromTheStart_SetsThePcAddress_ShowsTheSiteInTheTrees_AndReloadShowsItAgain()
+        public void Step1_FromTheStart_SetsThePcAddress_ShowsTheSiteInTheTrees_AndReloadShowsItAgain_AndSuspendKeepsItForTheNextStart()
         {
             string xml = Path.Combine(SharedInstance.DataPath, "EasySetup.xml");
             string log = Path.Combine(SharedInstance.DataPath, "EasySetup" + DateTime.Now.ToString("_yyyyMMdd") + ".log");
@@ -84,6 +84,11 @@ namespace AdminConsole.Tests.EasySetup
             Dictionary<FieldInfo, object> plan = new Dictionary<FieldInfo, object>();
             Thread ui = null;
             MainWindow window = null;
+            // The state files go to Datas under the folder the program runs in.
+            string datas = Path.Combine(Path.GetTempPath(), "EasySetupRun" + Guid.NewGuid().ToString("N"), "Datas");
+            Directory.CreateDirectory(datas);
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetDirectoryName(datas);
             try
             {
                 // EasySetup.xml as a site would set it: shorter waits, and the camera model of port 3 left out.
@@ -142,6 +147,47 @@ namespace AdminConsole.Tests.EasySetup
                 Assert.Contains("検出レコーダ：IPアドレス （カメラポート）=> [10.77.1.250]", reload);
                 Assert.Equal(site, rows());
                 Assert.Equal("10.77.0.30", ConvertIp.ToString(EasySetupMain.deviceManager.ListSwitchInfo.Single().IpAddr));
+
+                // Suspend, answered Yes, writes the state files under Datas and closes the window.
+                w.BeginInvoke((Action)(() => Click(w, "btnSuspend_Click", w.btnSuspend)));
+                Form ask = WaitFor(() => (Form)w.Invoke((Func<Form>)(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != w && f.Modal))), 10);
+                ask.BeginInvoke((Action)(() => ask.DialogResult = DialogResult.Yes));
+                Assert.True(ui.Join(60000));
+                window = null;
+                foreach (string file in new[] { "SwitchComponent.csv", "CameraComponent.csv", "RecorderComponent.csv", "PCComponent.csv" })
+                {
+                    Assert.True(File.Exists(Path.Combine(datas, file)), file);
+                }
+
+                // The next start (a process of its own: no tool's mutex open) reads them back: Step0 says so,
+                // and Forward restores the site into the lists and the trees before detecting again.
+                foreach (FieldInfo mutex in typeof(EasySetupMain).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => typeof(Mutex) == f.FieldType))
+                {
+                    mutex.SetValue(null, null);
+                }
+                long nextStart = new FileInfo(log).Length;
+                EasySetupMain.mainWindow = null;
+                ui = new Thread(() => typeof(EasySetupMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.IsBackground = true;
+                ui.Start();
+                window = WaitFor(() => null != EasySetupMain.mainWindow && EasySetupMain.mainWindow.IsHandleCreated
+                    && (bool)EasySetupMain.mainWindow.Invoke((Func<bool>)(() => EasySetupMain.mainWindow.btnForward.Enabled)) ? EasySetupMain.mainWindow : null, 60);
+                MainWindow next = w = window;
+                object step0 = typeof(MainWindow).GetField("step0", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next);
+                Control compFile = (Control)step0.GetType().GetField("lblCompFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(step0);
+                Assert.Equal(SharedInstance.WordingCtrl.GetWord(5506), (string)next.Invoke((Func<string>)(() => compFile.Text)));
+                next.BeginInvoke((Action)(() => Click(next, "btnForward_Click", next.btnForward)));
+                confirm = WaitFor(() => (Form)next.Invoke((Func<Form>)(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is ExclamationDlg))), 10);
+                confirm.BeginInvoke((Action)(() => confirm.DialogResult = DialogResult.OK));
+                string restored = WaitFor(() => { string s = ReadLog(log, nextStart); return s.Contains("[APP][STEP1][時間計測：初期ダイアログ表示] 開始-全体") ? s : null; }, 60);
+                Assert.Contains("[APP][threadStartSeq] 前回設定情報の扱い：読み込む(更新)", restored);
+                step1 = (Step1Ctrl)typeof(MainWindow).GetField("step1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next);
+                Assert.Equal(site, rows());
+                Assert.Equal(new[] { "10.77.0.101", "10.77.0.102", "10.77.0.6" },
+                    EasySetupMain.deviceManager.ListMergeCameraInfo.OrderBy(c => c.PortNo).Select(c => ConvertIp.ToString(c.IpAddr)));
+                Assert.Equal("10.77.0.30", ConvertIp.ToString(EasySetupMain.deviceManager.ListSwitchInfo.Single().IpAddr));
+                WaitFor(() => { string s = ReadLog(log, nextStart); return s.Contains("[APP][threadStartSeq] END") ? s : null; }, 180);
             }
             finally
             {
@@ -156,6 +202,8 @@ namespace AdminConsole.Tests.EasySetup
                 // The other EasySetup tests make their own window and device manager.
                 EasySetupMain.mainWindow = null;
                 EasySetupMain.deviceManager = null;
+                Environment.CurrentDirectory = cwd;
+                Directory.Delete(Path.GetDirectoryName(datas), true);
             }
         }
     }
