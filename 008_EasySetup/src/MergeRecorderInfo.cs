@@ -232,12 +232,13 @@ namespace EasySetup
 				default:
 					this.RecPortPC.ModelName = getInfoData.name;
 					this.RecPortPC.MacAddr = ConvertMAC.ToByteArry(getInfoData.mac);
+					this.RecPortPC.CamVersion = getInfoData.ver;
 					break;
 			}
 
 			// Set after the port data so the object ends in the detected state.
 			this.ProcState = (int)DeviceStates.CAM_DETECTED;
-			// This constructor does not copy the version from the info data, unlike the one below.
+			// This constructor does not set Version from the info data, unlike the one below.
 			this.PortNo = int.Parse(macInfo.PortNo);
 		}
 
@@ -257,6 +258,7 @@ namespace EasySetup
 				default:
 					this.RecPortPC.ModelName = getInfoData.name;
 					this.RecPortPC.MacAddr = ConvertMAC.ToByteArry(getInfoData.mac);
+					this.RecPortPC.CamVersion = getInfoData.ver;
 					break;
 			}
 

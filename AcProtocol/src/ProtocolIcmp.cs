@@ -35,6 +35,11 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             {
                 return RESULT_COMM_ERROR;
             }
+            catch (System.Net.Sockets.SocketException)
+            {
+                // 経路のない宛先 (Mono は送信時に例外にする)
+                return RESULT_COMM_ERROR;
+            }
         }
 
         /// <summary>一覧の全台に並行して ping し、各 Result に結果を入れます。</summary>

@@ -51,7 +51,6 @@ namespace AdminConsole.Tests.EasySetup
             recorder.DevType = (int)SystemAdmin.eSaDeviceKinds.DevRecorder;
             recorder.ModelNo = (int)model;
             recorder.RecPortPC.IpAddr = ConvertIp.ToInt(IPAddress.Parse(ip));
-            recorder.RecPortPC.CamVersion = info.ver;
             return recorder;
         }
 
