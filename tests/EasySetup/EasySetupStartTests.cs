@@ -69,6 +69,18 @@ namespace AdminConsole.Tests.EasySetup
             }
         }
 
+        /// <summary>EasySetupMain.Main on an STA thread, as the program starts; the main window once its Forward is open.</summary>
+        private static MainWindow StartMain(out Thread ui)
+        {
+            EasySetupMain.mainWindow = null;
+            ui = new Thread(() => typeof(EasySetupMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            return WaitFor(() => null != EasySetupMain.mainWindow && EasySetupMain.mainWindow.IsHandleCreated
+                && (bool)EasySetupMain.mainWindow.Invoke((Func<bool>)(() => EasySetupMain.mainWindow.btnForward.Enabled)) ? EasySetupMain.mainWindow : null, 60);
+        }
+
         private static void Click(MainWindow window, string handler, object button)
         {
             typeof(MainWindow).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { button, EventArgs.Empty });
@@ -100,14 +112,7 @@ namespace AdminConsole.Tests.EasySetup
                     plan[field] = field.GetValue(null);
                     field.SetValue(null, setting.Value);
                 }
-                EasySetupMain.mainWindow = null;
-                ui = new Thread(() => typeof(EasySetupMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
-                ui.SetApartmentState(ApartmentState.STA);
-                ui.IsBackground = true;
-                ui.Start();
-
-                window = WaitFor(() => null != EasySetupMain.mainWindow && EasySetupMain.mainWindow.IsHandleCreated
-                    && (bool)EasySetupMain.mainWindow.Invoke((Func<bool>)(() => EasySetupMain.mainWindow.btnForward.Enabled)) ? EasySetupMain.mainWindow : null, 60);
+                window = StartMain(out ui);
                 MainWindow w = window;
                 w.BeginInvoke((Action)(() => Click(w, "btnForward_Click", w.btnForward)));
                 Form confirm = WaitFor(() => (Form)w.Invoke((Func<Form>)(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is ExclamationDlg))), 10);
@@ -166,13 +171,7 @@ namespace AdminConsole.Tests.EasySetup
                     mutex.SetValue(null, null);
                 }
                 long nextStart = new FileInfo(log).Length;
-                EasySetupMain.mainWindow = null;
-                ui = new Thread(() => typeof(EasySetupMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
-                ui.SetApartmentState(ApartmentState.STA);
-                ui.IsBackground = true;
-                ui.Start();
-                window = WaitFor(() => null != EasySetupMain.mainWindow && EasySetupMain.mainWindow.IsHandleCreated
-                    && (bool)EasySetupMain.mainWindow.Invoke((Func<bool>)(() => EasySetupMain.mainWindow.btnForward.Enabled)) ? EasySetupMain.mainWindow : null, 60);
+                window = StartMain(out ui);
                 MainWindow next = w = window;
                 object step0 = typeof(MainWindow).GetField("step0", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next);
                 Control compFile = (Control)step0.GetType().GetField("lblCompFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(step0);
