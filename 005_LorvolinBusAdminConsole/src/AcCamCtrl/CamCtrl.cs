@@ -145,28 +145,16 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			{
 				return DeviceCtrl.MakeDllRetCode((int)eErrClasses.ErrClsUpload, ret);
 			}
-			string folder = Path.Combine(SharedInstance.DataPath, ConvertIp.ToString(IPv4Addr) + StdProtocolCommon.CreateRandString(12));
-			try
+			return UploadPropertyFiles(null, new SADeviceProperty[] { deviceProperty }, paths =>
 			{
-				Directory.CreateDirectory(folder);
-				FileDeviceProperty files = new FileDeviceProperty();
-				FileErrorInformation[] errors;
-				if (!files.IsSuccess(files.Save(null, null, null, null, new SADeviceProperty[] { deviceProperty }, FileDeviceProperty.FileFormat.CSV, folder, out errors)))
-				{
-					return DeviceCtrl.MakeDllRetCode((int)eErrClasses.ErrClsUpload, (int)eErrDetails.ErrUnknown);
-				}
 				StGetInfo getInfo = null;
-				foreach (string file in Directory.GetFiles(folder))
+				foreach (string file in paths)
 				{
-					ret = UploadProperty(m_IPAddress, m_nHttpPortNo, m_nFtpPortNo, strAdminUser, strAdminPass, file, ref getInfo);
-					if (!DeviceCtrl.IsSuccess(ret)) { return ret; }
+					int sent = UploadProperty(m_IPAddress, m_nHttpPortNo, m_nFtpPortNo, strAdminUser, strAdminPass, file, ref getInfo);
+					if (!DeviceCtrl.IsSuccess(sent)) { return sent; }
 				}
-			}
-			finally
-			{
-				if (Directory.Exists(folder)) { Directory.Delete(folder, true); }
-			}
-			return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_RET_OK, DeviceCtrl.DLL_RET_OK);
+				return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_RET_OK, DeviceCtrl.DLL_RET_OK);
+			});
 		}
 
 		/// <summary>

@@ -416,6 +416,30 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
             return new ProtocolFtpExt(m_IPAddress, m_strAdminUserName, m_strAdminPassword);
         }
 
+        /// <summary>
+        /// 機器プロパティファイル(AcFileIO の CSV)を一時フォルダに書き、書いたファイルを send で機器へ送る(EasySetup の設定
+        /// アップロード)。フォルダは最後に消す
+        /// </summary>
+        protected int UploadPropertyFiles(SADeviceProperty[] recorders, SADeviceProperty[] cameras, Func<string[], int> send)
+        {
+            string folder = Path.Combine(SharedInstance.DataPath, ConvertIp.ToString(IPv4Addr) + StdProtocolCommon.CreateRandString(12));
+            try
+            {
+                Directory.CreateDirectory(folder);
+                FileDeviceProperty files = new FileDeviceProperty();
+                FileErrorInformation[] errors;
+                if (!files.IsSuccess(files.Save(null, recorders, null, null, cameras, FileDeviceProperty.FileFormat.CSV, folder, out errors)))
+                {
+                    return MakeDllRetCode((int)eErrClasses.ErrClsUpload, (int)eErrDetails.ErrUnknown);
+                }
+                return send(Directory.GetFiles(folder));
+            }
+            finally
+            {
+                if (Directory.Exists(folder)) { Directory.Delete(folder, true); }
+            }
+        }
+
         /// <summary>getinfo CGI で機種名・版数・MAC・シリアル番号を得る</summary>
         public static int GetInfo(IPAddress ipAddr, int httpPortNo, string userName, string password, ref StGetInfo getInfo)
         {

@@ -210,37 +210,31 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
         /// </summary>
         public override int UploadProperty(SADeviceProperty deviceProperty, string strAdminUser, string strAdminPass)
         {
-            string folder = Path.Combine(SharedInstance.DataPath, ConvertIp.ToString(IPv4Addr) + StdProtocolCommon.CreateRandString(12));
-            string uid = null;
-            try
+            return UploadPropertyFiles(new SADeviceProperty[] { deviceProperty }, null, paths =>
             {
-                Directory.CreateDirectory(folder);
-                FileDeviceProperty files = new FileDeviceProperty();
-                FileErrorInformation[] errors;
-                if (!files.IsSuccess(files.Save(null, new SADeviceProperty[] { deviceProperty }, null, null, null, FileDeviceProperty.FileFormat.CSV, folder, out errors)))
+                string uid = null;
+                try
                 {
-                    return MakeDllRetCode((int)eErrClasses.ErrClsUpload, (int)eErrDetails.ErrUnknown);
+                    int ret = Login(IPv4Addr, m_nHttpPortNo, strAdminUser, strAdminPass, ref uid);
+                    if (IsSuccess(ret)) { ret = OpenPort(UriSchemes.Ftp, CreateHttpCtrl(), uid); }
+                    if (!IsSuccess(ret)) { return ret; }
+                    ProtocolFtpExt ftp = new ProtocolFtpExt(m_IPAddress, m_nFtpPortNo, strAdminUser, strAdminPass);
+                    ret = ftp.Connect();
+                    if (!ftp.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrClsFtpConnect, ret); }
+                    foreach (string file in paths)
+                    {
+                        ret = ftp.UploadFile(file, SetupFolerName + "/" + Path.GetFileName(file));
+                        if (!ftp.IsSuccess(ret)) { break; }
+                    }
+                    ftp.Disconnect();
+                    return ftp.IsSuccess(ret) ? MakeDllRetCode(DLL_RET_OK, DLL_RET_OK) : MakeDllRetCode((int)eErrClasses.ErrClsFtpPutSetupFile, ret);
                 }
-                int ret = Login(IPv4Addr, m_nHttpPortNo, strAdminUser, strAdminPass, ref uid);
-                if (IsSuccess(ret)) { ret = OpenPort(UriSchemes.Ftp, CreateHttpCtrl(), uid); }
-                if (!IsSuccess(ret)) { return ret; }
-                ProtocolFtpExt ftp = new ProtocolFtpExt(m_IPAddress, m_nFtpPortNo, strAdminUser, strAdminPass);
-                ret = ftp.Connect();
-                if (!ftp.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrClsFtpConnect, ret); }
-                foreach (string file in Directory.GetFiles(folder))
+                finally
                 {
-                    ret = ftp.UploadFile(file, SetupFolerName + "/" + Path.GetFileName(file));
-                    if (!ftp.IsSuccess(ret)) { break; }
+                    if (m_OpenedPortStateArry[(int)UriSchemes.Ftp]) { ClosePort(UriSchemes.Ftp, CreateHttpCtrl(), uid); }
+                    Logout(IPv4Addr, m_nHttpPortNo, uid);
                 }
-                ftp.Disconnect();
-                return ftp.IsSuccess(ret) ? MakeDllRetCode(DLL_RET_OK, DLL_RET_OK) : MakeDllRetCode((int)eErrClasses.ErrClsFtpPutSetupFile, ret);
-            }
-            finally
-            {
-                if (m_OpenedPortStateArry[(int)UriSchemes.Ftp]) { ClosePort(UriSchemes.Ftp, CreateHttpCtrl(), uid); }
-                Logout(IPv4Addr, m_nHttpPortNo, uid);
-                if (Directory.Exists(folder)) { Directory.Delete(folder, true); }
-            }
+            });
         }
 
         /// <summary>この世代のレコーダの設定アップロードは旧エンジンが行う</summary>
