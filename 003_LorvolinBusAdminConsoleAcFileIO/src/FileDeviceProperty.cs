@@ -1454,18 +1454,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         //////////////
                         switch (recorder.ModelNo)
                         {
-                            case (int)SystemAdmin.ModelRecorder.MR_HD616:
-                            case (int)SystemAdmin.ModelRecorder.MR_HD716:
+                            case (int)SystemAdmin.ModelRecorder.MODEL_DEF_WRITER_1:
+                            case (int)SystemAdmin.ModelRecorder.MODEL_DEF_WRITER_2:
                                 sdmemChRate = 0;
                                 numCmOffset = 0;
                                 break;
 
-                            case (int)SystemAdmin.ModelRecorder.MR_NV200:
+                            case (int)SystemAdmin.ModelRecorder.MODEL_DEF_WRITER_3:
                                 sdmemChRate = (int)PropCamera.eBitRateSdMemoryRec.BIT_RATE_SD_MEM_RECMODE_5M;
                                 numCmOffset = 6;
                                 break;
 
-                            case (int)SystemAdmin.ModelRecorder.MR_ND400:
+                            case (int)SystemAdmin.ModelRecorder.MODEL_DEF_PRE_WRITER:
                                 sdmemChRate = (int)PropCamera.eBitRateSdMemoryRec.BIT_RATE_SD_MEM_RECMODE_8M;
                                 numCmOffset = 10;
                                 break;

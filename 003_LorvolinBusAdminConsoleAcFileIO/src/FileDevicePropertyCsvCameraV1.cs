@@ -385,8 +385,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         public override string GetCSVFileName()
         {
             // *.csv名
-            // The file name is the name of the device kind followed by ".csv".
-            return string.Format("{0}.csv", "CsvCamera");
+            eSaDeviceKinds deviceKind = eSaDeviceKinds.CsvCamera;
+            // The file name is the enum name of the device kind followed by ".csv".
+            return string.Format("{0}.csv", deviceKind.ToString());
         }
         /// <summary>
         /// データ種別、相手機器情報を読み取る

@@ -159,7 +159,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         {
             // The file name comes from the enum member name, so renaming SA_CONTROLLER also
             // renames the expected CSV file.
-            return string.Format("{0}.csv", "SA_CONTROLLER");
+            return string.Format("{0}.csv", eSaDeviceKinds.SA_CONTROLLER.ToString());
         }
         #endregion
         //--------------------------------------------------------------------------------  

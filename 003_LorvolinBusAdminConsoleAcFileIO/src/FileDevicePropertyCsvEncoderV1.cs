@@ -320,7 +320,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		/// </summary>
 		public override string GetCSVFileName()
 		{
-			return string.Format("{0}.csv", "TYPE_CAMERA");
+			return string.Format("{0}.csv", eSaDeviceKinds.TYPE_CAMERA.ToString());
 		}
 
 		#region property methods

@@ -236,7 +236,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         public override string GetCSVFileName()
         {
             // The file name is the recorder kind name with ".csv" added.
-            return string.Format("{0}.csv", "RECORDER");
+            return string.Format("{0}.csv", SystemAdmin.eSaDeviceKinds.RECORDER.ToString());
         }
 
         /// <summary>デバイスプロパティファイルを読み込む</summary>

@@ -97,7 +97,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         /// <summary>
         /// デバイス種別
         /// </summary>
-        public enum DeviceTypes { Dummy = 0, Recorder = 1, RecorderWithoutHD300 = 2, Camera = 16, Decoder = 32, RecCam = 17,All = 49 }
+        public enum DeviceTypes { Dummy = 0, Recorder = 1, RecorderWithoutHD300 = 2, Camera = 16, Decoder = 32, RecCam = 17,All = 49, Debug = 64, DebugTH205 = 128, PropDownload = 256 }
 
         /// <summary>
         /// コントロールID
@@ -359,8 +359,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             txtIPv4To.SetInputMode(TextBoxExt.InputModes.Numeric, ".");
             txtHttpPortNo.SetInputMode(TextBoxExt.InputModes.Numeric);
             txtFtpPortNo.SetInputMode(TextBoxExt.InputModes.Numeric);
-            txtUserName.SetInputMode(TextBoxExt.InputModes.Alphanumeric, SaCommonDefine.ValidSpecialStringsDeviceAccessPassword);
-            txtPassword.SetInputMode(TextBoxExt.InputModes.Alphanumeric, SaCommonDefine.ValidSpecialStringsDeviceAccessPassword);
+            txtUserName.SetInputMode(TextBoxExt.InputModes.Special, SaCommonDefine.ValidSpecialStringsDeviceAccessPassword);
+            txtPassword.SetInputMode(TextBoxExt.InputModes.Special, SaCommonDefine.ValidSpecialStringsDeviceAccessPassword);
 
             //最大バイト数．
             txtUserName.MaxLength = 32;

@@ -24,7 +24,9 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             Alphanumeric = Alpha | Numeric,
             KanaHalf = 0x04,
             Kanji = 0x08,
-            Any = Alpha | Numeric | KanaHalf | Kanji
+            Any = Alpha | Numeric | KanaHalf | Kanji,
+            // 英数字と、SetInputMode で渡す特殊文字(ユーザー名・パスワード欄)
+            Special = Alpha | Numeric
         }
 
         // ウインドウズのイベント

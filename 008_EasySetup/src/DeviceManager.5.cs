@@ -475,7 +475,7 @@ namespace EasySetup
                                 // rule.
                                 switch ((AcCommon.SystemAdmin.ModelRecorder)recListInfo.ModelNo)
                                 {
-                                    case AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN:
+                                    case AcCommon.SystemAdmin.ModelRecorder.ET_R2TH5000:
                                         {
                                             listMacAddress = AcCommon.ConvertMAC.ToString(recListInfo.RecPortCamera.MacAddr, AcCommon.ConvertMAC.SEPARATOR_COLON);
                                         }
@@ -653,7 +653,7 @@ namespace EasySetup
                             {
                                 switch ((AcCommon.SystemAdmin.ModelRecorder)recListInfo.ModelNo)
                                 {
-                                    case AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN:
+                                    case AcCommon.SystemAdmin.ModelRecorder.ET_R2TH5000:
                                         {
                                             listMacAddress = AcCommon.ConvertMAC.ToString(recListInfo.RecPortCamera.MacAddr, AcCommon.ConvertMAC.SEPARATOR_COLON);
                                         }
@@ -840,7 +840,7 @@ namespace EasySetup
 
                 switch ((AcCommon.SystemAdmin.ModelRecorder)mergeRecorderInfo.ModelNo)
                 {
-                    case AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN:
+                    case AcCommon.SystemAdmin.ModelRecorder.ET_R2TH5000:
                         {
                             return AcCommon.ConvertMAC.ToString(mergeRecorderInfo.RecPortCamera.MacAddr, AcCommon.ConvertMAC.SEPARATOR_COLON);
                         }

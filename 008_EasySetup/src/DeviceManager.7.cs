@@ -329,7 +329,7 @@ namespace EasySetup
                 // through the PC-side port.
                 switch (mergeRecorderInfo.ModelNo)
                 {
-                    case (int)ModelRecorder.MR_UNKNOWN:
+                    case (int)ModelRecorder.BR_QIP3ch200GB:
                         infoIpAddr = mergeRecorderInfo.RecPortCamera;
                         break;
                     default:
@@ -365,7 +365,7 @@ namespace EasySetup
                     isSurpportedVer = true;
 
                     // QIPについて：Ver2未満はサポートしない
-                    if (mergeRecorderInfo.ModelNo == (int)ModelRecorder.MR_UNKNOWN)
+                    if (mergeRecorderInfo.ModelNo == (int)ModelRecorder.BR_QIP)
                     {
                         string[] versionListNumberValue = recInfo.SoftVersion.Split('.');
 
@@ -631,6 +631,7 @@ namespace EasySetup
 
                 switch (mergeCameraInfo.ModelNo)
                 {
+                    case (int)ModelCamera.WV_SW132:
                     case (int)ModelCamera.MC_SW152:
                     case (int)ModelCamera.MC_SW316:
                     case (int)ModelCamera.MC_SW355:
@@ -647,7 +648,19 @@ namespace EasySetup
                             mergeCameraInfo.ProcState = (int)EasySetupMain.ProcState.ERROR_OVER;
                             return false;
                         }
+                    case (int)ModelCamera.WV_SC100:
+                        if ((check1 > 1) || (check1 == 1 && check2 >= 5))
+                        {
+                            return true;
+                        }
+                        else
+                        {
+                            // カメラ情報のステータスを「対象外（ファームが対象外）」にする
+                            mergeCameraInfo.ProcState = (int)EasySetupMain.ProcState.ERROR_OVER;
+                            return false;
+                        }
                     case (int)ModelCamera.MC_SC385:
+                    case (int)ModelCamera.WV_SC383:
                         if ((check1 > 2) || (check1 == 2 && check2 >= 4))
                         {
                             return true;
@@ -660,6 +673,7 @@ namespace EasySetup
                         }
                     // These models are always rejected whatever their firmware, and marked
                     // ERROR_OVER so later runs skip them.
+                    case (int)ModelCamera.WV_SC385H:
                     case (int)ModelCamera.MC_SC384:
                         // カメラ情報のステータスを「対象外（ファームが対象外）」にする
                         mergeCameraInfo.ProcState = (int)EasySetupMain.ProcState.ERROR_OVER;

@@ -162,7 +162,7 @@ namespace EasySetup
             this.txtEditCamera.LimitedMode = true;
             // TailsLightsCamera titles allow only letters, digits and the listed special
             // characters. Other models accept all characters, with the same list passed.
-            if (ModelCamera.MC_UNKNOWN == this.m_modelCamera)
+            if (ModelCamera.TailsLightsCamera == this.m_modelCamera)
             {
                 this.txtEditCamera.SetInputMode(TextBoxExt.InputModes.Alphanumeric, ValidSpCharsCamTitle);
             }

@@ -260,6 +260,7 @@ namespace EasySetup
                     break;
 
                 // ND370 shows the same picture as ND300.
+                case (int)ModelRecorder.ND370:
                 case (int)ModelRecorder.MR_ND300:
                     orgBitmap = EasySetup.Properties.Resources.RealImageRecND300;
                     break;
@@ -278,7 +279,10 @@ namespace EasySetup
             switch (newModelNo)
             {
                 case (int)ModelCamera.MC_NS202:
+                case (int)ModelCamera.NQ201:
                 case (int)ModelCamera.MC_NW484:
+                case (int)ModelCamera.NS202_NW484_OK:
+                case (int)ModelCamera.NSF202_NWF484_OK:
                     orgBitmap = EasySetup.Properties.Resources.CAM_NS202_NW484_OK;
                     break;
                 default:

@@ -362,7 +362,7 @@ namespace EasySetup
 
 // リアルタイム(UDP)機器検出
 isSuccess = pubRealTimeDetectDevices(EasySetupMain.deviceManager.LocalNicInfo.NicNo
-                                                    , DeviceCtrl.DetectDeviceType.Camera
+                                                    , DeviceCtrl.DetectDeviceType.Switch
                                                     , prvtCallbackRealtimeDetectDevice);
                 if (isSuccess == false)
                 {

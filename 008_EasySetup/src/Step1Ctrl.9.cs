@@ -92,7 +92,7 @@ namespace EasySetup
                     // made wherever this key is looked up.
                     switch (oInfoRec.ModelNo)
                     {
-                        case (int)SystemAdmin.ModelRecorder.MR_UNKNOWN:
+                        case (int)SystemAdmin.ModelRecorder.Recorder_DO_NOT_USE:
                             strkey = ConvertMAC.ToString(((InfoIpAddr)oInfoRec.RecPortCamera).MacAddr, ":");
                             break;
                         default:
@@ -156,7 +156,7 @@ namespace EasySetup
                             // other model.
                             switch (oInfoRec.ModelNo)
                             {
-                                case (int)SystemAdmin.ModelRecorder.MR_UNKNOWN:
+                                case (int)SystemAdmin.ModelRecorder.Recorder_DO_NOT_USE:
                                     if (((InfoIpAddr)oInfoRec.RecPortCamera).IpAddr != workIP)
                                     {
                                         bWorkIpAdrChnge = true;
@@ -420,7 +420,7 @@ namespace EasySetup
                     string strkey = null;
                     switch (oInfoRec.ModelNo)
                     {
-                        case (int)SystemAdmin.ModelRecorder.MR_UNKNOWN:
+                        case (int)SystemAdmin.ModelRecorder.Recorder_DO_NOT_USE:
                             strkey = ConvertMAC.ToString(((InfoIpAddr)oInfoRec.RecPortCamera).MacAddr, ":");
                             break;
                         default:
@@ -475,7 +475,7 @@ namespace EasySetup
 
                             switch (oInfoRec.ModelNo)
                             {
-                                case (int)SystemAdmin.ModelRecorder.MR_UNKNOWN:
+                                case (int)SystemAdmin.ModelRecorder.Recorder_DO_NOT_USE:
                                     if (((InfoIpAddr)oInfoRec.RecPortCamera).IpAddr != workIP)
                                     {
                                         bWorkIpAdrChnge = true;

@@ -369,16 +369,16 @@ namespace EasySetup
 
             // Only column 0 carries a Tag, and it is set to the ModelMNO value for that row. The
             // last row takes UNDEFINED so an unknown switch still has a row to highlight.
-            this.m_switchInfoPanels[0, 0].Tag = SystemAdmin.ModelMNO.SwitchM5ePWR;
-            this.m_switchInfoPanels[1, 0].Tag = SystemAdmin.ModelMNO.SwitchM5eGPWR_PLUS;
-            this.m_switchInfoPanels[2, 0].Tag = SystemAdmin.ModelMNO.SwitchM8ePWR;
-            this.m_switchInfoPanels[3, 0].Tag = SystemAdmin.ModelMNO.SwitchM8esPWR;
-            this.m_switchInfoPanels[4, 0].Tag = SystemAdmin.ModelMNO.SwitchM12PWR;
-            this.m_switchInfoPanels[5, 0].Tag = SystemAdmin.ModelMNO.SwitchM16PWR;
-            this.m_switchInfoPanels[6, 0].Tag = SystemAdmin.ModelMNO.SwitchM24PWR;
-            this.m_switchInfoPanels[7, 0].Tag = SystemAdmin.ModelMNO.SwitchM24HiPWR;
-            this.m_switchInfoPanels[8, 0].Tag = SystemAdmin.ModelMNO.SwitchM24DCPWR;
-            this.m_switchInfoPanels[9, 0].Tag = SystemAdmin.ModelMNO.SwitchM24GPWR_PLUS;
+            this.m_switchInfoPanels[0, 0].Tag = SystemAdmin.ModelMNO.BB_SW_M8eP;
+            this.m_switchInfoPanels[1, 0].Tag = SystemAdmin.ModelMNO.BB_SW_M24P;
+            this.m_switchInfoPanels[2, 0].Tag = SystemAdmin.ModelMNO.BB_SW_M12P;
+            this.m_switchInfoPanels[3, 0].Tag = SystemAdmin.ModelMNO.BB_SW_M8P;
+            this.m_switchInfoPanels[4, 0].Tag = SystemAdmin.ModelMNO.BB_SW_M24DCP;
+            this.m_switchInfoPanels[5, 0].Tag = SystemAdmin.ModelMNO.DS_SW_M16P;
+            this.m_switchInfoPanels[6, 0].Tag = SystemAdmin.ModelMNO.DS_SW_M24PHi;
+            this.m_switchInfoPanels[7, 0].Tag = SystemAdmin.ModelMNO.DS_SW_M12PHi;
+            this.m_switchInfoPanels[8, 0].Tag = SystemAdmin.ModelMNO.DS_SW_M24DC;
+            this.m_switchInfoPanels[9, 0].Tag = SystemAdmin.ModelMNO.DS_SW_M8eP;
             this.m_switchInfoPanels[10, 0].Tag = SystemAdmin.ModelMNO.Unknown;
 
             // 初期化モード表示は非表示にしておく

@@ -1249,8 +1249,8 @@ namespace EasySetup
                         // Pre-recording time can be enabled only on the two recorder models
                         // listed. It is never disabled in modes 1 or 2, so it keeps its previous
                         // state on other models.
-                        if (recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN ||
-                            recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN)
+                        if (recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.XMCR001RP ||
+                            recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.XMCR001RD)
                         {
                             cmbPreRecordingTime.Enabled = true;
                         }
@@ -1266,8 +1266,8 @@ namespace EasySetup
                         cboStartTimeMinute2.Enabled = true;
                         cboEndTimeHour2.Enabled = true;
                         cboEndTimeMinute2.Enabled = true;
-                        if (recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN ||
-                            recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.MR_UNKNOWN)
+                        if (recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.XMCR001RP ||
+                            recinfo.iModelRecorder == (int)AcCommon.SystemAdmin.ModelRecorder.XMCR001RD)
                         {
                             cmbPreRecordingTime.Enabled = true;
                         }

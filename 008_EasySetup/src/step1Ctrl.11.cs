@@ -368,7 +368,7 @@ namespace EasySetup
 
             // The guidance image starts with the main-window model. The recorder model is applied
             // inside ShowGuidanceImage only once a recorder is detected.
-            ShowGuidanceImage(ModelMNO.Any);
+            ShowGuidanceImage(ModelMNO.EasySettingMainWindow);
         }
 
         // ツリー選択が変更された時の処理

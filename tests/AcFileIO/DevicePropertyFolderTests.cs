@@ -74,6 +74,8 @@ namespace AdminConsole.Tests.AcFileIO
             var fdp = new FileDeviceProperty();
             FileErrorInformation[] errors;
             Assert.True(fdp.IsSuccess(fdp.Save(rec, new SADeviceProperty[] { rec }, null, null, null, FileDeviceProperty.FileFormat.CSV, m_dir, out errors)));
+            // The recorder file is named by the device kind's enum name, as the recorder expects it.
+            Assert.Contains("RECORDER.csv", Directory.GetFiles(m_dir).Select(Path.GetFileName));
 
             SADeviceProperty common = null;
             SADeviceProperty[] recs = null, encs = null, decs = null, cams = null;

@@ -487,7 +487,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
 		/// <summary>
 		/// 種類定義の数
 		/// </summary>
-		NoOfCameraModels
+		NoOfCameraModels,
+		/// <summary>
+		/// EasySetup が名指しする機種(種類定義の数に含めない)
+		/// </summary>
+		WV_SW132, WV_SC100, WV_SC383, WV_SC385H,
+		NQ201, NS202_NW484_OK, NSF202_NWF484_OK, TailsLightsCamera
 	}
 
 	/// <summary>
@@ -578,6 +583,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
 		/// HDR-X16/NDR-X16
 		/// </summary>
 		MR_HD616Or716,
+		/// <summary>
+		/// EasySetup・データ入出力が名指しする機種(種類定義の数に含めない)
+		/// </summary>
+		ND370, BR_QIP, BR_QIP3ch200GB, ET_R2TH5000, Recorder_DO_NOT_USE, XMCR001RP, XMCR001RD,
+		MODEL_DEF_WRITER_1, MODEL_DEF_WRITER_2, MODEL_DEF_WRITER_3, MODEL_DEF_PRE_WRITER,
 		/// <summary>
 		/// 不明
 		/// </summary>
@@ -698,6 +708,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
 		/// </summary>
 		NoOfMnoCount,
 		/// <summary>
+		/// EasySetup のスイッチ情報表・誘導画像が名指しする機種(種類定義の数に含めない)
+		/// </summary>
+		BB_SW_M8eP, BB_SW_M24P, BB_SW_M12P, BB_SW_M8P, BB_SW_M24DCP,
+		DS_SW_M16P, DS_SW_M24PHi, DS_SW_M12PHi, DS_SW_M24DC, DS_SW_M8eP, EasySettingMainWindow,
+		/// <summary>
 		/// 不明
 		/// </summary>
 		Unknown = -1
@@ -737,6 +752,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
         IOU1 = NO_OF_DEVICE_KINDS + 1,
         USBIva, USBMax, // 拡張ユニット(USB機器)
         SA_DEV_KIND_COMMON, // 記録機共通設定(機器ではない)
+        CsvCamera, SA_CONTROLLER, TYPE_CAMERA, RECORDER, // 設定CSVのファイル名(ToString())用。機器の種別(DevRecorder 等)とは別の値
+        eSaDeviceKindsMirror, // ミラー(カメラのファームを使う)
 		/// <summary>
 		/// 不明
 		/// </summary>

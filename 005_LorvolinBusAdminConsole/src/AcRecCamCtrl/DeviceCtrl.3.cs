@@ -213,7 +213,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 					{
 						targetFirmFile = (FirmVerUpInfo)DecTypeMaxVersion[targetDevInfoCollection[x].ModelNo];
 					}
-					else if (targetDevInfoCollection[x].DevType == (int)SystemAdmin.eSaDeviceKinds.DevEncoder)
+					else if (targetDevInfoCollection[x].DevType == (int)SystemAdmin.eSaDeviceKinds.eSaDeviceKindsMirror)
 					{
 						targetFirmFile = (FirmVerUpInfo)CamTypeMaxVersion[targetDevInfoCollection[x].ModelNo];
 					}

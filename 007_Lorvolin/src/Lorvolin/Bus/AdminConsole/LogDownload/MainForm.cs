@@ -300,7 +300,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 			}
 
 			// 対象機器情報の入力に使用する画面を準備
-			DeviceInfoForm frmDeviceInput = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.All, DeviceInfoForm.ShowStyle.Add);
+			DeviceInfoForm frmDeviceInput = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.Debug | DeviceInfoForm.DeviceTypes.DebugTH205, DeviceInfoForm.ShowStyle.Add);
 			// 入力を要求して、一つずつ追加する
 			int nTo;
 			while (true)
@@ -1097,7 +1097,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
 			}
 
 			// 対象機器情報の入力(編集)に使用する画面を準備する
-			DeviceInfoForm frmDeviceInput = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.All, DeviceInfoForm.ShowStyle.Edit);
+			DeviceInfoForm frmDeviceInput = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.Debug | DeviceInfoForm.DeviceTypes.DebugTH205, DeviceInfoForm.ShowStyle.Edit);
 			ListViewItem item = lstVwDevices.SelectedItems[0];
 			DeviceInfoBasic devInf = (DeviceInfoBasic)item.Tag;
 

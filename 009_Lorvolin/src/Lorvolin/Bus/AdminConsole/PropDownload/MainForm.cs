@@ -315,7 +315,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 			}
 
 		// DeviceInfoForm 生成
-			DeviceInfoForm dlgDevInfoForm = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.RecorderWithoutHD300 | DeviceInfoForm.DeviceTypes.Camera, DeviceInfoForm.ShowStyle.Add);
+			DeviceInfoForm dlgDevInfoForm = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.PropDownload, DeviceInfoForm.ShowStyle.Add);
 
 			while (true)
 			{
@@ -1076,7 +1076,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 			// state.
 			if (1 != lstVwDevices.SelectedItems.Count) return;
 
-			DeviceInfoForm dlgDevInfoForm = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.RecorderWithoutHD300 | DeviceInfoForm.DeviceTypes.Camera, DeviceInfoForm.ShowStyle.Edit);
+			DeviceInfoForm dlgDevInfoForm = new DeviceInfoForm(DeviceInfoForm.DeviceTypes.PropDownload, DeviceInfoForm.ShowStyle.Edit);
 			ListViewItem lvItem = lstVwDevices.SelectedItems[0];
 			TargetDeviceInfo devInfo = (TargetDeviceInfo)lvItem.Tag;
 
