@@ -3349,6 +3349,8 @@ namespace EasySetup
 			// The progress form is hidden before Close so it does not stay behind the closed main
 			// window.
 			HideProgressForm();
+			// btnSuspend_Click left the window disabled; Mono ignores Close on a disabled form.
+			Enabled = true;
 			Close();
 		}
 		#endregion private methods

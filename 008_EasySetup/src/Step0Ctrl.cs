@@ -11,10 +11,11 @@ namespace EasySetup
     /// </summary>
     public class Step0Ctrl : CommonParts
     {
+        /// <summary>Step0 の文言は 5600～5607（5500～5507 は MainWindow の各 Step のタイトルと説明）</summary>
         private enum eWordID
         {
-            LBL_TITLE = 5500,
-            LBL_MESSAGE = 5501,
+            LBL_TITLE = 5600,
+            LBL_MESSAGE = 5601,
         }
 
         private LabelExt lblTitle;
@@ -80,7 +81,7 @@ namespace EasySetup
         {
             // 0:機器を初期化しない 1:初期化する
             prvtSetText(lblProcessMode, processmode == (int)DeviceManager.PROCESS_TYPE.NON_INITIALIZE
-                ? CmnForm.GetWord(5502) : CmnForm.GetWord(5503));
+                ? CmnForm.GetWord(5602) : CmnForm.GetWord(5603));
         }
 
         /// <summary>
@@ -89,7 +90,7 @@ namespace EasySetup
         public void pubCamRegistPointCheck(int camRegistPoint)
         {
             // 0:スイッチの検出を待つ
-            prvtSetText(lblCamRegistPoint, camRegistPoint == 0 ? CmnForm.GetWord(5504) : CmnForm.GetWord(5505));
+            prvtSetText(lblCamRegistPoint, camRegistPoint == 0 ? CmnForm.GetWord(5604) : CmnForm.GetWord(5605));
         }
 
         /// <summary>
@@ -97,7 +98,7 @@ namespace EasySetup
         /// </summary>
         public void pubCompFileCheck(bool compFileOk)
         {
-            prvtSetText(lblCompFile, compFileOk ? CmnForm.GetWord(5506) : CmnForm.GetWord(5507));
+            prvtSetText(lblCompFile, compFileOk ? CmnForm.GetWord(5606) : CmnForm.GetWord(5607));
         }
 
         /// <summary>

@@ -167,6 +167,11 @@ namespace EasySetup
                 box.CamTitleStr = cameras[i].CameraTitle;
                 box.IsDateOn = chkDateTime.Checked && cameras[i].IsDateTimeOn;
                 box.IsCamTitleOn = chkCamTitle.Checked;
+                NetworkTreeNode node = vwDeviceTree.GetNode(ConvertMAC.ToString(cameras[i].MacAddr, ":"));
+                if (null != node)
+                {
+                    node.DeviceState = DeviceCtrl.IsSuccess(cameras[i].ThumbnailResult) ? DeviceStates.OK : DeviceStates.NG;
+                }
             }
             psetStep2errormessageToScreen();
         }
@@ -189,6 +194,12 @@ namespace EasySetup
         /// </summary>
         public void pubSetCameraTitleToList()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(pubSetCameraTitleToList));
+                return;
+            }
+            prvtTakeTypedTitles();
             lock (EasySetupMain.deviceManager.ListMergeCameraInfo)
             {
                 foreach (MergeCameraInfo info in EasySetupMain.deviceManager.ListMergeCameraInfo)
@@ -204,11 +215,26 @@ namespace EasySetup
         }
 
         /// <summary>
+        /// 入力中のタイトル欄の文字をそのカメラのノードに移す（ツリーは再配置の時にしか欄の文字を読み返さない）
+        /// </summary>
+        private void prvtTakeTypedTitles()
+        {
+            foreach (Control box in vwDeviceTree.Controls)
+            {
+                if (box is CameraTitleTextBox && box.Visible && box.Tag is NetworkTreeNode)
+                {
+                    ((NetworkTreeNode)box.Tag).Title = box.Text;
+                }
+            }
+        }
+
+        /// <summary>
         /// カメラタイトルの空欄チェック
         /// </summary>
         /// <returns>false:空欄のタイトルがある</returns>
         public bool pCamTitleblankCheck()
         {
+            prvtTakeTypedTitles();
             foreach (NetworkTreeNode node in vwDeviceTree.Items)
             {
                 if (node.Tag is MergeCameraInfo && string.IsNullOrEmpty((node.Title ?? string.Empty).Trim()))

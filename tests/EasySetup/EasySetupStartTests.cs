@@ -175,7 +175,7 @@ namespace AdminConsole.Tests.EasySetup
                 MainWindow next = w = window;
                 object step0 = typeof(MainWindow).GetField("step0", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next);
                 Control compFile = (Control)step0.GetType().GetField("lblCompFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(step0);
-                Assert.Equal(SharedInstance.WordingCtrl.GetWord(5506), (string)next.Invoke((Func<string>)(() => compFile.Text)));
+                Assert.Equal(SharedInstance.WordingCtrl.GetWord(5606), (string)next.Invoke((Func<string>)(() => compFile.Text)));
                 next.BeginInvoke((Action)(() => Click(next, "btnForward_Click", next.btnForward)));
                 confirm = WaitFor(() => (Form)next.Invoke((Func<Form>)(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is ExclamationDlg))), 10);
                 confirm.BeginInvoke((Action)(() => confirm.DialogResult = DialogResult.OK));

@@ -219,7 +219,9 @@ namespace AdminConsole.Tests.EasySetup
         {
             ToStep2();
             NetworkTreeView tree = Get<NetworkTreeView>(Step2, "vwDeviceTree");
-            tree.GetNode(EasySetupStepSiteFixture.MacA).Title = "Gate";
+            NetworkTreeNode node = tree.GetNode(EasySetupStepSiteFixture.MacA);
+            // typed into the camera's title box
+            tree.Controls.OfType<CameraTitleTextBox>().Single(box => node == box.Tag).Text = "Gate";
             ToStep3();
             Get<NumericUpDown>(Step3, "nuPreserveDay").Value = Step3.PreservDaysMin + 1;
             int days = Step3.stStep3SelectParam._PreservDays;
@@ -233,6 +235,18 @@ namespace AdminConsole.Tests.EasySetup
 
             ToStep3();
             Assert.Equal(days, Step3.stStep3SelectParam._PreservDays);
+        }
+
+        [Fact]
+        public void Step2_ShowsACameraWhoseSnapshotArrivedAsOk_AndOneWhoseSnapshotFailedAsNg()
+        {
+            // a third camera at an address where no device answers
+            EasySetupMain.deviceManager.ListMergeCameraInfo.Add(Camera("10.77.0.9", "00:80:45:00:00:09", 3, "Gone"));
+            ToStep2();
+            NetworkTreeView tree = Get<NetworkTreeView>(Step2, "vwDeviceTree");
+            Assert.Equal(DeviceStates.OK, tree.GetNode(EasySetupStepSiteFixture.MacA).DeviceState);
+            Assert.Equal(DeviceStates.OK, tree.GetNode(EasySetupStepSiteFixture.MacB).DeviceState);
+            Assert.Equal(DeviceStates.NG, tree.GetNode("00:80:45:00:00:09").DeviceState);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using EasySetup;
@@ -84,11 +85,17 @@ namespace AdminConsole.Tests.EasySetup
                 devices.MnoSwitchProperty = mnoProperty;
                 EasySetupMain.mainWindow.m_IsMnoSwitch = true;
 
-                // Forward Step 1 to 2 makes the camera table; Forward Step 2 to 3 (MainWindow.threadChangeScreenStep2toStep3) takes
-                // the titles typed on Step 2, registers the cameras to the recorder and fills the Step 3 screen.
+                // Forward Step 1 to 2 makes the camera table and Step 2's tree; Forward Step 2 to 3 (MainWindow.threadChangeScreenStep2toStep3)
+                // takes the titles typed into the tree's boxes, registers the cameras to the recorder and fills the Step 3 screen.
                 Assert.True(parts.pubMakeCameraManagementTable());
-                devices.ListMergeCameraInfo[0].CameraTitle = "Gate A";
-                devices.ListMergeCameraInfo[1].CameraTitle = "Gate B";
+                Step2Ctrl step2 = new Step2Ctrl();
+                step2.CreateControl();
+                step2.pubMakeViewDeviceTree();
+                NetworkTreeView tree = (NetworkTreeView)typeof(Step2Ctrl).GetField("vwDeviceTree", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(step2);
+                Action<string, string> type = (mac, text) => tree.Controls.OfType<CameraTitleTextBox>().Single(box => tree.GetNode(mac) == box.Tag).Text = text;
+                type(EasySetupSiteFixture.MacA, "Gate A");
+                type(EasySetupSiteFixture.MacB, "Gate B");
+                step2.pubSetCameraTitleToList();
                 devices.SetCameraInfoBeforeUpdate();
                 Assert.True(parts.pubMakeRecorderManagementTable());
                 devices.SetChnlToRecorderManagementTable();
@@ -127,6 +134,7 @@ namespace AdminConsole.Tests.EasySetup
                 ftp.Disconnect();
                 new FileDevicePropertyCsvCameraV1().Load(download, ref loaded, ref errors, 0);
                 SADeviceProperty camera = Assert.Single(loaded);
+                Assert.Equal("Gate B", camera.GetValue(SADeviceProperty.eIndex.TITLE));
                 // pSetregisteredCameraToIPROCam: the first alarm destination is the recorder
                 Assert.Equal(EasySetupSiteFixture.Recorder, ConvertIp.ToString(((AlarmNoticeInformation)camera.GetValue((int)SADeviceProperty.PropertyTypes.AlarmNoticeInformationList, 0)).IPAddress));
 
