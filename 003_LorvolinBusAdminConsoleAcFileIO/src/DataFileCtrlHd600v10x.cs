@@ -43,10 +43,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         private const int c_PropSchCamArray           = 142;
         private const int c_PropSchCamTaskArray       = 144;
 
-        // ファイル内のスケジュール設定の位置
+        // ファイル内のスケジュール設定の位置と、その後に続く値の記録(ND400 のファイル本体と同じ形)の位置
         private const int c_SchBlockOffset = 1024;
+        private const int c_RecordsOffset = c_SchBlockOffset + DataFileHd600v10x.S_SETUP_SCHEDULEREC.SIZE;
 
-        //　バイナリファイルを録画設定へ読み込む(スケジュール設定以外はファイルの内容のまま保持する)
+        //　バイナリファイルを録画設定へ読み込む(スケジュール設定と、それ以外の既定値と異なる値の記録)
         protected override int LoadBin(string fileName, RecProperties propRec)
         {
             byte[] image = null;
@@ -55,9 +56,14 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             {
                 return ret;
             }
+            propRec.InitFuncs(true);
             fixed (byte* pBuf = image)
             {
                 ret = LoadSchedule((DataFileHd600v10x.S_SETUP_SCHEDULEREC*)(pBuf + c_SchBlockOffset), propRec);
+            }
+            if (3000 == ret)
+            {
+                ret = DataFileNd400.LoadRecords(image, c_RecordsOffset, propRec, AppLog);
             }
             if (3000 != ret)
             {
@@ -83,6 +89,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             if (3000 != ret)
             {
                 return ret;
+            }
+            // スケジュール設定のブロックが持つ項目は記録にしない
+            if (!DataFileNd400.SaveRecords(propRec, image, c_RecordsOffset,
+                id => c_PropSchCamResolution == id || (c_PropSchCamManualQuality <= id && id <= c_PropSchCamEvtPostQuality)))
+            {
+                return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
             }
             return WriteSetupFile(strFileName, image);
         }

@@ -5,8 +5,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
     public partial class DataFileCtrlHd600v22x
     {
         /// <summary>
-        /// DDNS設定の読み込み。DDNS設定の配置は録画設定の項目と対応付けていないため、
-        /// LoadBin が保持したファイルの内容のまま持ち回る
+        /// DDNS設定の読み込み。DDNS設定の項目は、LoadBin(HD600v10x)がスケジュール設定の後の
+        /// 値の記録から他の項目と共に読んでいる
         /// </summary>
         internal int LoadDdns(string fileName, RecProperties propRec)
         {
@@ -14,7 +14,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         }
 
         /// <summary>
-        /// DDNS設定の書き込み。SaveBin が読込時の内容のまま書き出している
+        /// DDNS設定の書き込み。DDNS設定の項目は、SaveBin(HD600v10x)が値の記録として書き出している
         /// </summary>
         internal int SaveDdns(RecProperties propRec, string strFileName)
         {

@@ -83,9 +83,23 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 return ret;
             }
             propRec.InitFuncs(true);
+            ret = LoadRecords(image, c_HeaderSize, propRec, AppLog);
+            if ((int)AppRetCode.ID.OK != ret)
+            {
+                return ret;
+            }
+            KeepSetupImage(propRec, image);
+            return (int)AppRetCode.ID.OK;
+        }
+
+        /// <summary>
+        /// 値の記録を start から読み、録画設定に設定する(HD600/HD700 のファイルも同じ記録を持つ)
+        /// </summary>
+        internal static int LoadRecords(byte[] image, int start, RecProperties propRec, AcCommon.AppLogCtrl log)
+        {
             try
             {
-                BinaryReader br = new BinaryReader(new MemoryStream(image, c_HeaderSize, image.Length - c_HeaderSize));
+                BinaryReader br = new BinaryReader(new MemoryStream(image, start, image.Length - start));
                 int id;
                 while (0 != (id = br.ReadInt32()))
                 {
@@ -119,7 +133,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     }
                     if (0 != propRec.SetValueAt(id, index, value))
                     {
-                        AppLog.Write(string.Format("Nd400 Setup Error!:{0:D}[{1:D}] {2}", id, index, value));
+                        log.Write(string.Format("Nd400 Setup Error!:{0:D}[{1:D}] {2}", id, index, value));
                         return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
                     }
                 }
@@ -129,7 +143,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // 記録が本体の終わりを越える
                 return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
             }
-            KeepSetupImage(propRec, image);
             return (int)AppRetCode.ID.OK;
         }
 
@@ -154,10 +167,26 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             {
                 return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
             }
+            if (!SaveRecords(propRec, image, c_HeaderSize, null))
+            {
+                return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
+            }
+            return WriteSetupFile(strFileName, image);
+        }
+
+        /// <summary>
+        /// 既定値と異なる値(inBlock が真の項目を除く)を start からの記録にする。収まらなければ false
+        /// </summary>
+        internal static bool SaveRecords(RecProperties propRec, byte[] image, int start, Predicate<int> inBlock)
+        {
             MemoryStream body = new MemoryStream();
             BinaryWriter bw = new BinaryWriter(body);
             propRec.GetChangedValues((id, index, value) =>
             {
+                if (null != inBlock && inBlock(id))
+                {
+                    return;
+                }
                 bw.Write(id);
                 bw.Write(index);
                 if (value is int) { bw.Write(c_TagInt); bw.Write((int)value); }
@@ -168,13 +197,13 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             });
             bw.Write(0);
             byte[] records = body.ToArray();
-            if (records.Length > image.Length - c_HeaderSize)
+            if (records.Length > image.Length - start)
             {
-                return (int)AppRetCode.ID.NG_FILE_INVALID_DATA;
+                return false;
             }
-            Array.Clear(image, c_HeaderSize, image.Length - c_HeaderSize);
-            Array.Copy(records, 0, image, c_HeaderSize, records.Length);
-            return WriteSetupFile(strFileName, image);
+            Array.Clear(image, start, image.Length - start);
+            Array.Copy(records, 0, image, start, records.Length);
+            return true;
         }
 
         /// <summary>

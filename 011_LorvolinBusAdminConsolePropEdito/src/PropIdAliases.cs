@@ -483,8 +483,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 public const int chset_use = 197;
                 public const int group_no = 192;
                 public const int if_no = 198;
-                public const int line = 491;
-                public const int master_table = 492;
+                public const int line = 189;
+                public const int master_table = 188;
                 public const int model_comp = 187;
                 public const int password = 195;
                 public const int time_use = 196;

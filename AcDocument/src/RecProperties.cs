@@ -498,9 +498,19 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             return def.Extra("ifno", modelComp / 16, 0);
         }
 
+        // メーカー・機種・圧縮方式（登録一覧と登録画面が読む）を組番号に合わせ、
         // 接続先（機種・アドレス）が変わったチャンネルの設定を既定値に戻す
         public virtual void AdjustRegCamSetting(int ch, int modelComp, string addr, int nowVal, string nowStr)
         {
+            int[] makers = null, models = null;
+            GetOption(186, ref makers);
+            foreach (int maker in makers)
+            {
+                GetOption(188, 0, maker, ref models);
+                if (Array.IndexOf(models, modelComp / 16) >= 0) SetValue(186, ch, maker);
+            }
+            SetValue(188, ch, modelComp / 16);
+            SetValue(189, ch, modelComp % 16);
             if (modelComp == nowVal && string.Equals(addr, nowStr)) return;
             foreach (RecPropertiesTable.Def def in m_defs.Values)
             {

@@ -106,7 +106,8 @@ namespace AdminConsole.Tests.PropEditor
                         if (form.IsDisposed || !form.Visible) { handled = null; return; }
                         // A dialog just closed may still be in its modal loop, which would run this step
                         // before ShowDialog returns to the window below; look again once the loop has ended.
-                        if (RunLoops() > 1 + OpenForms().FindAll(o => o.Modal && o.Visible).Count) { handled = null; return; }
+                        // So is a window that another one (a message box shown meanwhile) has covered.
+                        if (RunLoops() > 1 + OpenForms().FindAll(o => o.Modal && o.Visible).Count || form != TopForm()) { handled = null; return; }
                         m_seen.Add(form.GetType().Name + " \"" + form.Text + "\"");
                         if (null != Messages && form.GetType().Name == "MessageBoxForm" &&
                             (0 == m_steps.Count || !m_steps.Peek().Key(form)))
@@ -121,8 +122,9 @@ namespace AdminConsole.Tests.PropEditor
                         if (!step.Key(form)) { m_error = "unexpected window " + m_seen[m_seen.Count - 1]; return; }
                         try { step.Value(form); }
                         catch (Exception e) { m_error = e.ToString(); }
-                        // A window answered but left open (the main window after an action) is looked at again.
-                        form.VisibleChanged += (s, e) => { if (!form.Visible) handled = null; };
+                        // A window answered but left open (the main window after an action) is looked at again;
+                        // a dialog that hides only later (its caller disposes it) leaves the window handled meanwhile alone.
+                        form.VisibleChanged += (s, e) => { if (!form.Visible && handled == form) handled = null; };
                     }));
                 }
                 catch (InvalidOperationException) { handled = null; }

@@ -44,6 +44,10 @@ namespace AdminConsole.Tests.PropEditor
                     Assert.Equal(9, EditorRun.All<MenuSetupGroup>(f)[0].Controls.Count);
                     Assert.Equal("Basic", Tabs(f).TabPages[0].Text);
                     Assert.IsType<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.PageRecBasBasicV30x>(Tabs(f).TabPages[0].Controls[0]);
+                    // The words' standard font (a larger one leaves the 23-pixel buttons without their captions)
+                    // and the words of the item lists
+                    Assert.Equal(9f, f.Font.SizeInPoints);
+                    Assert.Equal("Japanese", EditorRun.Field<ComboBoxExt>(Tabs(f).TabPages[0].Controls[0], "comboLanguage").Text);
                     f.Close();
                 })
                 .Run();
@@ -112,11 +116,13 @@ namespace AdminConsole.Tests.PropEditor
         [Fact]
         public void SaveWritesTheNamedFileAndOpenReadsItBack()
         {
-            // HD600 files carry the schedule section: program 2's resolution is item 126[1].
+            // HD600 files carry the schedule section (program 2's resolution is item 126[1]) and the
+            // records of the other values, here the SNMP community (298) typed on its page.
             string saved = null;
             string misfit = Path.Combine(m_dir, "setup.bin");
             string broken = null;
             int reread = -1;
+            string community = null;
             new EditorRun()
                 .Expect<MainForm>(f => EditorRun.Later(f, "MenuNew_Click"))
                 .Expect<SelectModelVerForm>(d =>
@@ -128,6 +134,9 @@ namespace AdminConsole.Tests.PropEditor
                 .Expect<MainForm>(f =>
                 {
                     MainApp.PropRec.SetValue(126, 1, 2);
+                    Assert.True(f.ChangeSelectMenu(6));
+                    Tabs(f).SelectedIndex = 3;
+                    EditorRun.Field<TextBoxExt>(Tabs(f).TabPages[3].Controls[0], "txtCommunity").Text = "site7";
                     EditorRun.Later(f, "MenuSave_Click");
                 })
                 .Expect<SaveDialogForm>(d =>
@@ -140,12 +149,14 @@ namespace AdminConsole.Tests.PropEditor
                 {
                     Assert.True(File.Exists(saved));
                     MainApp.PropRec.SetValue(126, 1, 0);
+                    MainApp.PropRec.SetValue(298, string.Empty);
                     EditorRun.Later(f, "MenuOpen_Click");
                 })
                 .Expect(d => d.GetType().Name == "DialogForm", d => ChooseFile(d, saved))
                 .Expect<MainForm>(f =>
                 {
                     MainApp.PropRec.GetValue(126, 1, ref reread);
+                    MainApp.PropRec.GetValue(298, ref community);
                     File.Copy(saved, misfit);
                     EditorRun.Later(f, "MenuOpen_Click");
                 })
@@ -161,8 +172,9 @@ namespace AdminConsole.Tests.PropEditor
                 .ExpectMessage("Error", DialogResult.OK)
                 .Expect<MainForm>(f => f.Close())
                 .Run();
-            Assert.Equal("HD600_" + MainApp.PropRec.GetIpAddr() + "_v22x.bin", Path.GetFileName(saved));
+            Assert.Equal("HD616_" + MainApp.PropRec.GetIpAddr() + "_v22x.bin", Path.GetFileName(saved));
             Assert.Equal(2, reread);
+            Assert.Equal("site7", community);
         }
 
         /// <summary>Types a path into Mono's file dialog and presses its default button.</summary>
@@ -243,6 +255,109 @@ namespace AdminConsole.Tests.PropEditor
                 .Run();
             Assert.Equal(chosen, written);
             Assert.True(changed);
+        }
+
+        /// <summary>ND400 v2.0x: the DDNS page, the port forwarding dialog and a new summer time period.</summary>
+        [Fact]
+        public void OlderNd400DdnsPortForwardingAndSummerTimeWork()
+        {
+            string host = null;
+            int year = 0;
+            new EditorRun()
+                .Expect<MainForm>(f => EditorRun.Later(f, "MenuNew_Click"))
+                .Expect<SelectModelVerForm>(d =>
+                {
+                    EditorRun.Field<ComboBoxExt>(d, "comboVersion").SetInternalVal((int)MngDeviceInfo.VersionCode.Ver20x);
+                    EditorRun.Call(d, "btnOk_Click", d, EventArgs.Empty);
+                })
+                .Expect<MainForm>(f =>
+                {
+                    Assert.True(f.ChangeSelectMenu(6));     // Network > DDNS, then Basic
+                    Tabs(f).SelectedIndex = 1;
+                    EditorRun.Field<TextBoxExt>(Tabs(f).TabPages[1].Controls[0], "txtHostName").Text = "dd.example.com";
+                    Tabs(f).SelectedIndex = 0;
+                    Control page = Tabs(f).TabPages[0].Controls[0];
+                    f.BeginInvoke((MethodInvoker)(() => EditorRun.Call(page, "btnPortForwarding_Click", page, EventArgs.Empty)));
+                })
+                .Expect<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.PortForwardingForm>(d =>
+                {
+                    Assert.Equal(64, d.TxtNumCam.Length);
+                    d.Close();
+                })
+                .Expect<MainForm>(f =>
+                {
+                    Assert.True(f.ChangeSelectMenu(0));     // Basic > Time & date
+                    Tabs(f).SelectedIndex = 1;
+                    Control page = Tabs(f).TabPages[1].Controls[0];
+                    f.BeginInvoke((MethodInvoker)(() => EditorRun.Call(page, "btnAddSummerTime_Click", page, EventArgs.Empty)));
+                })
+                .Expect<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.SumTimeForm>(d =>
+                {
+                    EditorRun.Field<DateTimePicker>(d, "dateTimeIn").Value = new DateTime(2030, 3, 30);
+                    EditorRun.Field<DateTimePicker>(d, "dateTimeOut").Value = new DateTime(2030, 10, 26);
+                    EditorRun.Call(d, "btnSave_Click", d, EventArgs.Empty);
+                })
+                .Expect<MainForm>(f =>
+                {
+                    MainApp.PropRec.GetValue(294, ref host);
+                    MainApp.PropRec.GetValue(26, 0, ref year);
+                    MainApp.PropRec.IsChanged = false;
+                    f.Close();
+                })
+                .Run();
+            Assert.Equal("dd.example.com", host);
+            Assert.Equal(2030, year);
+        }
+
+        /// <summary>Network cameras: a J and a K camera registered in the dialog (then on to its page of cameras 17-32)
+        /// are listed and come back into it.</summary>
+        [Fact]
+        public void RegisteredCamerasKeepMakerModelAndCompression()
+        {
+            var listed = new System.Collections.Generic.List<string>();
+            int model = 0;
+            new EditorRun()
+                .Expect<MainForm>(f =>
+                {
+                    Assert.True(f.ChangeSelectMenu(4));
+                    Control page = Tabs(f).TabPages[0].Controls[0];
+                    f.BeginInvoke((MethodInvoker)(() => EditorRun.Call(page, "btnEdit_Click", page, EventArgs.Empty)));
+                })
+                .Expect<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.CamRegistForm>(d =>
+                {
+                    var rows = EditorRun.Field<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.FormItemInfo[]>(d, "m_FormItemInfos");
+                    for (int i = 0; i < 2; i++)
+                    {
+                        rows[i].ComboMaker.SetInternalVal(1 + i);       // Maker 1: J-1, Maker 2: K-1
+                        rows[i].ComboModel.SetInternalVal(1 + 2 * i);
+                        rows[i].ComboComp.SetInternalVal(1);
+                        rows[i].TxtAddr.Text = "10.77.0." + (5 + i);
+                    }
+                    EditorRun.Call(d, "ClickedLinkLabel", EditorRun.Field<LinkLabel[]>(d, "m_LnkLabels")[1], null);
+                    EditorRun.Call(d, "btnSave_Click", d, EventArgs.Empty);
+                })
+                .Expect<MainForm>(f =>
+                {
+                    Control page = Tabs(f).TabPages[0].Controls[0];
+                    foreach (ListViewItem item in EditorRun.All<ListView>(page)[0].Items)
+                    {
+                        listed.Add(item.SubItems[1].Text + " " + item.SubItems[2].Text + " " + item.SubItems[3].Text);
+                    }
+                    f.BeginInvoke((MethodInvoker)(() => EditorRun.Call(page, "btnEdit_Click", page, EventArgs.Empty)));
+                })
+                .Expect<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.CamRegistForm>(d =>
+                {
+                    model = EditorRun.Field<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.FormItemInfo[]>(d, "m_FormItemInfos")[1].ComboModel.GetInternalVal();
+                    d.Close();
+                })
+                .Expect<MainForm>(f =>
+                {
+                    MainApp.PropRec.IsChanged = false;
+                    f.Close();
+                })
+                .Run();
+            Assert.Equal(new[] { "Maker 1 J-1 JPEG", "Maker 2 K-1 JPEG" }, listed);
+            Assert.Equal(3, model);
         }
 
         /// <summary>Each page of a menu shows the file's values and saves them unchanged (ND400 V3.1x and HD600 v2.2x).</summary>

@@ -28,10 +28,13 @@ namespace AdminConsole.Tests.PropEditor
             string bad = null;
             int reread = 0;
             int kept = 0;
+            bool recording = false;
             new EditorRun()
                 .Expect<MainForm>(f =>
                 {
-                    // ND400 V3.1x, Server > Proxy: the port (item 245)
+                    // ND400 V3.1x, Basic: Recording On (item 9, a field of the base page that the V3.x page shows)
+                    EditorRun.Field<RadioButton>(Tabs(f).TabPages[0].Controls[0], "radioRecOn").Checked = true;
+                    // Server > Proxy: the port (item 245)
                     Assert.True(f.ChangeSelectMenu(5));
                     Tabs(f).SelectedIndex = 3;
                     EditorRun.Field<TextBoxExt>(Tabs(f).TabPages[3].Controls[0], "txtPortNum").Text = "8081";
@@ -48,6 +51,7 @@ namespace AdminConsole.Tests.PropEditor
                 .Expect<MainForm>(f =>
                 {
                     MainApp.PropRec.GetValue(245, ref reread);
+                    MainApp.PropRec.GetValue(9, ref recording);
                     // The same header, and one record: item 245[0], int, 70000 (out of range), then the end.
                     byte[] image = File.ReadAllBytes(saved);
                     Array.Clear(image, 8, image.Length - 8);
@@ -67,6 +71,7 @@ namespace AdminConsole.Tests.PropEditor
                 })
                 .Run();
             Assert.Equal(8081, reread);
+            Assert.True(recording);
             Assert.Equal(8081, kept);
         }
 

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace AdminConsole.Tests.PropEditor
 {
-    /// <summary>ND400 Network > Basic opens the static route dialog, which writes its rows (items 260-262) on Save.</summary>
+    /// <summary>ND400 Network > Basic opens the static route dialog, whose typed rows (items 260-262) are written on Save.</summary>
     public class StaticRouteTests
     {
         [Fact]
@@ -27,7 +27,7 @@ namespace AdminConsole.Tests.PropEditor
                 .Expect<StaticRootForm>(d =>
                 {
                     TextBoxExt[,] rows = EditorRun.Field<TextBoxExt[,]>(d, "m_txtIp");
-                    rows[1, 0].Text = "10.77.0.0";
+                    Type(rows[1, 0], "10.77.0.0");
                     rows[1, 1].Text = "255.255.255.0";
                     rows[1, 2].Text = "10.77.0.1";
                     EditorRun.Call(d, "btnSave_Click", d, EventArgs.Empty);
@@ -46,6 +46,17 @@ namespace AdminConsole.Tests.PropEditor
             Assert.Equal(new byte[] { 255, 255, 255, 0 }, mask);
             Assert.Equal(new byte[] { 10, 77, 0, 1 }, gateway);
             Assert.True(changed);
+        }
+
+        /// <summary>Sends each character to the box as the keyboard does (WM_CHAR), through its input filter.</summary>
+        private static void Type(TextBoxExt box, string text)
+        {
+            System.Reflection.MethodInfo wndProc = typeof(TextBoxExt).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            box.Text = string.Empty;
+            foreach (char ch in text)
+            {
+                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)ch, IntPtr.Zero) });
+            }
         }
     }
 }

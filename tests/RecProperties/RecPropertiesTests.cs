@@ -63,7 +63,7 @@ namespace AdminConsole.Tests.RecProperties
             Assert.True(empty);
             int year = -1;
             rec.GetValue(31, 1, ref year);
-            Assert.Equal(0, year);
+            Assert.Equal(99, year);     // the summer time dialogs' empty year
         }
 
         // ダイアログの作業用コピーは元を変えない

@@ -151,6 +151,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400 {
 
 		public override bool SaveProperties() {
 			int rc	= 0;
+			// 基底ページの項目（録画・言語など）も書き込む
+			if (!base.SaveProperties()) {
+				return false;
+			}
 			
 			// -----------------
 			// 入力チェック

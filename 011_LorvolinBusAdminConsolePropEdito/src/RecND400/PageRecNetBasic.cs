@@ -179,8 +179,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
         private void btnPortForwarding_Click(object sender, EventArgs e)
         {
+            // ダイアログ（表示のみ）は渡された値を表示する
             using (PortForwardingForm frm = new PortForwardingForm())
             {
+                bool on = false;
+                MainApp.PropRec.GetValue(276, ref on);
+                frm.RadioPortForwarding = on;
+                for (int i = 0; i < frm.TxtNumCam.Length; i++) MainApp.PropRec.GetValue(277, i, ref frm.TxtNumCam[i]);
                 frm.ShowDialog();
             }
         }

@@ -121,6 +121,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     m_txtIp[row, col].Location = new Point(48 + col * 150, 36 + row * 28);
                     m_txtIp[row, col].Size = new Size(140, 20);
                     m_txtIp[row, col].MaxLength = 15;
+                    m_txtIp[row, col].SetInputMode(TextBoxExt.InputModes.Numeric, ".");
                     this.Controls.Add(m_txtIp[row, col]);
                 }
             }
