@@ -914,7 +914,9 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
                     }
                     else
                     {
-                        ret = dev.DownloadSetupFile(target.IpAddress, savePath, dev.CreateSaveLogFolderName(info.name, target.IpAddress, info.ver) + ".dat");
+                        // NV200 の設定ファイルは .dat、ND400 世代(HD600/HD700 も)は PropEditor が開く .bin
+                        ret = dev.DownloadSetupFile(target.IpAddress, savePath, dev.CreateSaveLogFolderName(info.name, target.IpAddress, info.ver)
+                            + ((int)SystemAdmin.ModelRecorder.MR_NV200 == dev.ModelNo ? ".dat" : ".bin"));
                     }
                 }
             }

@@ -39,7 +39,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
     }
 
     /// <summary>
-    /// レコーダ制御の基底。AcDeviceManager が使うレコーダの確認と構成の取得を持つ。
+    /// レコーダ制御の基底。AcDeviceManager が使うレコーダの確認と構成の取得、ログイン(UID)と FTP での設定ファイルの受け渡しを持つ。
     /// </summary>
     public class SARecControl : DeviceCtrl
     {
@@ -237,18 +237,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             });
         }
 
-        /// <summary>この世代のレコーダの設定アップロードは旧エンジンが行う</summary>
-        public override int UploadProperty(IPAddress iPAddr, int httpPortNo, int ftpPortNo, string userName, string password, string uploadFileName, ref StGetInfo getInfo)
-        {
-            return MakeDllRetCode((int)eErrClasses.ErrClsUpload, (int)eErrDetails.ErrNotSupportModel);
-        }
-    }
-
-    /// <summary>
-    /// NV200 V1.2x: ログイン(UID)、FTP での設定ファイルの受け渡し、UID 付きのログ取得
-    /// </summary>
-    public class RecCtrlNV200v12x : SARecControl
-    {
         protected string CurSetupFileName { get { return "current.dat"; } }
 
         protected override void CreateCgiNameTable()
@@ -258,20 +246,44 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             m_CgiNameTable[(int)eCGIKinds.ClosePortFtp] = "/cgi-bin/ftpserver.cgi?UID={0}&FTP=0";
         }
 
-        protected virtual RecProperties CreateRecorderProperty()
+        /// <summary>
+        /// 設定ファイルを受ける(PropDownload、旧エンジンの ND400 スレッド): ログインして FTP ポートを開き、設定フォルダの
+        /// CurSetupFileName を保存先へ受け、ポートを閉じてログアウトする
+        /// </summary>
+        public override int DownloadSetupFile(IPAddress ipAddr, string strWinSavePath, string strWinSaveFileName)
         {
-            return new RecPropertiesNd4V10x();
+            m_IPAddress = ipAddr;
+            return SetupFileByFtp(Path.Combine(strWinSavePath, strWinSaveFileName), false);
         }
 
-        protected virtual DataFileCtrl CreateDataFileControl()
+        /// <summary>設定ファイルを送る(PropUpload: HD600/HD700 のスレッド、旧エンジンの ND400 スレッド)。送ったファイルがレコーダの設定になる</summary>
+        public override int UploadProperty(IPAddress iPAddr, int httpPortNo, int ftpPortNo, string userName, string password, string uploadFileName, ref StGetInfo getInfo)
         {
-            return new DataFileNv2V12x();
+            m_IPAddress = iPAddr;
+            m_nHttpPortNo = httpPortNo;
+            m_strAdminUserName = userName;
+            m_strAdminPassword = password;
+            return SetupFileByFtp(uploadFileName, true);
+        }
+
+        private int SetupFileByFtp(string file, bool upload)
+        {
+            string uid = null;
+            int ret = Login(IPv4Addr, m_nHttpPortNo, m_strAdminUserName, m_strAdminPassword, ref uid);
+            if (IsSuccess(ret)) { ret = OpenPort(UriSchemes.Ftp, CreateHttpCtrl(), uid); }
+            if (!IsSuccess(ret))
+            {
+                Logout(IPv4Addr, m_nHttpPortNo, uid);
+                return ret;
+            }
+            return UploadProperties(m_IPAddress, uid, file, true, upload);
         }
 
         /// <summary>
-        /// 結合済みの設定ファイルを FTP で送り(ポートは DownloadSetupFile で開いたまま)、ポートを閉じてログアウトする
+        /// 結合済みの設定ファイルを FTP で送り(ポートは DownloadSetupFile で開いたまま)、ポートを閉じてログアウトする。
+        /// upload が false なら設定ファイルを setupFile へ受ける
         /// </summary>
-        protected int UploadProperties(IPAddress ipAddr, string uid, string setupFile, bool closePort)
+        protected int UploadProperties(IPAddress ipAddr, string uid, string setupFile, bool closePort, bool upload = true)
         {
             ProtocolHttp http = CreateHttpCtrl();
             ProtocolFtpExt ftp = CreateFtpExtCtrl();
@@ -282,8 +294,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 if (!ftp.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrClsFtpConnect, ret); }
                 ret = ftp.ChangeDirectory(SetupFolerName);
                 if (!ftp.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrClsFtpChangeDir, ret); }
-                ret = ftp.UploadFile(setupFile, CurSetupFileName);
-                if (!ftp.IsSuccess(ret)) { return MakeDllRetCode((int)eErrClasses.ErrClsFtpPutSetupFile, ret); }
+                ret = upload ? ftp.UploadFile(setupFile, CurSetupFileName) : ftp.DownloadFile(CurSetupFileName, setupFile);
+                if (!ftp.IsSuccess(ret)) { return MakeDllRetCode(upload ? (int)eErrClasses.ErrClsFtpPutSetupFile : (int)eErrClasses.ErrClsDownload, ret); }
                 ret = MakeDllRetCode(DLL_RET_OK, DLL_RET_OK);
             }
             finally
@@ -296,6 +308,22 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 Logout(IPv4Addr, m_nHttpPortNo, uid);
             }
             return ret;
+        }
+    }
+
+    /// <summary>
+    /// NV200 V1.2x: UID 付きのログ取得
+    /// </summary>
+    public class RecCtrlNV200v12x : SARecControl
+    {
+        protected virtual RecProperties CreateRecorderProperty()
+        {
+            return new RecPropertiesNd4V10x();
+        }
+
+        protected virtual DataFileCtrl CreateDataFileControl()
+        {
+            return new DataFileNv2V12x();
         }
 
         /// <summary>ログイン中の UID を CGI に埋めて HTTP のログを保存する</summary>
