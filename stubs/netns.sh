@@ -42,8 +42,8 @@ default_data() {
   cat > "$1" <<'DATA'
 [10.77.0.2]
 kind=camera
-model=WV-S1131
-version=1.00
+model=SP302
+version=1.20
 mac=00:80:45:00:00:02
 serial=SN0002
 user=admin
@@ -58,7 +58,7 @@ file./setup/setup.dat=TITLE=Entrance
 
 [10.77.0.3]
 kind=camera
-model=WV-S2131
+model=SP302
 version=2.10
 mac=00:80:45:00:00:03
 serial=SN0003
@@ -83,7 +83,6 @@ mask=255.255.255.0
 gateway=10.77.0.1
 camport=10.77.0.14
 camportmac=00:80:45:00:01:04
-file./setup/current.dat=REC SETUP
 file./face/face.bin=FACEDATA
 DATA
 }

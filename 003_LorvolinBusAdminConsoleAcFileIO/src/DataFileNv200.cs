@@ -64,6 +64,54 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         }
 
         /// <summary>
+        /// 設定ファイル本体での各設定の位置: マージ条件のビット、ファイル先頭からの位置、長さ。V1.2x・V1.3x で増えた設定は
+        /// V1.0x の長さ(27920)・V1.2x の長さ(30268)のファイルの後ろに付く。IPv4 はアドレス、サブネットマスク、
+        /// デフォルトゲートウェイ、カメラ側ポートのアドレスの順に 4 バイトずつ
+        /// </summary>
+        private static readonly long[,] s_sections =
+        {
+            { (long)MergeFlags.SetupSystem,                     8,   504 },
+            { (long)MergeFlags.SetupNwCam,                    512,  2048 },
+            { (long)MergeFlags.SetupRecevent,                2560,  1024 },
+            { (long)MergeFlags.SetupDisplay,                 3584,   512 },
+            { (long)MergeFlags.SetupNwSetupBaseLineSpeed,    4096,     4 },
+            { (long)MergeFlags.SetupNwSetupBaseNetCtrl,      4100,     4 },
+            { (long)MergeFlags.SetupNwSetupBaseFtpPort,      4104,     4 },
+            { (long)MergeFlags.SetupNwSetupBaseHttpPortNum,  4108,     4 },
+            { (long)MergeFlags.SetupNwSetupBaseIpv4,         4112,    16 },
+            { (long)MergeFlags.SetupNwSetupBaseIpv6,         4128,    64 },
+            { (long)MergeFlags.SetupNwSetupDns,              4192,    64 },
+            { (long)MergeFlags.SetupNwSetupMail,             4256,   512 },
+            { (long)MergeFlags.SetupNwSetupPanP,             4768,   256 },
+            { (long)MergeFlags.SetupNwSetupNtp,              5024,   128 },
+            { (long)MergeFlags.SetupNwSetupSnmp,             5152,   256 },
+            { (long)MergeFlags.SetupNwSetupFtp,              5408,   256 },
+            { (long)MergeFlags.SetupNwSetupProxy,            5664,   256 },
+            { (long)MergeFlags.SetupUserSetup,               5920,  2048 },
+            { (long)MergeFlags.SetupMaintenance,             7968,  1024 },
+            { (long)MergeFlags.SetupScheduleRec,             8992, 16384 },
+            { (long)MergeFlags.SetupCommunicate,            25376,  1024 },
+            { (long)MergeFlags.SetupEmergencyRec,           26400,  1520 },
+            { 0x10000000 /* V1.2x: SetupVerUpV120Flg */,    27920,  2348 },
+            { 0x40000000 /* V1.3x: SetupVerUpV130Flg */,    30268,  4876 },
+        };
+
+        /// <summary>
+        /// 全設定でない場合のマージ: 条件のビットが立っている設定はマージ元から、立っていない設定はベースファイルのまま
+        /// </summary>
+        protected override void MergeSections(byte[] baseImage, byte[] copyImage, long mergeFlg)
+        {
+            int len = Math.Min(baseImage.Length, copyImage.Length);
+            for (int i = 0; i < s_sections.GetLength(0); i++)
+            {
+                if (0 != (mergeFlg & s_sections[i, 0]) && s_sections[i, 1] + s_sections[i, 2] <= len)
+                {
+                    Array.Copy(copyImage, s_sections[i, 1], baseImage, s_sections[i, 1], s_sections[i, 2]);
+                }
+            }
+        }
+
+        /// <summary>
         /// チェックサム値生成(NV-200はバイト入替えなし)
         /// </summary>
         protected override unsafe ushort CalcSetupCheckSum(byte* pBuf, int len)

@@ -318,19 +318,23 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
     }
 
-    /// <summary>NS20x/NW48x の EEPROM 頁: CMD[n] が頁 n の要求、TBL[n] が次の頁(負で終わり)</summary>
+    /// <summary>
+    /// NS20x/NW48x の EEPROM 頁: CMD[n] が頁 n の要求、TBL[n] が次の頁(読み込みは負で終わり)。
+    /// NS20x の書き込み(http_POST_e1)は頁 3 に来たところで終わるので、頁 3 は読むだけの頁
+    /// </summary>
     public static class SaNS202cfg
     {
-        public static readonly string[] CAM_EVR_CMD = { "/cgi-bin/cam_evr?PAGE=0", "/cgi-bin/cam_evr?PAGE=1", "/cgi-bin/cam_evr?PAGE=2" };
-        public static readonly int[] CAM_EVR_TBL = { 1, 2, -1 };
+        public static readonly string[] CAM_EVR_CMD = { "/cgi-bin/cam_evr?PAGE=0", "/cgi-bin/cam_evr?PAGE=1", "/cgi-bin/cam_evr?PAGE=2", "/cgi-bin/cam_evr?PAGE=3" };
+        public static readonly int[] CAM_EVR_TBL = { 1, 2, 3, -1 };
         public static readonly string[] CAM_EVR_CMD_484 = { "/cgi-bin/cam_evr?PAGE=0", "/cgi-bin/cam_evr?PAGE=1", "/cgi-bin/cam_evr?PAGE=2", "/cgi-bin/cam_evr?PAGE=3" };
         public static readonly int[] CAM_EVR_TBL_484 = { 1, 2, 3, -1 };
     }
 
+    /// <summary>NF30x の EEPROM 頁: SaNS202cfg の NS20x と同じ形(読み込みは負で終わり、書き込みは頁 3 で終わる)</summary>
     public static class SaNF302cfg
     {
-        public static readonly string[] CAM_EVR_302_CMD = { "/cgi-bin/cam_evr?PAGE=0", "/cgi-bin/cam_evr?PAGE=1", "/cgi-bin/cam_evr?PAGE=2" };
-        public static readonly int[] CAM_EVR_302_TBL = { 1, 2, 3 };
+        public static readonly string[] CAM_EVR_302_CMD = { "/cgi-bin/cam_evr?PAGE=0", "/cgi-bin/cam_evr?PAGE=1", "/cgi-bin/cam_evr?PAGE=2", "/cgi-bin/cam_evr?PAGE=3" };
+        public static readonly int[] CAM_EVR_302_TBL = { 1, 2, 3, -1 };
     }
 
     public static class SaNP502cfg

@@ -58,7 +58,8 @@ namespace DeviceStandIn
 
         /// <summary>
         /// One EEPROM page (?PAGE=n) as a table of three cells: page number, size and the page data
-        /// (hex bytes split by spaces). A page never written reads as "00".
+        /// (hex bytes split by spaces). A page never written reads as "00". The engine reads the pages before
+        /// it writes them, so a read also puts the next write back to page 0.
         /// </summary>
         [Cgi("/cgi-bin/cam_evr")]
         static HttpReply CamEvr(Device d, HttpRequest r)
@@ -70,6 +71,7 @@ namespace DeviceStandIn
                 return HttpReply.Text("bad parameter", 400);
             }
             string data = d.Get("evr" + n, "00");
+            d.Set("evrlast", "-1");
             StringBuilder sb = new StringBuilder();
             sb.Append("<table>\n");
             sb.AppendFormat("<tr><td class=\"CssTdLJ\">{0}</td>\n", n);
@@ -81,7 +83,8 @@ namespace DeviceStandIn
 
         /// <summary>
         /// EEPROM write (text/plain): each line "n=data" sets page n; a body without '=' is taken as the
-        /// next page after the last one written.
+        /// next page after the last one written, and an empty body (a page the engine did not read) passes
+        /// over the next page, leaving it as it is.
         /// </summary>
         [Cgi("/cgi-bin/cgi_cam_evr1")]
         [Cgi("/cgi-bin/cgi_cam_evr2")]
@@ -90,6 +93,10 @@ namespace DeviceStandIn
             if ("POST" != r.Method)
             {
                 return HttpReply.Text("bad method", 400);
+            }
+            if (0 == r.BodyText.Trim().Length)
+            {
+                d.Set("evrlast", (d.GetInt("evrlast", -1) + 1).ToString());
             }
             foreach (string line in r.BodyText.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries))
             {

@@ -102,6 +102,24 @@ namespace DeviceStandIn
             return HttpReply.Text("OK\r\n");
         }
 
+        /// <summary>
+        /// The setup file of an NV200 whose data file gives none: the length and version the recorder's
+        /// firmware version asks for (1.0x 27920 / FFFE, 1.2x 30268 / FFFD, else 35144 / FFFC), the check flag,
+        /// a zero body and the recorder's own IPv4 block at 4112: address, mask, gateway, camera port address
+        /// (the layout of AcFileIO's DataFileNv200).
+        /// </summary>
+        public static byte[] Nv200Setup(Device d)
+        {
+            bool v10 = string.CompareOrdinal(d.Version, "1.2") < 0, v12 = !v10 && string.CompareOrdinal(d.Version, "1.3") < 0;
+            byte[] image = new byte[v10 ? 27920 : v12 ? 30268 : 35144];
+            new byte[] { 0xE7, 0x7E, 0xE7, 0x7E, 0xFF, (byte)(v10 ? 0xFE : v12 ? 0xFD : 0xFC) }.CopyTo(image, 0);
+            d.Address.GetAddressBytes().CopyTo(image, 4112);
+            System.Net.IPAddress.Parse(d.Get("mask", "255.255.255.0")).GetAddressBytes().CopyTo(image, 4116);
+            System.Net.IPAddress.Parse(d.Get("gateway", "0.0.0.0")).GetAddressBytes().CopyTo(image, 4120);
+            (d.CamPortAddress ?? System.Net.IPAddress.Any).GetAddressBytes().CopyTo(image, 4124);
+            return image;
+        }
+
         static string Uid(HttpRequest r)
         {
             string uid;

@@ -12,7 +12,7 @@ namespace DeviceStandIn
     /// <code>
     /// [10.77.0.2]
     /// kind=camera            ; camera | recorder | switch
-    /// model=WV-S1131
+    /// model=SP302
     /// version=1.00
     /// mac=00:80:45:00:00:02
     /// serial=SN0002
@@ -29,7 +29,8 @@ namespace DeviceStandIn
     /// errinfo=0              ; BOOTP error bits (1 = 20 minutes over: refuses IP change)
     /// camport=10.77.0.20     ; recorder only: camera-side port address and MAC
     /// camportmac=00:80:45:00:01:02
-    /// file./setup/current.dat=text with \n escapes   ; served over FTP, HTTP and Telnet (cat)
+    /// file./setup/current.dat=text with \n escapes   ; served over FTP, HTTP and Telnet (cat); an NV200 without
+    ///                                                ; one gets a setup file holding its addresses (CgiRecorder)
     /// file./log/system.log=@/path/to/local/file        ; '@' reads the content from a local file
     /// </code>
     /// </summary>
@@ -137,6 +138,10 @@ namespace DeviceStandIn
                 if ("" != d.Get("camport"))
                 {
                     d.CamPortAddress = IPAddress.Parse(d.Get("camport"));
+                }
+                if ("recorder" == d.Kind && "NV200" == d.Model && !d.Files.ContainsKey("/setup/current.dat"))
+                {
+                    d.Files["/setup/current.dat"] = CgiRecorder.Nv200Setup(d);
                 }
             }
             return list;

@@ -14,6 +14,9 @@ namespace AdminConsole.Tests.DeviceControl
         /// <summary>The camera whose address the change-IP job moves.</summary>
         public const string CameraC = "10.77.0.5";
         public const string MacC = "00:80:45:00:00:05";
+        /// <summary>Two more NV200s, whose setup files the stand-in makes (each holding its own addresses).</summary>
+        public const string Nv200A = "10.77.0.16";
+        public const string Nv200B = "10.77.0.17";
         public const string User = "admin";
         public const string Password = "12345";
 
@@ -31,7 +34,9 @@ namespace AdminConsole.Tests.DeviceControl
                 "file./setup/current.dat=REC SETUP", "file./face/face.bin=FACEDATA",
                 "file./log/facealarmlog.csv=1,face alarm", "file./log/statistics.csv=ch1,3",
                 "[" + CameraC + "]", "kind=camera", "model=SP302", "version=1.20", "mac=" + MacC, "serial=SN0005",
-                "user=" + User, "password=" + Password, "mask=255.255.255.0", "gateway=10.77.0.1")
+                "user=" + User, "password=" + Password, "mask=255.255.255.0", "gateway=10.77.0.1",
+                "[" + Nv200A + "]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:16", "serial=SN0016", "user=" + User, "password=" + Password,
+                "[" + Nv200B + "]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:17", "serial=SN0017", "user=" + User, "password=" + Password)
         {
         }
     }

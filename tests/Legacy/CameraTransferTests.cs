@@ -1,18 +1,24 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
 using Lorvolin.Bus.AdminConsole.AcCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
+using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
+using System.Windows.Forms;
 using Xunit;
 using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using F = AdminConsole.Tests.Legacy.LegacyDevicesFixture;
+using UploadForm = Lorvolin.Bus.AdminConsole.PropUpload.MainForm;
 
 namespace AdminConsole.Tests.Legacy
 {
-    /// <summary>Legacy camera setup transfer (UpDownLoadExe) against an NS950 of the stand-in.</summary>
+    /// <summary>Legacy camera setup transfer (UpDownLoadExe) against an NS950 and an NS202 of the stand-in.</summary>
     [Collection("LegacyStandIn")]
     public class CameraTransferTests
     {
@@ -92,6 +98,44 @@ namespace AdminConsole.Tests.Legacy
             Assert.True(DeviceCtrl.IsSuccess(result), "result " + result);
             Assert.Equal(setup, back);
             File.Delete(file);
+        }
+
+        /// <summary>
+        /// PropUpload (from its Main) sends a setup CSV to an NS202 of version 2.1x: the engine reads the camera's four
+        /// EEPROM pages, posts pages 0 to 2 and ends well; the row and the action log keep the camera's details.
+        /// </summary>
+        [Fact]
+        public void SetupCsvUploadedToAnNs202ByPropUploadKeepsTheCamerasDetails()
+        {
+            string dir = Tools.ToolRun.NewFolder();
+            string csv = Path.Combine(dir, "NS202_" + F.Ns202 + "_2.10.csv"), log = Path.Combine(dir, "action.log");
+            SaCamStdafx2.camType[256] = "NS202";
+            SaCamStdafx2.camVersion[256] = "2.10";
+            CamNS202Ext.put_sCameraName_202(256, "Lobby");
+            using (SetupCsv c = new SetupCsv(csv, AcTag.sTP_NS202, -1)) { Assert.True(c.save_exec()); }
+            string row = null;
+            new Tools.ToolRun(typeof(UploadForm))
+                .Expect<UploadForm>(f => { f.Category = 2; Tools.ToolRun.Click(f, "btnBrowseFile_Click"); })
+                .Expect(Tools.ToolRun.IsFileDialog, d => Tools.ToolRun.AnswerFileDialog(d, csv))
+                .Expect<UploadForm>(f => Tools.ToolRun.Click(f, "btnAdd_Click"))
+                .Expect<CmnDeviceInfoForm>(d => Tools.DeviceListTests.Fill(d, F.Ns202, "", F.User))
+                .Expect<UploadForm>(Tools.ToolJobTests.Start)
+                .ExpectMessage("Notice", DialogResult.OK)
+                .Expect<UploadForm>(f =>
+                {
+                    ListViewItem i = Tools.DeviceListTests.List(f).Items[0];
+                    row = i.ImageIndex + string.Join(" ", new[] { 2, 3, 4, 5 }.Select(n => i.SubItems[n].Text));
+                    Tools.ToolJobTests.Progress().Close();
+                })
+                .ExpectMessage("Confirmation", DialogResult.Yes)
+                .Expect(Tools.ToolRun.IsFileDialog, d => Tools.ToolRun.AnswerFileDialog(d, log))
+                .Expect<UploadForm>(f => f.Close())
+                .ExpectMessage("Confirmation", DialogResult.No)
+                .Run();
+
+            Assert.Equal("1NS202 00-80-45-00-00-08 2.10 SN0008", row);
+            Assert.Contains("NS202\t00-80-45-00-00-08\t2.10\tSN0008", File.ReadAllText(log));
+            Directory.Delete(dir, true);
         }
 
         [Fact]

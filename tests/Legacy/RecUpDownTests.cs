@@ -54,6 +54,7 @@ namespace AdminConsole.Tests.Legacy
             TargetDeviceInfo done = Upload(file, F.Password);
 
             Assert.True(DeviceCtrl.IsSuccess(done.Result), "result " + done.Result);
+            Assert.Equal("WJ-ND300 2.10 SN0006", done.ModelName + " " + done.Version + " " + done.SerialNo);
             string after = RecorderSetup();
             Assert.Contains("<linespeed>3</linespeed>", after);
             Assert.Contains("<buz>1</buz>", after);

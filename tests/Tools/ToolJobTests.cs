@@ -5,6 +5,7 @@ using System.Net;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using Xunit;
 using D = AdminConsole.Tests.Tools.DeviceListTests;
@@ -20,7 +21,7 @@ namespace AdminConsole.Tests.Tools
     public class ToolJobTests
     {
         /// <summary>Starts the job on the checked devices, as the Start button's menu does.</summary>
-        private static void Start(Form f)
+        internal static void Start(Form f)
         {
             Delegate start = ToolRun.Field<Delegate>(f, "callBackPopupMenuOnStartDeviceApproach");
             start.DynamicInvoke(Enum.ToObject(start.Method.GetParameters()[0].ParameterType, 2));
@@ -40,6 +41,7 @@ namespace AdminConsole.Tests.Tools
             string[] saved = null;
             int opened = 0;
             string result = null;
+            string list = Path.Combine(ToolRun.NewFolder(), "devices.txt");
             new ToolRun(typeof(DownloadForm))
                 .Expect<DownloadForm>(f => { ToolRun.Type(f, "lblSavePath", dir); ToolRun.Click(f, "btnAdd_Click"); })
                 .Expect<CmnDeviceInfoForm>(d => D.Fill(d, F.CameraA, F.Recorder, F.User))
@@ -49,9 +51,10 @@ namespace AdminConsole.Tests.Tools
                 {
                     result = Result(f, 0) + "|" + Result(f, 1) + "|" + Result(f, 2);
                     saved = Directory.GetDirectories(dir).SelectMany(Directory.GetFiles).Select(Path.GetFileName).OrderBy(n => n).ToArray();
-                    ToolRun.Click(f, "btnOpenDeviceInfoFile_Click");
+                    ToolRun.Click(f, "btnSaveDeviceInfoFile_Click");
                 })
-                .ExpectMessage("Confirmation", DialogResult.Yes)
+                .Expect(ToolRun.IsFileDialog, d => ToolRun.AnswerFileDialog(d, list))
+                .Expect<DownloadForm>(f => ToolRun.Click(f, "btnOpenDeviceInfoFile_Click"))
                 .Expect<SelectTargetDeviceInformationFileForm>(s => D.Choose(s, SelectTargetDeviceInformationFileForm.FileTypes.SystemAdminSetupCsvFile, Directory.GetDirectories(dir)[0]))
                 .Expect<DownloadForm>(f => D.When(() => 2 == D.List(f).Items.Count, () => { opened = D.List(f).Items.Count; f.Close(); }))
                 .Run();
@@ -61,6 +64,8 @@ namespace AdminConsole.Tests.Tools
             // Both cameras share the one CsvCamera.csv and load back from it.
             Assert.Equal(3, saved.Length);
             Assert.Equal(2, opened);
+            // The list saved after the run names the model of each device added by hand.
+            Assert.Equal(new[] { "SP302", "SP302", "NV200" }, File.ReadAllLines(list).Select(l => l.Split('\t')[0]));
             Directory.Delete(dir, true);
         }
 
@@ -104,7 +109,47 @@ namespace AdminConsole.Tests.Tools
             Directory.Delete(down, true);
         }
 
-        private static Form Progress()
+        [Fact]
+        public void PropUploadMergesAnEditedNv200SetupIntoEachRecorderWhichKeepsItsOwnAddresses()
+        {
+            // Edited from the first recorder's setup (layout of DataFileNv200): system and schedule blocks, and
+            // another address in the IPv4 block, which the merge leaves to each recorder.
+            byte[] setup = Nv200Setup(F.Nv200A);
+            setup[8] = 0x5A;
+            setup[8992] = 0xA5;
+            IPAddress.Parse("10.77.0.99").GetAddressBytes().CopyTo(setup, 4112);
+            string file = Path.Combine(ToolRun.NewFolder(), "NV200_" + F.Nv200A + "_1.30.dat");
+            File.WriteAllBytes(file, setup);
+            string result = null;
+            new ToolRun(typeof(UploadForm))
+                .Expect<UploadForm>(f => ToolRun.Click(f, "btnBrowseFile_Click"))
+                .Expect(ToolRun.IsFileDialog, d => ToolRun.AnswerFileDialog(d, file))
+                .Expect<UploadForm>(f => ToolRun.Click(f, "btnAdd_Click"))
+                .Expect<CmnDeviceInfoForm>(d => D.Fill(d, F.Nv200A, F.Nv200B, F.User))
+                .Expect<UploadForm>(Start)
+                .ExpectMessage("Notice", DialogResult.OK)
+                .Expect<UploadForm>(f => { result = Result(f, 0) + "|" + Result(f, 1); Progress().Close(); })
+                .ExpectMessage("Confirmation", DialogResult.No)
+                .Expect<UploadForm>(f => f.Close())
+                .ExpectMessage("Confirmation", DialogResult.No)
+                .Run();
+
+            Assert.Equal("1 SN0016 |1 SN0017 ", result);
+            foreach (string rec in new[] { F.Nv200A, F.Nv200B })
+            {
+                byte[] now = Nv200Setup(rec);
+                Assert.Equal(new byte[] { 0x5A, 0xA5 }, new[] { now[8], now[8992] });
+                Assert.Equal(IPAddress.Parse(rec).GetAddressBytes(), now.Skip(4112).Take(4).ToArray());
+            }
+            Directory.Delete(Path.GetDirectoryName(file), true);
+        }
+
+        private static byte[] Nv200Setup(string recorder)
+        {
+            return new ProtocolHttp(IPAddress.Parse(recorder), 80, F.User, F.Password).HttpGet("/setup/current.dat", StdProtocolCommon.ResponseTypes.Binary).ResponseByteArray;
+        }
+
+        internal static Form Progress()
         {
             foreach (Form f in Application.OpenForms) if (f.Visible && f.GetType().Name.StartsWith("ProgressForm")) return f;
             return null;

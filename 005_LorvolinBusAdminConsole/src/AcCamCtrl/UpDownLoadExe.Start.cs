@@ -41,19 +41,38 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			{
 				return DeviceCtrl.MakeDllRetCode(7000, 5010);
 			}
+			TargetDeviceInfo t = QueuedTarget(SystemAdmin.eSaDeviceKinds.DevCamera, modelNo, ipv4Addr, httpPortNo, ftpPortNo, userName, password);
 			lock (s_queue)
 			{
 				if (s_queue.Count >= MAX_NUM) { return DeviceCtrl.MakeDllRetCode(7000, 5005); }
-				TargetDeviceInfo t = new TargetDeviceInfo();
-				t.ModelNo = modelNo;
-				t.IpAddress = new IPAddress(ConvertIp.ToByteArray(ipv4Addr));
-				t.HttpPort = httpPortNo;
-				t.FtpPort = ftpPortNo;
-				t.UserName = userName;
-				t.Password = password;
 				s_queue.Add(new QueuedCamera { Target = t, UploadFile = uploadFileName });
 			}
 			return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_RET_OK, DeviceCtrl.DLL_RET_OK);
+		}
+
+		/// <summary>
+		/// 登録する機器の記録(旧カメラ・旧レコーダの両エンジン)。呼び出し元(DeviceCtrl.UploadProperty)の記録は番号でしか
+		/// 渡らないので、呼び出し元がしたように getinfo で機種名・版数・MAC・シリアル番号を埋め、結果と一緒に返せるようにする
+		/// </summary>
+		internal static TargetDeviceInfo QueuedTarget(SystemAdmin.eSaDeviceKinds kind, int modelNo, int ipv4Addr, int httpPortNo, int ftpPortNo, string userName, string password)
+		{
+			TargetDeviceInfo t = new TargetDeviceInfo();
+			t.DevType = (int)kind;
+			t.ModelNo = modelNo;
+			t.IpAddress = new IPAddress(ConvertIp.ToByteArray(ipv4Addr));
+			t.HttpPort = httpPortNo;
+			t.FtpPort = ftpPortNo;
+			t.UserName = userName;
+			t.Password = password;
+			DeviceCtrl.StGetInfo info = null;
+			if (DeviceCtrl.IsSuccess(DeviceCtrl.GetInfo(t.IpAddress, httpPortNo, userName, password, ref info)))
+			{
+				t.ModelName = info.name;
+				t.Version = info.ver;
+				t.MacAddr = ConvertMAC.ToByteArry(info.mac);
+				t.SerialNo = info.serialNo;
+			}
+			return t;
 		}
 
 		/// <summary>登録したカメラへのアップロードを始め、一台終わるごとに callback で結果を返す</summary>

@@ -829,6 +829,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
             {
                 return MakeDllRetCode(errClass, (int)eErrDetails.ErrNotSupportModel);
             }
+            target.DevType = devType;
+            target.ModelNo = modelNo;
             ret = CreateInstance((SystemAdmin.eSaDeviceKinds)devType, modelNo, FindVersion.IsMatch, info.ver, ref dev);
             if (!IsSuccess(ret)) { return MakeDllRetCode(errClass, GetDllErrDetail(ret)); }
             dev.m_IPAddress = target.IpAddress;

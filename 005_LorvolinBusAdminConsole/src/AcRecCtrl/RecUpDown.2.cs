@@ -32,16 +32,10 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 			{
 				return DeviceCtrl.MakeDllRetCode(ALM_XML_UPLOAD, ERR_MODEL_DIFFERENT);
 			}
+			TargetDeviceInfo t = AcCamCtrl.UpDownLoadExe.QueuedTarget(SystemAdmin.eSaDeviceKinds.DevRecorder, modelNo, ipv4Addr, httpPortNo, ftpPortNo, userName, password);
 			lock (s_queue)
 			{
 				if (s_queue.Count >= MAX_NUM) { return DeviceCtrl.MakeDllRetCode(ALM_XML_UPLOAD, ERR_FAILED); }
-				TargetDeviceInfo t = new TargetDeviceInfo();
-				t.ModelNo = modelNo;
-				t.IpAddress = new IPAddress(ConvertIp.ToByteArray(ipv4Addr));
-				t.HttpPort = httpPortNo;
-				t.FtpPort = ftpPortNo;
-				t.UserName = userName;
-				t.Password = password;
 				s_queue.Add(new QueuedRecorder { Target = t, UploadFile = uploadFileName });
 			}
 			return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_RET_OK, DeviceCtrl.DLL_RET_OK);
