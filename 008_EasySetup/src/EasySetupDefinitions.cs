@@ -95,7 +95,7 @@ namespace EasySetup
         }
         public enum enAPP_FUNC { APP_FUNC_MOTION_VMD = (int)Lorvolin.Bus.AdminConsole.AcDocument.NetSda.ElementEnum.STGV3_CAMERA_ALARMENABLE }
         public enum eENUM_CAMERA_COMPRESSION_METHOD { ENUM_NOTFOUND = -1, ENUM_JPEG = 0, ENUM_MPEG = 1 }
-        public enum eENUM_RECORDING_MODE { ENUM_SCHEDULE = 0, ENUM_MOTION = 1, ENUM_CONTINUOUS = 2 }
+        public enum eENUM_RECORDING_MODE { ENUM_SCHEDULE = 0, ENUM_CONTINUOUS = 1, ENUM_MOTION = 2 }
     }
 
     // 未定義値 (Step3 の初期化)

@@ -729,7 +729,7 @@ namespace EasySetup
                     return false;
 
                 string[] arrayCameras = null;
-                if (!XmlManager.GetSupportModels(SystemAdmin.eSaDeviceKinds.DevCamera, ref arrayCameras))
+                if (!XmlManager.GetSupportModels(SystemAdmin.eSaDeviceKinds.DevEncoder, ref arrayCameras))
                     return false;
 
                 // The two camera lists are merged: an index is kept if either list names it. When

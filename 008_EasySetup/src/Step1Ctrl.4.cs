@@ -426,7 +426,7 @@ Diag.Trace.WriteLine("【DEBUG】スイッチのフラッシュ書き込み");
 
 				//CTスキャンで機器情報表示処理の前に検出を開始し（机上動作確認同様に表示）、カメラ/レコーダー情報の表示が済んだ→ツリーに登録する。
 				if (!pubRealTimeDetectDevices(EasySetupMain.deviceManager.LocalNicInfo.NicNo,
-											 (AcRCC.DeviceCtrl.DetectDeviceType.Camera | AcRCC.DeviceCtrl.DetectDeviceType.Recorder),
+											 (AcRCC.DeviceCtrl.DetectDeviceType.IpCamera | AcRCC.DeviceCtrl.DetectDeviceType.Recorder),
 											 prvtCallbackRealtimeDetectDevice))
 				{
 					//エラーが発生した場合はダイアログ表示

@@ -50,6 +50,18 @@ namespace EasySetup
 		private const int XML_PARAM_POST_REC_RATE = 26;
 
 		/// <summary>
+		/// The settings file's parameters as the resolution lists name them. Power reads a
+		/// resolution's DefResolution, which is "1" where the camera offers that resolution.
+		/// </summary>
+		private static class AcMgrCmnXml
+		{
+			internal static class XmlCmnDefinition
+			{
+				internal enum RefParam { Power = XML_PARAM_DEF_RESOLUTION }
+			}
+		}
+
+		/// <summary>
 		/// 設定ファイル読込みエラーコード
 		/// </summary>
 		private const int XML_ERROR_SETTINGFILE_LOAD = -120;

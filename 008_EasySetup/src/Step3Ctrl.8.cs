@@ -110,7 +110,7 @@ namespace EasySetup
                             {
                                 sTemp = null;
                                 sTemp2 = null;
-                                if (pXmlfileGetStringParam(caminfo[iCnt].iModelCamera, caminfo[iCnt].icamQualityKind, caminfo[iCnt].icamRateKind, i, XML_PARAM_RESOLUTION, ref sTemp2))
+                                if (pXmlfileGetStringParam(caminfo[iCnt].iModelCamera, caminfo[iCnt].icamQualityKind, caminfo[iCnt].icamRateKind, i, (int)AcMgrCmnXml.XmlCmnDefinition.RefParam.Power, ref sTemp2))
                                 {
                                     if (pGetIndexToStringParam(i,
                                                               XML_PARAM_RESOLUTION,
@@ -154,7 +154,7 @@ namespace EasySetup
                                     {
                                         sTemp = null;
                                         sTemp2 = null;
-                                        if (pXmlfileGetStringParam(caminfo[iCnt].iModelCamera, caminfo[iCnt].icamQualityKind, caminfo[iCnt].icamRateKind, i, XML_PARAM_RESOLUTION, ref sTemp2))
+                                        if (pXmlfileGetStringParam(caminfo[iCnt].iModelCamera, caminfo[iCnt].icamQualityKind, caminfo[iCnt].icamRateKind, i, (int)AcMgrCmnXml.XmlCmnDefinition.RefParam.Power, ref sTemp2))
                                         {
                                             if (pGetIndexToStringParam(i,
                                                                       XML_PARAM_RESOLUTION,

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.Xml;
 using EasySetup;
 using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using Xunit;
@@ -202,6 +203,19 @@ namespace AdminConsole.Tests.EasySetup
             double most = KBytesPerSecond("High", "RecRate30", "ResolutionQVGA") * 3600 * 24;
             Assert.Equal((int)Math.Floor(EasySetupStepSiteFixture.DiskSize * 0.94 * 1000 * 1000 / most), step3.PreservDaysMin);
             Assert.True(step3.pjudgeUpload());
+            // Each camera's own resolution counts (both at SXVGA now).
+            foreach (ComboBox resolution in Get<ComboBox[]>(step3, "cbocboResolutions").Take(2))
+            {
+                resolution.SelectedItem = CmnForm.GetWord(8223);
+            }
+            int allDay = (int)Math.Floor(EasySetupStepSiteFixture.DiskSize * 0.94 * 1000 * 1000 / (KBytesPerSecond("Normal", "RecRate3", "ResolutionSXVGA") * 3600 * 24));
+            Assert.Equal(allDay, step3.stStep3SelectParam._PreservDays);
+            // Recording on motion alone keeps the pictures longer; motion besides the all-day schedule does not.
+            ComboBox mode = Get<ComboBox>(step3, "cmbRecordingMode");
+            mode.SelectedIndex = 1;
+            Assert.True(allDay < step3.stStep3SelectParam._PreservDays);
+            mode.SelectedIndex = 2;
+            Assert.Equal(allDay, step3.stStep3SelectParam._PreservDays);
 
             ComboBox startHour = Get<ComboBox>(step3, "cboStartTimeHour1");
             ComboBox endHour = Get<ComboBox>(step3, "cboEndTimeHour1");
