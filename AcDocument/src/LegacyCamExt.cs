@@ -664,13 +664,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public static string get_AuthHost_sHostAddress_202(int cam, int i) { return Store.GetStr(cam, "AuthHost_sHostAddress", i); }
         public static int get_AuthHost_ucAccessLevel_202(int cam, int i) { return Store.GetInt(cam, "AuthHost_ucAccessLevel", i); }
         public static int get_AuthHost_ucAuthHost_202(int cam) { return Store.GetInt(cam, "AuthHost_ucAuthHost"); }
-        /// <summary>EEPROM 書き込み文(addr 0x1000: 先頭の頁、-1: 続きの頁)</summary>
-        public static string get_CamE_128Byte_202(int cam, int addr) { return Store.GetBlock(cam, (0 > addr) ? 1 : 0); }
-        /// <summary>EEPROM 書き込み文(addr 0x1000: 先頭の頁、-1: 続きの頁)</summary>
-        public static string get_CamE_1Byte_202(int cam, int addr) { return Store.GetBlock(cam, (0 > addr) ? 1 : 0); }
-        public static int get_CamE_8BF2(int cam) { return Store.GetInt(cam, "CamE_8BF2"); }
+        /// <summary>EEPROM 書き込み文: 設定データの番地 addr (0x1000、-1 は続き)から 128 バイト(終わりは空)</summary>
+        public static string get_CamE_128Byte_202(int cam, int addr) { return Store.GetBytes(cam, addr, 128); }
+        /// <summary>EEPROM 書き込み文: 設定データの番地 addr (0x1000、-1 は続き)から 1 バイト(終わりは空)</summary>
+        public static string get_CamE_1Byte_202(int cam, int addr) { return Store.GetBytes(cam, addr, 1); }
+        /// <summary>カメラの版数の 10 分の 1 (2.10 → 21)。21 からは 128 バイトずつ書く</summary>
+        public static int get_CamE_8BF2(int cam) { return SaCamStdafx2.Get_camVersion(cam) / 10; }
         public static string get_EEP_data_202(int cam, int block) { return Store.GetBlock(cam, block); }
-        public static string get_EEP_data_484(int cam, int block) { return Store.GetBlock(cam, block); }
+        public static string get_EEP_data_484(int cam, int block) { return Store.GetPage(cam, block); }
         public static string get_FtpRsltion_sFilename_202(int cam) { return Store.GetStr(cam, "FtpRsltion_sFilename"); }
         public static string get_FtpServer_sPassword_202(int cam) { return Store.GetStr(cam, "FtpServer_sPassword"); }
         public static string get_FtpServer_sUserName_202(int cam) { return Store.GetStr(cam, "FtpServer_sUserName"); }
@@ -960,7 +961,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public static void put_usPulseRange_202(int cam, int value) { Store.Put(cam, "usPulseRange", value); }
         public static void put_usRetryNum_202(int cam, int value) { Store.Put(cam, "usRetryNum", value); }
         public static bool set_EEP_data_202(int cam, int block, string text) { return Store.SetBlock(cam, block, text); }
-        public static bool set_EEP_data_484(int cam, int block, string text) { return Store.SetBlock(cam, block, text); }
+        /// <summary>NW48x は頁 1 から読み、頁 0 は読まずに書く: 読み始めに頁 0 を空に(書き込みで飛ばす)し、前のカメラの頁を書かない</summary>
+        public static bool set_EEP_data_484(int cam, int block, string text) { if (1 == block) { Store.SetBlock(cam, 0, null); } return Store.SetBlock(cam, block, text); }
         public static int ulCheckSum_202;
     }
 

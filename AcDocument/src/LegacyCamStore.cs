@@ -115,24 +115,30 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             }
         }
 
+        /// <summary>スロット cam の設定データの文面(設定ファイルの中身: 一行一項目の "名前\t値")</summary>
+        public string Text(int cam)
+        {
+            StringBuilder sb = new StringBuilder();
+            SortedDictionary<string, object> sorted = new SortedDictionary<string, object>(m_slots[cam], StringComparer.Ordinal);
+            sorted["camType"] = SaCamStdafx2.camType[cam] ?? string.Empty;
+            sorted["camVersion"] = SaCamStdafx2.camVersion[cam] ?? string.Empty;
+            foreach (KeyValuePair<string, object> kv in sorted)
+            {
+                byte[] b = kv.Value as byte[];
+                string v = (null != b) ? BitConverter.ToString(b) : Convert.ToString(kv.Value);
+                // 数字だけの文字列は "#" を付けて数値と区別する
+                if (kv.Value is string) { int n; if (int.TryParse(v, out n) || v.StartsWith("#", StringComparison.Ordinal)) { v = "#" + v; } }
+                sb.Append(kv.Key).Append('\t').Append(Escape(v)).Append("\r\n");
+            }
+            return sb.ToString();
+        }
+
         /// <summary>スロット cam を設定ファイルに書く。0:成功 -1:失敗</summary>
         public int Save(string path, int cam)
         {
             try
             {
-                StringBuilder sb = new StringBuilder();
-                SortedDictionary<string, object> sorted = new SortedDictionary<string, object>(m_slots[cam], StringComparer.Ordinal);
-                sorted["camType"] = SaCamStdafx2.camType[cam] ?? string.Empty;
-                sorted["camVersion"] = SaCamStdafx2.camVersion[cam] ?? string.Empty;
-                foreach (KeyValuePair<string, object> kv in sorted)
-                {
-                    byte[] b = kv.Value as byte[];
-                    string v = (null != b) ? BitConverter.ToString(b) : Convert.ToString(kv.Value);
-                    // 数字だけの文字列は "#" を付けて数値と区別する
-                    if (kv.Value is string) { int n; if (int.TryParse(v, out n) || v.StartsWith("#", StringComparison.Ordinal)) { v = "#" + v; } }
-                    sb.Append(kv.Key).Append('\t').Append(Escape(v)).Append("\r\n");
-                }
-                File.WriteAllText(path, sb.ToString(), new UTF8Encoding(false));
+                File.WriteAllText(path, Text(cam), new UTF8Encoding(false));
                 return 0;
             }
             catch (Exception ex)
@@ -174,17 +180,41 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             return sb.ToString();
         }
 
-        /// <summary>EEPROM 頁 block の文面(頁ごとに "EEP[block]" 項目として持つ)</summary>
+        /// <summary>カメラから受けた EEPROM 頁(16 進をスペースで区切った文面)。設定データとは別に持つので、設定ファイルを読んでも残る</summary>
+        private readonly string[,] m_eep = new string[SLOT_NUM, 4];
+        /// <summary>GetBytes が次に返す、頁 1 の中の位置</summary>
+        private readonly int[] m_next = new int[SLOT_NUM];
+
+        /// <summary>カメラから受けた EEPROM 頁 block の文面(受けていなければ空)</summary>
         public string GetBlock(int cam, int block)
         {
-            return GetStr(cam, "EEP", block);
+            return m_eep[cam, block] ?? string.Empty;
         }
 
         /// <summary>カメラから受けた EEPROM 頁 block の文面を持つ。true:受け付けた</summary>
         public bool SetBlock(int cam, int block, string text)
         {
-            Put(cam, "EEP", block, text ?? string.Empty);
+            m_eep[cam, block] = text;
             return true;
+        }
+
+        /// <summary>書き込む EEPROM 頁 block の文面: 頁 1 (番地 0x1000〜)は設定データ(Text の UTF-8)、他の頁はカメラから受けたまま</summary>
+        public string GetPage(int cam, int block)
+        {
+            return (1 == block) ? BitConverter.ToString(Encoding.UTF8.GetBytes(Text(cam))).Replace('-', ' ') : GetBlock(cam, block);
+        }
+
+        /// <summary>
+        /// 頁 1 の設定データを番地 addr (負なら前の続き)から n バイト、"番地(16進)=16進 16進 …" の書き込み文で。設定データの終わりの先は空
+        /// </summary>
+        public string GetBytes(int cam, int addr, int n)
+        {
+            byte[] b = Encoding.UTF8.GetBytes(Text(cam));
+            int at = (0 > addr) ? m_next[cam] : addr - 0x1000;
+            n = Math.Min(n, b.Length - at);
+            if (0 >= n) { return string.Empty; }
+            m_next[cam] = at + n;
+            return (0x1000 + at).ToString("X4") + "=" + BitConverter.ToString(b, at, n).Replace('-', ' ');
         }
     }
 

@@ -2,6 +2,8 @@
 // for the older camera families. Settings POSTed are kept in the device's values; the EEPROM pages are
 // kept per page and served back by cam_evr.
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace DeviceStandIn
@@ -87,7 +89,6 @@ namespace DeviceStandIn
         /// over the next page, leaving it as it is.
         /// </summary>
         [Cgi("/cgi-bin/cgi_cam_evr1")]
-        [Cgi("/cgi-bin/cgi_cam_evr2")]
         static HttpReply CamEvrWrite(Device d, HttpRequest r)
         {
             if ("POST" != r.Method)
@@ -113,6 +114,33 @@ namespace DeviceStandIn
                     d.Set("evr" + n, line);
                     d.Set("evrlast", n.ToString());
                 }
+            }
+            return HttpReply.Text("OK\r\n");
+        }
+
+        /// <summary>
+        /// EEPROM write by address (text/plain): each line "aaaa=data" (address in hex, data hex bytes split by
+        /// spaces) puts the bytes into page aaaa / 0x1000 from their place in it on; the rest of the page stays.
+        /// </summary>
+        [Cgi("/cgi-bin/cgi_cam_evr2")]
+        static HttpReply CamEvrWriteAt(Device d, HttpRequest r)
+        {
+            foreach (string line in r.BodyText.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int eq = line.IndexOf('='), at;
+                if ("POST" != r.Method || 0 >= eq || !int.TryParse(line.Substring(0, eq), NumberStyles.HexNumber, null, out at))
+                {
+                    return HttpReply.Text("bad parameter", 400);
+                }
+                string key = "evr" + (at >> 12);
+                List<string> page = new List<string>(d.Get(key).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+                at &= 0xFFF;
+                foreach (string b in line.Substring(eq + 1).Split(' '))
+                {
+                    while (page.Count <= at) { page.Add("00"); }
+                    page[at++] = b;
+                }
+                d.Set(key, string.Join(" ", page));
             }
             return HttpReply.Text("OK\r\n");
         }

@@ -3,12 +3,14 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Lorvolin.Bus.AdminConsole.AcCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using System.Windows.Forms;
 using Xunit;
@@ -18,7 +20,7 @@ using UploadForm = Lorvolin.Bus.AdminConsole.PropUpload.MainForm;
 
 namespace AdminConsole.Tests.Legacy
 {
-    /// <summary>Legacy camera setup transfer (UpDownLoadExe) against an NS950 and an NS202 of the stand-in.</summary>
+    /// <summary>Legacy camera setup transfer (UpDownLoadExe) against an NS950, an NS202 and an NW484 of the stand-in.</summary>
     [Collection("LegacyStandIn")]
     public class CameraTransferTests
     {
@@ -101,24 +103,43 @@ namespace AdminConsole.Tests.Legacy
         }
 
         /// <summary>
-        /// PropUpload (from its Main) sends a setup CSV to an NS202 of version 2.1x: the engine reads the camera's four
-        /// EEPROM pages, posts pages 0 to 2 and ends well; the row and the action log keep the camera's details.
+        /// PropUpload (from its Main) sends a setup CSV to an NS202 of version 2.1x and one to an NW484: the engine reads
+        /// each camera's EEPROM pages and writes them back with the settings page (page 1, from 0x1000) made from the
+        /// camera's setup and the CSV, so the camera names of the CSVs stand there and the other pages stay as read; the
+        /// rows and the action logs keep the cameras' details.
         /// </summary>
         [Fact]
-        public void SetupCsvUploadedToAnNs202ByPropUploadKeepsTheCamerasDetails()
+        public void SetupCsvUploadedToAnNs202AndAnNw484ByPropUploadReachesTheirEepromAndKeepsTheCamerasDetails()
         {
-            string dir = Tools.ToolRun.NewFolder();
-            string csv = Path.Combine(dir, "NS202_" + F.Ns202 + "_2.10.csv"), log = Path.Combine(dir, "action.log");
             SaCamStdafx2.camType[256] = "NS202";
             SaCamStdafx2.camVersion[256] = "2.10";
             CamNS202Ext.put_sCameraName_202(256, "Lobby");
-            using (SetupCsv c = new SetupCsv(csv, AcTag.sTP_NS202, -1)) { Assert.True(c.save_exec()); }
+            Assert.Equal("1NS202 00-80-45-00-00-08 2.10 SN0008", UploadCsv(F.Ns202, AcTag.sTP_NS202));
+            SaCamStdafx2.camType[256] = "NW484";
+            CamNS202Ext.put_cCameraName_484(256, "Gate");
+            Assert.Equal("1NW484 00-80-45-00-00-09 2.10 SN0009", UploadCsv(F.Nw484, AcTag.sTP_NS484));
+
+            Assert.Equal(new[] { "01 02", "05 06", "07 08" }, new[] { 0, 2, 3 }.Select(n => Page(F.Ns202, n)));
+            Assert.Contains("sCameraName\tLobby\r\n", Page(F.Ns202, 1));
+            Assert.Equal(new[] { "11 12", "15 16", "17 18" }, new[] { 0, 2, 3 }.Select(n => Page(F.Nw484, n)));
+            Assert.Contains("cCameraName\tGate\r\n", Page(F.Nw484, 1));
+        }
+
+        /// <summary>
+        /// Saves the work slot as a setup CSV of the camera's family, uploads it with PropUpload and returns the camera's
+        /// row (state, model, MAC, version, serial), which the saved action log also holds.
+        /// </summary>
+        private static string UploadCsv(string camera, int family)
+        {
+            string dir = Tools.ToolRun.NewFolder();
+            string csv = Path.Combine(dir, SaCamStdafx2.camType[256] + "_" + camera + "_2.10.csv"), log = Path.Combine(dir, "action.log");
+            using (SetupCsv c = new SetupCsv(csv, family, -1)) { Assert.True(c.save_exec()); }
             string row = null;
             new Tools.ToolRun(typeof(UploadForm))
                 .Expect<UploadForm>(f => { f.Category = 2; Tools.ToolRun.Click(f, "btnBrowseFile_Click"); })
                 .Expect(Tools.ToolRun.IsFileDialog, d => Tools.ToolRun.AnswerFileDialog(d, csv))
                 .Expect<UploadForm>(f => Tools.ToolRun.Click(f, "btnAdd_Click"))
-                .Expect<CmnDeviceInfoForm>(d => Tools.DeviceListTests.Fill(d, F.Ns202, "", F.User))
+                .Expect<CmnDeviceInfoForm>(d => Tools.DeviceListTests.Fill(d, camera, "", F.User))
                 .Expect<UploadForm>(Tools.ToolJobTests.Start)
                 .ExpectMessage("Notice", DialogResult.OK)
                 .Expect<UploadForm>(f =>
@@ -133,9 +154,18 @@ namespace AdminConsole.Tests.Legacy
                 .ExpectMessage("Confirmation", DialogResult.No)
                 .Run();
 
-            Assert.Equal("1NS202 00-80-45-00-00-08 2.10 SN0008", row);
-            Assert.Contains("NS202\t00-80-45-00-00-08\t2.10\tSN0008", File.ReadAllText(log));
+            Assert.Contains(row.Substring(1).Replace(' ', '\t'), File.ReadAllText(log));
             Directory.Delete(dir, true);
+            return row;
+        }
+
+        /// <summary>The camera's EEPROM page n as the stand-in serves it (cam_evr), page 1 read as the text of its bytes.</summary>
+        private static string Page(string camera, int n)
+        {
+            string html = new ProtocolHttp(IPAddress.Parse(camera), 80, F.User, F.Password)
+                .HttpGet("/cgi-bin/cam_evr?PAGE=" + n, StdProtocolCommon.ResponseTypes.Text).ResponseString;
+            string data = Regex.Matches(html, "CssTdLJ\">([^<]*)<")[2].Groups[1].Value;
+            return (1 == n) ? Encoding.UTF8.GetString(data.Split(' ').Select(h => Convert.ToByte(h, 16)).ToArray()) : data;
         }
 
         [Fact]

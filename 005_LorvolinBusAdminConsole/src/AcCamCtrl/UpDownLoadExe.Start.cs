@@ -28,6 +28,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		public static int ToCamInf(int modelNo)
 		{
 			if (modelNo < (int)SystemAdmin.ModelCamera.MC_NF28X) return -1;
+			// NS202A と NW484 は NS20x 系列(load_upload_data_SEPA の SA_CAM_NT302)。機種は get_ModelNo が getinfo の名前で分ける
+			if (modelNo == (int)SystemAdmin.ModelCamera.MC_NS202A || modelNo == (int)SystemAdmin.ModelCamera.MC_NW484) return AcTag.sTP_NS202;
 			if (modelNo <= (int)SystemAdmin.ModelCamera.MC_NW502S) return modelNo;
 			if (modelNo <= (int)SystemAdmin.ModelCamera.MC_NT304) return AcTag.sTP_NT304;
 			if (modelNo <= (int)SystemAdmin.ModelCamera.MC_NT314_4) return AcTag.sTP_NT304A;
