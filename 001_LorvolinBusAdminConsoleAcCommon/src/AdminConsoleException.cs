@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
+using Lorvolin.Bus.AdminConsole.AcCommon.DeviceCtrl;
 
 namespace Lorvolin.Bus.AdminConsole.AcCommon
 {
@@ -58,6 +59,22 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             : base("ErrorCode:=" + errorCode.ToString())
         {
             m_errorCode = errorCode;
+        }
+
+        /// <summary>エラーの重要度</summary>
+        public ErrorPriority Priority { get; private set; }
+        /// <summary>エラーの分類</summary>
+        public ErrorCategory Category { get; private set; }
+
+        /// <summary>重要度・分類付きのコンストラクタ</summary>
+        /// <param name="priority">重要度</param>
+        /// <param name="category">分類</param>
+        /// <param name="errorCode">エラーコード</param>
+        public AdminConsoleException(ErrorPriority priority, ErrorCategory category, int errorCode)
+            : this(errorCode)
+        {
+            Priority = priority;
+            Category = category;
         }
 
         /// <summary>標準コンストラクタ</summary>

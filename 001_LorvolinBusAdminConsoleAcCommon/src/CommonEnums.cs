@@ -59,13 +59,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         /// <summary>フォームなど(ID:6)</summary>
         AcForms,
         /// <summary>最大のDLLのID(ID:7)</summary>
-        Max,
-        /// <summary>記録・カメラ制御の別名</summary>
-        DeviceCtrl = AcRecCamCtrl,
-        Device = AcRecCamCtrl,
-        /// <summary>データ入出力の別名</summary>
-        FileCtrl = AcFileIO,
-        File = AcFileIO
+        Max
     }
     /// <summary>
     /// 戻り値のクラス（大分類・メイン分類）が納まるレンジの定義

@@ -51,7 +51,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
         ProtocolIcmp                 m_Icmp                      = new ProtocolIcmp();
         bool                         m_bFinished;
         Semaphore                    m_threadSemaphore;
-        Mutex                        m_devResMutex = new Mutex(false, m_cstrDevResMutex);
+        Mutex                        m_devResMutex;
         protected List<PropRecorder> m_RecInfoCollection          = new List<PropRecorder>();
         protected List<PropCamera>   m_CamInfoCollection          = new List<PropCamera>();
         static DeviceControl         m_ThisPtr;
@@ -861,11 +861,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
         /// <param name="parm"></param>
         private void ThreadDownloadHardInfo(object parm)
         {
+            m_threadSemaphore.WaitOne();
             int                 nRet = 0;
             DeviceInfo          devInfo = (DeviceInfo)parm;
 
             if  ( null == devInfo.UserSetupProperty ) return;
-            m_threadSemaphore.WaitOne();
 
             if ( 0 == devInfo.DeviceType )   // Recorder
             {
@@ -935,7 +935,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                     // ファームウェアバージョンが格納されているか
                     if (!string.IsNullOrEmpty(prop.CamVersion) && SADeviceProperty.DeviceStates.Normal == prop.DeviceStatus)
                     {
-                        nRet = ConfirmCameraSerialNo(prop, ((PropCamera)prop).CamVersion, ((PropCamera)prop).LoginAdminUserName, ((PropCamera)prop).LoginAdminPassword);
+                        nRet = ConfirmCameraSerialNo(prop, ((PropCamera)prop).Version, ((PropCamera)prop).LoginAdminUserName, ((PropCamera)prop).LoginAdminPassword);
                         if (0 != nRet)
                         {
                             // エラーコールバック
@@ -1167,7 +1167,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 // IPAddress
                 prop_rec.IpAddrInfo[(int)DeviceInfoBasic.ePort.PC] = recStrct.RecInfo.m_RecIpAddr;
                 prop_rec.IpAddrInfo[(int)DeviceInfoBasic.ePort.DEC].HttpPortNo = recStrct.RecInfo.m_RecIpAddr.HttpPortNo;
-                // The subnet mask comes from this PC, not the recorder.
+                // The subnet mask comes from this PC, not the recorder, so MyIPAddr must be set
+                // first.
                 prop_rec.IpAddrInfo[(int)DeviceInfoBasic.ePort.PC].SubnetIpAddr = MyIPAddr.SubnetIpAddr;
                 prop_rec.SameSubnet = prop_rec.IpAddrInfo[(int)DeviceInfoBasic.ePort.PC];
                 
@@ -1532,6 +1533,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             Debug.WriteLine("Enter StartChangeIP.");
             if (SharedInstance.EnableLog) SharedInstance.AppLog.Write("Start change IP.");
 
+            // The table methods wait on this mutex, so they must not be called before
+            // StartChangeIP creates it. The mutex is named, so every process opening the same name
+            // shares it.
+            m_devResMutex = new Mutex(false, m_cstrDevResMutex);
             int     nRet;
             bool    bRet = true;
             if (0 < RecBootP.GetChangeIpRequestCount())

@@ -49,9 +49,14 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         // メインAppの起動判定(起動済:true)
         public static bool IsAliveMainConsole()
         {
+            // Mono keeps a named mutex inside its own process, so the launcher also marks the
+            // environment its child tools inherit.
+            if (null != Environment.GetEnvironmentVariable(AcCommon.SharedInstance.MainMutex))
+            {
+                return true;
+            }
             // OpenExisting throws WaitHandleCannotBeOpenedException when no mutex of that name
-            // exists; the main console is then running only if it left its mark in the environment
-            // (Mono, where named mutexes stay inside one process). Only that exception is caught,
+            // exists, which means the main console is not running. Only that exception is caught,
             // so any other exception from OpenExisting reaches the caller.
             try
             {
@@ -64,8 +69,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             }
             catch (WaitHandleCannotBeOpenedException)
             {
-                // Mono: the launcher marks the environment its child tools inherit.
-                return null != Environment.GetEnvironmentVariable(AcCommon.SharedInstance.MainMutex);
+                return false;
             }
         }
 

@@ -257,7 +257,9 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 								ipY = ConvertIp.ToInt(ItemY.SubItems[_sortColumnDeviceList].Text);
 								ipX = IPAddress.HostToNetworkOrder(ipX);
 								ipY = IPAddress.HostToNetworkOrder(ipY);
-								n = ((uint)ipX).CompareTo((uint)ipY);
+								// Plain subtraction can overflow when the two values lie far
+								// apart, and the sign of the result then flips.
+								n = ipX - ipY;
 							}
 							else
 							{

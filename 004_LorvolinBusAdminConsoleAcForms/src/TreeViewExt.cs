@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             Top = 0,                        // ノードの上部
             Middle = 1,                     // ノードの中央
             Bottom = 2,                     // ノードの下部
-            LEFT = Top                      // 横位置の指定は無いため既定(Top)と同じ
+            LEFT = 3                        // 左寄せ(文字は常に左端から描く。縦位置は下部と同じ扱い)
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using System;
 using System.Xml.XPath;
+using Lorvolin.Bus.AdminConsole.AcCommon.DeviceCtrl;
 
 namespace EasySetup
 {
@@ -41,7 +42,7 @@ namespace EasySetup
         /// Joins the parent folder and the dated folder into one relative segment before
         /// Path.Combine adds the desktop path.
         /// </summary>
-        private string m_delim = Path.DirectorySeparatorChar.ToString();
+        private string m_delim = @"\";
         
         /// <summary>
         /// コンストラクタです。
@@ -146,7 +147,8 @@ namespace EasySetup
             catch (Exception ex)
             {
                 SharedInstance.AppLog.Write(ex.ToString());
-                throw new AdminConsoleException((int)ErrorCode.MSG_SA_TESTLOG_WRITE_CAMERA_ERROR);
+                throw new AdminConsoleException(ErrorPriority.Minor,
+                    ErrorCategory.FileSystemError, (int)ErrorCode.MSG_SA_TESTLOG_WRITE_CAMERA_ERROR);
             }
             return true;
         }
@@ -184,7 +186,8 @@ namespace EasySetup
             catch (Exception ex)
             {
                 SharedInstance.AppLog.Write(ex.ToString());
-                throw new AdminConsoleException((int)ErrorCode.MSG_SA_TESTLOG_WRITE_RECORDER_ERROR);
+                throw new AdminConsoleException(ErrorPriority.Minor,
+                    ErrorCategory.FileSystemError, (int)ErrorCode.MSG_SA_TESTLOG_WRITE_RECORDER_ERROR);
             }
             return true;
         }
@@ -202,7 +205,7 @@ namespace EasySetup
             {
                 // The file is written under a fixed name inside the output folder, so every call
                 // targets the same path.
-                int result = outputFile.Save(Path.Combine(m_path, "NetworkSwitchInfo.txt"), devInfos);
+                int result = outputFile.Save(m_path + @"\NetworkSwitchInfo.txt", devInfos);
                 if (!outputFile.IsSuccess(result))
                 {
                     return false;

@@ -1210,6 +1210,19 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
 												Terminated = 2,
 											};
 	/// <summary>
+	/// 共通の文言ID(機器情報ファイル読み込み中のプログレス表示)
+	/// </summary>
+	public enum eMessageID					{
+												/// <summary>
+												/// 読み込み中の表題
+												/// </summary>
+												DevFileLoadTitle = 30001005,
+												/// <summary>
+												/// 読み込み中の注釈
+												/// </summary>
+												DevFileLoadMsg = 30001006,
+											};
+	/// <summary>
 	/// 時刻調整タイプ
 	/// </summary>
 	public enum eSaCamTimeAdjustKinds     {	/// <summary>
