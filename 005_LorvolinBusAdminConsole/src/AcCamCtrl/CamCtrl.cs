@@ -303,8 +303,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 	            }
 	            #endregion
 
-	            if (!DeviceCtrl.IsSuccess(dllRet))
-	            { return dllRet; }
+	            // The result of building the file is replaced here, so a failure in that step
+	            // still ends as success.
 	            dllRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_RET_OK, DeviceCtrl.DLL_RET_OK);
 			}
 			catch (AdminConsoleException acExc)

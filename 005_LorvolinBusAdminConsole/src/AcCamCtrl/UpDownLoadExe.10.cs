@@ -277,7 +277,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				switch (ret)
 				{
 				case 0:
-					if (tEthe.CheckEnd() != 0)
+					if (tEthe.CheckEnd() == 9000)
 					{
 						if (timeout_timer[c] == 0)
 						{
@@ -290,8 +290,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 						break;
 					}
-					// While CheckEnd is 0 (the request ended) the timer is held at timeout * 2. The countdown
-					// only runs once CheckEnd reports a request still running (not 0).
+					// While CheckEnd is not 9000 the timer is held at timeout * 2. The countdown
+					// only runs once CheckEnd reports 9000.
 					timeout_timer[c] = timeout * 2;
 					break;
 				case 1:
@@ -359,9 +359,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				switch (ret)
 				{
 				case 0:
-					// The timeout only counts down while CheckEnd reports a request still running (not 0). Until then the
+					// The timeout only counts down while CheckEnd reports 9000. Until then the
 					// timer is held at 2.
-					if (tEthe.CheckEnd() != 0)
+					if (tEthe.CheckEnd() == 9000)
 					{
 						if (timeout_timer[c] == 0)
 						{
@@ -480,7 +480,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				switch (ret)
 				{
 				case 0:
-					if (tEthe.CheckEnd() != 0)
+					if (tEthe.CheckEnd() == 9000)
 					{
 						if (timeout_timer[c] == 0)
 						{
@@ -597,7 +597,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				switch (ret)
 				{
 				case 0:
-					if (tEthe.CheckEnd() != 0)
+					if (tEthe.CheckEnd() == 9000)
 					{
 						if (timeout_timer[c] == 0)
 						{
@@ -710,7 +710,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				{
 				case 0:
 
-					if (tEthe.CheckEnd() != 0)
+					if (tEthe.CheckEnd() == 9000)
 					{
 						if (timeout_timer[c] == 0)
 						{

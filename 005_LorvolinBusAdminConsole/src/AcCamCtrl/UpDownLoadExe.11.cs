@@ -47,7 +47,7 @@ public partial class UpDownLoadExe : IDisposable {
 			sts = O_HTTP_POST_x.CheckExe();
 
 			if (sts == 0) {
-				if ( O_HTTP_POST_x.CheckEnd() != 0) {
+				if ( O_HTTP_POST_x.CheckEnd() == 9000) {
 					if (timeout_timer[c] == 0) {
 					SaCamStdafx2.ether_cam[c].error = AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(7010, 5003);
 						Stop_Thrd(c);
@@ -55,8 +55,8 @@ public partial class UpDownLoadExe : IDisposable {
 						return 0;
 					}		
 				} else {
-					// The timer is reloaded whenever CheckEnd is 0 (the request ended), so the timeout only
-					// runs down while CheckEnd reports a request still running (not 0).
+					// The timer is reloaded whenever CheckEnd is not 9000, so the timeout only
+					// runs down while CheckEnd reports 9000.
 					timeout_timer[c] = (timeout << 1);
 					}
 			} else if (sts ==1) {
@@ -222,7 +222,7 @@ public partial class UpDownLoadExe : IDisposable {
 			int sts = O_HTTP_POST_x.CheckExe();
 
 			if (sts == 0) {
-				if ( O_HTTP_POST_x.CheckEnd() != 0) {
+				if ( O_HTTP_POST_x.CheckEnd() == 9000) {
 					if (timeout_timer[c] == 0) {
 						// Each timeout adds one to retry, so the error comes on the 12th timeout,
 						// when retry is already 11.
@@ -242,7 +242,7 @@ public partial class UpDownLoadExe : IDisposable {
 					}		
 				} else {
 					// Like the network POST, the timeout only runs down while CheckEnd reports
-					// not 0.
+					// 9000.
 					timeout_timer[c] = 2;
 				}
 			} else if (sts ==1) {
@@ -683,7 +683,7 @@ public partial class UpDownLoadExe : IDisposable {
 			
 			int sts = O_HTTP_POST_x.CheckExe();
 			if (sts == 0) {
-				if (O_HTTP_POST_x.CheckEnd() != 0) {
+				if (O_HTTP_POST_x.CheckEnd() == 9000) {
 					if (timeout_timer[c] == 0) {
 						SaCamStdafx2.ssFileWrite(c, mode[c] + ".  > HTTP POST /cgi-bin/set_server  NS95x エラー NS95x_d_cgi_set_server1 ①");
 						SaCamStdafx2.ether_cam[c].error = AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(7005, 5003);
@@ -692,7 +692,7 @@ public partial class UpDownLoadExe : IDisposable {
 						return 0;
 					}
 				} else {
-				// The timeout only runs down while CheckEnd reports a request still running (not 0).
+				// The timeout only runs down while CheckEnd reports 9000.
 				timeout_timer[c] = (timeout << 1);
 					}
 			}

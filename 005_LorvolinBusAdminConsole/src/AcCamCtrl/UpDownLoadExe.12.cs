@@ -457,9 +457,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     if (ret == 0)
                     {
-                        // The deadline runs only while CheckEnd reports a request still running (not 0). Any other value
+                        // The deadline runs only while CheckEnd reports 9000. Any other value
                         // re-arms it, so progress keeps the request alive.
-                        if (tHpost.CheckEnd() != 0)
+                        if (tHpost.CheckEnd() == 9000)
                         {
                             //timeoutチェック
                             if (this.timeout_timer[c] == 0)
@@ -543,7 +543,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     if (ret == 0)
                     {
-                        if (tHpost.CheckEnd() != 0)
+                        if (tHpost.CheckEnd() == 9000)
                         {
                             if (this.timeout_timer[c] == 0)
                             {
@@ -577,8 +577,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         }
                         else
                         {
-                            // While CheckEnd is 0 (the request ended) the timer is held at 2. It only runs down
-                            // once CheckEnd reports a request still running (not 0).
+                            // While CheckEnd is not 9000 the timer is held at 2. It only runs down
+                            // once CheckEnd reports 9000.
                             this.timeout_timer[c] = 2;
                         }
 
@@ -787,7 +787,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				ret = tHpost.CheckExe();
 
 				if (ret == 0) {
-					if (tHpost.CheckEnd() != 0) {
+					if (tHpost.CheckEnd() == 9000) {
 						if (this.timeout_timer[c] == 0) {
 							SaCamStdafx2.ssFileWrite(c, this.mode[c] + ". > HTTP POST /cgi-bin/initial ① エラー ");
 							SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(7008, 5003);

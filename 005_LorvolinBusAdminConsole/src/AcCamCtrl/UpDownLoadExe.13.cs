@@ -502,10 +502,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					int num1 = c1.CheckExe();
 					if (num1 == 0)
 					{
-						// CheckExe 0 with CheckEnd not 0 is treated as a stalled send and retried
+						// CheckExe 0 with CheckEnd 9000 is treated as a stalled send and retried
 						// once the timer runs out. Any other CheckEnd value re-arms the full
 						// timeout, so the wait keeps extending while that state lasts.
-						if (c1.CheckEnd() != 0)
+						if (c1.CheckEnd() == 9000)
 						{
 							if (this.timeout_timer[c] != 0)
 							{
@@ -638,7 +638,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				num1 = c1.CheckExe();
 				if ((num1 == 0))
 				{
-					if ((c1.CheckEnd() != 0))
+					if ((c1.CheckEnd() == 9000))
 					{
 						if ((this.timeout_timer[c] != 0))
 						{
@@ -884,7 +884,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					int num1 = c1.CheckExe();
 					if (num1 == 0)
 					{
-						if (c1.CheckEnd() != 0)
+						if (c1.CheckEnd() == 9000)
 						{
 							if (this.timeout_timer[c] != 0)
 							{

@@ -59,7 +59,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 {
                     // A failure to create the folder is only reported in a message box. The CSV
                     // step still runs afterwards.
-                    Directory.CreateDirectory(Path.Combine(SharedInstance.DataPath, "DllLog"));
+                    Directory.CreateDirectory(SharedInstance.DataPath + @"\DllLog\");
                 }
                 catch (Exception ex)
                 {
@@ -67,9 +67,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
                 // The CSV is per camera: for camera 3 the path is DataPath +
-                // DllLog/3UpLoad_data.csv. Model number and version are read from slot c, not
+                // "\DllLog\3UpLoad_data.csv". Model number and version are read from slot c, not
                 // from slot 256.
-                SetupCsv setupcsv = new SetupCsv(Path.Combine(SharedInstance.DataPath, "DllLog", Convert.ToString(c) + "UpLoad_data.csv"), SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
+                SetupCsv setupcsv = new SetupCsv(SharedInstance.DataPath + @"\DllLog\" + Convert.ToString(c) + "UpLoad_data.csv", SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
 
                 // A negative result means the CSV step failed. The method then returns -1 without
                 // saving or changing the mode.
@@ -161,14 +161,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 SaCamStdafx2.ssCharCopy(ref SaCamStdafx2.camVersion[256], SaCamStdafx2.camVersion[c], 50);
                 try
                 {
-                    Directory.CreateDirectory(Path.Combine(SharedInstance.DataPath, "DllLog"));
+                    Directory.CreateDirectory(SharedInstance.DataPath + @"\DllLog\");
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Error");
                 }
 
-                SetupCsv setupcsv = new SetupCsv(Path.Combine(SharedInstance.DataPath, "DllLog", Convert.ToString(c) + "UpLoad_data.csv"), SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
+                SetupCsv setupcsv = new SetupCsv(SharedInstance.DataPath + @"\DllLog\" + Convert.ToString(c) + "UpLoad_data.csv", SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
 
                 if (setupcsv.load_exec_upload_SEPA() < 0)
                 {
@@ -244,14 +244,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 SaCamStdafx2.ssCharCopy(ref SaCamStdafx2.camVersion[256], SaCamStdafx2.camVersion[c], 50);
                 try
                 {
-                    Directory.CreateDirectory(Path.Combine(SharedInstance.DataPath, "DllLog"));
+                    Directory.CreateDirectory(SharedInstance.DataPath + @"\DllLog\");
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Error");
                 }
 
-                SetupCsv setupcsv = new SetupCsv(Path.Combine(SharedInstance.DataPath, "DllLog", Convert.ToString(c) + "UpLoad_data.csv"), SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
+                SetupCsv setupcsv = new SetupCsv(SharedInstance.DataPath + @"\DllLog\" + Convert.ToString(c) + "UpLoad_data.csv", SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
 
 
                 if (setupcsv.load_exec_upload_SEPA() < 0)
@@ -324,14 +324,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 SaCamStdafx2.ssCharCopy(ref SaCamStdafx2.camVersion[256], SaCamStdafx2.camVersion[c], 50);
                 try
                 {
-                    Directory.CreateDirectory(Path.Combine(SharedInstance.DataPath, "DllLog"));
+                    Directory.CreateDirectory(SharedInstance.DataPath + @"\DllLog\");
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Error");
                 }
 
-                SetupCsv setupcsv = new SetupCsv(Path.Combine(SharedInstance.DataPath, "DllLog", Convert.ToString(c) + "UpLoad_data.csv"), SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
+                SetupCsv setupcsv = new SetupCsv(SharedInstance.DataPath + @"\DllLog\" + Convert.ToString(c) + "UpLoad_data.csv", SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
 
 
                 if (setupcsv.load_exec_upload_SEPA() < 0)
@@ -403,14 +403,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 SaCamStdafx2.ssCharCopy(ref SaCamStdafx2.camVersion[256], SaCamStdafx2.camVersion[c], 50);
                 try
                 {
-                    Directory.CreateDirectory(Path.Combine(SharedInstance.DataPath, "DllLog"));
+                    Directory.CreateDirectory(SharedInstance.DataPath + @"\DllLog\");
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Error");
                 }
 
-                SetupCsv setupcsv = new SetupCsv(Path.Combine(SharedInstance.DataPath, "DllLog", Convert.ToString(c) + "UpLoad_data.csv"), SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
+                SetupCsv setupcsv = new SetupCsv(SharedInstance.DataPath + @"\DllLog\" + Convert.ToString(c) + "UpLoad_data.csv", SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
 
                 if (setupcsv.load_exec_upload_SEPA() < 0)
                 {
@@ -488,14 +488,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 SaCamStdafx2.ssCharCopy(ref SaCamStdafx2.camVersion[256], SaCamStdafx2.camVersion[c], 50);
                 try
                 {
-                    Directory.CreateDirectory(Path.Combine(SharedInstance.DataPath, "DllLog"));
+                    Directory.CreateDirectory(SharedInstance.DataPath + @"\DllLog\");
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Error");
                 }
 
-                SetupCsv setupcsv = new SetupCsv(Path.Combine(SharedInstance.DataPath, "DllLog", Convert.ToString(c) + "UpLoad_data.csv"), SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
+                SetupCsv setupcsv = new SetupCsv(SharedInstance.DataPath + @"\DllLog\" + Convert.ToString(c) + "UpLoad_data.csv", SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
 
                 if (setupcsv.load_exec_upload_SEPA() < 0)
                 {
@@ -568,14 +568,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 SaCamStdafx2.ssCharCopy(ref SaCamStdafx2.camVersion[256], SaCamStdafx2.camVersion[c], 50);
                 try
                 {
-                    Directory.CreateDirectory(Path.Combine(SharedInstance.DataPath, "DllLog"));
+                    Directory.CreateDirectory(SharedInstance.DataPath + @"\DllLog\");
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Error");
                 }
 
-                SetupCsv setupcsv = new SetupCsv(Path.Combine(SharedInstance.DataPath, "DllLog", Convert.ToString(c) + "UpLoad_data.csv"), SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
+                SetupCsv setupcsv = new SetupCsv(SharedInstance.DataPath + @"\DllLog\" + Convert.ToString(c) + "UpLoad_data.csv", SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
 
                 if (setupcsv.load_exec_upload_SEPA() < 0)
                 {
@@ -648,14 +648,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 SaCamStdafx2.ssCharCopy(ref SaCamStdafx2.camVersion[256], SaCamStdafx2.camVersion[c], 50);
                 try
                 {
-                    Directory.CreateDirectory(Path.Combine(SharedInstance.DataPath, "DllLog"));
+                    Directory.CreateDirectory(SharedInstance.DataPath + @"\DllLog\");
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Error");
                 }
 
-                SetupCsv setupcsv = new SetupCsv(Path.Combine(SharedInstance.DataPath, "DllLog", Convert.ToString(c) + "UpLoad_data.csv"), SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
+                SetupCsv setupcsv = new SetupCsv(SharedInstance.DataPath + @"\DllLog\" + Convert.ToString(c) + "UpLoad_data.csv", SaCamStdafx2.get_ModelNo(c), SaCamStdafx2.Get_camVersion(c));
 
                 if (setupcsv.load_exec_upload_SEPA() < 0)
                 {

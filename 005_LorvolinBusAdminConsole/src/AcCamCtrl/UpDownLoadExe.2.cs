@@ -374,10 +374,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     stat = xx.CheckExe();
                     if (stat == 0)
                     {
-                        // While CheckEnd reports a request still running (not 0) the deadline runs down; any other value
-                        // renews it at twice timeout. Only a stretch that stays running for the
+                        // While CheckEnd reports 9000 the deadline runs down; any other value
+                        // renews it at twice timeout. Only a stretch that stays at 9000 for the
                         // whole deadline ends in E_ETHER_NO_RES.
-                        if (xx.CheckEnd() != 0)
+                        if (xx.CheckEnd() == 9000)
                         {
                             if (timeout_timer[c] == 0)
                             {
@@ -458,7 +458,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     stat = xx.CheckExe();
                     if (stat == 0)
                     {
-                        if (xx.CheckEnd() != 0)
+                        if (xx.CheckEnd() == 9000)
                         {
                             if (timeout_timer[c] == 0)
                             {
@@ -487,7 +487,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         else
                         {
                             // Here progress sets the deadline to 2 rather than renewing a full
-                            // one. Once CheckEnd reports a request still running (not 0) again, only 2 timer units remain
+                            // one. Once CheckEnd reports 9000 again, only 2 timer units remain
                             // before a retry.
                             timeout_timer[c] = 2;
                         }
@@ -789,7 +789,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     stat = xx.CheckExe();
                     if (stat == 0)
                     {
-                        if (xx.CheckEnd() != 0)
+                        if (xx.CheckEnd() == 9000)
                         {
                             if (timeout_timer[c] == 0)
                             {

@@ -322,9 +322,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			http_POST_x p = tEthe_http_POST_x[c];
 			switch(p.CheckExe()) {
 			case myHTTP.HTTP_ERR.HTTP_OK:
-				// The soft timeout counts while the POST has not ended. Once it has ended,
-				// the timer is re-armed to timeout * 2.
-				if(p.CheckEnd() != myHTTP.HTTP_ERR.HTTP_END) {
+				// The soft timeout counts only after the POST has ended. While it is still
+				// running, the timer is re-armed to timeout * 2.
+				if(p.CheckEnd() == myHTTP.HTTP_ERR.HTTP_END) {
 					if(timeout_timer[c] == 0) {
 						msg = mode[c] + ".  > " +  "HTTP POST /cgi-bin/set_server  NP24x エラー NP24x_d_cgi_set_server1 ①";
 						SaCamStdafx2.ssFileWrite(c, msg);
@@ -513,7 +513,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			http_POST_x p = tEthe_http_POST_x[c];
 			switch(p.CheckExe()) {
 			case myHTTP.HTTP_ERR.HTTP_OK:
-				if(p.CheckEnd() != myHTTP.HTTP_ERR.HTTP_END) {
+				if(p.CheckEnd() == myHTTP.HTTP_ERR.HTTP_END) {
 					if(timeout_timer[c] == 0) {
 						msg = mode[c] + ".  > " +  "HTTP POST /cgi-bin/set_server ①";
 						SaCamStdafx2.ssFileWrite(c, msg);

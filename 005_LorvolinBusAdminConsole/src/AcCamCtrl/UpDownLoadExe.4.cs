@@ -53,7 +53,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					m = cPost.CheckExe();
 					if(m == 0) {
 						i = cPost.CheckEnd();
-						if(i != 0) {	// Timeout error
+						if(i == 9000) {	// Timeout error
 							// A timeout end is acted on only after timeout_timer has also run
 							// down. Until then the same POST is left to keep waiting.
 							if(timeout_timer[c] != 0) break;
@@ -172,7 +172,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					cPost	= tEthe_http_POST_x[c];
 					m = cPost.CheckExe();
 					if(m == 0) {
-						if(cPost.CheckEnd() != 0) {	// Timeout error
+						if(cPost.CheckEnd() == 9000) {	// Timeout error
 							// Unlike the bandwidth step, a timeout here is not retried. It fails
 							// at once with error 7010/5003.
 							if(timeout_timer[c] != 0) break;
@@ -347,7 +347,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					cPost	= tEthe_http_POST_x[c];
 					m = cPost.CheckExe();
 					if(m == 0) {
-						if(cPost.CheckEnd() != 0) {	// Timeout error
+						if(cPost.CheckEnd() == 9000) {	// Timeout error
 							if(timeout_timer[c] != 0) break;
 							if(retry[c] > 10) {
 								SaCamStdafx2.ssFileWrite(c,mode[c]+".  > NP24x_cgi_set_time リトライ１０回でエラー終了");

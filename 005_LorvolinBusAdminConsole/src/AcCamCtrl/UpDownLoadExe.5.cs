@@ -38,9 +38,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				{
 					if (iRet == 0)
 					{
-						// While CheckEnd is 0 (the request ended), the timer is reset to 2 on every poll. The
-						// timeout only runs down once CheckEnd reports a request still running (not 0).
-						if (http_POST_xx.CheckEnd() == 0)
+						// While CheckEnd is not 9000, the timer is reset to 2 on every poll. The
+						// timeout only runs down once CheckEnd reports 9000.
+						if (http_POST_xx.CheckEnd() != 9000)
 						{
 							this.timeout_timer[c] = 2;
 						}
@@ -497,8 +497,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					if (iRet == 0)
 					{
 						// Same timer rule as the NF28x POST: the timeout only runs once CheckEnd
-						// is not 0.
-						if (http_POST_xx.CheckEnd() != 0)
+						// is 9000.
+						if (http_POST_xx.CheckEnd() == 9000)
 						{
 							if (this.timeout_timer[c] != 0)
 							{
@@ -675,7 +675,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				{
 					if (iRet == 0)
 					{
-						if (http_POST_xx.CheckEnd() != 0)
+						if (http_POST_xx.CheckEnd() == 9000)
 						{
 							if (this.timeout_timer[c] != 0)
 							{

@@ -36,9 +36,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				sta = tmp_tEthe_http_POST_x.CheckExe();
 				if (sta == 0)
 				{
-					// A nonzero CheckEnd with status 0 starts the retry countdown. Until
+					// 9000 from CheckEnd with status 0 starts the retry countdown. Until
 					// timeout_timer reaches zero the call keeps waiting.
-					if (tmp_tEthe_http_POST_x.CheckEnd() != 0)
+					if (tmp_tEthe_http_POST_x.CheckEnd() == 9000)
 					{
 						if (timeout_timer[c] != 0) return 0;
 
@@ -613,7 +613,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				sta = tmp_tEthe_http_POST_x.CheckExe();
 				if (sta == 0)
 				{
-					if (tmp_tEthe_http_POST_x.CheckEnd() != 0)
+					if (tmp_tEthe_http_POST_x.CheckEnd() == 9000)
 					{
 						if (timeout_timer[c] != 0) return 0;
 
@@ -624,8 +624,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						ChangeModeNo(c, -1, 0);						//Appverif用エラー対応	−１が正常。
 						return 0;
 					}
-					// While CheckEnd is 0 (the request ended), the timeout is re-armed on every call. It only
-					// counts down once the request reports a request still running (not 0), for example timeout 15 restarting
+					// While CheckEnd is not 9000, the timeout is re-armed on every call. It only
+					// counts down once the request reports 9000, for example timeout 15 restarting
 					// at 30 each time.
 					timeout_timer[c] = (timeout << 1);
 				}

@@ -468,10 +468,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					if (i == 0)
 					{
 
-						// CheckEnd not 0 means no progress yet; only then can the deadline expire.
+						// CheckEnd 9000 means no progress yet; only then can the deadline expire.
 						// Any other value resets the deadline, so a request that is still moving
 						// is not timed out.
-						if (httpPost.CheckEnd() != 0)
+						if (httpPost.CheckEnd() == 9000)
 						{
 							if (this.timeout_timer[c] == 0)
 							{
@@ -734,7 +734,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					if (i == 0)
 					{
 
-						if (httpPost.CheckEnd() != 0)
+						if (httpPost.CheckEnd() == 9000)
 						{
 							if (this.timeout_timer[c] == 0)
 							{
@@ -1077,9 +1077,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					if (i == 0)
 					{
 
-						// A nonzero end code means no progress. Only after the 9-second deadline is it retried,
+						// 9000 means no progress. Only after the 9-second deadline is it retried,
 						// up to 10 retries, with a 4-second gap.
-						if (tEthe_http_POST.CheckEnd() != 0)
+						if (tEthe_http_POST.CheckEnd() == 9000)
 						{
 							if (this.timeout_timer[c] == 0)
 							{

@@ -303,10 +303,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				int result = httpPost.CheckExe();
 				if (result == 0)
 				{
-					// While CheckEnd is not 0 the timeout counts down. Any other end state reloads
+					// While CheckEnd is 9000 the timeout counts down. Any other end state reloads
 					// the timeout, so the POST can wait indefinitely while the transfer reports
 					// activity.
-					if (httpPost.CheckEnd() != 0)
+					if (httpPost.CheckEnd() == 9000)
 					{
 						if (timeout_timer[c] == 0)
 						{

@@ -517,9 +517,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					{
 						case AcProtocol.DefineValue.HTTP_STATE_NOWRX :
 							// While receiving, the timeout is enforced only when CheckEnd reports
-							// not 0. For any other value the timer is reset to its full length, so
+							// 9000. For any other value the timer is reset to its full length, so
 							// the deadline starts again.
-							if( hph.CheckEnd() != 0 )
+							if( hph.CheckEnd() == 9000 )
 							{
 								if( this.timeout_timer[c] == 0 )
 								{

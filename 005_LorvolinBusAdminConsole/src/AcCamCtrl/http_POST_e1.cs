@@ -57,7 +57,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             if (f_Lock == true)
             {
                 f_Lock = false;
-                Lock(LockKids.ExecutiveParallel, false);
+                this.Lock(LockKids.ExecutiveParallel, false);
             }
         }
 
@@ -75,7 +75,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // only while the lock is being taken.
             exe_code = 23;
             f_Lock = true;
-            Lock(LockKids.ExecutiveParallel, true);
+            this.Lock(LockKids.ExecutiveParallel, true);
 
             exe_code = 0;
 
@@ -242,7 +242,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             if (f_Lock == true)
             {
                 f_Lock = false;
-                Lock(LockKids.ExecutiveParallel, false);
+                this.Lock(LockKids.ExecutiveParallel, false);
             }
             end_code = 0;
             exe_code = 13;//通信終了！
@@ -261,7 +261,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             if (f_Lock == true)
             {
                 f_Lock = false;
-                Lock(LockKids.ExecutiveParallel, false);
+                this.Lock(LockKids.ExecutiveParallel, false);
             }
         }
 
@@ -355,7 +355,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 if (f_Lock == true)
                 {
                     f_Lock = false;
-                    Lock(LockKids.ExecutiveParallel, false);
+                    this.Lock(LockKids.ExecutiveParallel, false);
                 }
             }
 

@@ -58,7 +58,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             if (f_Lock == true)
             {
                 f_Lock = false;
-                Lock(LockKids.ExecutiveParallel, false);
+                this.Lock(LockKids.ExecutiveParallel, false);
             }
         }
 
@@ -74,7 +74,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         {
             exe_code = 23;
             f_Lock = true;
-            Lock(LockKids.ExecutiveParallel, true);
+            this.Lock(LockKids.ExecutiveParallel, true);
 
             exe_code = 0;
 
@@ -173,7 +173,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             if (f_Lock == true)
             {
                 f_Lock = false;
-                Lock(LockKids.ExecutiveParallel, false);
+                this.Lock(LockKids.ExecutiveParallel, false);
             }
             end_code = 0;
             exe_code = 13;//通信終了！
@@ -192,7 +192,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             if (f_Lock == true)
             {
                 f_Lock = false;
-                Lock(LockKids.ExecutiveParallel, false);
+                this.Lock(LockKids.ExecutiveParallel, false);
             }
         }
 
@@ -278,7 +278,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 if (f_Lock == true)
                 {
                     f_Lock = false;
-                    Lock(LockKids.ExecutiveParallel, false);
+                    this.Lock(LockKids.ExecutiveParallel, false);
                 }
             }
 

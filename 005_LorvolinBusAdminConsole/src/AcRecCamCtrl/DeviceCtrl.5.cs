@@ -155,7 +155,14 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         #endregion
 
         #region locks
-        protected static void Lock(LockKids kind, bool acquire)
+        /// <summary>共有資源のロック(http_POST_e1/e2 は this.Lock で呼ぶ)</summary>
+        protected void Lock(LockKids kind, bool acquire)
+        {
+            LockShared(kind, acquire);
+        }
+
+        /// <summary>共有資源のロック(static な処理から)</summary>
+        protected static void LockShared(LockKids kind, bool acquire)
         {
             object obj = m_LockObject[(int)kind];
             Semaphore sem = obj as Semaphore;
@@ -664,14 +671,14 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         /// <summary>状態変化をアプリに通知する(通知中に例外が出てもロックは解く)</summary>
         protected static void NotifyChangedExecuteState(TargetDeviceInfo target)
         {
-            Lock(LockKids.RequestAsync, true);
+            LockShared(LockKids.RequestAsync, true);
             try
             {
                 if (null != m_delegateCallbackChangedExecuteState) { m_delegateCallbackChangedExecuteState(target); }
             }
             finally
             {
-                Lock(LockKids.RequestAsync, false);
+                LockShared(LockKids.RequestAsync, false);
             }
         }
         #endregion

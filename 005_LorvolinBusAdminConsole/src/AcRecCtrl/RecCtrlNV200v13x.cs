@@ -307,7 +307,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				string strTempDir = Path.GetDirectoryName(strTempFile);
 				// This deletes the face file that the download wrote beside the temporary setup
 				// file.
-				RemoveFile(Path.Combine(strTempDir, strTempBaseName + "_face.bin"));
+				RemoveFile(strTempDir + "\\" + strTempBaseName + "_face.bin");
 			}
 			return nRet;
 		}

@@ -350,7 +350,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
 			try
 			{
-				buf = Path.Combine( Path.Combine( SharedInstance.DataPath, "DllLog" ), "temp_setup_data.$$$" );
+				buf = SharedInstance.DataPath + "\\DllLog\\" + "temp_setup_data.$$$";
 
 				// The check works on a temporary copy, so the UTF-16 conversion does not rewrite
 				// the downloaded file that save_download_data later converts and loads.
@@ -1097,9 +1097,10 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c];
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					// The countdown runs toward a timeout while the request has not ended (CheckEnd()
-					// is not 0); an ended request reloads the full timeout.
-					if ( ht.CheckEnd() != 0 ) {
+					// The countdown runs toward a timeout only while CheckEnd() reports 9000. Any
+					// other end code while failing reloads the full timeout, so that state alone
+					// never times the device out.
+					if ( ht.CheckEnd() == 9000 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c] ) + "-" +  SaRecStdAfx3.__z_box2( s_md[c] ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -1179,7 +1180,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c];
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() != 0 ) {
+					if ( ht.CheckEnd() == 9000 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c]) + "-" +  SaRecStdAfx3.__z_box2( 1 ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -1256,7 +1257,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c] ;
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() != 0 ) {
+					if ( ht.CheckEnd() == 9000 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c]) + "-" +  SaRecStdAfx3.__z_box2( 1 ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -1321,7 +1322,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c] ;
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() != 0 ) {
+					if ( ht.CheckEnd() == 9000 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c]) + "-" +  SaRecStdAfx3.__z_box2( 1 ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -1857,7 +1858,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c];
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() != 0 ) {
+					if ( ht.CheckEnd() == 9000 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c] ) + "-" +  SaRecStdAfx3.__z_box2( s_md[c] ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -1933,7 +1934,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c];
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() != 0 ) {
+					if ( ht.CheckEnd() == 9000 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c]) + "-" +  SaRecStdAfx3.__z_box2( 1 ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -2005,7 +2006,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c] ;
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() != 0 ) {
+					if ( ht.CheckEnd() == 9000 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c]) + "-" +  SaRecStdAfx3.__z_box2( 1 ) + ". (1)" ));
 							Stop_Thrd ( c );
@@ -2065,7 +2066,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				ht = tEthe_http_GET_xx[c] ;
 				w = ht.CheckExe();
 				if ( w == EXE_FAIL ) {
-					if ( ht.CheckEnd() != 0 ) {
+					if ( ht.CheckEnd() == 9000 ) {
 						if ( timeout_timer[c] == 0 ) {
 							SaRecStdAfx3.ssFileWrite( c, (SaRecStdAfx3.__z_box2( mode[c]) + "-" +  SaRecStdAfx3.__z_box2( 1 ) + ". (1)" ));
 							Stop_Thrd ( c );

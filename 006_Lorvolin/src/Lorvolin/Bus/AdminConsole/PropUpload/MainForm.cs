@@ -1595,8 +1595,8 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 				// プログレスフォームを表示する。
 				MainApp.MainForm.ShowProgressForm(
 					AcForms.CmnDefine.ProgressFormStyle.Normal,
-					30001005,
-					30001006);
+					(int)AcCommon.SystemAdmin.eMessageID.DevFileLoadTitle,
+					(int)AcCommon.SystemAdmin.eMessageID.DevFileLoadMsg);
 				MainApp.MainForm.SetProgressBarRange(0, 10000);
 				MainApp.MainForm.EnableNoticeClosingForm(false);
 

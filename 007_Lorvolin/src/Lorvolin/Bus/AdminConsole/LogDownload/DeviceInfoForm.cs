@@ -75,7 +75,7 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
         /// 初期化
         /// </summary>
         public DeviceInfoForm()
-            : this(DeviceTypes.All)
+            : this(DeviceTypes.RecCam | DeviceTypes.Camera | DeviceTypes.Recorder)
         {
             this.InitializeComponent();
             this.Icon = global::LogDownload.Properties.Resources.Main;
@@ -138,7 +138,8 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
                 return;
             }
 
-            // None keeps the modal dialog open until the telnet check below passes.
+            // None keeps the modal dialog open whatever the base handler set. Only the last line
+            // of this method closes it with OK.
             this.DialogResult = DialogResult.None;
             //空白入力のチェック
             if (1 > this.txtTelnetPortNo.Text.Length)

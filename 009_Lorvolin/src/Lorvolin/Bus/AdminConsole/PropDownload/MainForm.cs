@@ -381,11 +381,11 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 				{
 					// ItemChecked is detached while the rows are added so the handler does not run
 					// once per new row.
-					this.lstVwDevices.ItemChecked -= this.eventListViewItemChecked;
+					this.lstVwDevices.ItemChecked -= new ItemCheckedEventHandler(this.eventListViewItemChecked);
 
 					lstVwDevices.Items.AddRange(adds.ToArray());
 
-					this.lstVwDevices.ItemChecked += this.eventListViewItemChecked;
+					this.lstVwDevices.ItemChecked += new ItemCheckedEventHandler(this.eventListViewItemChecked);
 				}
 
 			// 追加するものが無かった場合、エラーを出して、追加画面に戻る
@@ -967,7 +967,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 			ChangedDeviceInfoCount(lstVwDevices.Items.Count);
 
 			// 対象機器一覧ビューに描画
-			this.lstVwDevices.ItemChecked -= this.eventListViewItemChecked;
+			this.lstVwDevices.ItemChecked -= new ItemCheckedEventHandler(this.eventListViewItemChecked);
 
 			int seqno = 1;
 			int nCount = devInfos.Length;
@@ -989,7 +989,7 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
 				seqno++;
 			}
 
-			this.lstVwDevices.ItemChecked += this.eventListViewItemChecked;
+			this.lstVwDevices.ItemChecked += new ItemCheckedEventHandler(this.eventListViewItemChecked);
 
 			ChangedDeviceInfoCount(lstVwDevices.Items.Count);
 

@@ -750,7 +750,7 @@ namespace Lorvolin.Bus.AdminConsole.MainConsole
 
 			//押されたボタンに記述された実行ファイル
 			Button btn = (Button)sender;
-			string strExePath = System.IO.Path.Combine(MainApp.ExePath, (string)btn.Tag);
+			string strExePath = MainApp.ExePath + "\\" + (string)btn.Tag;
 
 			//実行開始
 			System.Threading.Thread task = new System.Threading.Thread(
@@ -815,7 +815,7 @@ namespace Lorvolin.Bus.AdminConsole.MainConsole
 		/// </summary>
 		private void ExistsExes(string exeName, Button buttonObj)
 		{
-			if (System.IO.File.Exists(System.IO.Path.Combine(MainApp.ExePath, exeName)))
+			if (System.IO.File.Exists(MainApp.ExePath + "\\" + exeName))
 			{
 				buttonObj.Enabled = true;
 			}
