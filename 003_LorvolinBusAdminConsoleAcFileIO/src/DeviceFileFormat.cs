@@ -823,7 +823,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 {
                     // The temporary folder is created before use. If that fails, a message box is
                     // shown and the method returns 1.
-                    System.IO.Directory.CreateDirectory(Path.Combine(SharedInstance.DataPath, "DllLog"));
+                    System.IO.Directory.CreateDirectory(SharedInstance.DataPath + "\\DllLog\\");
                 }
                 catch (System.Exception e)
                 {
@@ -831,10 +831,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     goto lbl_return_failed;
                 }
 
-                string wkTmpFile = Path.Combine(SharedInstance.DataPath, "DllLog",
-                                    "temp"
+                string wkTmpFile = SharedInstance.DataPath
+                                    + "\\DllLog\\"
+                                    + "temp"
                                     + System.Convert.ToString(rpack)
-                                    + ".$$$");
+                                    + ".$$$";
 
                 // Any old file with the same random name is made writable first, so that
                 // File.Delete does not fail on a read-only file.
@@ -941,7 +942,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             {
                 // When the folder cannot be created, a message is shown and the method goes on.
                 // GetFiles then fails and returns after showing a second message.
-                System.IO.Directory.CreateDirectory(Path.Combine(SharedInstance.DataPath, "DllLog"));
+                System.IO.Directory.CreateDirectory(SharedInstance.DataPath + "\\DllLog\\");
             }
             catch (System.Exception e)
             {
@@ -949,7 +950,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             }
 
             System.IO.DirectoryInfo tempdir = new System.IO.DirectoryInfo(
-                                            Path.Combine(SharedInstance.DataPath, "DllLog"));
+                                            SharedInstance.DataPath
+                                            + "\\DllLog\\");
             System.IO.FileInfo[] files = null;
             try {
                 files = tempdir.GetFiles();
@@ -963,7 +965,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // method.
             foreach (System.IO.FileInfo file in files)
             {
-                System.IO.File.Delete(Path.Combine(SharedInstance.DataPath, "DllLog", file.Name));
+                System.IO.File.Delete(SharedInstance.DataPath
+                                    + "\\DllLog\\"
+                                    + file.Name);
             }
         }
 

@@ -35,6 +35,15 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             SA_CST_SYS_USER_KIND_U4 = 4,
         }
 
+        /// <summary>
+        /// IPv4アドレス文字列をintに変換する(結果を out で受け取る読み込み処理の形。変換は基底の ref の形)
+        /// </summary>
+        protected bool ConvertIPv4AddressStringToInt(string strIPv4Address, out int ipv4Address)
+        {
+            ipv4Address = 0;
+            return ConvertIPv4AddressStringToInt(strIPv4Address, ref ipv4Address);
+        }
+
         #region メンバ変数
         /// <summary>
         /// キーワードリスト(共通部分) 

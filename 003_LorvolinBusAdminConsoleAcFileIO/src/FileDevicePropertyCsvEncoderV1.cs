@@ -373,7 +373,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 			objValue = null;
 			// Parsing is left to the device property for the given type. Any failure is reported
 			// as ErrUnknown, before the type-specific checks below run.
-			int iResult = deviceProperty.GetStringToValue(propertyKeyword.PropertyType, strValue, ref objValue);
+			int iResult = deviceProperty.GetStringToValue(propertyKeyword.PropertyType, strValue, out objValue);
 			if (!SADeviceProperty.IsSuccess(iResult))
 			{
 				return eErrDetails.ErrUnknown;
@@ -445,7 +445,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 			objValue = null;
 			// A parse failure here is reported as ErrInvalidValue, not ErrUnknown as in the shared
 			// string loader.
-			int iResult = deviceProperty.GetStringToValue(propertyKeyword.PropertyType, strValue, ref objValue);
+			int iResult = deviceProperty.GetStringToValue(propertyKeyword.PropertyType, strValue, out objValue);
 			if (!SADeviceProperty.IsSuccess(iResult))
 			{
 				return eErrDetails.ErrInvalidValue;
@@ -723,7 +723,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 			int iIP = 0;
 			// Only an IP address that fails to parse also marks the device as not responding. Mask
 			// and gateway parse failures change only the returned error.
-			if (!ConvertIPv4AddressStringToInt(strValue, ref iIP))
+			if (!ConvertIPv4AddressStringToInt(strValue, out iIP))
 			{
 				deviceProperty.DeviceStatus = SADeviceProperty.DeviceStates.DEVICE_STATE_NO_RESPONSE;
 				eError = eErrDetails.ErrFormatIPv4Address;
@@ -776,7 +776,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 			eErrDetails eError = eErrDetails.OK;
 			int iIP = 0;
-			if (!ConvertIPv4AddressStringToInt(strValue, ref iIP))
+			if (!ConvertIPv4AddressStringToInt(strValue, out iIP))
 			{
 				// Mask and gateway parse failures reuse the IPv4 address error code, since there
 				// is no separate code for them.
@@ -828,7 +828,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 			eErrDetails eError = eErrDetails.OK;
 			int iIP = 0;
-			if (!ConvertIPv4AddressStringToInt(strValue, ref iIP))
+			if (!ConvertIPv4AddressStringToInt(strValue, out iIP))
 			{
 				eError = eErrDetails.ErrFormatIPv4Address;
 			}

@@ -318,7 +318,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             objValue = null;
             // GetStringToValue converts the text by property type. Any non-success result is
             // reported as ErrUnknown without storing anything.
-            int functionRtn = deviceProperty.GetStringToValue(propertyKeyword.PropertyType, strValue, ref objValue);
+            int functionRtn = deviceProperty.GetStringToValue(propertyKeyword.PropertyType, strValue, out objValue);
             if (!SADeviceProperty.IsSuccess(functionRtn))
             {
                 return eErrDetails.ErrUnknown;
@@ -642,7 +642,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 int _ipAddress = 0;
                 // A bad address also marks the whole device as DATA_INVALID, not just this field.
                 // The subnet mask and gateway rows do not do this.
-                if (!ConvertIPv4AddressStringToInt(strValue, ref _ipAddress))
+                if (!ConvertIPv4AddressStringToInt(strValue, out _ipAddress))
                 {
                     deviceProperty.DeviceStatus = SADeviceProperty.DeviceStates.DATA_INVALID;
                     _result = eErrDetails.ErrFormatIPv4Address;
@@ -709,7 +709,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 
                 int _ipAddress = 0;
-                if (!ConvertIPv4AddressStringToInt(strValue, ref _ipAddress))
+                if (!ConvertIPv4AddressStringToInt(strValue, out _ipAddress))
                 {
                     deviceProperty.DeviceStatus = SADeviceProperty.DeviceStates.DATA_INVALID;
                     _result = eErrDetails.ErrFormatIPv4Address;
@@ -785,7 +785,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 _propertyRecorder = (PropRecorder)deviceProperty;
                 strValue = strValue.Replace(" ", string.Empty);	// IPアドレスの記入欄の空白は無効と判断する
                 int _ipAddress = 0;
-                if (!ConvertIPv4AddressStringToInt(strValue, ref _ipAddress))
+                if (!ConvertIPv4AddressStringToInt(strValue, out _ipAddress))
                 {
                     _result = eErrDetails.ErrFormatIPv4Address;
                 }
@@ -851,7 +851,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
                 strValue = strValue.Replace(" ", string.Empty);	// IPアドレスの記入欄の空白は無効と判断する
                 int _ipAddress = 0;
-                if (!ConvertIPv4AddressStringToInt(strValue, ref _ipAddress))
+                if (!ConvertIPv4AddressStringToInt(strValue, out _ipAddress))
                 {
                     _result = eErrDetails.ErrFormatIPv4Address;
                 }
@@ -1018,7 +1018,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             PropRecorder _propertyRecorder = (PropRecorder)deviceProperty;
             _result = eErrDetails.OK;
             // A failed parse leaves both gateway values as they were.
-            if (!ConvertIPv4AddressStringToInt(strValue, ref _ipAddress))
+            if (!ConvertIPv4AddressStringToInt(strValue, out _ipAddress))
             {
                 _result = eErrDetails.ErrFormatIPv4Address;
             }
@@ -1222,7 +1222,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 objValue = null;
                 // The compression text is parsed through the shared image compression property of
                 // the device, not a per-camera table.
-                int functionRtn = deviceProperty.GetStringToValue((int)eNpDevicePropAbout.NPD_PROP_IMAGE_COMPRESSION, strValue, ref objValue);
+                int functionRtn = deviceProperty.GetStringToValue((int)eNpDevicePropAbout.NPD_PROP_IMAGE_COMPRESSION, strValue, out objValue);
                 if (!SADeviceProperty.IsSuccess(functionRtn))
                 {
                     return eErrDetails.ErrFormatImageCompression;

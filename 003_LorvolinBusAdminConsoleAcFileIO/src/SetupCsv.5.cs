@@ -5,8 +5,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 	public partial class SetupCsv
 	{
-		/// <summary>XXdata の列数</summary>
-		private const int COLUMN_LIMIT = 10;
+		/// <summary>XXdata の列数(AcCommon.COLUMN_LIMIT)</summary>
+		private static class AcCommon
+		{
+			public const int COLUMN_LIMIT = 10;
+		}
 		/// <summary>f_Sv_Item: 動き検知範囲の行を書かない</summary>
 		private const int kFUNCTION_OPTION_MOTION_DETECT = 4096;
 		/// <summary>f_Sv_Item: ネットワーク(IP 手動設定)の行を書かない</summary>

@@ -239,12 +239,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					cb.Length = 0;
 			        // Finds the first non-empty column; a row that is empty in every column is
 			        // still written as a blank line so row positions survive.
-			        for (a = 0; a < COLUMN_LIMIT && SaCamStdafx2.ssNULL(this.XXdata[d, a]); a++);
-			        if (a != COLUMN_LIMIT) {
+			        for (a = 0; a < AcCommon.COLUMN_LIMIT && SaCamStdafx2.ssNULL(this.XXdata[d, a]); a++);
+			        if (a != AcCommon.COLUMN_LIMIT) {
 				        cb = this.SAVE_conv(this.XXdata[d,0]);
 			            // Writing stops at the first empty column after column 0, so later values
 			            // on that row are dropped.
-			            for (a = 1; a < COLUMN_LIMIT && !SaCamStdafx2.ssNULL(this.XXdata[d, a]); a++) {
+			            for (a = 1; a < AcCommon.COLUMN_LIMIT && !SaCamStdafx2.ssNULL(this.XXdata[d, a]); a++) {
 			                cb.Append("\t");
 			                cb.Append(this.SAVE_conv(this.XXdata[d, a]));
 			            }
