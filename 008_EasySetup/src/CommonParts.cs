@@ -335,8 +335,8 @@ namespace EasySetup
                 //手動で初期化できていないカメラをリストに詰め替える
 
                 EasySetupMain.deviceManager.GetListOfRemovesInitializedCameras(listRemoveTemp                                                            
-                                                             , ref listRemoveInitializedCamera
-                                                             , ref listRemoveUninitializedCamera);
+                                                             , out listRemoveInitializedCamera
+                                                             , out listRemoveUninitializedCamera);
 
                 //初回アクセスになる場合に備えて事前にプログレスバーを表示しておく
                 if (EasySetupMain.mainWindow.pubIsFirstDetectToStep1() == true)
@@ -446,7 +446,7 @@ namespace EasySetup
                     // A null control always returns false. ProcState is set to 11 only when the
                     // firmware check also fails.
                     bool checkFirm = false;
-                    EasySetupMain.deviceManager.CheckSupportedFirmVersionOfRecorder(tmplist[0], ref checkFirm);
+                    EasySetupMain.deviceManager.CheckSupportedFirmVersionOfRecorder(tmplist[0], out checkFirm);
                     if (checkFirm == false)
                     {
                         tmplist[0].ProcState = 11; //ファームバージョンエラー
@@ -561,7 +561,7 @@ namespace EasySetup
                     }
 
                     bool checkFirm = false;
-                    EasySetupMain.deviceManager.CheckSupportedFirmVersionOfRecorder(tmpMerge, ref checkFirm);
+                    EasySetupMain.deviceManager.CheckSupportedFirmVersionOfRecorder(tmpMerge, out checkFirm);
                     if (checkFirm == false)
                     {
                         tmpMerge.ProcState = 11; //ファームバージョンエラー

@@ -234,11 +234,11 @@ namespace EasySetup
 
                 // サポートバージョンのチェック
                 // LAN側IPアドレスはインストール時点に確定しているのでDeviceCtrl.GetInfoPlusModelNo()を使用
-                int retryMax = 0;
+                int retryMax;
                 int retryCount;
                 int ret = -1;
                 DeviceCtrl.StGetInfo getInfo = null;
-                EasySetupMain.XmlManager.GetReTryCount(ref retryMax);
+                EasySetupMain.XmlManager.GetReTryCount(out retryMax);
                 // With a retry count of 0 the loop never runs, ret stays -1, and the method
                 // returns false.
                 for (retryCount = 0; retryCount < retryMax; retryCount++)
@@ -350,7 +350,7 @@ namespace EasySetup
                     infoIpAddr,
                     SharedInstance.DefaultAdminUserNameRec,
                     SharedInstance.DefaultAdminPasswordRec,
-                    ref recInfo);
+                    out recInfo);
 
                 if (!DeviceCtrl.IsSuccess(ret))
                 {
@@ -719,7 +719,7 @@ namespace EasySetup
                      mergeCameraInfo,
                     username,
                     password,
-                    ref camInfo);
+                    out camInfo);
                 if (!DeviceCtrl.IsSuccess(ret))
                 {
                     return false;

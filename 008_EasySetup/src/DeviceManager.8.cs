@@ -13,20 +13,34 @@ namespace EasySetup
 	public partial class DeviceManager
 	{
 		#region 定数(パブリック)
-		public static string REC_IP_ADDRESS_1 = AddressSetting("REC_IP_ADDRESS_1", "192.168.0.250");
-		public static string REC_IP_ADDRESS_2 = AddressSetting("REC_IP_ADDRESS_2", "192.168.1.250");
-		public static string PC_IP_ADDRESS_1 = AddressSetting("PC_IP_ADDRESS_1", "192.168.0.20");
-		public static string PC_IP_ADDRESS_2 = AddressSetting("PC_IP_ADDRESS_2", "192.168.1.20");
-		public static string SWITCH_IP_ADDRESS = AddressSetting("SWITCH_IP_ADDRESS", "192.168.0.30");
-		public static string CAM_IPv4_ADDRESS_START = AddressSetting("CAM_IPv4_ADDRESS_START", "192.168.0.101");
-		public static string SUBNET_MASK_1 = AddressSetting("SUBNET_MASK_1", "255.255.255.0");
-		public static string SUBNET_MASK_2 = AddressSetting("SUBNET_MASK_2", "255.255.255.0");
-		public static string DEFAULT_GATE_WAY = AddressSetting("DEFAULT_GATE_WAY", "192.168.0.1");
+		public static string REC_IP_ADDRESS_1 = "192.168.0.250";
+		public static string REC_IP_ADDRESS_2 = "192.168.1.250";
+		public static string PC_IP_ADDRESS_1 = "192.168.0.20";
+		public static string PC_IP_ADDRESS_2 = "192.168.1.20";
+		public static string SWITCH_IP_ADDRESS = "192.168.0.30";
+		public static string CAM_IPv4_ADDRESS_START = "192.168.0.101";
+		public static string SUBNET_MASK_1 = "255.255.255.0";
+		public static string SUBNET_MASK_2 = "255.255.255.0";
+		public static string DEFAULT_GATE_WAY = "192.168.0.1";
 		public static int DEFAULT_HTTP_PORT = 80;
 		public static string IPEasyValidTimeUnlimited = "unlimited";
 		public static string IPEasyValidTimeLimited = "20";
 		/// <summary>使うNICの名前 (設定がなければPCのNICすべてが対象)</summary>
 		public static string NIC_NAME = AddressSetting("NIC_NAME", null);
+
+		/// <summary>アドレス計画は EasySetup.exe.config の appSettings にあればその値</summary>
+		static DeviceManager()
+		{
+			REC_IP_ADDRESS_1 = AddressSetting("REC_IP_ADDRESS_1", REC_IP_ADDRESS_1);
+			REC_IP_ADDRESS_2 = AddressSetting("REC_IP_ADDRESS_2", REC_IP_ADDRESS_2);
+			PC_IP_ADDRESS_1 = AddressSetting("PC_IP_ADDRESS_1", PC_IP_ADDRESS_1);
+			PC_IP_ADDRESS_2 = AddressSetting("PC_IP_ADDRESS_2", PC_IP_ADDRESS_2);
+			SWITCH_IP_ADDRESS = AddressSetting("SWITCH_IP_ADDRESS", SWITCH_IP_ADDRESS);
+			CAM_IPv4_ADDRESS_START = AddressSetting("CAM_IPv4_ADDRESS_START", CAM_IPv4_ADDRESS_START);
+			SUBNET_MASK_1 = AddressSetting("SUBNET_MASK_1", SUBNET_MASK_1);
+			SUBNET_MASK_2 = AddressSetting("SUBNET_MASK_2", SUBNET_MASK_2);
+			DEFAULT_GATE_WAY = AddressSetting("DEFAULT_GATE_WAY", DEFAULT_GATE_WAY);
+		}
 
 		/// <summary>アドレス計画の設定 (EasySetup.exe.config の appSettings、なければ既定値)</summary>
 		private static string AddressSetting(string key, string defaultValue)

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 using AC = Lorvolin.Bus.AdminConsole;
 using reccamctrl2 = Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
-using AcCommon = Lorvolin.Bus.AdminConsole.AcCommon;
 
 namespace EasySetup
 {
@@ -17,15 +16,15 @@ namespace EasySetup
         private string m_bookmarkPath;
         public FavoriteManager()
         {
-            // The folder name comes from the wording table (word 1503), so it follows the display language.
-            m_bookmarkFolder = AC::AcCommon.SharedInstance.WordingCtrl.GetWord(1503);
-            string favorites = Environment.GetFolderPath(Environment.SpecialFolder.Favorites);
-            if (string.IsNullOrEmpty(favorites))
+            // The folder name comes from the wording table, so it follows the display language;
+            // the leading backslash lets it be appended directly to the Favorites path.
+            m_bookmarkFolder = "\\" + AC::AcCommon.SharedInstance.WordingCtrl.GetWord((int)reccamctrl2::MsgID.MNG_MSG_NO_1503);
+            m_bookmarkPath = Environment.GetFolderPath(Environment.SpecialFolder.Favorites) + m_bookmarkFolder;
+            if (string.IsNullOrEmpty(Environment.GetFolderPath(Environment.SpecialFolder.Favorites)))
             {
                 // Mono has no Favorites folder: use <user profile>/Favorites as Windows does.
-                favorites = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Favorites");
+                m_bookmarkPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Favorites") + m_bookmarkFolder;
             }
-            m_bookmarkPath = Path.Combine(favorites, m_bookmarkFolder);
             if (Directory.Exists(m_bookmarkPath))
             {
                 // Deleting recursively on every construction removes shortcuts left by earlier
@@ -47,7 +46,7 @@ namespace EasySetup
                 // The title becomes the file name as given, and a repeated title overwrites the
                 // earlier shortcut. For example, title "Rec1" gives Rec1.url in the bookmark
                 // folder.
-                urlFileName = Path.Combine(m_bookmarkPath, title + ".url");
+                urlFileName = m_bookmarkPath + "\\" + title + ".url";
                 sw = new StreamWriter(urlFileName);
                 sw.WriteLine("[InternetShortcut]");
                 sw.WriteLine("URL=http://" + ipAddress);

@@ -87,7 +87,7 @@ namespace EasySetup
         public System.Windows.Forms.Label lblErrMsg_1;
         public ButtonExt btnReload;
         private ButtonExt btnBack;
-        internal ButtonExt btnSuspend;
+        private ButtonExt btnSuspend;
         private System.Windows.Forms.Button btnVerInfo;
         private System.Windows.Forms.Panel pnlTop;
         public LabelExt lblScreenTitle;

@@ -40,7 +40,7 @@ namespace EasySetup
                 EasySetupMain.mainWindow.Invoke(new delegateSetBool(prvtSetPropertyOfBtnSuspend), enabled);
                 return;
             }
-            EasySetupMain.mainWindow.btnSuspend.Enabled = enabled;
+            EasySetupMain.mainWindow.Controls.Find("btnSuspend", true)[0].Enabled = enabled;
         }
 
         /// <summary>進捗ダイアログで中断された時の前処理（検出を止める）</summary>
@@ -133,9 +133,11 @@ namespace EasySetup
             ShowGuidanceImage(model);
         }
 
-        public void pubSelectGuidanceImageFromDetectSwitch(MNOControl mnoCtrl)
+        /// <summary>スイッチ制御の機種の画像（型は object なので、null の呼び出しはリストの形が受ける）</summary>
+        public void pubSelectGuidanceImageFromDetectSwitch(object mnoCtrl)
         {
-            ShowGuidanceImage(null == mnoCtrl ? ModelMNO.Any : (ModelMNO)mnoCtrl.ModelNo);
+            MNOControl ctrl = mnoCtrl as MNOControl;
+            ShowGuidanceImage(null == ctrl ? ModelMNO.Any : (ModelMNO)ctrl.ModelNo);
         }
 
         /// <summary>スイッチ情報の表で検出したスイッチの行を強調する</summary>

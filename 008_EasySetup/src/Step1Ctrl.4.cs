@@ -103,7 +103,7 @@ namespace EasySetup
 				Invoke(new delegateAddTreeSwitchItem(prvtAddItemsToSwitchTree), (MergeCameraInfo)null);
 
 				// 本体のディスク名情報を取得し「本体構成画像(定義ファイル)データ」で更新
-				pubSelectGuidanceImageFromDetectSwitch((List<MergeCameraInfo>)null);	// カメラ/レコーダーを含めてチェック
+				pubSelectGuidanceImageFromDetectSwitch(null);	// カメラ/レコーダーを含めてチェック
 
 				// スイッチの初期設定済でダミー以外のスイッチ状態に更新した後（通常スイッチ選択）
 				Invoke(new delegateSetFocusItemOfListSwitchInfo(pubSetFocusItemOfListSwitchInfo),(MergeCameraInfo)null);

@@ -79,7 +79,7 @@ namespace EasySetup
                     SADeviceProperty deviceProp = null;
                     // The property is fetched fresh for each slot, and the loop writes straight
                     // into the returned object's flag array.
-                    Int32 ret = Step3recProperty.GetRegistedDeviceProperty(i, ref deviceProp);
+                    Int32 ret = Step3recProperty.GetRegistedDeviceProperty(i, out deviceProp);
                     if (SADeviceProperty.IsSuccess(ret) == false)
                     {
                         // A camera whose property cannot be fetched is logged and skipped. The
@@ -139,7 +139,7 @@ namespace EasySetup
                 DateTime nowTime = DateTime.Now; 
 
                 Lorvolin.Bus.AdminConsole.AcDocument.SADeviceProperty deviceProp = null;
-                Int32 ret = Step3recProperty.GetRegistedDeviceProperty(iCamNo, ref deviceProp);
+                Int32 ret = Step3recProperty.GetRegistedDeviceProperty(iCamNo, out deviceProp);
                 if (Lorvolin.Bus.AdminConsole.AcDocument.SADeviceProperty.IsSuccess(ret) == false)
                 {
                     AcCommon.SharedInstance.AppLog.Write("[APP][カメラ情報設定処理(i-PRO)]：登録カメラの取得失敗 (ret)：" + ret.ToString());

@@ -445,11 +445,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             // running in.
             if(AcCommon.SharedInstance.Language == AcCommon.WordingCtrl.LanguageType.JPN)
             {
-                lang = (int)AcCommon.WordingCtrl.LanguageType.JPN;
+                lang = (int)AcCommon.LanguageType.Japanese;
             }
             else
             {
-                lang = (int)AcCommon.WordingCtrl.LanguageType.ENG;
+                lang = (int)AcCommon.LanguageType.English;
             }
             // This runs after the load, so the chosen language overwrites the one from the default
             // file.
@@ -510,11 +510,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             int lang;
             if (AcCommon.SharedInstance.Language == AcCommon.WordingCtrl.LanguageType.JPN)
             {
-                lang = (int)AcCommon.WordingCtrl.LanguageType.JPN;
+                lang = (int)AcCommon.LanguageType.Japanese;
             }
             else
             {
-                lang = (int)AcCommon.WordingCtrl.LanguageType.ENG;
+                lang = (int)AcCommon.LanguageType.English;
             }
             MainApp.PropRec.SetValue((int)PropId.PPr_AdLanguage, lang);
 

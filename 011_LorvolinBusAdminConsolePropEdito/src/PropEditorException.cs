@@ -5,6 +5,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     /// <summary>
     /// Exception that carries a property editor error code.
     /// </summary>
+    /// <summary>
+    /// 編集画面が出すエラーの種類
+    /// </summary>
+    class ErrorMessageManager
+    {
+        public enum EdtErrorId
+        {
+            /// <summary>カメラ数が読めない</summary>
+            CAMCOUNT = MainRetCode.Err,
+        }
+    }
+
     class PropEditorException : Exception
     {
         /// <summary>設定データの読み書きの失敗</summary>
@@ -23,7 +35,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         public enum ApplErr
         {
             MaxNumInvalid = MainRetCode.Err,
-            CamCountInvalid = MainRetCode.Err,
         }
 
         private int m_errorCode = 2;
@@ -43,6 +54,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         public string ErrorText
         {
             get { return m_errorText; }
+        }
+
+        /// <summary>
+        /// コンストラクタ（判定エラー・表示エラーの値で）
+        /// </summary>
+        public PropEditorException(ApplErr errCode) : this((int)errCode)
+        {
+        }
+
+        public PropEditorException(ErrorMessageManager.EdtErrorId errCode) : this((int)errCode)
+        {
         }
 
         /// <summary>

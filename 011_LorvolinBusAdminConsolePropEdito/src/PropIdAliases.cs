@@ -64,22 +64,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             public const int TRM_PRESET = 437;
         }
     }
-    public static class DDNSAccessInterval
-    {
-        public const int HOUR_06 = 3;
-        public const int HOUR_24 = 4;
-        public const int MIN_10 = 0;
-        public const int MIN_30 = 1;
-        public const int MIN_60 = 2;
-    }
     public static class DefValForSeq
     {
         public const int FOUR = 1;
         public const int SPOT = 0;
-    }
-    public static class Define
-    {
-        public const int PROP_NOERR = 0;
     }
     public static class ErrorCode
     {
@@ -93,14 +81,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     {
         public const int ProgramError = 2;
     }
-    public static class HDDS6dAccessInterval
-    {
-        public const int HOUR_06 = 3;
-        public const int HOUR_24 = 4;
-        public const int MIN_10 = 0;
-        public const int MIN_30 = 1;
-        public const int MIN_60 = 2;
-    }
     public static class IndexN
     {
         public const int el_rb_ip_ddns_intvl = 296;
@@ -108,11 +88,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         public const int el_st_nm_ip_ddns_pwd = 297;
         public const int el_st_nm_ip_ddns_user = 295;
         public const int rw_rb_ip_ddns_ena = 293;
-    }
-    public static class NtpClientModeIds
-    {
-        public const int Off = 0;
-        public const int On = 1;
     }
     public static class Prop2
     {
@@ -241,12 +216,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             public const int UsrAdminCostomerDecideOtherName = 3011016;
         }
     }
-    public static class PropOptionsId
-    {
-        public const int DDNS_ACCESSINTERVAL = 460;
-        public const int DDNS_MODE = 461;
-        public const int HDDS6D_ACCESSINTERVAL = 460;
-    }
     public static class PropRec
     {
         public static class PropertyId
@@ -257,22 +226,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             public const int RECRATE_REALTIME = 52;
             public const int SDBACKUPRATE_REALTIME = 54;
         }
-    }
-    public static class PropRecId
-    {
-        public const int DDNSUPDATE_HOST_NAME = 294;
-        public const int DDNS_ACCESSINTERVAL = 460;
-        public const int DDNS_MODE = 461;
-        public const int DDNS_USER_NAME = 295;
-        public const int DUMMY_ID = 462;
-        public const int DUMMY_PW = 463;
-        public const int ENABLED_UPNP = 464;
-        public const int HDDS6D_ACCESSINTERVAL = 465;
-        public const int HDDS6D_ACCESS_INTERVAL = 466;
-        public const int HDDS6D_NETWORK = 467;
-        public const int HDDS6D_SCENARIO = 468;
-        public const int IS_HDDS6D = 469;
-        public const int IS_NETWORK = 470;
     }
     public static class PropRecKind
     {
@@ -413,28 +366,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         public const int SR_QUAL = 132;
         public const int SR_RATE = 133;
     }
-    public static class RecCtrl
-    {
-        public static class PropAprm
-        {
-            public const int AL_USER_ACTV = 345;
-            public const int AL_USER_CAMERA = 351;
-            public const int AL_USER_CAMERA_TBL = 352;
-            public const int AL_USER_ENABLE = 353;
-            public const int AL_USER_LEVEL = 348;
-            public const int AL_USER_MONITOR = 350;
-            public const int AL_USER_NAME = 346;
-            public const int AL_USER_PRIORITY = 349;
-            public const int AL_USER_PSWD = 347;
-            public const int AU_USER_ACTV = 343;
-            public const int AU_USER_CAMERA = 339;
-            public const int AU_USER_LEVEL = 336;
-            public const int AU_USER_MONITOR = 338;
-            public const int AU_USER_NAME = 334;
-            public const int AU_USER_PRIORITY = 337;
-            public const int AU_USER_PSWD = 335;
-        }
-    }
     public static class RecHD600PropSales
     {
         public const int CompAlarmMail = 119;
@@ -519,23 +450,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             }
         }
     }
-    public static class VarTbl
-    {
-        public static class PropType
-        {
-            public const int RECCamTitleDispPosition = 498;
-            public const int RECColorOnTheMultiScreen = 499;
-            public const int RECMultiCam = 500;
-            public const int RECMultiDispCheck = 501;
-            public const int RECTimeDateDispPosition = 502;
-        }
-    }
-    public static class eAlarmEventPropID
-    {
-        public const int ALMEVENT_OUTTRM = 63;
-        public const int ALMEVENT_TRM_CAM = 61;
-        public const int ALMEVENT_TRM_PRESET = 62;
-    }
     public static class idWord
     {
         public const int ID_CAM_TITLE_DISP_MONITOR = 504;
@@ -550,5 +464,131 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
     public static class PropRecKind
     {
         public const int SchPgResolution = 126;
+    }
+}
+
+namespace Lorvolin.Bus.AdminConsole.AcCommon
+{
+    /// <summary>
+    /// 録画機の表示言語の値（設定データの言語の選択肢: 0 日本語、1 英語）
+    /// </summary>
+    public enum LanguageType
+    {
+        Japanese = 0,
+        English = 1,
+    }
+}
+
+namespace Lorvolin.Bus.Utility
+{
+    public static class RecCtrl
+    {
+        public static class PropAprm
+        {
+            public const int AL_USER_ACTV = 345;
+            public const int AL_USER_CAMERA = 351;
+            public const int AL_USER_CAMERA_TBL = 352;
+            public const int AL_USER_ENABLE = 353;
+            public const int AL_USER_LEVEL = 348;
+            public const int AL_USER_MONITOR = 350;
+            public const int AL_USER_NAME = 346;
+            public const int AL_USER_PRIORITY = 349;
+            public const int AL_USER_PSWD = 347;
+            public const int AU_USER_ACTV = 343;
+            public const int AU_USER_CAMERA = 339;
+            public const int AU_USER_LEVEL = 336;
+            public const int AU_USER_MONITOR = 338;
+            public const int AU_USER_NAME = 334;
+            public const int AU_USER_PRIORITY = 337;
+            public const int AU_USER_PSWD = 335;
+        }
+    }
+}
+
+namespace Lorvolin.Bus.AdminConsole.ToolConfig
+{
+    public static class VarTbl
+    {
+        public static class PropType
+        {
+            public const int RECCamTitleDispPosition = 498;
+            public const int RECColorOnTheMultiScreen = 499;
+            public const int RECMultiCam = 500;
+            public const int RECMultiDispCheck = 501;
+            public const int RECTimeDateDispPosition = 502;
+        }
+    }
+}
+
+namespace Lorvolin.Bus.AdminConsole.PageProperty
+{
+    public static class NtpClientModeIds
+    {
+        public const int Off = 0;
+        public const int On = 1;
+    }
+}
+
+namespace Lorvolin.Bus.AdminConsole.PropEditor.Controller
+{
+    public static class eAlarmEventPropID
+    {
+        public const int ALMEVENT_OUTTRM = 63;
+        public const int ALMEVENT_TRM_CAM = 61;
+        public const int ALMEVENT_TRM_PRESET = 62;
+    }
+}
+
+namespace Lorvolin.Bus.AdminConsole.AcComm
+{
+    public static class DDNSAccessInterval
+    {
+        public const int HOUR_06 = 3;
+        public const int HOUR_24 = 4;
+        public const int MIN_10 = 0;
+        public const int MIN_30 = 1;
+        public const int MIN_60 = 2;
+    }
+    public static class HDDS6dAccessInterval
+    {
+        public const int HOUR_06 = 3;
+        public const int HOUR_24 = 4;
+        public const int MIN_10 = 0;
+        public const int MIN_30 = 1;
+        public const int MIN_60 = 2;
+    }
+}
+
+namespace Lorvolin.Bus.AdminConsole.AcEditor
+{
+    public static class PropOptionsId
+    {
+        public const int DDNS_ACCESSINTERVAL = 460;
+        public const int DDNS_MODE = 461;
+        public const int HDDS6D_ACCESSINTERVAL = 460;
+    }
+    public static class PropRecId
+    {
+        public const int DDNSUPDATE_HOST_NAME = 294;
+        public const int DDNS_ACCESSINTERVAL = 460;
+        public const int DDNS_MODE = 461;
+        public const int DDNS_USER_NAME = 295;
+        public const int DUMMY_ID = 462;
+        public const int DUMMY_PW = 463;
+        public const int ENABLED_UPNP = 464;
+        public const int HDDS6D_ACCESSINTERVAL = 465;
+        public const int HDDS6D_ACCESS_INTERVAL = 466;
+        public const int HDDS6D_NETWORK = 467;
+        public const int HDDS6D_SCENARIO = 468;
+        public const int IS_HDDS6D = 469;
+        public const int IS_NETWORK = 470;
+    }
+}
+
+namespace Lorvolin.Bus.AdminConsole.AcUtility
+{
+    public static class Define
+    {
+        public const int PROP_NOERR = 0;
     }
 }

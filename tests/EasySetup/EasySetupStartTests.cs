@@ -154,7 +154,7 @@ namespace AdminConsole.Tests.EasySetup
                 Assert.Equal("10.77.0.30", ConvertIp.ToString(EasySetupMain.deviceManager.ListSwitchInfo.Single().IpAddr));
 
                 // Suspend, answered Yes, writes the state files under Datas and closes the window.
-                w.BeginInvoke((Action)(() => Click(w, "btnSuspend_Click", w.btnSuspend)));
+                w.BeginInvoke((Action)(() => Click(w, "btnSuspend_Click", w.Controls.Find("btnSuspend", true)[0])));
                 Form ask = WaitFor(() => (Form)w.Invoke((Func<Form>)(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != w && f.Modal))), 10);
                 ask.BeginInvoke((Action)(() => ask.DialogResult = DialogResult.Yes));
                 Assert.True(ui.Join(60000));

@@ -159,7 +159,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int count = 0;
             // The alarm count comes from the shared settings, not the copy. It sets how many rows
             // are built and the length of m_controls. Any nonzero return code aborts loading.
-            int rt = MainApp.PropRec.GetArrayLength(89, ref count);
+            int rt = MainApp.PropRec.GetArrayLength(89, out count);
             if (rt != 0)
             {
                 throw new AdminConsoleException(-1);
@@ -215,11 +215,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 int val = 0;
                 // The return code is ignored here. If the read fails, val keeps 0.
-                PropRec.GetValue(88, CameraNo, i, ref val);
+                PropRec.GetValue(88, CameraNo, i, out val);
                 m_controls[i].ComboRecCam.SetInternalVal(val);
 
                 string v = null;
-                PropRec.GetValue(91, CameraNo, i, ref v);
+                PropRec.GetValue(91, CameraNo, i, out v);
                 m_controls[i].TxtPreset.Text = v;
             }
             // This is set last, after the rows exist, because the SelectedIndexChanged handler
@@ -328,7 +328,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int val = 0;
             // A failed read of either monitor setting throws out of the event handler, after the
             // previous camera's values were already saved.
-            int rt = PropRec.GetValue(93, CameraNo, (int)Monitor.No1, ref val);
+            int rt = PropRec.GetValue(93, CameraNo, (int)Monitor.No1, out val);
             if (rt != 0)
             {
                 throw new AdminConsoleException(-1);
@@ -336,7 +336,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             comboMonitor1Action.SetInternalVal(val);
 
             val = 0;
-            rt = PropRec.GetValue(93, CameraNo, (int)Monitor.No2, ref val);
+            rt = PropRec.GetValue(93, CameraNo, (int)Monitor.No2, out val);
             if (rt != 0)
             {
                 throw new AdminConsoleException(-1);
@@ -348,10 +348,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             for (int i = 0; i < m_alarmCount; i++)
             {
                 int selval = 0;
-                PropRec.GetValue(88, CameraNo, i, ref selval);
+                PropRec.GetValue(88, CameraNo, i, out selval);
                 m_controls[i].ComboRecCam.SetInternalVal(selval);
                 string text = null;
-                PropRec.GetValue(91, CameraNo, i, ref text);
+                PropRec.GetValue(91, CameraNo, i, out text);
                 m_controls[i].TxtPreset.Text = text;
             }
 

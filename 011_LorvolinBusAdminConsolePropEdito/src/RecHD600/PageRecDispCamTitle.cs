@@ -118,10 +118,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 m_controls[cam] = new DisplayCameraTitleInfo(txtDisplay, txtEmbeddedRec);
 
                 // プロパティ値を取得して更新
-                MainApp.PropRec.GetValue(PropIndex.RECORDER_DISP_CHANNEL_TITLE, cam, ref sParam);
+                MainApp.PropRec.GetValue(PropIndex.RECORDER_DISP_CHANNEL_TITLE, (uint)cam, ref sParam);
                 // The text is copied at once, because the next GetValue reuses sParam.
                 txtDisplay.Text = sParam;
-                MainApp.PropRec.GetValue(PropIndex.RECORDER_DISP_CHANNEL_TITLE_EMBED, cam, ref sParam);
+                MainApp.PropRec.GetValue(PropIndex.RECORDER_DISP_CHANNEL_TITLE_EMBED, (uint)cam, ref sParam);
                 txtEmbeddedRec.Text = sParam;
             }
         }
@@ -166,10 +166,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 {
                     //カメラ別表示
                     MainApp.PropRec.SetValue(PropIndex.RECORDER_DISP_CHANNEL_TITLE,
-                        cam, m_controls[cam].TxtDisplay.Text);
+                        (uint)cam, m_controls[cam].TxtDisplay.Text);
                     //カメラ別埋め込み記録
                     MainApp.PropRec.SetValue(PropIndex.RECORDER_DISP_CHANNEL_TITLE_EMBED,
-                        cam, m_controls[cam].TxtEmbeddedRec.Text);
+                        (uint)cam, m_controls[cam].TxtEmbeddedRec.Text);
                 }
 
                 // Reached only when every title passed its check and was set.

@@ -6,6 +6,7 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Lorvolin.Bus.AdminConsole.AcFileIO.DataFileHd600v10x;
+using Lorvolin.Bus.AdminConsole.ToolConfig;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {

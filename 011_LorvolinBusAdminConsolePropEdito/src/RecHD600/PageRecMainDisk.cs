@@ -169,7 +169,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // Each combo is filled from the option list the Prop component reports for its id,
             // with the display text for each option; the stored value is selected only afterwards,
             // so the list must be filled first for SetInternalVal to find a matching entry.
-            MainApp.PropRec.GetOption(id, ref prop_op);
+            MainApp.PropRec.GetOption(id, out prop_op);
 
             // prop_op is used without a null check, so GetOption is expected to always return an
             // array; an empty array leaves the combo with no entries.
@@ -180,7 +180,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // 残容量警告（イベント録画領域）
             id = (int)PropTable.Id.DiskRestEvent;
-            MainApp.PropRec.GetOption(id, ref prop_op);
+            MainApp.PropRec.GetOption(id, out prop_op);
 
             for (int i = 0; i < prop_op.Length; i++)
             {
@@ -189,7 +189,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // アワーメーター警告
             id = (int)PropTable.Id.DiskHourMeter;
-            MainApp.PropRec.GetOption(id, ref prop_op);
+            MainApp.PropRec.GetOption(id, out prop_op);
 
             for (int i = 0; i < prop_op.Length; i++)
             {
@@ -198,7 +198,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // ディスク自動消去
             id = (int)PropTable.Id.DiskDelAuto;
-            MainApp.PropRec.GetOption(id, ref prop_op);
+            MainApp.PropRec.GetOption(id, out prop_op);
 
             for (int i = 0; i < prop_op.Length; i++)
             {
@@ -212,12 +212,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int normalvalue = 0;
             // The normal recording area has no choice on this page; its display text comes from
             // the DiskSize value and is shown as a read-only label.
-            MainApp.PropRec.GetValue((int)PropTable.Id.DiskSize, ref normalvalue);
+            MainApp.PropRec.GetValue((int)PropTable.Id.DiskSize, out normalvalue);
             labelNormalVal.Text = MainApp.PropRec.GetString((int)PropTable.Id.DiskSize, normalvalue);
 
             // 終端設定
             int DiskEndEventValue = 0;
-            MainApp.PropRec.GetValue((int)PropTable.Id.DiskEndEvent, ref DiskEndEventValue);
+            MainApp.PropRec.GetValue((int)PropTable.Id.DiskEndEvent, out DiskEndEventValue);
             // A stored value that is neither Continue nor Stop leaves the radio buttons as the
             // designer set them, with Continue checked, so saving such a page writes Continue.
             if (DiskEndEventValue == (int)PropTable.DiskEndEvent.Continue)
@@ -233,24 +233,24 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                
             // 残容量警告（通常録画）
             int diskrestnormalvalue = 0;
-            MainApp.PropRec.GetValue((int)PropTable.Id.DiskRestNormal, ref diskrestnormalvalue);
+            MainApp.PropRec.GetValue((int)PropTable.Id.DiskRestNormal, out diskrestnormalvalue);
             comboDiskRestNormal.SetInternalVal(diskrestnormalvalue);
 
 
             // 残容量警告（イベント録画）
             int diskrestnevaentalvalue = 0;
-            MainApp.PropRec.GetValue((int)PropTable.Id.DiskRestEvent, ref diskrestnevaentalvalue);
+            MainApp.PropRec.GetValue((int)PropTable.Id.DiskRestEvent, out diskrestnevaentalvalue);
             comboDiskRestEvent.SetInternalVal(diskrestnevaentalvalue);
 
 
             // アワーメーター警告
             int diskhourmetervalue = 0;
-            MainApp.PropRec.GetValue((int)PropTable.Id.DiskHourMeter, ref diskhourmetervalue);
+            MainApp.PropRec.GetValue((int)PropTable.Id.DiskHourMeter, out diskhourmetervalue);
             comboDiskHourMeter.SetInternalVal(diskhourmetervalue);
 
             // ディスク自動消去
             int diskdelautovalue = 0;
-            MainApp.PropRec.GetValue((int)PropTable.Id.DiskDelAuto, ref diskdelautovalue);
+            MainApp.PropRec.GetValue((int)PropTable.Id.DiskDelAuto, out diskdelautovalue);
             comboDiskDelAuto.SetInternalVal(diskdelautovalue);
 
         }

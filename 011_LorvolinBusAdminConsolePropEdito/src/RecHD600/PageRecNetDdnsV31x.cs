@@ -3,6 +3,9 @@ using System.Text;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcComm;
+using Lorvolin.Bus.AdminConsole.AcUtility;
+using Lorvolin.Bus.AdminConsole.AcEditor;
 using Lorvolin.Bus.AdminConsole.AcForms;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600

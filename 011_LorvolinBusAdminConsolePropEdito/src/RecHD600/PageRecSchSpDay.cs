@@ -207,7 +207,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // without it, so loading stops with an exception.
             if (0 != ret)
             {
-                throw new PropEditorException((int)PropEditorException.ApplErr.MaxNumInvalid);
+                throw new PropEditorException(PropEditorException.ApplErr.MaxNumInvalid);
             }
 
             WriteListView();

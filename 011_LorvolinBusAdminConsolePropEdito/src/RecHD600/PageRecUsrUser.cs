@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Lorvolin.Bus.Utility;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -60,16 +61,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			dlg.UserIndex = nNum;
 			// 認証レベル取得
 			int level = 0;
-			MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, nNum, ref level);
-			dlg.Level = (int)(UsrUserForm.ListViewEnableVal)level;
+			MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, nNum, out level);
+			dlg.Level = (UsrUserForm.ListViewEnableVal)level;
 			// 優先カメラグループ取得
 			int priority = 0;
-			MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_PRIORITY, nNum, ref priority);
-			dlg.Priority = (int)(UsrUserForm.ListViewEnableVal)priority;
+			MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_PRIORITY, nNum, out priority);
+			dlg.Priority = (UsrUserForm.ListViewEnableVal)priority;
 			// 起動時画面表示
 			int startmonitor = 0;
-			MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_MONITOR, nNum, ref startmonitor);
-			dlg.StartMonitor = (int)(UsrUserForm.ListRadioRowNum)startmonitor;
+			MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_MONITOR, nNum, out startmonitor);
+			dlg.StartMonitor = (UsrUserForm.ListRadioRowNum)startmonitor;
 			dlg.Text = string.Format("No.{0}", nNum + 2);
 			dlg.Size = new System.Drawing.Size((int)FormSize.Width, (int)FormSize.Height);
 			// On cancel nothing has been written, so the property store stays untouched.
@@ -132,20 +133,20 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				dlg.Text = string.Format("No.{0}", m_nAdminCnt);
 				// ユーザー名取得
 				string strWkName = null;
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_NAME, ref strWkName);
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_NAME, out strWkName);
 				dlg.AdminName = strWkName;
 				// 認証レベル取得
 				int nWkLevel = 0;
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, ref nWkLevel);
-				dlg.Level = (int)(UsrAdminForm.ListViewEnableVal)nWkLevel;
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, out nWkLevel);
+				dlg.Level = (UsrAdminForm.ListViewEnableVal)nWkLevel;
 				// 優先カメラグループ取得
 				int nWkPriority = 0;
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_PRIORITY, ref nWkPriority);
-				dlg.Priority = (int)(UsrAdminForm.ListViewEnableVal)nWkPriority;
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_PRIORITY, out nWkPriority);
+				dlg.Priority = (UsrAdminForm.ListViewEnableVal)nWkPriority;
 				// 起動時画面表示取得
 				int nWkMonitor = 0;
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_MONITOR, ref nWkMonitor);
-				dlg.StartMonitor = (int)(UsrAdminForm.ListRadioRowNum)nWkMonitor;
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_MONITOR, out nWkMonitor);
+				dlg.StartMonitor = (UsrAdminForm.ListRadioRowNum)nWkMonitor;
 
 				if (DialogResult.Cancel == dlg.ShowDialog()){
 					dlg.Dispose();
@@ -153,7 +154,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				}
 				// 格納
 				// ユーザー名取得
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_NAME, ref strWkName);
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_NAME, out strWkName);
 				// Each AU_ value is re-read and written only when it differs. This way IsChanged
 				// is raised only by a real change.
 				if (dlg.AdminName != strWkName)
@@ -162,29 +163,29 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 					MainApp.PropRec.IsChanged = true;
 				}
 				// パスワード取得
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_PSWD, ref strWkName);
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_PSWD, out strWkName);
 				if (dlg.Password != strWkName)
 				{
 					MainApp.PropRec.SetValue((int)RecCtrl.PropAprm.AU_USER_PSWD, dlg.Password);
 					MainApp.PropRec.IsChanged = true;
 				}
 				// 認証レベル取得
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, ref nWkLevel);
-				if (dlg.Level != (int)(UsrAdminForm.ListViewEnableVal)nWkLevel)
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, out nWkLevel);
+				if (dlg.Level != (UsrAdminForm.ListViewEnableVal)nWkLevel)
 				{
 					MainApp.PropRec.SetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, dlg.Level);
 					MainApp.PropRec.IsChanged = true;
 				}
 				// 優先カメラグループ取得
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_PRIORITY, ref nWkPriority);
-				if (dlg.Priority != (int)(UsrAdminForm.ListViewEnableVal)nWkPriority)
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_PRIORITY, out nWkPriority);
+				if (dlg.Priority != (UsrAdminForm.ListViewEnableVal)nWkPriority)
 				{
 					MainApp.PropRec.SetValue((int)RecCtrl.PropAprm.AU_USER_PRIORITY, dlg.Priority);
 					MainApp.PropRec.IsChanged = true;
 				}
 				// 起動時画面表示
-				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_MONITOR, ref nWkMonitor);
-				if (dlg.StartMonitor != (int)(UsrAdminForm.ListRadioRowNum)nWkMonitor)
+				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_MONITOR, out nWkMonitor);
+				if (dlg.StartMonitor != (UsrAdminForm.ListRadioRowNum)nWkMonitor)
 				{
 					MainApp.PropRec.SetValue((int)RecCtrl.PropAprm.AU_USER_MONITOR, dlg.StartMonitor);
 					MainApp.PropRec.IsChanged = true;
@@ -194,8 +195,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				{
 					// nPriorityTmp holds the stored value per camera table so each table is
 					// compared on its own.
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_CAMERA, j, ref nPriorityTmp[j]);
-					if (dlg.CamPart[j] != (int)(UsrAdminForm.ListRadioRowNum)nPriorityTmp[j])
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_CAMERA, j, out nPriorityTmp[j]);
+					if (dlg.CamPart[j] != (UsrAdminForm.ListRadioRowNum)nPriorityTmp[j])
 					{
 						MainApp.PropRec.SetValue((int)RecCtrl.PropAprm.AU_USER_CAMERA, j, dlg.CamPart[j]);
 						MainApp.PropRec.IsChanged = true;
@@ -216,7 +217,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 				// 初期化する
 				bool isSet = false;
-				MainApp.PropRec.IsEmpty((int)RecCtrl.PropAprm.AL_USER_ACTV, dlg.UserIndex, ref isSet);
+				MainApp.PropRec.IsEmpty((int)RecCtrl.PropAprm.AL_USER_ACTV, dlg.UserIndex, out isSet);
 				// For an empty slot, the name and camera rights are not read, so the dialog opens
 				// with its own defaults for them.
 				if (isSet)
@@ -224,39 +225,39 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 					// ユーザー名の初期化（""が入っている）
 					// 認証レベル初期化
 					int nWkLevel = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, dlg.UserIndex, ref nWkLevel);
-					dlg.Level = (int)(UsrUserForm.ListViewEnableVal)nWkLevel;
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, dlg.UserIndex, out nWkLevel);
+					dlg.Level = (UsrUserForm.ListViewEnableVal)nWkLevel;
 					// 優先カメラグループ初期化
 					int nWkPriority = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_PRIORITY, dlg.UserIndex, ref nWkPriority);
-					dlg.Priority = (int)(UsrUserForm.ListViewEnableVal)nWkPriority;
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_PRIORITY, dlg.UserIndex, out nWkPriority);
+					dlg.Priority = (UsrUserForm.ListViewEnableVal)nWkPriority;
 					// 起動時画面表示初期化
 					int nWkMonitor = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_MONITOR, dlg.UserIndex, ref nWkMonitor);
-					dlg.StartMonitor = (int)(UsrUserForm.ListRadioRowNum)nWkMonitor;
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_MONITOR, dlg.UserIndex, out nWkMonitor);
+					dlg.StartMonitor = (UsrUserForm.ListRadioRowNum)nWkMonitor;
 				}
 				else
 				{
 					// ユーザー名取得
 					string strWkName = null;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_NAME, dlg.UserIndex, ref strWkName);
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_NAME, dlg.UserIndex, out strWkName);
 					dlg.AdminName = strWkName;
 					// 認証レベル取得
 					int nWkLevel = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, dlg.UserIndex, ref nWkLevel);
-					dlg.Level = (int)(UsrUserForm.ListViewEnableVal)nWkLevel;
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, dlg.UserIndex, out nWkLevel);
+					dlg.Level = (UsrUserForm.ListViewEnableVal)nWkLevel;
 					// 優先カメラグループ取得
 					int nWkPriority = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_PRIORITY, dlg.UserIndex, ref nWkPriority);
-					dlg.Priority = (int)(UsrUserForm.ListViewEnableVal)nWkPriority;
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_PRIORITY, dlg.UserIndex, out nWkPriority);
+					dlg.Priority = (UsrUserForm.ListViewEnableVal)nWkPriority;
 					// 起動時画面表示
 					int nWkMonitor = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_MONITOR, dlg.UserIndex, ref nWkMonitor);
-					dlg.StartMonitor = (int)(UsrUserForm.ListRadioRowNum)nWkMonitor;
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_MONITOR, dlg.UserIndex, out nWkMonitor);
+					dlg.StartMonitor = (UsrUserForm.ListRadioRowNum)nWkMonitor;
 					// カメラ操作権取得
 					for (int j = 0; j < m_nMaxCamTblCnt; j++)
 					{
-						MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_CAMERA, dlg.UserIndex, j, ref dlg.CamPart[j]);
+						MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_CAMERA, dlg.UserIndex, j, out dlg.CamPart[j]);
 					}
 				}
 
@@ -303,11 +304,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 		private void PageRecUsrUser_Load(object sender, EventArgs e)
 		{
 			// 管理者分の数を取得
-			MainApp.PropRec.GetArrayLength((int)RecCtrl.PropAprm.AU_USER_ACTV, ref m_nAdminCnt);
+			MainApp.PropRec.GetArrayLength((int)RecCtrl.PropAprm.AU_USER_ACTV, out m_nAdminCnt);
 			// 該当プロパティのデフォルト値配列数を取得
-			MainApp.PropRec.GetArrayLength((int)RecCtrl.PropAprm.AL_USER_ACTV, ref m_nMaxUserCnt);
+			MainApp.PropRec.GetArrayLength((int)RecCtrl.PropAprm.AL_USER_ACTV, out m_nMaxUserCnt);
 			// カメラテーブルの数を取得
-			MainApp.PropRec.GetArrayLength((int)RecCtrl.PropAprm.AL_USER_CAMERA_TBL, ref m_nMaxCamTblCnt);
+			MainApp.PropRec.GetArrayLength((int)RecCtrl.PropAprm.AL_USER_CAMERA_TBL, out m_nMaxCamTblCnt);
 
 			// The list capacity counts the administrator rows too. For example, 1 admin entry and
 			// 63 user slots give 64.
@@ -388,12 +389,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 					lstVwSetUsr.Items.Add(wkLstItem);
 					// ユーザー名取得
 					string strName = null;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_NAME, ref strName);
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_NAME, out strName);
 					wkLstItem.SubItems.Add(strName);
 
 					// 認証レベル取得
 					int nLevel = 0;
-					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, ref nLevel);
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_LEVEL, out nLevel);
 					wkLstItem.SubItems.Add(MainApp.PropRec.GetString((int)RecCtrl.PropAprm.AU_USER_LEVEL, nLevel));
 				}
 				else
@@ -401,7 +402,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 					// ２行目以降は一般ユーザー
 					// 有効なものか
 					bool isSet = false;
-					MainApp.PropRec.IsEmpty((int)RecCtrl.PropAprm.AL_USER_ACTV, nEmpCnt, ref isSet);
+					MainApp.PropRec.IsEmpty((int)RecCtrl.PropAprm.AL_USER_ACTV, nEmpCnt, out isSet);
 
 					if (isSet)
 					{
@@ -417,11 +418,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 						wkLstItem.Tag = (int)(i);
 						// ユーザー名取得
 						string strName = null;
-						MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_NAME, nEmpCnt, ref strName);
+						MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_NAME, nEmpCnt, out strName);
 						wkLstItem.SubItems.Add(strName);
 						// 認証レベル取得
 						int nLevel = 0;
-						MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, nEmpCnt, ref nLevel);
+						MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AL_USER_LEVEL, nEmpCnt, out nLevel);
 						wkLstItem.SubItems.Add(MainApp.PropRec.GetString((int)RecCtrl.PropAprm.AL_USER_LEVEL, nLevel));
 						nEmpCnt++;
 					}

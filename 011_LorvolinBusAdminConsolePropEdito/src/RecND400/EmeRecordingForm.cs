@@ -147,7 +147,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // GetOption is assumed to always give a non-null array. An empty array leaves the
             // combo with no items.
-            MainApp.PropRec.GetOption(propertyNo, Compress, ref optionValue);
+            MainApp.PropRec.GetOption(propertyNo, Compress, out optionValue);
             for (int i = 0; i < optionValue.Length; i++)
             {
                 comboRecRate.Add(optionValue[i],
@@ -157,7 +157,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             propertyNo = (int)PropRec.PropertyId.SDBACKUPRATE_REALTIME;
             // SD backup options depend on both Model and Compress, while the rate options depend
             // only on Compress.
-            MainApp.PropRec.GetOption(propertyNo, Model, Compress, ref optionValue);
+            MainApp.PropRec.GetOption(propertyNo, Model, Compress, out optionValue);
             for (int i = 0; i < optionValue.Length; i++)
             {
                 comboSdRec.Add(optionValue[i],

@@ -52,23 +52,23 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			index = 12;
 			// The options come from the property definition, so a combo holds exactly the values
 			// the device accepts. SetInternalVal later selects by value, not by list position.
-			MainApp.PropRec.GetOption(index, ref work);
+			MainApp.PropRec.GetOption(index, out work);
 			for (int i = 0; i < work.Length; i++)
 				comboLanguage.Add(work[i], MainApp.PropRec.GetString(index, work[i]));
 			index = 13;
-			MainApp.PropRec.GetOption(index, ref work);
+			MainApp.PropRec.GetOption(index, out work);
 			for (int i = 0; i < work.Length; i++)
 				comboGoToLast.Add(work[i], MainApp.PropRec.GetString(index, work[i]));
 			index = 14;
-			MainApp.PropRec.GetOption(index, ref work);
+			MainApp.PropRec.GetOption(index, out work);
 			for (int i = 0; i < work.Length; i++)
 				comboErrBuzzer.Add(work[i], MainApp.PropRec.GetString(index, work[i]));
 			index = 15;
-			MainApp.PropRec.GetOption(index, ref work);
+			MainApp.PropRec.GetOption(index, out work);
 			for (int i = 0; i < work.Length; i++)
 				comboWarningOutput.Add(work[i], MainApp.PropRec.GetString(index, work[i]));
 			index = 16;
-			MainApp.PropRec.GetOption(index, ref work);
+			MainApp.PropRec.GetOption(index, out work);
 			for (int i = 0; i < work.Length; i++)
 				comboBlackOut.Add(work[i], MainApp.PropRec.GetString(index, work[i]));
 
@@ -78,7 +78,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			bool val = false;
 
 			// 設定値を反映<HDDレコ>
-			MainApp.PropRec.GetValue(9, ref val);
+			MainApp.PropRec.GetValue(9, out val);
 			// Both buttons are set explicitly so the page reflects the stored value and not the On
 			// default from the designer.
 			if(val)
@@ -92,7 +92,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				radioRecOff.Checked = true;
 			}
 			// 設定値を反映<自動キーロック>
-			MainApp.PropRec.GetValue(10, ref val);
+			MainApp.PropRec.GetValue(10, out val);
 			if (val)
 			{
 				radioKeyLockOn.Checked = true;
@@ -105,29 +105,29 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			}
 			// 設定値を反映<パスワード>
 			string val3 = null;
-			MainApp.PropRec.GetValue(11, ref val3);
+			MainApp.PropRec.GetValue(11, out val3);
 			// Password length and allowed input are taken from property 11 by SetTextProperty
 			// above, so the text set here should already fit those limits.
 			txtLockPass.Text = val3;
 			// 設定値を反映<LANGUAGE>
 			int val4 = 0;
-			MainApp.PropRec.GetValue(12, ref val4);
+			MainApp.PropRec.GetValue(12, out val4);
 			comboLanguage.SetInternalVal(val4);
 			// 設定値を反映<最新画像位置>
 			int val5 = 0;
-			MainApp.PropRec.GetValue(13, ref val5);
+			MainApp.PropRec.GetValue(13, out val5);
 			comboGoToLast.SetInternalVal(val5);
 			// 設定値を反映<障害ブザー鳴動>
 			int val6 = 0;
-			MainApp.PropRec.GetValue(14, ref val6);
+			MainApp.PropRec.GetValue(14, out val6);
 			comboErrBuzzer.SetInternalVal(val6);
 			// 設定値を反映<障害出力時間>
 			int val7 = 0;
-			MainApp.PropRec.GetValue(15, ref val7);
+			MainApp.PropRec.GetValue(15, out val7);
 			comboWarningOutput.SetInternalVal(val7);
 			// 設定値を反映<停電処理開始時間>
 			int val8 = 0;
-			MainApp.PropRec.GetValue(16, ref val8);
+			MainApp.PropRec.GetValue(16, out val8);
 			comboBlackOut.SetInternalVal(val8);
 		}
 		/// <summary>
@@ -191,7 +191,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			// turns true only on a real edit and saving an untouched page marks nothing changed.
 			bool val = false;
 			// 値の変更があれば実際に設定<HDDレコ>
-			MainApp.PropRec.GetValue(9, ref val);
+			MainApp.PropRec.GetValue(9, out val);
 			// A radio pair is compared by the On button alone, since exactly one of the two is
 			// checked.
 			if (radioRecOn.Checked != val)
@@ -200,7 +200,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				MainApp.PropRec.IsChanged = true;
 			}
 			// 値の変更があれば実際に設定<自動キーロック>
-			MainApp.PropRec.GetValue(10, ref val);
+			MainApp.PropRec.GetValue(10, out val);
 			if (radioKeyLockOn.Checked != val)
 			{
 				MainApp.PropRec.SetValue(10, radioKeyLockOn.Checked);
@@ -208,7 +208,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			}
 			// 値の変更があれば実際に設定<パスワード>
 			string val3 = null;
-			MainApp.PropRec.GetValue(11, ref val3);
+			MainApp.PropRec.GetValue(11, out val3);
 			// This is an ordinary string comparison, so a stored null and an empty box count as
 			// different and the empty text is written.
 			if (txtLockPass.Text != val3)
@@ -218,7 +218,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			}
 			// 値の変更があれば実際に設定<LANGUAGE>
 			int val4 = 0;
-			MainApp.PropRec.GetValue(12, ref val4);
+			MainApp.PropRec.GetValue(12, out val4);
 			if (comboLanguage.GetInternalVal() != val4)
 			{
 				MainApp.PropRec.SetValue(12, comboLanguage.GetInternalVal());
@@ -226,7 +226,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			}
 			// 値の変更があれば実際に設定<最新画像位置>
 			int val5 = 0;
-			MainApp.PropRec.GetValue(13, ref val5);
+			MainApp.PropRec.GetValue(13, out val5);
 			if (comboGoToLast.GetInternalVal() != val5)
 			{
 				MainApp.PropRec.SetValue(13, comboGoToLast.GetInternalVal());
@@ -234,7 +234,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			}
 			// 値の変更があれば実際に設定<障害ブザー鳴動>
 			int val6 = 0;
-			MainApp.PropRec.GetValue(14, ref val6);
+			MainApp.PropRec.GetValue(14, out val6);
 			if (comboErrBuzzer.GetInternalVal() != val6)
 			{
 				MainApp.PropRec.SetValue(14, comboErrBuzzer.GetInternalVal());
@@ -242,7 +242,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			}
 			// 値の変更があれば実際に設定<障害出力時間>
 			int val7 = 0;
-			MainApp.PropRec.GetValue(15, ref val7);
+			MainApp.PropRec.GetValue(15, out val7);
 			if (comboWarningOutput.GetInternalVal() != val7)
 			{
 				MainApp.PropRec.SetValue(15, comboWarningOutput.GetInternalVal());
@@ -250,7 +250,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			}
 			// 値の変更があれば実際に設定<停電処理開始時間>
 			int val8 = 0;
-			MainApp.PropRec.GetValue(16, ref val8);
+			MainApp.PropRec.GetValue(16, out val8);
 			if (comboBlackOut.GetInternalVal() != val8)
 			{
 				MainApp.PropRec.SetValue(16, comboBlackOut.GetInternalVal());

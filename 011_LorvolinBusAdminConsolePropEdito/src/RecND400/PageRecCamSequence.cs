@@ -170,21 +170,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             NumOfPortLst = (int)PropItemKind.SEQUENCE_SCREEN_1SEQ;
             // Choices are added to the template combos before the row copies are cloned, so each
             // copy carries the full list.
-            MainApp.PropRec.GetOption(NumOfPortLst, ref valueLst);
+            MainApp.PropRec.GetOption(NumOfPortLst, out valueLst);
             for (int i = 0; i < valueLst.Length; i++)
             {
                 comboSpotScreen.Add(valueLst[i], MainApp.PropRec.GetString(NumOfPortLst, valueLst[i]));
             }
 
             NumOfPortLst = (int)PropItemKind.SEQUENCE_GROUND_1SEQ;
-            MainApp.PropRec.GetOption(NumOfPortLst, ref valueLst);
+            MainApp.PropRec.GetOption(NumOfPortLst, out valueLst);
             for (int i = 0; i < valueLst.Length; i++)
             {
                 comboSpotInterval.Add(valueLst[i], MainApp.PropRec.GetString(NumOfPortLst, valueLst[i]));
             }
 
             NumOfPortLst = (int)PropItemKind.SEQUENCE_GROUND_4SEQ;
-            MainApp.PropRec.GetOption(NumOfPortLst, ref valueLst);
+            MainApp.PropRec.GetOption(NumOfPortLst, out valueLst);
             for (int i = 0; i < valueLst.Length; i++)
             {
                 comboFourInterval.Add(valueLst[i], MainApp.PropRec.GetString(NumOfPortLst, valueLst[i]));
@@ -223,7 +223,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             Int32 alw = 0;
             // The out value alw is the total number of single-screen steps, and the return value
             // is zero on success, as with the text property check further down.
-            Int32 arrayLen = MainApp.PropRec.GetArrayLength((int)PropItemKind.SEQUENCE_STEP_1SEQ, ref alw);
+            Int32 arrayLen = MainApp.PropRec.GetArrayLength((int)PropItemKind.SEQUENCE_STEP_1SEQ, out alw);
 
             //配列のサイズが取れなかった場合は例外発行
             if (arrayLen != 0)
@@ -271,7 +271,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             m_4seqSetting = new SequenceSetInfo4seq[(int)NumDefines4seq.NumOfPage];
 
             TextProperty txt = new TextProperty();
-            Int32 iTxtRet = MainApp.PropRec.GetTextProperty((int)PropItemKind.SEQUENCE_SCREEN_PRESET, ref txt);
+            Int32 iTxtRet = MainApp.PropRec.GetTextProperty((int)PropItemKind.SEQUENCE_SCREEN_PRESET, out txt);
 
             //テキストプロパティが取れなかった場合は例外発行
             if (iTxtRet != 0)
@@ -309,7 +309,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // 排他選択設定項目の設定値を読み込み
             Int32 val = 0;
-            MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_MODE, ref val);
+            MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_MODE, out val);
             // Zero selects single-screen. Any other stored value selects four-screen.
             if (val == 0)
             {
@@ -388,17 +388,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 Int32 val = 0;
                 // The property index is page times 16 plus the slot, so slot 3 on page 2 (m_Page
                 // 1) reads index 19.
-                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_SCREEN_1SEQ, (m_Page * m_1seqSetting.Length) + i, ref  val);
+                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_SCREEN_1SEQ, (m_Page * m_1seqSetting.Length) + i, out  val);
                 m_1seqSetting[i].ComboScreen.SetInternalVal(val);
 
                 String str = null;
-                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_SCREEN_PRESET, (m_Page * m_1seqSetting.Length) + i, ref  str);
+                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_SCREEN_PRESET, (m_Page * m_1seqSetting.Length) + i, out  str);
                 // The stored preset string is shown as it is. A null string here would raise an
                 // exception.
                 m_1seqSetting[i].TxtPreset.Text = str.ToString();
 
                 Int32 inter = 0;
-                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_GROUND_1SEQ, (m_Page * m_1seqSetting.Length) + i, ref inter);
+                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_GROUND_1SEQ, (m_Page * m_1seqSetting.Length) + i, out inter);
                 m_1seqSetting[i].ComboInterval.SetInternalVal(inter);
             }
         }
@@ -410,7 +410,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 Int32 comb = 0;
                 // Four-screen intervals are not paged, so the slot number is the property index
                 // itself.
-                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_GROUND_4SEQ, i, ref comb);
+                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_GROUND_4SEQ, i, out comb);
                 m_4seqSetting[i].ComboInterval.SetInternalVal(comb);
             }
         }
@@ -484,14 +484,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 // Each field is written only when it differs from the stored value, so IsChanged
                 // is raised only by a real edit.
-                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_SCREEN_1SEQ, (m_Page * m_1seqSetting.Length) + i, ref val);
+                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_SCREEN_1SEQ, (m_Page * m_1seqSetting.Length) + i, out val);
                 if (m_1seqSetting[i].ComboScreen.GetInternalVal() != val)
                 {
                     MainApp.PropRec.SetValue((int)PropItemKind.SEQUENCE_SCREEN_1SEQ, (m_Page * m_1seqSetting.Length) + i, m_1seqSetting[i].ComboScreen.GetInternalVal());
                     MainApp.PropRec.IsChanged = true;
                 }
 
-                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_SCREEN_PRESET, (m_Page * m_1seqSetting.Length) + i, ref str);
+                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_SCREEN_PRESET, (m_Page * m_1seqSetting.Length) + i, out str);
                 // An empty text box compared with a stored empty string counts as unchanged.
                 if (m_1seqSetting[i].TxtPreset.Text != str)
                 {
@@ -499,7 +499,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     MainApp.PropRec.IsChanged = true;
                 }
 
-                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_GROUND_1SEQ, (m_Page * m_1seqSetting.Length) + i, ref val);
+                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_GROUND_1SEQ, (m_Page * m_1seqSetting.Length) + i, out val);
                 if (m_1seqSetting[i].ComboInterval.GetInternalVal() != val)
                 {
                     MainApp.PropRec.SetValue((int)PropItemKind.SEQUENCE_GROUND_1SEQ, (m_Page * m_1seqSetting.Length) + i, m_1seqSetting[i].ComboInterval.GetInternalVal());
@@ -516,7 +516,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             Int32 val = 0;
             for (int i = 0; i < m_4seqSetting.Length; i++)
             {
-                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_GROUND_4SEQ, i, ref val);
+                MainApp.PropRec.GetValue((int)PropItemKind.SEQUENCE_GROUND_4SEQ, i, out val);
                 if (m_4seqSetting[i].ComboInterval.GetInternalVal() != val)
                 {
                     MainApp.PropRec.SetValue((int)PropItemKind.SEQUENCE_GROUND_4SEQ, i, m_4seqSetting[i].ComboInterval.GetInternalVal());

@@ -137,7 +137,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             propId = (int)PropRecPropId.Id50;
             // Each option value is stored as the combo's internal value, and its display string is
             // looked up for that same value.
-            MainApp.PropRec.GetOption(propId, ref listOptVal);
+            MainApp.PropRec.GetOption(propId, out listOptVal);
             foreach (int val in listOptVal)
             {
                 comboRecTime.Add(val, MainApp.PropRec.GetString(propId, val));
@@ -145,7 +145,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             //録画時間リストボックスの表示
             int val1 = 0;
-            MainApp.PropRec.GetValue(propId, ref val1);
+            MainApp.PropRec.GetValue(propId, out val1);
             // This selects the stored value among the options just added, so the options must be
             // filled first.
             comboRecTime.SetInternalVal(val1);
@@ -155,7 +155,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int err = 0;
             // m_nMaxDeviceCnt bounds the loop in WriteRecordingRate, so it has to be read before
             // the list is drawn below.
-            err = MainApp.PropRec.GetArrayLength((int)PropRecPropId.Id55, ref m_nMaxDeviceCnt);
+            err = MainApp.PropRec.GetArrayLength((int)PropRecPropId.Id55, out m_nMaxDeviceCnt);
             // Any failure here aborts the page load with an exception, and the list is never
             // drawn.
             if (err != (int)PropError.E_OK)
@@ -196,23 +196,23 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int Model = 0;
             // Model and compression are read only to show them in the dialog. They are never
             // written back below.
-            MainApp.PropRec.GetValue((int)PropRecPropId.Id188, propDevice, ref Model);
+            MainApp.PropRec.GetValue((int)PropRecPropId.Id188, propDevice, out Model);
 
             // 圧縮情報を取得する。
             int Compress = 0;
-            MainApp.PropRec.GetValue((int)PropRecPropId.Id189, propDevice, ref Compress);
+            MainApp.PropRec.GetValue((int)PropRecPropId.Id189, propDevice, out Compress);
 
             // 録画レート情報を取得する。
             int recRate = 0;
-            MainApp.PropRec.GetValue((int)PropRecPropId.Id52, propDevice, ref recRate);
+            MainApp.PropRec.GetValue((int)PropRecPropId.Id52, propDevice, out recRate);
 
             // 録画音声情報を取得する。
             bool recAudio = false;
-            MainApp.PropRec.GetValue((int)PropRecPropId.Id53, propDevice, ref recAudio);
+            MainApp.PropRec.GetValue((int)PropRecPropId.Id53, propDevice, out recAudio);
 
             // SDﾒﾓﾘｰ情報を取得する。
             int sdMemory = 0;
-            MainApp.PropRec.GetValue((int)PropRecPropId.Id54, propDevice, ref sdMemory);
+            MainApp.PropRec.GetValue((int)PropRecPropId.Id54, propDevice, out sdMemory);
 
             EmeRecordingForm eRecForm = new EmeRecordingForm();
             eRecForm.SelectNo = propDevice;
@@ -298,7 +298,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                 // EmptyCheck is preset to true, so a slot counts as empty unless IsEmpty sets it
                 // to false.
-                MainApp.PropRec.IsEmpty((int)PropRecPropId.Id55, i, ref EmptyCheck);
+                MainApp.PropRec.IsEmpty((int)PropRecPropId.Id55, i, out EmptyCheck);
 
                 if (EmptyCheck == false)
                 {
@@ -312,22 +312,22 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                     // 機種情報を取得する。
                     int Model = 0;
-                    MainApp.PropRec.GetValue((int)PropRecPropId.Id188, i, ref Model);
+                    MainApp.PropRec.GetValue((int)PropRecPropId.Id188, i, out Model);
                     lvItem.SubItems.Add(MainApp.PropRec.GetString((int)PropRecPropId.Id188, Model));
 
                     // 圧縮方法情報を取得する。
                     int Compress = 0;
-                    MainApp.PropRec.GetValue((int)PropRecPropId.Id189, i, ref Compress);
+                    MainApp.PropRec.GetValue((int)PropRecPropId.Id189, i, out Compress);
                     lvItem.SubItems.Add(MainApp.PropRec.GetString((int)PropRecPropId.Id189, Compress));
 
                     // 録画レート情報を取得する。
                     int recRate = 0;
-                    MainApp.PropRec.GetValue((int)PropRecPropId.Id52, i, ref recRate);
+                    MainApp.PropRec.GetValue((int)PropRecPropId.Id52, i, out recRate);
                     lvItem.SubItems.Add(MainApp.PropRec.GetString((int)PropRecPropId.Id52, recRate));
 
                     // 録画音声情報を取得する。
                     bool recAudio = true;
-                    MainApp.PropRec.GetValue((int)PropRecPropId.Id53, i, ref recAudio);
+                    MainApp.PropRec.GetValue((int)PropRecPropId.Id53, i, out recAudio);
                     // The audio flag is turned into an option index, true to 1 and false to 0, so
                     // its display string can be looked up.
                     int tmpIdx = (recAudio == true) ? 1 : 0;
@@ -335,7 +335,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                     // SDﾒﾓﾘｰ情報を取得する。    
                     int sdMemory = 0;
-                    MainApp.PropRec.GetValue((int)PropRecPropId.Id54, i, ref sdMemory);
+                    MainApp.PropRec.GetValue((int)PropRecPropId.Id54, i, out sdMemory);
                     lvItem.SubItems.Add(MainApp.PropRec.GetString((int)PropRecPropId.Id54, sdMemory));
                 }
             }
@@ -364,7 +364,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
             //プロパティに格納されている値を取得します
             int friVal=0;
-            err = MainApp.PropRec.GetValue((int)PropRecPropId.Id50, ref friVal);
+            err = MainApp.PropRec.GetValue((int)PropRecPropId.Id50, out friVal);
             //現在選択されている値と一致しないかをチェックします。
             if (timeVal != friVal)
             {

@@ -5,6 +5,7 @@ using System.Drawing;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
+using Lorvolin.Bus.AdminConsole.PropEditor.Controller;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {

@@ -1,4 +1,5 @@
 using System;
+using Lorvolin.Bus.AdminConsole.PageProperty;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {

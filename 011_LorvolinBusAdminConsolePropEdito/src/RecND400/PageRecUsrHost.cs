@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.PageProperty;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {

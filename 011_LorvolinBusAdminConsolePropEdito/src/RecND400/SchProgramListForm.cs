@@ -176,7 +176,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             nRet = MainApp.PropRec.GetArrayLength(144, ref m_nMaxDeviceCnt);
             if (0 != nRet)
             {
-                throw new PropEditorException((int)PropEditorException.ApplErr.CamCountInvalid);
+                throw new PropEditorException(ErrorMessageManager.EdtErrorId.CAMCOUNT);
             }
 
             //録画レート設定を取得

@@ -151,7 +151,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //--------- 
             //月
             propId = 145;
-            MainApp.PropRec.GetOption(propId, ref listOptVal);
+            MainApp.PropRec.GetOption(propId, out listOptVal);
             foreach (int val in listOptVal)
             {
                 comboMonth.Add(val, MainApp.PropRec.GetString(propId, val));
@@ -160,7 +160,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //--------- 
             //日
             propId = 146;
-            MainApp.PropRec.GetOption(propId, ref listOptVal);
+            MainApp.PropRec.GetOption(propId, out listOptVal);
             foreach (int val in listOptVal)
             {
                 comboDay.Add(val, MainApp.PropRec.GetString(propId, val));
@@ -169,7 +169,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //--------- 
             //曜日
             propId = 148;
-            MainApp.PropRec.GetOption(propId, ref listOptVal);
+            MainApp.PropRec.GetOption(propId, out listOptVal);
             foreach (int val in listOptVal)
             {
                 comboDate.Add(val, MainApp.PropRec.GetString(propId, val));
