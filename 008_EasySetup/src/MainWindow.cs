@@ -2416,7 +2416,7 @@ namespace EasySetup
                     // The relative path resolves against the process working directory. If it
                     // exists after the version dialog closes on Step4, the wizard returns to Step3
                     // and rebuilds it through the Step2-to-Step3 thread.
-                    string cs_FolderPath = Path.Combine("Datas", "St.St");
+                    string cs_FolderPath = @"Datas\St.St\";
                     // ディレクトリがある場合
                     if (Directory.Exists(cs_FolderPath))
                     {

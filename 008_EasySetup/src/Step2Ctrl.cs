@@ -18,11 +18,11 @@ namespace EasySetup
     {
         private enum eWordID
         {
-            LBL_DATETIME = 6002,
-            LBL_CAMTITLE = 6003,
+            LBL_DATETIME = 5608,
+            LBL_CAMTITLE = 5609,
             MSG_THUMBNAIL_ERROR = 4025,
-            MSG_RECORDER_NONCONNECT = 4026,
-            MSG_TITLE_BLANK = 4027,
+            MSG_RECORDER_NONCONNECT = 5610,
+            MSG_TITLE_BLANK = 5611,
         }
 
         private const int THUMBNAIL_COLUMNS = 4;
