@@ -23,6 +23,28 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         public const int ERR_PropUpload_XmlOpenFailed = -995;
         public const int ERR_PropUpload_WorkDirMakeFailed = -994;
 
+        /// <summary>EasySetup のエラー番号(機器の検出・再起動)</summary>
+        public const int ERR_ADMINCONSOLE_FAILED_REBOOT_Switch = 680;
+        public const int APP_DETECTION_SERVICE_CREATE_INSTANCE = 681;
+        public const int APP_DETECTION_SERVICE_CREATE_INSTANCE_RECORDER = 682;
+        public const int APP_DETECTION_SERVICE_CHECK_MACLIST = 683;
+        public const int APP_DETECTION_SERVICE_GET_RECMACADDRESS = 684;
+        public const int APP_DETECTION_SERVICE_GET_REMOVECAMERALIST = 685;
+        public const int APP_DETECTION_SERVICE_GET_REMOVERECORDERLIST = 686;
+        public const int APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST = 687;
+        public const int APP_DETECTION_SERVICE_GET_REMOVEUNKNOWNLIST = 688;
+        public const int APP_DETECTION_SERVICE_SORT_CAMERALIST = 689;
+        public const int ADMINSCONSOLE_PLUGINS_CREATE_INSTANCE_FAILED = 690;
+        /// <summary>EasySetup のエラー番号(機器一覧の処理)</summary>
+        public enum Kind { EasySetupListCopyError = 700, DeviceArgumentError, DeviceArgumentErrorWarning, EasySetupListRealtimeCheckError, EasySetupListBlankPortCheckError }
+        /// <summary>EasySetup のエラー番号(設定の完了)</summary>
+        public enum eERRCODE { Unknown_Error = 720, RecordRegisterError }
+
+        public AdminConsoleException(Kind kind) : this((int)kind) { }
+        public AdminConsoleException(eERRCODE code) : this((int)code) { }
+        public AdminConsoleException(AdminConsoleExceptionKind kind) : this((int)kind) { }
+        public AdminConsoleException(AcException code) : this((int)code) { }
+
         /// <summary>エラーコード</summary>
         public int ErrorCode
         {
@@ -117,5 +139,17 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             base.GetObjectData(info, context);
             info.AddValue("ErrorCode", m_errorCode);
         }
+    }
+
+    /// <summary>AdminConsoleException のエラー番号 (EasySetup)</summary>
+    public enum AdminConsoleExceptionKind
+    {
+        DevManager = 600, DevManagerIsDefaultTitle, EtCmDateTimeErr, GetCameaListErr, GetRecorderListErr, RecCtrlApiGetInfoErr,
+    }
+    /// <summary>AdminConsoleException のエラー番号 (EasySetup の初期化前の準備)</summary>
+    public enum AcException
+    {
+        EBUS_INITCM_PREPARATION_OF_CAMERA = 620, EBUS_INITCM_PREPARATION_OF_RECORDER, EBUS_INITCM_PREPARATION_OF_SWITCH,
+        EBUS_INITCM_PREPARATION_OF_CAMERA_INFO, EBUS_INITCM_PREPARATION_OF_RECORDER_INFO, EBUS_INITCM_PREPARATION_OF_SWITCH_INFO,
     }
 }

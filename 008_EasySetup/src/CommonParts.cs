@@ -293,7 +293,7 @@ namespace EasySetup
             catch (Exception ex)
             {
                 AcCommon.SharedInstance.AppLog.Write(ex.ToString());
-                throw new AdminConsoleException(AdminConsoleCodes.ERR_ADMINCONSOLE_FAILED_REBOOT_Switch);
+                throw new AdminConsoleException(AdminConsoleException.ERR_ADMINCONSOLE_FAILED_REBOOT_Switch);
             }
             return true;
         }

@@ -148,7 +148,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(ex.ToString());
                 Trace.WriteLine(ex.ToString());
-                throw new AdminConsoleException((int)AcException.EBUS_INITCM_PREPARATION_OF_CAMERA);    // Except: 初期化前の準備に失敗しました(カメラ)
+                throw new AdminConsoleException(AcException.EBUS_INITCM_PREPARATION_OF_CAMERA);    // Except: 初期化前の準備に失敗しました(カメラ)
             }
             return true;
         }
@@ -325,7 +325,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(ex.ToString());
                 Trace.WriteLine(ex.ToString());
-                throw new AdminConsoleException((int)AcException.EBUS_INITCM_PREPARATION_OF_RECORDER);    // Except: 初期化前の準備に失敗しました(レコーダ)
+                throw new AdminConsoleException(AcException.EBUS_INITCM_PREPARATION_OF_RECORDER);    // Except: 初期化前の準備に失敗しました(レコーダ)
             }
             return true;
         }
@@ -435,7 +435,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(ex.ToString());
                 Trace.WriteLine(ex.ToString());
-                throw new AdminConsoleException((int)AcException.EBUS_INITCM_PREPARATION_OF_RECORDER);    // Except: 初期化前の準備に失敗しました(レコーダ)
+                throw new AdminConsoleException(AcException.EBUS_INITCM_PREPARATION_OF_RECORDER);    // Except: 初期化前の準備に失敗しました(レコーダ)
             }
             return true;
         }
@@ -501,7 +501,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(ex.ToString());
                 Trace.WriteLine(ex.ToString());
-                throw new AdminConsoleException((int)AcException.EBUS_INITCM_PREPARATION_OF_SWITCH);    // Except: 初期化前の準備に失敗しました(スイッチ)
+                throw new AdminConsoleException(AcException.EBUS_INITCM_PREPARATION_OF_SWITCH);    // Except: 初期化前の準備に失敗しました(スイッチ)
             }
             return true;
         }
@@ -535,7 +535,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(ex.ToString());
                 Trace.WriteLine(ex.ToString());
-                throw new AdminConsoleException((int)AcException.EBUS_INITCM_PREPARATION_OF_SWITCH);    // Except: 初期化前の準備に失敗しました(スイッチ)
+                throw new AdminConsoleException(AcException.EBUS_INITCM_PREPARATION_OF_SWITCH);    // Except: 初期化前の準備に失敗しました(スイッチ)
             }
             return true;
         }
@@ -599,7 +599,7 @@ namespace EasySetup
             catch (Exception e)
             {
                 SharedInstance.AppLog.Write(e.ToString());
-                throw new AdminConsoleException((int)AcException.EBUS_INITCM_PREPARATION_OF_CAMERA_INFO);    // Exception: 初期化前の準備に失敗しました(カメラ情報取得用)
+                throw new AdminConsoleException(AcException.EBUS_INITCM_PREPARATION_OF_CAMERA_INFO);    // Exception: 初期化前の準備に失敗しました(カメラ情報取得用)
             }
 
             // null means no camera matched. Exceptions are not turned into null.
@@ -641,7 +641,7 @@ namespace EasySetup
             catch (Exception e)
             {
                 SharedInstance.AppLog.Write(e.ToString());
-                throw new AdminConsoleException((int)AcException.EBUS_INITCM_PREPARATION_OF_RECORDER_INFO);    // Exception: 初期化前の準備に失敗しました(レコーダー情報取得用)
+                throw new AdminConsoleException(AcException.EBUS_INITCM_PREPARATION_OF_RECORDER_INFO);    // Exception: 初期化前の準備に失敗しました(レコーダー情報取得用)
             }
 
             // null means no recorder matched, or the MAC was empty.
@@ -674,7 +674,7 @@ namespace EasySetup
             catch (Exception e)
             {
                 SharedInstance.AppLog.Write(e.ToString());
-                throw new AdminConsoleException((int)AcException.EBUS_INITCM_PREPARATION_OF_SWITCH_INFO);    // Exception: 初期化前の準備に失敗しました(スイッチ情報取得用)
+                throw new AdminConsoleException(AcException.EBUS_INITCM_PREPARATION_OF_SWITCH_INFO);    // Exception: 初期化前の準備に失敗しました(スイッチ情報取得用)
             }
 
             // null means no switch matched.

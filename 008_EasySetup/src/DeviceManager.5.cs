@@ -48,7 +48,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.ADMINSCONSOLE_PLUGINS_CREATE_INSTANCE_FAILED);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.ADMINSCONSOLE_PLUGINS_CREATE_INSTANCE_FAILED);
             }
 
             return saSwitchProperty;
@@ -104,7 +104,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_CREATE_INSTANCE);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_CREATE_INSTANCE);
             }
 
             // The "as" cast yields null rather than throwing if the instance is not a CamCtrl.
@@ -141,7 +141,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_CREATE_INSTANCE);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_CREATE_INSTANCE);
             }
 
             return saCameraProperty;
@@ -172,7 +172,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_CREATE_INSTANCE_RECORDER);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_CREATE_INSTANCE_RECORDER);
             }
 
             return recorderControl as AcRecCtrl.SARecControl;
@@ -206,7 +206,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_CREATE_INSTANCE_RECORDER);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_CREATE_INSTANCE_RECORDER);
             }
 
             return saRecorderProperty;
@@ -326,7 +326,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
             }
 
             return removeCameraInfoList;
@@ -357,7 +357,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST);
             }
 
             return removeSwitchInfo;
@@ -386,7 +386,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST);
             }
 
             return null;
@@ -536,7 +536,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
             }
 
             return unknownListBuff;
@@ -572,7 +572,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_CHECK_MACLIST);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_CHECK_MACLIST);
             }
 
             return false;
@@ -693,7 +693,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVEUNKNOWNLIST);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVEUNKNOWNLIST);
             }
 
             return removeUnknownItems;
@@ -717,7 +717,7 @@ namespace EasySetup
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVEUNKNOWNLIST);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVEUNKNOWNLIST);
             }
 
             return true;
@@ -749,7 +749,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVERECORDERLIST);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVERECORDERLIST);
             }
 
             return null;
@@ -772,7 +772,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
             }
 
             return true;
@@ -795,7 +795,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST);
             }
 
             return true;
@@ -818,7 +818,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_REMOVECAMERALIST);
             }
 
             return true;
@@ -851,7 +851,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_GET_RECMACADDRESS);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_GET_RECMACADDRESS);
             }
         }
 
@@ -874,7 +874,7 @@ namespace EasySetup
             catch (Exception exception)
             {
                 AcCommon.SharedInstance.AppLog.Write(exception.ToString());
-                throw new AcCommon.AdminConsoleException(AdminConsoleCodes.APP_DETECTION_SERVICE_SORT_CAMERALIST);
+                throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.APP_DETECTION_SERVICE_SORT_CAMERALIST);
             }
         }
     }

@@ -94,7 +94,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListCopyError);
+                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListCopyError);
             }
             return list;
         }
@@ -124,7 +124,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListCopyError);
+                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListCopyError);
             }
         }
 
@@ -162,7 +162,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListCopyError);
+                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListCopyError);
             }
             return list;
         }
@@ -190,7 +190,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListCopyError);
+                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListCopyError);
             }
         }
 
@@ -304,7 +304,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.DeviceArgumentErrorWarning);
+                throw new AdminConsoleException(AdminConsoleException.Kind.DeviceArgumentErrorWarning);
             }
         }
 
@@ -396,7 +396,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.DeviceArgumentErrorWarning);
+                throw new AdminConsoleException(AdminConsoleException.Kind.DeviceArgumentErrorWarning);
             }
         }
 
@@ -590,7 +590,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.DeviceArgumentError);
+                throw new AdminConsoleException(AdminConsoleException.Kind.DeviceArgumentError);
             }
 
             strLog = string.Format(
@@ -688,7 +688,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.DeviceArgumentError);
+                throw new AdminConsoleException(AdminConsoleException.Kind.DeviceArgumentError);
             }
         }
 
@@ -734,7 +734,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.DeviceArgumentErrorWarning);
+                throw new AdminConsoleException(AdminConsoleException.Kind.DeviceArgumentErrorWarning);
             }
         }
 
@@ -759,7 +759,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListCopyError);
+                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListCopyError);
             }
 
             // The highest port number ends up last after the sort.
@@ -796,7 +796,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListRealtimeCheckError);
+                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListRealtimeCheckError);
             }
 
             // 処理中のカメラが存在しない
@@ -832,7 +832,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListRealtimeCheckError);
+                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListRealtimeCheckError);
             }
 
             // 処理中のレコーダが存在しない
@@ -881,7 +881,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(exception.ToString());
                 Trace.WriteLine(exception.ToString());
-                throw new AdminConsoleException((int)AdminConsoleCodes.Kind.EasySetupListBlankPortCheckError);
+                throw new AdminConsoleException(AdminConsoleException.Kind.EasySetupListBlankPortCheckError);
             }
 
             // The entries are already ascending because the input was sorted. This sort keeps that

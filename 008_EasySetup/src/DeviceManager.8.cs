@@ -214,7 +214,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException((int)AdminConsoleExceptionKind.RecCtrlApiGetInfoErr);
+				throw new AdminConsoleException(AdminConsoleExceptionKind.RecCtrlApiGetInfoErr);
 			}
 
 			// Returns the DeviceProcErrorCode as an int so it shares the return type with
@@ -254,7 +254,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException((int)AdminConsoleExceptionKind.DevManager);
+				throw new AdminConsoleException(AdminConsoleExceptionKind.DevManager);
 			}
 
 			return false;
@@ -290,7 +290,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException((int)AdminConsoleExceptionKind.DevManager);
+				throw new AdminConsoleException(AdminConsoleExceptionKind.DevManager);
 			}
 
 			return false;
@@ -326,7 +326,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException((int)AdminConsoleExceptionKind.DevManager);
+				throw new AdminConsoleException(AdminConsoleExceptionKind.DevManager);
 			}
 
 			return false;
@@ -429,7 +429,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException((int)AdminConsoleExceptionKind.DevManager);
+				throw new AdminConsoleException(AdminConsoleExceptionKind.DevManager);
 			}
 			
 			return blnsupportMNO;
@@ -478,7 +478,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException(36);
+				throw new AdminConsoleException((AdminConsoleExceptionKind)36);
 			}
 		}
 		#endregion
@@ -512,7 +512,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException((int)AdminConsoleExceptionKind.GetCameaListErr);
+				throw new AdminConsoleException(AdminConsoleExceptionKind.GetCameaListErr);
 			}
 			
 			return cloneList;
@@ -544,7 +544,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException((int)AdminConsoleExceptionKind.GetRecorderListErr);
+				throw new AdminConsoleException(AdminConsoleExceptionKind.GetRecorderListErr);
 			}
 		
 			return cloneList;
@@ -566,7 +566,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException(10);
+				throw new AdminConsoleException((AdminConsoleExceptionKind)10);
 			}
 			return true;
 		}
@@ -589,7 +589,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException((int)AdminConsoleExceptionKind.DevManagerIsDefaultTitle);
+				throw new AdminConsoleException(AdminConsoleExceptionKind.DevManagerIsDefaultTitle);
 			}
 			return false;
 		}
@@ -623,7 +623,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException((int)AdminConsoleExceptionKind.EtCmDateTimeErr);
+				throw new AdminConsoleException(AdminConsoleExceptionKind.EtCmDateTimeErr);
 			}
 			return true;
 		}
@@ -660,7 +660,7 @@ namespace EasySetup
 			{
 				SharedInstance.AppLog.Write(ex.ToString());
 				Trace.WriteLine(ex.ToString());
-				throw new AdminConsoleException((int)AdminConsoleExceptionKind.DevManager);
+				throw new AdminConsoleException(AdminConsoleExceptionKind.DevManager);
 			}
 
 			return false;

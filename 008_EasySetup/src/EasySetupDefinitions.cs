@@ -242,16 +242,6 @@ namespace EasySetup
 
     public enum AdminConsoleError { SUCCESS = 0, SUCCESS_NON_PROCESS = 1, ERROR = -1 }
 
-    /// <summary>AdminConsoleException のエラー番号 (EasySetup)</summary>
-    public enum AdminConsoleExceptionKind
-    {
-        DevManager = 600, DevManagerIsDefaultTitle, EtCmDateTimeErr, GetCameaListErr, GetRecorderListErr, RecCtrlApiGetInfoErr,
-    }
-    public enum AcException
-    {
-        EBUS_INITCM_PREPARATION_OF_CAMERA = 620, EBUS_INITCM_PREPARATION_OF_RECORDER, EBUS_INITCM_PREPARATION_OF_SWITCH,
-        EBUS_INITCM_PREPARATION_OF_CAMERA_INFO, EBUS_INITCM_PREPARATION_OF_RECORDER_INFO, EBUS_INITCM_PREPARATION_OF_SWITCH_INFO,
-    }
     public static class CAD
     {
         public enum Code
@@ -279,24 +269,6 @@ namespace EasySetup
             ErrorToInitSwitch = AdminConsoleError.ERROR,
         }
         public enum DeviceProcState { InitializedSwitch = DeviceStates.Initialized }
-    }
-
-    /// <summary>AdminConsoleException のエラー番号 (AdminConsoleException.* の名前で呼ばれていたもの)</summary>
-    public static class AdminConsoleCodes
-    {
-        public const int ERR_ADMINCONSOLE_FAILED_REBOOT_Switch = 680;
-        public const int APP_DETECTION_SERVICE_CREATE_INSTANCE = 681;
-        public const int APP_DETECTION_SERVICE_CREATE_INSTANCE_RECORDER = 682;
-        public const int APP_DETECTION_SERVICE_CHECK_MACLIST = 683;
-        public const int APP_DETECTION_SERVICE_GET_RECMACADDRESS = 684;
-        public const int APP_DETECTION_SERVICE_GET_REMOVECAMERALIST = 685;
-        public const int APP_DETECTION_SERVICE_GET_REMOVERECORDERLIST = 686;
-        public const int APP_DETECTION_SERVICE_GET_REMOVESWITCHLIST = 687;
-        public const int APP_DETECTION_SERVICE_GET_REMOVEUNKNOWNLIST = 688;
-        public const int APP_DETECTION_SERVICE_SORT_CAMERALIST = 689;
-        public const int ADMINSCONSOLE_PLUGINS_CREATE_INSTANCE_FAILED = 690;
-        public enum Kind { EasySetupListCopyError = 700, DeviceArgumentError, DeviceArgumentErrorWarning, EasySetupListRealtimeCheckError, EasySetupListBlankPortCheckError }
-        public enum eERRCODE { Unknown_Error = 720, RecordRegisterError }
     }
 }
 

@@ -137,7 +137,7 @@ namespace EasySetup
 			catch (Exception ex)
 			{
 				AcCommon.SharedInstance.AppLog.Write(ex.ToString());
-				throw new AdminConsoleException((int)AdminConsoleCodes.eERRCODE.Unknown_Error);
+				throw new AdminConsoleException(AdminConsoleException.eERRCODE.Unknown_Error);
 			}
 			return true;
 		}
@@ -425,7 +425,7 @@ namespace EasySetup
 			catch(Exception ex)
 			{
 				AcCommon.SharedInstance.AppLog.Write(ex.ToString());
-				throw new AdminConsoleException((int)AdminConsoleCodes.eERRCODE.RecordRegisterError);
+				throw new AdminConsoleException(AdminConsoleException.eERRCODE.RecordRegisterError);
 			}
 			return true;
 		}
