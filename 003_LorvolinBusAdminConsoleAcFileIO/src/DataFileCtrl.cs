@@ -640,23 +640,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         }
 
         //----- 設定ファイルの妥当性確認(ファイルを読み、内容を機種ごとの確認に渡す)
-        protected unsafe int ValidSetupFileImage(string strFileName)
+        protected int ValidSetupFileImage(string strFileName)
         {
-            byte* pBuf = null;
-            int len = 0;
-            int ret = ReadBinFile(strFileName, &pBuf, &len);
-            if ((int)AppRetCode.ID.OK != ret)
-            {
-                return ret;
-            }
-            try
-            {
-                return ValidSetupFileBin(pBuf, len);
-            }
-            finally
-            {
-                Marshal.FreeHGlobal((IntPtr)pBuf);
-            }
+            byte[] image = null;
+            return ReadSetupFile(strFileName, ref image);
         }
 
         //----- 設定ファイルを読み込み、妥当性を確認する

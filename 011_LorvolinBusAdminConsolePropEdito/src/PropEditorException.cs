@@ -3,9 +3,6 @@ using System;
 namespace Lorvolin.Bus.AdminConsole.PropEditor
 {
     /// <summary>
-    /// Exception that carries a property editor error code.
-    /// </summary>
-    /// <summary>
     /// 編集画面が出すエラーの種類
     /// </summary>
     class ErrorMessageManager
@@ -17,6 +14,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         }
     }
 
+    /// <summary>
+    /// Exception that carries a property editor error code.
+    /// </summary>
     class PropEditorException : Exception
     {
         /// <summary>設定データの読み書きの失敗</summary>
