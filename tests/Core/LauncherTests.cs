@@ -124,11 +124,15 @@ namespace AdminConsole.Tests.Core
             string dir = Path.Combine(Path.GetTempPath(), "h1-tools-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string record = Path.Combine(dir, "started.txt");
-            // A stand-in tool that records its arguments and whether the launcher's mark reached it.
-            CompilerResults built = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
-                new CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(dir, "PropEditor.exe") },
-                "class P { static void Main(string[] a) { System.IO.File.WriteAllText(@\"" + record + "\", string.Join(\" \", a) + \"|\" + System.Environment.GetEnvironmentVariable(\"LORVOLIN_ADMINCONSOLE_MAIN\")); } }");
-            Assert.False(built.Errors.HasErrors);
+            // A stand-in tool that records its arguments and whether the launcher's mark reached it, through a dll
+            // beside it as the real tools load theirs: it runs only when started from its own folder.
+            var compiler = new Microsoft.CSharp.CSharpCodeProvider();
+            string dll = Path.Combine(dir, "ToolPart.dll");
+            Assert.False(compiler.CompileAssemblyFromSource(new CompilerParameters { OutputAssembly = dll },
+                "public static class ToolPart { public static void Record(string[] a) { System.IO.File.WriteAllText(@\"" + record + "\", string.Join(\" \", a) + \"|\" + System.Environment.GetEnvironmentVariable(\"LORVOLIN_ADMINCONSOLE_MAIN\")); } }").Errors.HasErrors);
+            Assert.False(compiler.CompileAssemblyFromSource(
+                new CompilerParameters(new[] { dll }) { GenerateExecutable = true, OutputAssembly = Path.Combine(dir, "PropEditor.exe") },
+                "class P { static void Main(string[] a) { ToolPart.Record(a); } }").Errors.HasErrors);
             LauncherRun.WriteConfig("<Language>1</Language><Log>0</Log>");
 
             bool editor = false, systemAdmin = true, visibleAgain = false;

@@ -750,7 +750,7 @@ namespace Lorvolin.Bus.AdminConsole.MainConsole
 
 			//押されたボタンに記述された実行ファイル
 			Button btn = (Button)sender;
-			string strExePath = MainApp.ExePath + "\\" + (string)btn.Tag;
+			string strExePath = System.IO.Path.Combine(MainApp.ExePath, (string)btn.Tag);
 
 			//実行開始
 			System.Threading.Thread task = new System.Threading.Thread(
