@@ -4,10 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Windows.Forms;
 using EasySetup;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
+using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch;
@@ -104,6 +106,13 @@ namespace AdminConsole.Tests.EasySetup
                 DeviceCtrlAndProperty table = devices.TableRecorderManager[recorder];
                 PropRecorder recorderProperty = (PropRecorder)table.DevProperty;
                 step3.pubMakeScreenComponentOfStep3(table.DevControl, ref recorderProperty);
+                // The Rate box at 5 ips and the Quality box at Normal: the table shows them.
+                Func<string, object> field = name => typeof(Step3Ctrl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(step3);
+                ((TrackBar)field("trackBarImgQuarity")).Value = 1;
+                ((TrackBar)field("trackBarRatio")).Value = 3;
+                typeof(Step3Ctrl).GetMethod("trackBarRatioValueChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(step3, null);
+                Assert.Equal(CmnForm.GetWord(8234), ((Label[])field("lblRecRates"))[1].Text);
+                Assert.Equal(CmnForm.GetWord(8251), ((Label[])field("lblQuarities"))[1].Text);
 
                 // Forward Step 3 to 4 (MainWindow.prvtUpdtDeviceSettings).
                 Assert.True(step3.pjudgeUpload());
@@ -135,6 +144,8 @@ namespace AdminConsole.Tests.EasySetup
                 new FileDevicePropertyCsvCameraV1().Load(download, ref loaded, ref errors, 0);
                 SADeviceProperty camera = Assert.Single(loaded);
                 Assert.Equal("Gate B", camera.GetValue(SADeviceProperty.eIndex.TITLE));
+                Assert.Equal((int)SystemAdmin.MpegFrameRateKinds.Rate5fps, Convert.ToInt32(camera.GetValue((int)SADeviceProperty.PropertyTypes.MpegFrameRate)));
+                Assert.Equal((int)SystemAdmin.eSaImageQualityKinds.IMGQ_MPEG4_PRIORITY_NORMAL, Convert.ToInt32(camera.GetValue((int)SADeviceProperty.PropertyTypes.MpegImageQuality)));
                 // pSetregisteredCameraToIPROCam: the first alarm destination is the recorder
                 Assert.Equal(EasySetupSiteFixture.Recorder, ConvertIp.ToString(((AlarmNoticeInformation)camera.GetValue((int)SADeviceProperty.PropertyTypes.AlarmNoticeInformationList, 0)).IPAddress));
 
