@@ -68,21 +68,7 @@ namespace EasySetup
 
     public enum UserErrorConstant { ERROR_STEP3_CAMERA_PROPERTY = 8 }
 
-    public static class ParamConst
-    {
-        /// <summary>PropRecorder.IpAddrInfo の添字</summary>
-        public const int PC_PORT = 0;
-        public const int LAN_PORT = 1;
-        public const int ON = 1;
-        /// <summary>カメラの動画圧縮方式 (STGV3_CAMERA_VIDEOFORMAT の値)</summary>
-        public const int CAMERA_MPEG4 = 0;
-        public const int CAMERA_H264 = 1;
-        public const int CAMERA_IMAGECOMPRESSION_JPEG = 0;
-        public const int REC_MODE_SCHEDULE = 0;
-        public const string CAMERA_CHANNEL_FORMAT = "D2";
-    }
-
-    public enum EasySetUpResource { MPEG4 = ParamConst.CAMERA_MPEG4, H264 = ParamConst.CAMERA_H264 }
+    public enum EasySetUpResource { MPEG4 = Lorvolin.Bus.AdminConsole.AcDocument.ParamConst.CAMERA_MPEG4, H264 = Lorvolin.Bus.AdminConsole.AcDocument.ParamConst.CAMERA_H264 }
 
     public static class Common
     {

@@ -598,6 +598,18 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             Def((int)NetSda.ElementEnum.STGV3_CAMERA_ALARMREG, ValueKinds.AlarmNotice).Array(ALARM_NOTICE_COUNT),
             Bool((int)NetSda.ElementEnum.STGV3_CAMERA_ALARMREL),
             Text((int)NetSda.ElementEnum.STGV3_CAMERA_OLDALARMURLADDR, 0, 128, TextRules.Printable),
+            Int(17, 1, 2),                                                  // 日付時刻表示 1:On 2:Off
+            // カメラ CSV の列の項目: 同じ意味の STGV3 の値を読み書きする
+            Opt((int)SADeviceProperty.PropertyTypes.MpegCaptureSize, CaptureSize).SameAs((int)NetSda.ElementEnum.STGV3_CAMERA_RESOLUTION),
+            Opt((int)SADeviceProperty.PropertyTypes.MpegFrameRate, FrameRate).SameAs((int)NetSda.ElementEnum.STGV3_CAMERA_FPS),
+            Opt((int)SADeviceProperty.PropertyTypes.MpegBitRate, BitRate).SameAs((int)NetSda.ElementEnum.STGV3_CAMERA_BITRATE),
+            Opt((int)SADeviceProperty.PropertyTypes.MpegImageQuality, ImageQuality).SameAs((int)NetSda.ElementEnum.STGV3_CAMERA_IMAGEQUALITY),
+            Opt((int)SADeviceProperty.PropertyTypes.Mpeg2CaptureSize, CaptureSize).SameAs((int)NetSda.ElementEnum.STGV3_CAMERA_RESOLUTION_STREAM2),
+            Opt((int)SADeviceProperty.PropertyTypes.Mpeg2FrameRate, FrameRate).SameAs((int)NetSda.ElementEnum.STGV3_CAMERA_FPS_STREAM2),
+            Opt((int)SADeviceProperty.PropertyTypes.Mpeg2BitRate, BitRate).SameAs((int)NetSda.ElementEnum.STGV3_CAMERA_BITRATE_STREAM2),
+            Opt((int)SADeviceProperty.PropertyTypes.Mpeg2ImageQuality, ImageQuality).SameAs((int)NetSda.ElementEnum.STGV3_CAMERA_IMAGEQUALITY_STREAM2),
+            Bool((int)SADeviceProperty.PropertyTypes.AlarmEnableAlarmVmd).SameAs((int)NetSda.ElementEnum.STGV3_CAMERA_ALARMENABLE),
+            Def((int)SADeviceProperty.PropertyTypes.AlarmNoticeInformationList, ValueKinds.AlarmNotice).Array(ALARM_NOTICE_COUNT).SameAs((int)NetSda.ElementEnum.STGV3_CAMERA_ALARMREG),
         };
 
         /// <summary>エンコーダ: ネットワーク6項目は同じInfoIpAddrを指す</summary>

@@ -61,6 +61,28 @@ namespace DeviceStandIn
             return HttpReply.Text("OK\r\n");
         }
 
+        /// <summary>
+        /// A BB camera's administrator: GET mode=check answers need=1 while the device has no "user" (as shipped), POST
+        /// user/password registers them, once.
+        /// </summary>
+        [Cgi("/cgi-bin/regist_user")]
+        static HttpReply RegistUser(Device d, HttpRequest r)
+        {
+            bool registered = "" != d.Get("user");
+            if ("POST" != r.Method)
+            {
+                return HttpReply.Text(string.Format("need={0}\r\n", registered ? 0 : 1));
+            }
+            string user, password;
+            if (registered || !r.Form().TryGetValue("user", out user) || "" == user || !r.Form().TryGetValue("password", out password))
+            {
+                return HttpReply.Text("not registered", 403);
+            }
+            d.Set("user", user);
+            d.Set("password", password);
+            return HttpReply.Text("OK\r\n");
+        }
+
         /// <summary>Initialises the device settings: the title goes back to the model name. POST cmd=restart counts a restart.</summary>
         [Cgi("/cgi-bin/initial")]
         static HttpReply Initial(Device d, HttpRequest r)

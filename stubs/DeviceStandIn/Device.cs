@@ -16,7 +16,7 @@ namespace DeviceStandIn
     /// version=1.00
     /// mac=00:80:45:00:00:02
     /// serial=SN0002
-    /// user=admin
+    /// user=admin            ; empty or left out: a BB camera as shipped, open until /cgi-bin/regist_user sets it
     /// password=12345
     /// title=Cam1
     /// ftpserver=1            ; port flags, changed by POST /cgi-bin/set_server

@@ -133,9 +133,14 @@ namespace DeviceStandIn
             Write(s, req, reply);
         }
 
+        /// <summary>Basic auth with the device's account; a device with no "user" (a BB camera as shipped) is open.</summary>
         private static bool Authorized(Device d, HttpRequest req)
         {
             string auth;
+            if ("" == d.Get("user"))
+            {
+                return true;
+            }
             if (!req.Headers.TryGetValue("Authorization", out auth) || !auth.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase))
             {
                 return false;

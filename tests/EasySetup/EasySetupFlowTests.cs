@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Threading;
@@ -18,20 +19,22 @@ namespace AdminConsole.Tests.EasySetup
 {
     /// <summary>
     /// The stand-in site for the wizard: a PoE switch (Telnet CLI, MAC table by port), two cameras of
-    /// supported models on ports 1 and 2, a camera of an unsupported model on port 3 and a recorder on
+    /// supported models on ports 1 and 2, a camera of an unsupported model on port 3, a BB camera on port 5 and a recorder on
     /// port 4 (it reports its disk sizes), a recorder reporting a zero disk size.
     /// </summary>
     public sealed class EasySetupSiteFixture : StandInNetwork
     {
         public const string Switch = "10.77.0.5";
-        public const string CameraA = "10.77.0.2", CameraB = "10.77.0.3", CameraX = "10.77.0.6", Recorder = "10.77.0.4", BadRecorder = "10.77.0.7";
-        public const string MacA = "00:80:45:00:00:02", MacB = "00:80:45:00:00:03", MacX = "00:80:45:00:00:06";
+        public const string CameraA = "10.77.0.2", CameraB = "10.77.0.3", CameraX = "10.77.0.6", CameraBB = "10.77.0.8", Recorder = "10.77.0.4", BadRecorder = "10.77.0.7";
+        public const string MacA = "00:80:45:00:00:02", MacB = "00:80:45:00:00:03", MacX = "00:80:45:00:00:06", MacBB = "00:80:45:00:00:08";
 
         public EasySetupSiteFixture() : base("acstandin-easysetup",
                 "[" + Switch + "]", "kind=switch", "model=SwitchM24PWR", "version=1.00", "mac=00:80:45:00:00:05", "user=admin", "password=12345", "telnetserver=1",
                 "[" + CameraA + "]", "kind=camera", "model=NS202", "version=2.10", "mac=" + MacA, "user=admin", "password=12345", "title=Entrance", "port=1",
                 "[" + CameraB + "]", "kind=camera", "model=NS202", "version=2.10", "mac=" + MacB, "user=admin", "password=12345", "title=Parking", "port=2",
                 "[" + CameraX + "]", "kind=camera", "model=VP101", "version=1.00", "mac=" + MacX, "user=admin", "password=12345", "port=3",
+                // a BB camera as shipped: no administrator until Step 1 registers one
+                "[" + CameraBB + "]", "kind=camera", "model=SW316", "version=1.00", "mac=" + MacBB, "title=Lobby", "port=5",
                 "[" + Recorder + "]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:04", "user=admin", "password=12345",
                 "camport=10.77.0.14", "camportmac=00:80:45:00:01:04", "port=4", "hdd.2=450", "hdd.3=1000", "hdd.4=900", "hdd.5=2", "hdd.6=0", "hdd.7=600", "hdd.20=SINGLE",
                 "[" + BadRecorder + "]", "kind=recorder", "model=NV200", "version=1.30", "mac=00:80:45:00:00:07", "user=admin", "password=12345",
@@ -48,6 +51,8 @@ namespace AdminConsole.Tests.EasySetup
         private static void StartOnAcPc0()
         {
             EasySetupStart.Init();
+            // as in a new EasySetup process: a suspend test before this one leaves the camera control aborted
+            Lorvolin.Bus.AdminConsole.AcCamCtrl.SACamControl.IsAbort(false);
             DeviceManager.NIC_NAME = "acpc0";
             Assert.Equal(1, new CommonParts().pubDetectNicInfo());
             if (null == EasySetupMain.mainWindow)
@@ -101,7 +106,7 @@ namespace AdminConsole.Tests.EasySetup
                 camera.ModelNo = modelNo;
                 cameras.Add(camera);
             }
-            Assert.Equal(3, cameras.Count);
+            Assert.Equal(4, cameras.Count);
             string start = DeviceManager.CAM_IPv4_ADDRESS_START;
             List<MergeCameraInfo> saved = EasySetupMain.deviceManager.ListMergeCameraInfo;
             DeviceManager.CAM_IPv4_ADDRESS_START = "10.77.0.101";
@@ -119,6 +124,11 @@ namespace AdminConsole.Tests.EasySetup
             Assert.Contains(EasySetupSiteFixture.MacA + "=10.77.0.101", now);
             Assert.Contains(EasySetupSiteFixture.MacB + "=10.77.0.102", now);
             Assert.Contains(EasySetupSiteFixture.MacX + "=" + EasySetupSiteFixture.CameraX, now);
+            // the BB camera is readdressed too, and now has the administrator EasySetup registered
+            string bb = now.Single(c => c.StartsWith(EasySetupSiteFixture.MacBB)).Split('=')[1];
+            Assert.StartsWith("10.77.0.1", bb);
+            WebResult check = new ProtocolHttp(IPAddress.Parse(bb), 80, "admin", "12345").HttpGet("/cgi-bin/regist_user?mode=check", StdProtocolCommon.ResponseTypes.Text);
+            Assert.Equal("need=0", check.ResponseString.Trim());
         }
 
         private static List<MergeCameraInfo> SupportedCameras()

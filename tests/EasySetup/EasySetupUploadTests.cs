@@ -34,11 +34,11 @@ namespace AdminConsole.Tests.EasySetup
             return found;
         }
 
-        private static MergeCameraInfo Camera(string ip, string mac, int port)
+        private static MergeCameraInfo Camera(string ip, string mac, int port, string model = "NS202", string version = "2.10")
         {
-            MergeCameraInfo camera = new MergeCameraInfo(Found(ip, mac, "NS202", "2.10"));
+            MergeCameraInfo camera = new MergeCameraInfo(Found(ip, mac, model, version));
             int devType = -1, modelNo = -1;
-            Assert.True(DeviceInfoBasic.ChangeModelNo("NS202", ref devType, ref modelNo));
+            Assert.True(DeviceInfoBasic.ChangeModelNo(model, ref devType, ref modelNo));
             camera.DevType = devType;
             camera.ModelNo = modelNo;
             camera.PortNo = port;
@@ -74,8 +74,11 @@ namespace AdminConsole.Tests.EasySetup
             string download = Path.Combine(Path.GetTempPath(), "RECORDER" + Guid.NewGuid().ToString("N") + ".csv");
             try
             {
-                // What Step 1 found: two cameras on switch ports 1 and 2, the recorder and the switch.
-                devices.ListMergeCameraInfo = new List<MergeCameraInfo> { Camera(EasySetupSiteFixture.CameraA, EasySetupSiteFixture.MacA, 1), Camera(EasySetupSiteFixture.CameraB, EasySetupSiteFixture.MacB, 2) };
+                // What Step 1 found: two cameras on switch ports 1 and 2, a BB camera (its administrator registered, as Step 1
+                // does) on port 5, the recorder and the switch.
+                Assert.True(DeviceCtrl.IsSuccess(new Lorvolin.Bus.AdminConsole.AcCamCtrl.CamCtrlHCMCommon().RegistAdminUserPass(ConvertIp.ToInt(IPAddress.Parse(EasySetupSiteFixture.CameraBB)), 80)));
+                devices.ListMergeCameraInfo = new List<MergeCameraInfo> { Camera(EasySetupSiteFixture.CameraA, EasySetupSiteFixture.MacA, 1), Camera(EasySetupSiteFixture.CameraB, EasySetupSiteFixture.MacB, 2),
+                    Camera(EasySetupSiteFixture.CameraBB, EasySetupSiteFixture.MacBB, 5, "SW316", "1.00") };
                 MergeRecorderInfo recorder = Recorder(EasySetupSiteFixture.Recorder, SystemAdmin.ModelRecorder.MR_NV200);
                 devices.ListMergeRecorderInfo = new List<MergeRecorderInfo> { recorder };
                 CommonParts parts = new CommonParts();
@@ -97,6 +100,7 @@ namespace AdminConsole.Tests.EasySetup
                 Action<string, string> type = (mac, text) => tree.Controls.OfType<CameraTitleTextBox>().Single(box => tree.GetNode(mac) == box.Tag).Text = text;
                 type(EasySetupSiteFixture.MacA, "Gate A");
                 type(EasySetupSiteFixture.MacB, "Gate B");
+                type(EasySetupSiteFixture.MacBB, "Gate C");
                 step2.pubSetCameraTitleToList();
                 devices.SetCameraInfoBeforeUpdate();
                 Assert.True(parts.pubMakeRecorderManagementTable());
@@ -146,8 +150,20 @@ namespace AdminConsole.Tests.EasySetup
                 Assert.Equal("Gate B", camera.GetValue(SADeviceProperty.eIndex.TITLE));
                 Assert.Equal((int)SystemAdmin.MpegFrameRateKinds.Rate5fps, Convert.ToInt32(camera.GetValue((int)SADeviceProperty.PropertyTypes.MpegFrameRate)));
                 Assert.Equal((int)SystemAdmin.eSaImageQualityKinds.IMGQ_MPEG4_PRIORITY_NORMAL, Convert.ToInt32(camera.GetValue((int)SADeviceProperty.PropertyTypes.MpegImageQuality)));
-                // pSetregisteredCameraToIPROCam: the first alarm destination is the recorder
+                // pSetregisteredCameraToIPROCam: the first alarm destination is the recorder's PC port
                 Assert.Equal(EasySetupSiteFixture.Recorder, ConvertIp.ToString(((AlarmNoticeInformation)camera.GetValue((int)SADeviceProperty.PropertyTypes.AlarmNoticeInformationList, 0)).IPAddress));
+
+                // The BB camera holds what pSetregisteredCameraToBBCam set: the same rate, its own Normal quality, the same alarm destination.
+                ftp = new ProtocolFtpExt(IPAddress.Parse(EasySetupSiteFixture.CameraBB), "admin", "12345");
+                Assert.True(ftp.IsSuccess(ftp.Connect()));
+                Assert.True(ftp.IsSuccess(ftp.DownloadFile("CsvCamera.csv", download)));
+                ftp.Disconnect();
+                new FileDevicePropertyCsvCameraV1().Load(download, ref loaded, ref errors, 0);
+                camera = Assert.Single(loaded);
+                Assert.Equal("Gate C", camera.GetValue(SADeviceProperty.eIndex.TITLE));
+                Assert.Equal((int)SystemAdmin.MpegFrameRateKinds.Rate5fps, Convert.ToInt32(camera.GetValue((int)NetSda.ElementEnum.STGV3_CAMERA_FPS)));
+                Assert.Equal(5, Convert.ToInt32(camera.GetValue((int)NetSda.ElementEnum.STGV3_CAMERA_IMAGEQUALITY)));
+                Assert.Equal(EasySetupSiteFixture.Recorder, ConvertIp.ToString(((AlarmNoticeInformation)camera.GetValue((int)NetSda.ElementEnum.STGV3_CAMERA_ALARMREG, 0)).IPAddress));
 
                 // The switch holds the SNTP server (the recorder's PC port).
                 ProtocolTelnet telnet = new ProtocolTelnet();
@@ -163,7 +179,7 @@ namespace AdminConsole.Tests.EasySetup
                 // the other tests read the stand-in's own titles
                 foreach (KeyValuePair<string, DeviceCtrlAndProperty> camera in devices.TableCameraManager)
                 {
-                    camera.Value.DevProperty.SetValue(SADeviceProperty.eIndex.TITLE, EasySetupSiteFixture.MacA == camera.Key ? "Entrance" : "Parking");
+                    camera.Value.DevProperty.SetValue(SADeviceProperty.eIndex.TITLE, EasySetupSiteFixture.MacA == camera.Key ? "Entrance" : EasySetupSiteFixture.MacB == camera.Key ? "Parking" : "Lobby");
                 }
                 new CommonParts().pubUpdtCameraSettingInfo(devices.TableCameraManager);
                 EasySetupMain.mainWindow.m_IsMnoSwitch = false;
