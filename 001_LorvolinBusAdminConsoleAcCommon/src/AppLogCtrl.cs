@@ -158,14 +158,15 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
                 while (0 < count)
                 {
                     // ポインタデータの開始(最初のデータは-1する必要がある)
-                    dumpText = dumpText +
-                        string.Format(
-                            "{0:x2} {1:x2} {2:x2} {3:x2} {4:x2} {5:x2} {6:x2} {7:x2}   {8:x2} {9:x2} {10:x2} {11:x2} {12:x2} {13:x2} {14:x2} {15:x2}\r\n",
-                            *((byte*)send - 1),
-                            *send, *(send + 1), *(send + 2), *(send + 3), *(send + 4), *(send + 5), *(send + 6), *(send + 7),
-							*(send + 8), *(send + 9), *(send + 10), *(send + 11), *(send + 12), *(send + 13), *(send + 14) );
-                    // Every line prints 16 bytes, so a length that is not a multiple of 16 reads
-                    // past the end of the buffer on the last line.
+                    int lineLength = Math.Min(16, bufLength - (int)((send - 1) - buf));
+                    for (int i = 0; i < lineLength; i++)
+                    {
+                        dumpText = dumpText +
+                            string.Format((0 == i) ? "{0:x2}" : ((8 == i) ? "   {0:x2}" : " {0:x2}"), *((byte*)send - 1 + i));
+                    }
+                    dumpText = dumpText + "\r\n";
+                    // Each line prints up to 16 bytes; the last line prints only the bytes that
+                    // remain in the buffer.
                     send += 16;
 
                     count--;
