@@ -3444,14 +3444,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 		public static int MailAddrFormat(string addr)
 		{
 			int retcd = (int)ChkRet.RetFormatOther;
-			// The pattern is not anchored, so one allowed character anywhere is enough to pass
-			// this first test.
-			if (Regex.IsMatch(addr, @"[0-9A-Za-z\._\-@]+"))
+			// The pattern is anchored, so every character must be one of the allowed ones.
+			if (Regex.IsMatch(addr, @"^[0-9A-Za-z\._\-@]+$"))
 			{
 				MatchCollection atMarks = Regex.Matches(addr, "@");
-				// A mail address passes only with at most one "@" that is not at either end. "a@b"
-				// passes, while "@b" and "a@b@c" fail. A string with no "@" at all also passes.
-				if (atMarks.Count < 2 && !Regex.IsMatch(addr, "(^@|@$)"))
+				// A mail address passes only with exactly one "@" that is not at either end. "a@b"
+				// passes, while "@b", "a@b@c" and a string with no "@" fail.
+				if (atMarks.Count == 1 && !Regex.IsMatch(addr, "(^@|@$)"))
 				{
 					retcd = (int)ChkRet.RetFormatMail;
 				}
