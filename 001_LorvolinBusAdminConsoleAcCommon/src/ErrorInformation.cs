@@ -203,12 +203,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 			int nCnt;
 			m_errInfoMutex.WaitOne();
 			nCnt = m_errInfoArry.Count;
-			m_errInfoMutex.ReleaseMutex();
 			if( (0 <= nIdx) && (nCnt > nIdx) )
 			{
 				stErrInfo = ((ErrorInformation)m_errInfoArry[nIdx]).Clone();
+				m_errInfoMutex.ReleaseMutex();
 				return true;
 			}
+			m_errInfoMutex.ReleaseMutex();
 			return false;
 		}
 		/// <summary>
