@@ -279,8 +279,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
                         break;
                     }
 
-                    // A row with fewer columns than the language column throws
-                    // IndexOutOfRangeException here, which is not caught.
+                    // A row with fewer columns than the language column empties the table
+                    // and ends the load as ERR_FILE.
+                    if (nLangColumn >= strColumns.Length)
+                    {
+                        iRet = (int)eRET.ERR_FILE;
+                        Clear();
+                        break;
+                    }
                     string strWord = strColumns[nLangColumn];
                     AdjustWording(ref strWord);
 
