@@ -212,8 +212,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 				xmlNodeTarget = SelectSingleNode("//xml_data/" + strElementPath);
 				xmlNodeTarget.InnerText = strValue;
 			}
-			Save();
-			return true;
+			return Save();
 		}
 	}
 }
