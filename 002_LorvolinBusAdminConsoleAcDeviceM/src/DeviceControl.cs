@@ -364,8 +364,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
 
         public void DoCancel()
         {
-            // This class never clears the flag. After one cancel, every later address search
-            // returns 1 at its first check.
+            // The flag is cleared when an address search returns 1 on it, so a later search
+            // starts uncanceled.
             m_bCanceled = true;
         }
 
@@ -650,6 +650,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             // 重複したIPをハッシュテーブルで削除する。
             for (int i = 0; i < TargetDevInfoCollection.Length; i++)
             {
+                if (null == TargetDevInfoCollection[i].UserSetupProperty) continue;
                 if (0 == TargetDevInfoCollection[i].DeviceType)
                 {
                     propRec = (PropRecorder)TargetDevInfoCollection[i].UserSetupProperty;
@@ -1711,6 +1712,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                     // On cancel, the caller receives the addresses found so far, trimmed to their
                     // count.
                     Array.Resize ( ref nIpNgAddrs, nIpStoreArrInx );
+                    m_bCanceled = false;
                     return 1;
                 }
 
