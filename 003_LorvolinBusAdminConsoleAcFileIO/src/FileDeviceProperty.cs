@@ -683,9 +683,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 catch (Exception exception)
                 {
                     this.WriteAppLog(exception.ToString());
-                    // Unexpected exceptions are only logged. Nothing is added to errorList, so if
-                    // no other error was recorded the code below turns this into RET_SUCCEEDED.
+                    // Unexpected exceptions are logged and recorded in errorList, so the code
+                    // below reports them as an error.
                     ret = RET_ERR_UNKNOWN;
+
+                    errorList.Add(new FileErrorInformation(string.Empty, (eErrDetails)ret));
                 }
             }
             finally
