@@ -209,6 +209,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         // deviceNO + 2 for the same device. The two error kinds therefore do not
                         // share a column numbering.
                         fileErrorInformationList.Add(new FileErrorInformation(fileName, lineNoTitle, i, eErrDetails.ErrFormatNotSupportSetupFile));
+                        deviceList.Add(null);
                         continue;
                     }
                     else
@@ -238,9 +239,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (SADeviceProperty.IsSuccess(ret) == false)
                         {
                             fileErrorInformationList.Add(new FileErrorInformation(fileName, lineNoTitle, i, (eErrDetails)ret));
-                            // A failed device is not added, so every later device shifts down one
-                            // place in deviceList. Value columns, however, are still read by
-                            // deviceList index + 1.
+                            // A failed device is kept as a null entry, so later devices stay aligned
+                            // with their value columns, which are read by deviceList index + 1.
+                            deviceList.Add(null);
                             continue;
                         }
                         // The raw ID text is kept as ModelName. The final filter parses it again
@@ -320,6 +321,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         }
 
                         strValue = columnText[deviceNO + 1];
+                        strValue = strValue.Replace("\"\"", "\"");
 
                         //プロパティ別情報２: プロパティの内容変更可能かどうか
                         if (propertyKeyword.AllowPropertyChagneFlag == true)
@@ -396,7 +398,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 deviceCount2 = deviceList.Count;
                 for (i2 = 0; i2 < deviceCount2; i2++)
                 {
-                    if (DeviceInfoBasic.ChangeModelNo(deviceList[i2].ModelName, ref modelNo2, ref deviceKind2))
+                    if (null != deviceList[i2] && DeviceInfoBasic.ChangeModelNo(deviceList[i2].ModelName, ref modelNo2, ref deviceKind2))
                     {
                         if (DeviceInfoBasic.IsSupportCameraOfAdminConsole((ModelCamera)deviceKind2, iAdminConsoleExes))
                         {
@@ -585,7 +587,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         {
                             // Quotes are doubled before bracket wrapping and before comma-quoting
                             // in AdjustDataTextForCSV. SplitCsvColumns only trims the outer quotes
-                            // on load and does not undo this doubling.
+                            // on load; Load undoes this doubling for each value.
                             strValue = strValue.Replace("\"", "\"\"");
                         }
 
