@@ -296,10 +296,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             catch (AdminConsoleException acExcep)
             {
                 WriteAppLog(acExcep.ToString());
+                err = (int)CommProcResult.ERR_INFOR_INCORRECT;
             }
             catch (Exception excep)
             {
                 WriteAppLog(excep.ToString());
+                err = (int)CommProcResult.ERR_INFOR_INCORRECT;
                 // Continues processing.
             }
             finally
