@@ -215,6 +215,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
                         //終端に'0'(=30h)が入っているか
                         if (( 0 <= nFindpos) &&
+                            ( ( 100 <= searchPatternCheckString.Length) ||
+                              ( 0 == _decompGZipFile [nFindpos + searchPatternCheckString.Length])) &&
                             ( 48 == _decompGZipFile [searchStartPos + 156])) {
                             //ファイルの名前、サイズを取得して、内容を切り出す
                             break;
