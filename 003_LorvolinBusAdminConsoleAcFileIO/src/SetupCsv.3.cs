@@ -1864,9 +1864,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO {
                 sLine = string.Concat(SaCamStrData.TXT_15002203);
                 XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], sLine);
                 for (n = 256; n < 257; n++) {
-                    // Threshold values start at 1; a stored 0 gives index -1 and throws, which
-                    // ends the save through the catch.
-                    sLine = SaSetupCsv302.UCTHRESHOLD_302_TBL[CamNF302Ext.get_ucThreshold_302(n, 0) - 1];
+                    // Threshold values start at 1; a stored 0 is shown as the first table entry.
+                    sLine = SaSetupCsv302.UCTHRESHOLD_302_TBL[Math.Max(CamNF302Ext.get_ucThreshold_302(n, 0), 1) - 1];
                     if (Cexist(n) == true) {
                         l2 = n - 254;
                         XXdata[line_num, l2] = sLd_ss(XXdata[line_num, l2], sLine);
@@ -1918,7 +1917,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO {
                 sLine = string.Concat(SaCamStrData.TXT_15002206);
                 XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], sLine);
                 for (n = 256; n < 257; n++) {
-                    sLine = SaSetupCsv302.UCTHRESHOLD_302_TBL[CamNF302Ext.get_ucThreshold_302(n, 1) - 1];
+                    sLine = SaSetupCsv302.UCTHRESHOLD_302_TBL[Math.Max(CamNF302Ext.get_ucThreshold_302(n, 1), 1) - 1];
                     if (Cexist(n) == true) {
                         l2 = n - 254;
                         XXdata[line_num, l2] = sLd_ss(XXdata[line_num, l2], sLine);
@@ -1970,7 +1969,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO {
                 sLine = string.Concat(SaCamStrData.TXT_15002209);
                 XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], sLine);
                 for (n = 256; n < 257; n++) {
-                    sLine = SaSetupCsv302.UCTHRESHOLD_302_TBL[CamNF302Ext.get_ucThreshold_302(n, 2) - 1];
+                    sLine = SaSetupCsv302.UCTHRESHOLD_302_TBL[Math.Max(CamNF302Ext.get_ucThreshold_302(n, 2), 1) - 1];
                     if (Cexist(n) == true) {
                         l2 = n - 254;
                         XXdata[line_num, l2] = sLd_ss(XXdata[line_num, l2], sLine);
@@ -2021,7 +2020,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO {
                 sLine = string.Concat(SaCamStrData.TXT_15002212);
                 XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], sLine);
                 for (n = 256; n < 257; n++) {
-                    sLine = SaSetupCsv302.UCTHRESHOLD_302_TBL[CamNF302Ext.get_ucThreshold_302(n, 3) - 1];
+                    sLine = SaSetupCsv302.UCTHRESHOLD_302_TBL[Math.Max(CamNF302Ext.get_ucThreshold_302(n, 3), 1) - 1];
                     if (Cexist(n) == true) {
                         l2 = n - 254;
                         XXdata[line_num, l2] = sLd_ss(XXdata[line_num, l2], sLine);
