@@ -64,9 +64,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 			
 			this.Set0Cam(type);
-			// The grid is fixed at 10000 rows by 10 columns; the row scans below stop at 10000 so
+			// The grid is fixed at 10000 rows by 258 columns; the row scans below stop at 10000 so
 			// they never index past it.
-			this.XXdata = new string[10000,10];
+			this.XXdata = new string[10000,258];
 			this.cam_type = type;
 			this.cam_ver = ver;
 			this.datafile = infile;
@@ -223,9 +223,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 			a = this.line_num;
 			a++;
-			// If the count reaches 10000 it wraps to 0, so nothing is written and the file is
-			// truncated empty.
-			if(a >= 10000) a = 0;		//2011/02/02 フリーズ防止
+			// The count is capped at 10000, the number of rows in the grid.
+			if(a >= 10000) a = 10000;		//2011/02/02 フリーズ防止
 			this.line_num = a;
 			
 			StringBuilder cb = new StringBuilder("");
