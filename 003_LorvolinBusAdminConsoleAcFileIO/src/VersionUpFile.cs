@@ -662,6 +662,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 checkedModel = ModelRecorder.ModelMax;
                 lastRet = -1;
                 idx = 0;
+                GZipFileControl prevGzipFileCtrl = m_gzipFileCtrl;
+                m_gzipFileCtrl = gzipFileCtrl;
 
                 foreach (ModelRecorder target in arrModeles) {
 
@@ -674,6 +676,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     }
                     idx++;
                 }
+
+                m_gzipFileCtrl = prevGzipFileCtrl;
 
                 if (ModelRecorder.ModelMax == checkedModel) {
                     return ErrExtendInvalidModel;
@@ -855,10 +859,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     versions1 = versions [1];
                     strMinor = versions1;
 
-                    version2 = (versions1 + versions [2]);
+                    version2 = (2 < versions.Length) ? (versions1 + versions [2]) : versions1;
                     strMinor = version2;
 
-                    var three = (version2 + versions [3]);
+                    var three = (3 < versions.Length) ? (version2 + versions [3]) : version2;
                     strMinor = three;
 
 
@@ -1004,9 +1008,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 if ((int)ModelRecorder.Model600 != modelNo &&
                 ( int)ModelRecorder.ModelND300 != modelNo) {
 
-                    if (( 12 < version ) || ( 21 > version )) {
+                    if (( 12 > version ) || ( 21 < version )) {
 
-                        if (( 82 < version ) || ( 86 > version )) {
+                        if (( 82 > version ) || ( 86 < version )) {
 
                             if ((int)ModelRecorder.ModelND300AX != modelNo) {
                                 //失敗 対象外のモデル
