@@ -226,9 +226,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     bResult = true;
                 }
 
-                // Every successful or failed set writes the whole file; the result of Save is not
-                // reflected in the return value.
-                Save();
+                // Every successful or failed set writes the whole file; a failed Save makes the
+                // set return false.
+                if (!Save())
+                {
+                    bResult = false;
+                }
             }
             catch (System.Xml.XmlException ex)
             {
@@ -417,7 +420,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
             // Takes the rest of the line: for "Rate=15;\r\n" this gives "15;\r", cleaned to "15"
             // below.
-            strRet = strWholeText.Substring(strKeyMod.Length + nPos, nPosNext - nPos - strKeyMod.Length);
+            int nStart = Math.Min(strKeyMod.Length + nPos, nPosNext);
+            strRet = strWholeText.Substring(nStart, nPosNext - nStart);
             strRet = strRet.Trim();
 
             //後半の整理
