@@ -142,10 +142,17 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         /// <summary>連番</summary>
         public int SeqNo
         {
-            // This converts the whole label text to an integer. The setter puts the SeqNo word in
-            // front of the number, so the getter only succeeds while that word contains no
-            // non-digit characters.
-            get { if (String.IsNullOrEmpty(lblSeqNo.Text)) return 0; else return System.Convert.ToInt32(lblSeqNo.Text); }
+            // The setter puts the SeqNo word in front of the number, so the getter removes that
+            // word before converting the rest of the label text to an integer.
+            get
+            {
+                if (String.IsNullOrEmpty(lblSeqNo.Text)) return 0;
+                string word = GetWord((int)WordId.SeqNo) ?? String.Empty;
+                string text = lblSeqNo.Text;
+                if (text.StartsWith(word, StringComparison.Ordinal))
+                    text = text.Substring(word.Length);
+                return System.Convert.ToInt32(text);
+            }
             set { lblSeqNo.Text = GetWord((int)WordId.SeqNo) + System.Convert.ToString((int)value); }
         }
 
