@@ -225,9 +225,11 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             if ((0 > (int)col) || (ColumnType.NoOfColumns <= col)) return;
 
             VisibleDevListColumns[(int)col] = bShow;
-            // Width is zeroed even when bShow is true, so showing a column again needs its width
-            // set afterwards.
-            lstVwError.Columns[(int)col].Width = 0;
+            // Hiding zeroes the width; showing a zero-width column sizes it to its header text.
+            if (!bShow)
+                lstVwError.Columns[(int)col].Width = 0;
+            else if (0 == lstVwError.Columns[(int)col].Width)
+                lstVwError.Columns[(int)col].AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
         }
 
         private void lstVwError_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
