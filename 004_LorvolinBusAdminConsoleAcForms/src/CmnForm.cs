@@ -97,21 +97,24 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         /// </summary>
         public void WaitForCloseModelessDlg()
         {
-            // Marshal to the UI thread when called from a worker thread
+            // When called from a worker thread, wait on that thread so the UI thread stays free
 
             if (this.InvokeRequired)
             {
-                // Invoke blocks the calling worker until the UI thread returns, so the worker also
-                // waits for the modeless event to be set.
-                this.Invoke(new DelegateWaitForCloseModelessDlg(this.WaitForCloseModelessDlg));
+                // The worker waits for the modeless event itself; the UI thread keeps running so
+                // the dialog can close and set the event.
+                AutoResetEvent workerEvent = this.ModelessEvent;
+                if (null != workerEvent)
+                    workerEvent.WaitOne();
+                this.ModelessEvent = null;
                 return;
             }
 
             if (null == this.ModelessEvent)
                 return;
-            // Blocks the thread that reaches this line until another party sets the event. After
-            // the marshalling above, that is the UI thread, so the event must be set from a thread
-            // that is not waiting on the UI.
+            // Blocks the thread that reaches this line until another party sets the event. Here
+            // that is the UI thread, so the event must be set from a thread that is not waiting
+            // on the UI.
             this.ModelessEvent.WaitOne();
             // Clearing the event makes a second call return at once, until a new event is
             // assigned.
