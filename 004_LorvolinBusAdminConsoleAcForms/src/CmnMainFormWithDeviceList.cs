@@ -279,6 +279,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 ListView listViewTemp = (ListView)sender;
                 if (1 <= listViewTemp.SelectedItems.Count)
                 {
+                    _doubleClicked = false;
                     listViewTemp.SelectedItems[0].Checked = !listViewTemp.SelectedItems[0].Checked;
                 }
                 
@@ -424,11 +425,14 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             chkBxSelAll.CheckedChanged -= eventChkBxSelAllCheckedChanged;
 
             // A LightSteelBlue row is forced back to unchecked; this raises ItemChecked again,
-            // re-entering this handler. In this branch the select-all handler is not re-attached
-            // here and the count is not refreshed.
+            // re-entering this handler. The select-all handler is re-attached once here and the
+            // count is refreshed from the current check state.
             if (e.Item.BackColor == Color.LightSteelBlue)
             {
                 e.Item.Checked = false;
+                chkBxSelAll.CheckedChanged -= eventChkBxSelAllCheckedChanged;
+                chkBxSelAll.CheckedChanged += eventChkBxSelAllCheckedChanged;
+                ShowSelectedDeviceCount(GetCheckedItemCount());
             }
             else 
             {
