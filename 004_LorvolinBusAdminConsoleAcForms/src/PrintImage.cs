@@ -66,7 +66,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 			PrintDialog	printDialog=new PrintDialog();
 
 			//landscape mode
-			printDialog.PrinterSettings.DefaultPageSettings.Landscape=true;
+			PageSettings pageSettings = new PageSettings(printDialog.PrinterSettings);
+			pageSettings.Landscape=true;
 
 			// Cancel counts as success: the return value only signals a printer error, so callers
 			// must not treat true as "printed".
@@ -89,12 +90,13 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 			{
 				// The result is a page offset, not a scaled size; m_ImgSize is reused to carry it
 				// into OnPrintPage.
-				m_ImgSize = AdjustPrintImageScale(m_ImgSize, printDialog.PrinterSettings.DefaultPageSettings.PaperSize.Width,
-					                             printDialog.PrinterSettings.DefaultPageSettings.PaperSize.Height,
-					                             printDialog.PrinterSettings.DefaultPageSettings.Landscape);
+				m_ImgSize = AdjustPrintImageScale(m_ImgSize, pageSettings.PaperSize.Width,
+					                             pageSettings.PaperSize.Height,
+					                             pageSettings.Landscape);
 				// The settings must be copied before Print, or the document prints to the default
 				// printer rather than the chosen one.
 				m_printDocument.PrinterSettings = printDialog.PrinterSettings;
+				m_printDocument.DefaultPageSettings = pageSettings;
 				m_printDocument.Print();
 			}
 			catch (InvalidPrinterException e)
