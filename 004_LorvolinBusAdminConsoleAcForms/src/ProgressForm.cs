@@ -654,6 +654,10 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             {
                 components.Dispose();
             }
+            if (disposing && null != m_animatedImage)
+            {
+                ImageAnimator.StopAnimate(m_animatedImage, OnAnimationFrameChanged);
+            }
             base.Dispose(disposing);
         }
 
