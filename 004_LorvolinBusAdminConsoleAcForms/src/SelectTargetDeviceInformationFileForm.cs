@@ -311,12 +311,16 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 		{
 			// 選択されたファイルタイプを取得
 			FileTypes selectedFileType = (FileTypes)this.cmbFileType.GetInternalVal();
-			// 選択済みのファイルタイプと異なる場合は、選択済みのファイル名を表示する
-			if (selectedFileType != this.SelectedFileType)
+			// 選択済みのファイルタイプと同じ場合は、選択済みのファイル名を表示し、異なる場合はクリアする
+			if (selectedFileType == this.SelectedFileType)
 			{
 				// Restores the path confirmed by the last Load; until then that path is null,
 				// which clears the box.
 				this.txtFolderOrFile.Text = this.SelectedFolderOrFileName;
+			}
+			else
+			{
+				this.txtFolderOrFile.Text = string.Empty;
 			}
 
 			// ラベル表示を変更
