@@ -104,7 +104,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             this.MouseDown += new MouseEventHandler(this.OnMouseDown);
             this.AfterSelect += new TreeViewEventHandler(this.OnAfterSelect);
 
-            // A black background matches the Clear(Color.Black) done in OnDrawNode.
+            // A black background matches the black fill done in OnDrawNode.
             this.BackColor = Color.Black;
             this.ForeColor = Color.White;
             this.LineColor = Color.Red;
@@ -177,6 +177,19 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             // The image entry is removed together with the node, so a later SetNodeImage on the
             // same node object does not hit a duplicate key.
             m_treeImageList.Remove(removeTarget);
+            object removeKey = null;
+            foreach (DictionaryEntry entry in m_nodeHash)
+            {
+                if (entry.Value == removeTarget)
+                {
+                    removeKey = entry.Key;
+                    break;
+                }
+            }
+            if (removeKey != null)
+            {
+                m_nodeHash.Remove(removeKey);
+            }
             this.Nodes.Remove(removeTarget);
         }
         #endregion
@@ -192,8 +205,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 // ノードを TreeNodeExt型として取得し、描画処理を行います。
                 TreeNodeExt treenode = (TreeNodeExt)e.Node;
 
-                // 表示領域全体をクリア
-                e.Graphics.Clear(Color.Black);
+                // ノードの行領域をクリア
+                e.Graphics.FillRectangle(Brushes.Black, e.Node.Bounds.X, e.Node.Bounds.Y, this.Width, e.Node.Bounds.Height);
 
                 // The selection fill and green frame reach from the node's X position to the full
                 // control width, not just to the text width.
