@@ -312,7 +312,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 				if (false == http.IsSuccess(nRet3))
 				{
-					DevCtrl.MakeDllRetCode(nRC, nRet3);
+					nRet = DevCtrl.MakeDllRetCode(nRC, nRet3);
 				}
 			}
 
@@ -369,7 +369,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 				if (false == http.IsSuccess(nRet3))
 				{
-					DevCtrl.MakeDllRetCode(nRC, nRet3);
+					nRet = DevCtrl.MakeDllRetCode(nRC, nRet3);
 				}
 			}
 
