@@ -228,7 +228,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 	            #region カメラ側FTP接続が不許可状態の場合の処理
 	            // FTP is enabled on the camera only when it was disabled, and disabled again after
-	            // the download. An early return before the disable step leaves it enabled.
+	            // the download, also when the download fails.
 	            if (camNetworkInfo.CanAccessFtp == false)
 	            {                // カメラ側で FTP 接続が許可されていない状態
 	                // カメラ側 FTP 接続許可処理を実行
@@ -242,7 +242,19 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 	            #region 圧縮ファイルのダウンロード
 	            // FTP で圧縮ファイルを取得
-	            dllRet = GetFTPInfo(ipAddr, strWinSavePath, strWinSaveFileName, camNetworkInfo);
+	            bool bFtpGot = false;
+	            try
+	            {
+	                dllRet = GetFTPInfo(ipAddr, strWinSavePath, strWinSaveFileName, camNetworkInfo);
+	                bFtpGot = DeviceCtrl.IsSuccess(dllRet);
+	            }
+	            finally
+	            {
+	                if (!bFtpGot && camNetworkInfo.CanAccessFtp == false)
+	                {                // カメラ側 FTP サーバ接続不許可処理を実行
+	                    this.SetFTPserver(ipAddr, 0);
+	                }
+	            }
 	            if (!DeviceCtrl.IsSuccess(dllRet))
 	            {
 	                return dllRet;
@@ -303,9 +315,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 	            }
 	            #endregion
 
-	            // The result of building the file is replaced here, so a failure in that step
-	            // still ends as success.
-	            dllRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_RET_OK, DeviceCtrl.DLL_RET_OK);
+	            // A successful result of building the file is replaced here with the standard
+	            // success code.
+	            if (DeviceCtrl.IsSuccess(dllRet))
+	            {
+	                dllRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_RET_OK, DeviceCtrl.DLL_RET_OK);
+	            }
 			}
 			catch (AdminConsoleException acExc)
 			{
