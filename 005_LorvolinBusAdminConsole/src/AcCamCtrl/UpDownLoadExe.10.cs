@@ -3,6 +3,7 @@
  *          PANPro NP50x 遠隔設定ダウンロード／アップロード                 *
  *                                                                          */
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
@@ -130,7 +131,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						// handled the same way: with timeout_timer at 0 the step fails with 5025,
 						// otherwise it is retried.
 						i = st.IndexOf("class=\"CssTdLJ\">",i+1);
-						if (i < 0)
+						if (i < 0 || st.IndexOf("<", i + 16) < 0)
 						{
 							SaCamStdafx2.ssFileWrite(c, mode[c]+ ".  > " + st);
 							if (timeout_timer[c] == 0)
@@ -392,9 +393,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					st = string.Copy(tEthe.ssAckData());
 					Stop_Thrd(c);
 					ChangeModeNo(c, (int)UpDownMode.u_cgi_image_adjust, 0);
-					// retry is cleared because image_adjust uses retry to pick which of its two
-					// posts to send.
+					// retry is cleared, and image_adjust starts again from the first of its two
+					// posts.
 					retry[c] = 0;
+					image_adjust_2nd.Remove(c);
 					break;
 				case 23://エーラー１０秒経過
 					timer_pause[c] = true;
@@ -552,6 +554,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 #region "アップロード"		//POST /cgi-bin/image_adjust
 
+		private readonly HashSet<int> image_adjust_2nd = new HashSet<int>();
+
 		////////////////////////////////////////////////////////////////////////////////////
 		//NP50x_u_cgi_image_adjust
 		//POST /cgi-bin/image_adjust
@@ -566,9 +570,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			{
 			case 0:
 				Stop_Thrd(c);
-				// retry also selects the post: 0 sends get_image_adjust1, 1 sends
-				// get_image_adjust2, and any higher count sends get_image_adjust1 again.
-				switch (retry[c])
+				// image_adjust_2nd selects the post: get_image_adjust1 until the first post
+				// has succeeded, then get_image_adjust2.
+				switch (image_adjust_2nd.Contains(c) ? 1 : 0)
 				{
 					case 0:
 						st = CamNP502Ext.get_image_adjust1(c);
@@ -623,18 +627,20 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				case 1:
 					st = string.Copy(tEthe.ssAckData());
 					Stop_Thrd(c);
-					// After the first post succeeds, retry becomes 1 and the step waits 2 before
-					// sending the second post. Only after the second post does the chain move on
-					// to privacymode.
-					if (retry[c] == 0)
+					// After the first post succeeds, image_adjust_2nd is set and the step waits 2
+					// before sending the second post. Only after the second post does the chain
+					// move on to privacymode.
+					if (!image_adjust_2nd.Contains(c))
 					{//まだ第一送信
-						retry[c] = 1;
+						image_adjust_2nd.Add(c);
+						retry[c] = 0;
 						timeout_timer[c] = 2;
 						ChangeModeNo(c, (int)UpDownMode.u_cgi_image_adjust,2);
 						break;//戻る
 					}
 					ChangeModeNo(c, (int)UpDownMode.u_cgi_privacymode, 0);
 					retry[c] = 0;
+					image_adjust_2nd.Remove(c);
 					break;
 				case 23://エーラー１０秒経過
 					timer_pause[c] = true;
