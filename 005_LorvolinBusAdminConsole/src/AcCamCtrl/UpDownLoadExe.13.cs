@@ -644,7 +644,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						{
 							goto wada;
 						}
-						global::Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.ether_cam[c].error = global::Lorvolin.Bus.AdminConsole.AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(0x1BA2, 0x13B3); //7010, 5003
+						global::Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.ether_cam[c].error = global::Lorvolin.Bus.AdminConsole.AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(0x1B62, 0x138B); //7010, 5003
 						this.Stop_Thrd(c);
 						this.ChangeModeNo(c, -1, 0);
 						return 0;
@@ -668,7 +668,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				}
 				// Any code other than 0, 1 and 23 fails at once, with the HTTP state as the
 				// detail.
-				global::Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.ether_cam[c].error = global::Lorvolin.Bus.AdminConsole.AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(0x1BA2, c1.CheckHttpState()); //7010
+				global::Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.ether_cam[c].error = global::Lorvolin.Bus.AdminConsole.AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(0x1B62, c1.CheckHttpState()); //7010
 				this.Stop_Thrd(c);
 				this.ChangeModeNo(c, -1, 0);
 				return 0;
