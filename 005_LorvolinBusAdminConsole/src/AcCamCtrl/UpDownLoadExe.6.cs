@@ -434,7 +434,7 @@ public partial class UpDownLoadExe : IDisposable
                 {
                     if (this.xUpDnMode == 1)
                     {
-                        this.ChangeModeNo(c, 8, 0);
+                        this.ChangeModeNo(c, 7, 0);
                         return 0;
                     }
                     this.ChangeModeNo(c, -1, 0);
@@ -587,7 +587,7 @@ public partial class UpDownLoadExe : IDisposable
                     break;
                 }
                 startIndex = str.IndexOf("class=\"CssTdLJ\">", startIndex + 1);
-                if (startIndex < 0)
+                if (startIndex < 0 || str.IndexOf("<", startIndex + 0x10) < 0)
                 {
                     if (this.timeout_timer[c] == 0)
                     {
