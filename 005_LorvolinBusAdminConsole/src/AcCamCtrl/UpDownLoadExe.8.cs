@@ -254,6 +254,39 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						// and '<' at 120 give i = 116 and a 4-character value.
 						x = s.IndexOf("<", i);
 
+						if (x < 0)
+						{
+							SaCamStdafx2.ssFileWrite(c, this.mode[c] + ".  > " + s);
+
+							if (this.timeout_timer[c] == 0)
+							{
+								SaCamStdafx2.ssFileWrite(c, this.mode[c] + ".  > d_GET_cgi_cam_evr ⑭ エラー ");
+
+								SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(7004, 5025);
+
+								Stop_Thrd(c);
+
+								ChangeModeNo(c, 8, 0);
+
+							}
+							else
+							{
+								SaCamStdafx2.ssFileWrite(c, this.mode[c] + ".  > d_GET_cgi_cam_evr ⑮ エラー ");
+
+								this.retry[c]++;
+
+								Stop_Thrd(c);
+
+								ChangeModeNo(c, 7, 2);
+
+								this.retry_tim[c] = 2;
+
+							}//if
+
+							break;
+
+						}//if
+
 						x -= i;
 
 						s = s.Substring(i, x);
