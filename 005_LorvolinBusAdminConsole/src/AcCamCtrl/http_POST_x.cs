@@ -88,6 +88,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			if (!cHttp.IsSuccess(net_err))
 			{
 				exe_code = code_n6;
+				end_code = code_err_ok;
 				if (f_Lock)
 				{
 					f_Lock = false;
