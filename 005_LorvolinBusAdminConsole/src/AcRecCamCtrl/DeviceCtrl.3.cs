@@ -203,6 +203,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 				{
 					TargetDeviceInfo target = targetDevInfoCollection[i];
 					String filePath = string.Empty;
+					targetFirmFile = null;
 					// Cameras and mirror devices both take their firmware from the camera table,
 					// indexed by model number.
 					if (targetDevInfoCollection[x].DevType == (int)SystemAdmin.eSaDeviceKinds.DevCamera)
@@ -229,6 +230,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 						{
 							if (false == File.Exists(filePath))
 							{
+								target.Result = 328012709;
 								x++;
 								continue;
 							}
@@ -410,6 +412,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 				// This counter tracks asynchronous recorder and camera uploads that are still
 				// pending, and the wait loop below polls it.
 				m_RequestAsyncCnt = 0;
+				List<Thread> upThreadlist = new List<Thread>();
 
 				try
 				{
@@ -429,7 +432,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 					TargetDeviceInfo target = null;
 					Object[] para = null;
 					Thread thread = null;
-					List<Thread> upThreadlist = new List<Thread>();
 					List<TargetDeviceInfo> recDevList = new List<TargetDeviceInfo>();
 					List<TargetDeviceInfo> camDevList = new List<TargetDeviceInfo>();
 
@@ -649,9 +651,11 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 				}
 				catch (Exception e)
 				{
-					// After an exception, retCode keeps whatever value it had before the exception
-					// was thrown.
+					// After an exception, the threads already started are waited for and the
+					// batch-failure code is returned.
 					SharedInstance.AppLog.Write(e.ToString());
+					foreach (Thread t in upThreadlist) { t.Join(); }
+					retCode = 328078218;
 				}
 
 				return retCode;
