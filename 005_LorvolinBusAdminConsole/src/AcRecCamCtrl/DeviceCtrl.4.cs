@@ -824,14 +824,17 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
                 // Called while the RequestAsync lock is held, so the client callback must not wait
                 // on another thread that takes this lock.
                 m_delegateCallbackChangedExecuteState(deviceInfo);
-                // Skipped if the callback throws, in which case the catch only logs the exception
-                // and the lock is not released here.
-                Lock(LockKids.RequestAsync, false);
+                // The lock is released in the finally block, even if the callback throws and the
+                // catch logs the exception.
             }
             catch (System.Exception ex)
             {
                 exceptionThread = ex;
                 SharedInstance.AppLog.Write(exceptionThread.ToString());
+            }
+            finally
+            {
+                Lock(LockKids.RequestAsync, false);
             }
         }
 
