@@ -152,6 +152,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 					throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5007, nRet));
 				}
 
+				cFtp.Disconnect();
 				// When the port is kept open, the caller receives the UID and becomes responsible
 				// for closing the FTP port and logging out.
 				if (!bKeepOpenFtpPort)
@@ -261,10 +262,11 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				WebResult result = cHttp.HttpPost("/cgi-bin/facebinimport.cgi", new ReadOnlyCollection<HttpContent>(contents), ProtocolHttp.ResponseTypes.Binary);
 				if (!cHttp.IsSuccess(result.StatusCode))
 				{
+					Logout(IPv4Addr, httpPortNo, strSessionUID);
 					throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(6024, result.StatusCode));
 				}
 				// The setup file and the member credentials are left untouched on this path.
-				Logout(IPv4Addr, m_nHttpPortNo, strSessionUID);
+				Logout(IPv4Addr, httpPortNo, strSessionUID);
 			}
 			else
 			{
@@ -299,6 +301,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 					// On a merge failure the temporary file is deleted and the merge error is
 					// returned.
 					RemoveFile(strTempFile);
+					ClosePort(DeviceCtrl.UriSchemes.Ftp, base.CreateHttpCtrl(), strUID);
+					Logout(IPv4Addr, m_nHttpPortNo, strUID);
 					return DeviceCtrl.MakeDllRetCode(6007, nRet);
 				}
 				nRet = UploadProperties(iPAddr, strUID, strTempFile, true);
