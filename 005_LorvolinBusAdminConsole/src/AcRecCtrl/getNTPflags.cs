@@ -27,8 +27,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 		private int	end_code;			// END制御コード 1:end
 
 		/// <summary>
-		/// Never set to -1 in the shown code, so after a failed probe it keeps its earlier value, 0
-		/// on a new object.
+		/// Set to -1 before each probe and to 0 once the server answers, so a failed probe
+		/// reads -1.
 		/// </summary>
 		private int	flags;         // NTPサーバとの通信結果 0:成功 -1:失敗
 
@@ -76,6 +76,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				return;
 			}
             //ｺﾝﾄﾛｰﾙ本体をｽﾄｰﾙさせ、NTPポーリングスレッドを開始させる
+			flags=-1;
 			loopctr=0;
 			do{
 				// Two tries at 250 ms each, so the server gets about 500 ms to answer before the
