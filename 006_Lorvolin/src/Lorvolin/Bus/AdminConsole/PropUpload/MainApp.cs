@@ -170,6 +170,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
             Mutex m = new Mutex(false, "LORVOLIN_DEVICE_UPLOAD_MAIN");
 
             int nRet;
+            bool bWordsLoaded = false;
             MainApp clsStart = new MainApp();
             try
             {
@@ -232,6 +233,8 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
                 {
                     throw new AcCommon.AdminConsoleException(AcCommon.AdminConsoleException.ERR_PropUpload_ReadingWordFileFailed);
                 }
+
+                bWordsLoaded = true;
 
                 // 2重起動のCheck
                 if (!m.WaitOne(0, false))
@@ -315,7 +318,14 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
                 }
                 else if (AcCommon.AdminConsoleException.ERR_PropUpload_XmlOpenFailed == err.ErrorCode)
                 {
-                    MessageBox.Show(WordCtrl.GetWord((int)eWordIDs.ErrXmlOpen), WordCtrl.GetWord((int)eWordIDs.ErrBootTitle), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    if (!bWordsLoaded)
+                    {
+                        MessageBox.Show("Could not open the setup file.");
+                    }
+                    else
+                    {
+                        MessageBox.Show(WordCtrl.GetWord((int)eWordIDs.ErrXmlOpen), WordCtrl.GetWord((int)eWordIDs.ErrBootTitle), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
                 }
                 else if (AcCommon.AdminConsoleException.ERR_PropUpload_WorkDirMakeFailed == err.ErrorCode)
                 {
