@@ -407,6 +407,7 @@ namespace Lorvolin.Bus.AdminConsole.PropUpload
 			this.cmbCategory.Add((int)eCategory.Recorder, AcForms.CmnForm.GetWord((int)eWordID.CategoryRecorder));
 			this.cmbCategory.Add((int)eCategory.FaceData, AcForms.CmnForm.GetWord((int)eWordID.CategoryFaceData));
 			this.cmbCategory.Add((int)eCategory.Camera, AcForms.CmnForm.GetWord((int)eWordID.CategoryCamera));
+			this.cmbCategory.Add((int)eCategory.CameraLanguage, AcForms.CmnForm.GetWord((int)eWordID.CategoryCameraLanguage));
 			this.cmbCategory.Add((int)eCategory.Encoder, AcForms.CmnForm.GetWord((int)eWordID.CategoryEncoder));
 			this.cmbCategory.Add((int)eCategory.EncoderControl, AcForms.CmnForm.GetWord((int)eWordID.CategoryEncoderControl));
 			this.cmbCategory.Add((int)eCategory.Decoder, AcForms.CmnForm.GetWord((int)eWordID.CategoryDecoder));
