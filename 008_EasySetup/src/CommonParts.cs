@@ -649,6 +649,7 @@ namespace EasySetup
                 string logStr = "Error : Upload to camera." + ex.ToString();
                 AcCommon.SharedInstance.AppLog.Write(logStr);
                 System.Diagnostics.Trace.WriteLine(logStr);
+                return false;
             }
 
             return true;
@@ -770,6 +771,7 @@ namespace EasySetup
                 string logStr = "Error : Upload to recorder." + ex.ToString();
                 AcCommon.SharedInstance.AppLog.Write(logStr);
                 System.Diagnostics.Trace.WriteLine(logStr);
+                return false;
             }
 
             return true;
@@ -812,6 +814,7 @@ namespace EasySetup
                 string logStr = "Error : Upload to recorder." + ex.ToString();
                 AcCommon.SharedInstance.AppLog.Write(logStr);
                 System.Diagnostics.Trace.WriteLine(logStr);
+                return false;
             }
 
             return true;
@@ -852,13 +855,17 @@ namespace EasySetup
                         // both arrays must have the same length. A return of 0 or 1 both count as
                         // success here, 1 meaning the change needs a restart to take effect.
                         result = (uint)mo.InvokeMethod("EnableStatic", vA1);
+                        if (result != 0 && result != 1)
+                        {
+                            break;
+                        }
 
                         //デフォルトゲートウェイを変更
                         string[] strA1 = { defaultGateWay };
                         short[] bA1 = { 1 };
                         object[] vA2 = { strA1, bA1 };
-                        // This overwrites the EnableStatic result, so the value returned and
-                        // logged reflects only the gateway call. The metric array has one entry
+                        // Reached only when EnableStatic succeeded, so the value returned and
+                        // logged then reflects the gateway call. The metric array has one entry
                         // per gateway, so it must stay the same length as strA1.
                         result = (uint)mo.InvokeMethod("SetGateways", vA2);
                         break;
