@@ -527,7 +527,10 @@ namespace EasySetup
 
                             // スイッチから受信したMACと、端末が持っているMACを比較
                             unknownListBuff.Add(switchListFromMacListInfo);
-                            m_listUnknownItems.Add(switchListFromMacListInfo);
+                            lock (m_listUnknownItems)
+                            {
+                                m_listUnknownItems.Add(switchListFromMacListInfo);
+                            }
                         }
                     }
                 }
