@@ -124,9 +124,6 @@ namespace EasySetup
                                 }
                             }
                         }
-                        // This break ends the outer loop after the first recorder, so only that
-                        // recorder's port is looked up.
-                        break;
                     }
                 }
             }
@@ -476,7 +473,7 @@ namespace EasySetup
                                     if (CurrPort > EsBlankPort)
                                     {
                                         mergeCamInfo.PortNo = CurrPort - 1;
-                                        if (!IsDefaultCameraTitle(mergeCamInfo, mergeCamInfo.PortNo))
+                                        if (IsDefaultCameraTitle(mergeCamInfo, CurrPort))
                                         {
                                             SetDefaultCameraTitle(mergeCamInfo, mergeCamInfo.PortNo);
                                         }
