@@ -275,6 +275,8 @@ namespace EasySetup
                         Invoke(new delegateInvokeSetbtnEnabled(pButtonReloadEnabled), true);
                         // 戻るボタン有効
                         Invoke(new delegateInvokeSetbtnEnabled(pButtonBackEnabled), true);
+                        // 先へ進むボタン有効
+                        Invoke(new delegateInvokeSetbtnEnabled(pButtonForwordEnabled), true);
                         break;
                     case (int)DATA_ENUM.SCREEN3:    // STEP３
                         // エラ－メッセ－ジ変更
@@ -1770,10 +1772,9 @@ namespace EasySetup
             }
             catch (Exception e)
             {
-                // Logged and rethrown on a worker thread, after the finally block has hidden the
+                // Logged only, since this runs on a worker thread; the finally block hides the
                 // progress form.
                 SharedInstance.AppLog.Write(e.ToString());
-                throw new AdminConsoleException(33);
             }
             finally
             {
@@ -2210,11 +2211,14 @@ namespace EasySetup
                             return;
                         }
 
-                        // [Step3]の画面に切り替えるためにStep2を画面から消す
-                        Controls.Remove(step2);
                         // This runs on the UI thread, so the window does not repaint until the
                         // recorder and camera tables are built.
-                        prvtCreateTableAndRegistChannel();
+                        if (!prvtCreateTableAndRegistChannel())
+                        {
+                            return;
+                        }
+                        // [Step3]の画面に切り替えるためにStep2を画面から消す
+                        Controls.Remove(step2);
                         // [Step3]の画面に切り替えるために「Step3:録画設定」を画面に表示する
                         showStep3Screen();
 
