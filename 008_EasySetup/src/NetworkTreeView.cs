@@ -452,6 +452,7 @@ namespace EasySetup
                 {
                     this.m_ItemHeight = imageHeight;
                     imgList = new ImageList();
+                    imgList.ImageSize = new Size(imageWidth, imageHeight);
                     lock (this.m_deviceImageHash)
                     {
                         imgList.Images.Add((Image)m_deviceImageHash[node]);
