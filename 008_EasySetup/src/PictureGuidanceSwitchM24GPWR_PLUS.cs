@@ -46,7 +46,7 @@ namespace EasySetup
         protected override Bitmap GetDevicePictureMNO(int newModelNo)
         {
             // The newModelNo argument is ignored; this always returns this one resource.
-            return (ESProperty.Resources.GuidanceStructureM24PWR);
+            return (ESProperty.Resources.GuidanceStructureM24GPWR_plus);
         }
 
         #endregion
