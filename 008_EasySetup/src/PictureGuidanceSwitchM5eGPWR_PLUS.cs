@@ -31,7 +31,7 @@ namespace EasySetup
         /// <returns>ハブ画像</returns>
         protected override Bitmap GetDevicePictureMNO(int newModelNo)
         {
-            return Properties.Resources.GuidanceStructureM5ePWR;
+            return Properties.Resources.GuidanceStructureM5eGPWR_;
         }
 
         #region コンポーネントの初期化
