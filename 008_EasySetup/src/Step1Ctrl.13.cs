@@ -303,10 +303,10 @@ namespace EasySetup
             Size tSize = TextRenderer.MeasureText(this.Text, this.Font);
 
             // This rectangle is filled with BackColor to cover the text the base class drew. It is
-            // inset by 10 on the left and shrunk by 30 in width and 20 in height. For example,
-            // with Width 100, a text width of 60 and Font.Height 12, it starts at x=30 with width
-            // 30 and height -8. A negative height like that means little or nothing gets filled.
-            Rectangle r = new Rectangle(((this.Width - tSize.Width) / 2) + 10, ((this.Height / 2) - (this.Font.Height / 2)+1), tSize.Width-30, this.Font.Height-20);
+            // inset by 10 on the left and shrunk by 30 in width, and is as tall as the font. For
+            // example, with Width 100, a text width of 60 and Font.Height 12, it starts at x=30
+            // with width 30 and height 12.
+            Rectangle r = new Rectangle(((this.Width - tSize.Width) / 2) + 10, ((this.Height / 2) - (this.Font.Height / 2)+1), tSize.Width-30, this.Font.Height);
             Region rg = new Region(r);
             e.Graphics.FillRegion(new SolidBrush(this.BackColor), rg);
             // x stays 0 for the Left alignments, because their X position comes from Margin.Left
