@@ -906,7 +906,7 @@ Diag.Trace.WriteLine("【DEBUG】スイッチのフラッシュ書き込み");
 					result = pubCreateInstanceOfMNO(SwitchInfo, ref isFirstConnect, ref mnoCtrl, ref mnoProperty);
 
 					//MNOインスタンス生成以上
-					if (result != (int)AcRCC.DeviceCtrl.ErrorCode.Success)
+					if (result != (int)AcRCC.DeviceCtrl.ErrorCode.Success && result != 25)
 					{
 						return false;
 					}
@@ -919,6 +919,13 @@ Diag.Trace.WriteLine("【DEBUG】スイッチのフラッシュ書き込み");
                         logMessage = AcCoShLg.WordingCtrl.GetWord(4014);
                         EasySetupMain.mainWindow.SetProgressMsgText(logMessage);
 						if (!prvtChangeSwitchIPAddress(SwitchInfo))
+						{
+							return false;
+						}
+
+						//MNOインスタンス生成：新しいIPアドレスで生成し直す
+						result = pubCreateInstanceOfMNO(SwitchInfo, ref isFirstConnect, ref mnoCtrl, ref mnoProperty);
+						if (result != (int)AcRCC.DeviceCtrl.ErrorCode.Success)
 						{
 							return false;
 						}
