@@ -180,9 +180,9 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(ex.ToString());
                 Trace.WriteLine(ex.ToString());
-                // Exceptions are rethrown on this worker thread, not caught by the UI. The finally
-                // still closes the progress dialog first.
-                throw new AdminConsoleException(INT_ERRORCODE_REPETITION_IP_CAMERA);
+                // Exceptions are reported to the screen from this worker thread, not rethrown. The finally
+                // still closes the progress dialog.
+                psetStep1errormessageToScreen(INT_ERRORCODE_REPETITION_IP_CAMERA);
             }
             finally
             {
@@ -452,7 +452,7 @@ namespace EasySetup
             {
                 SharedInstance.AppLog.Write(ex.ToString());
                 Trace.WriteLine(ex.ToString());
-                throw new AdminConsoleException(INT_ERRORCODE_REPETITION_IP_CAMERA);
+                psetStep1errormessageToScreen(INT_ERRORCODE_REPETITION_IP_CAMERA);
             }
             finally
             {
