@@ -423,7 +423,12 @@ namespace EasySetup
                 lock (vwSwitchTree)
                 {
                     //カメラ
-                    foreach (TreeNode macNode in vwSwitchTree.Nodes)
+                    List<TreeNode> removeNodes = new List<TreeNode>();
+                    foreach (TreeNode node in vwSwitchTree.Nodes)
+                    {
+                        removeNodes.Add(node);
+                    }
+                    foreach (TreeNode macNode in removeNodes)
                     {
                         vwSwitchTree.RemoveNode(macNode);
                     }
@@ -973,9 +978,9 @@ namespace EasySetup
                 }
                 else
                 {
-                    // This branch indexes ListSwitchInfo[0] with no count check. An empty list
-                    // throws here, and that surfaces as code 83.
-                    if (prvtCheckPCConnectPort(EasySetupMain.deviceManager.ListSwitchInfo[0], localNicInfo) != true)
+                    // As with cameras and recorders, with no switch detected the port test is
+                    // skipped.
+                    if (EasySetupMain.deviceManager.ListSwitchInfo.Count > 0 && prvtCheckPCConnectPort(EasySetupMain.deviceManager.ListSwitchInfo[0], localNicInfo) != true)
                     {
                         //自機情報クラスの検出状態が ポートエラー だった場合
                         localNicInfo.ProcState = DeviceStates.NG;
