@@ -578,7 +578,7 @@ namespace EasySetup
 		{
 			String fileName =  m_outDir + m_recorderFile;
 			List<MergeRecorderInfo> recList = new List<MergeRecorderInfo>();
-			// A single record is created before the loop and shared by all data lines.
+			// The first record is created before the loop. Each later CameraPort line starts a new one.
 			MergeRecorderInfo rec = new MergeRecorderInfo();
 			StreamReader reader = null;
 			errType = 0;
@@ -623,18 +623,25 @@ namespace EasySetup
 					{
 						// Column 0 of a recorder line is the port kind written by
 						// prvtOutputRecorderInfo, so every field sits one column later than in the
-						// camera file. Columns 1, 2, 6 and 16 to 19 repeat on both port lines, and
+						// camera file. Columns 1, 2, 4, 6 and 16 to 19 repeat on both port lines, and
 						// the last line read wins.
+						if (line_no > 1 && strValuePacket[0].Equals(m_CameraPort))
+						{
+							lock (recList)
+							{
+								recList.Add(rec);
+							}
+							rec = new MergeRecorderInfo();
+						}
 						rec.DevType						= int.Parse(strValuePacket[1]);
 						rec.ModelNo						= int.Parse(strValuePacket[2]);
+						rec.CameraCount					= int.Parse(strValuePacket[4]);
 						rec.PortNo						= int.Parse(strValuePacket[6]);
 						rec.ProcState					= int.Parse(strValuePacket[16]);
 						rec.IsFinishedInitProcess		= bool.Parse(strValuePacket[17]);
 						rec.IsInitialized				= bool.Parse(strValuePacket[18]);
-						// Every data line fills this same record, so the CameraPort line and the
-						// PCPort line together make up one recorder. With more than one recorder
-						// in the file, later lines overwrite earlier values and only one recorder
-						// is returned.
+						// A CameraPort line and the PCPort line after it together fill one
+						// record, and each recorder in the file gets its own record.
 						rec.IsNewFace					= bool.Parse(strValuePacket[19]);
 						//録画ポート
 						if (strValuePacket[0].Equals(m_CameraPort))
@@ -695,7 +702,7 @@ namespace EasySetup
 				}
 			}
 
-            // Sorted with SortRecorderList. With at most one entry, this makes no change.
+            // Sorted with SortRecorderList.
             SortRecorderList sortRec = new SortRecorderList();
             recList.Sort(sortRec);
 			return recList;
