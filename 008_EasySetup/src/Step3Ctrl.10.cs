@@ -650,6 +650,7 @@ namespace EasySetup
                 if (needHDDCapacity <= 0)
                 {
                     SharedInstance.AppLog.Write("Step3Ctrl.pjudgeSettingValueToPreservDayMaximum：容量不正：");
+                    _bSetting = false;  //ユーザ操作無効状態を解除する
                     return;
                 }
             }
@@ -775,6 +776,7 @@ namespace EasySetup
                 if (needHDDCapacity <= 0)
                 {
                     SharedInstance.AppLog.Write("Step3Ctrl.pjudgeSettingValueToPreservDayMaximum：容量不正：");
+                    _bSetting = false;  //ユーザ操作無効状態を解除する
                     return;
                 }
             }
