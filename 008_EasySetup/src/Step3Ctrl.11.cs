@@ -380,7 +380,7 @@ namespace EasySetup {
 								recinfo.stEveryTime2.iScheRecEndHour		= cboEndTimeHour2.SelectedIndex;
 								recinfo.stEveryTime2.iScheRecEndMinute	= cboEndTimeMinute2.SelectedIndex;
 								recinfo.stEveryTime2.iScheRecProgram		= 0;
-								if((cboEndTimeHour1.SelectedIndex != cboStartTimeHour2.SelectedIndex || cboEndTimeMinute1.SelectedIndex != cboStartTimeMinute2.SelectedIndex) && !(dbTempStartTime1 - dbTempEndTime2 > 0 && dbTempStartTime1 - dbTempEndTime2 < 0.25)){
+								if((cboEndTimeHour2.SelectedIndex != cboStartTimeHour1.SelectedIndex || cboEndTimeMinute2.SelectedIndex != cboStartTimeMinute1.SelectedIndex) && !(dbTempStartTime1 - dbTempEndTime2 > 0 && dbTempStartTime1 - dbTempEndTime2 < 0.25)){
 									//スケジュール録画3
 									recinfo.stEveryTime3.iScheRecStartHour	= cboEndTimeHour2.SelectedIndex;
 									recinfo.stEveryTime3.iScheRecStartMinute	= cboEndTimeMinute2.SelectedIndex;
@@ -422,7 +422,7 @@ namespace EasySetup {
 							}
 						}else{
 							//スケジュール録画2
-							if(cboStartTimeHour1.SelectedIndex == cboEndTimeHour1.SelectedIndex && cboStartTimeMinute1.SelectedIndex == cboEndTimeMinute1.SelectedIndex){
+							if(cboStartTimeHour2.SelectedIndex == cboEndTimeHour2.SelectedIndex && cboStartTimeMinute2.SelectedIndex == cboEndTimeMinute2.SelectedIndex){
 								if((cboEndTimeHour1.SelectedIndex != cboStartTimeHour2.SelectedIndex || cboEndTimeMinute1.SelectedIndex != cboStartTimeMinute2.SelectedIndex) && !(dbTempStartTime1 - dbTempEndTime2 > 0 && dbTempStartTime1 - dbTempEndTime2 < 0.25)){
 									//スケジュール録画1
 									recinfo.stEveryTime1.iScheRecStartHour	= cboEndTimeHour2.SelectedIndex;
@@ -466,7 +466,7 @@ namespace EasySetup {
 								recinfo.stEveryTime1.iScheRecEndHour		= cboEndTimeHour2.SelectedIndex;
 								recinfo.stEveryTime1.iScheRecEndMinute	= cboEndTimeMinute2.SelectedIndex;
 								recinfo.stEveryTime1.iScheRecProgram		= 0;
-								if((cboEndTimeHour1.SelectedIndex != cboStartTimeHour2.SelectedIndex || cboEndTimeMinute1.SelectedIndex != cboStartTimeMinute2.SelectedIndex) && !(dbTempStartTime1 - dbTempEndTime2 > 0 && dbTempStartTime1 - dbTempEndTime2 < 0.25)){
+								if((cboEndTimeHour2.SelectedIndex != cboStartTimeHour1.SelectedIndex || cboEndTimeMinute2.SelectedIndex != cboStartTimeMinute1.SelectedIndex) && !(dbTempStartTime1 - dbTempEndTime2 > 0 && dbTempStartTime1 - dbTempEndTime2 < 0.25)){
 									//スケジュール録画2
 									recinfo.stEveryTime2.iScheRecStartHour	= cboEndTimeHour2.SelectedIndex;
 									recinfo.stEveryTime2.iScheRecStartMinute	= cboEndTimeMinute2.SelectedIndex;
@@ -847,7 +847,7 @@ namespace EasySetup {
 								recinfo.stEveryTime2.iScheRecEndHour		= cboEndTimeHour2.SelectedIndex;
 								recinfo.stEveryTime2.iScheRecEndMinute	= cboEndTimeMinute2.SelectedIndex;
 								recinfo.stEveryTime2.iScheRecProgram		= 0;
-								if((cboEndTimeHour1.SelectedIndex != cboStartTimeHour2.SelectedIndex || cboEndTimeMinute1.SelectedIndex != cboStartTimeMinute2.SelectedIndex) && !(dbTempStartTime_1 - dbTempEndTime_2 > 0 && dbTempStartTime_1 - dbTempEndTime_2 < 0.25)){
+								if((cboEndTimeHour2.SelectedIndex != cboStartTimeHour1.SelectedIndex || cboEndTimeMinute2.SelectedIndex != cboStartTimeMinute1.SelectedIndex) && !(dbTempStartTime_1 - dbTempEndTime_2 > 0 && dbTempStartTime_1 - dbTempEndTime_2 < 0.25)){
 									//スケジュール録画3
 									recinfo.stEveryTime3.iScheRecStartHour	= cboEndTimeHour2.SelectedIndex;
 									recinfo.stEveryTime3.iScheRecStartMinute	= cboEndTimeMinute2.SelectedIndex;
@@ -889,7 +889,7 @@ namespace EasySetup {
 							}
 						}else{
 							//スケジュール録画2
-							if(cboStartTimeHour1.SelectedIndex == cboEndTimeHour1.SelectedIndex && cboStartTimeMinute1.SelectedIndex == cboEndTimeMinute1.SelectedIndex){
+							if(cboStartTimeHour2.SelectedIndex == cboEndTimeHour2.SelectedIndex && cboStartTimeMinute2.SelectedIndex == cboEndTimeMinute2.SelectedIndex){
 								if((cboEndTimeHour1.SelectedIndex != cboStartTimeHour2.SelectedIndex || cboEndTimeMinute1.SelectedIndex != cboStartTimeMinute2.SelectedIndex) && !(dbTempStartTime_1 - dbTempEndTime_2 > 0 && dbTempStartTime_1 - dbTempEndTime_2 < 0.25)){
 									//スケジュール録画1
 									recinfo.stEveryTime1.iScheRecStartHour	= cboEndTimeHour2.SelectedIndex;
@@ -935,7 +935,7 @@ namespace EasySetup {
 								recinfo.stEveryTime1.iScheRecEndHour		= cboEndTimeHour2.SelectedIndex;
 								recinfo.stEveryTime1.iScheRecEndMinute	= cboEndTimeMinute2.SelectedIndex;
 								recinfo.stEveryTime1.iScheRecProgram		= 0;
-								if((cboEndTimeHour1.SelectedIndex != cboStartTimeHour2.SelectedIndex || cboEndTimeMinute1.SelectedIndex != cboStartTimeMinute2.SelectedIndex) && !(dbTempStartTime_1 - dbTempEndTime_2 > 0 && dbTempStartTime_1 - dbTempEndTime_2 < 0.25)){
+								if((cboEndTimeHour2.SelectedIndex != cboStartTimeHour1.SelectedIndex || cboEndTimeMinute2.SelectedIndex != cboStartTimeMinute1.SelectedIndex) && !(dbTempStartTime_1 - dbTempEndTime_2 > 0 && dbTempStartTime_1 - dbTempEndTime_2 < 0.25)){
 									//スケジュール録画2
 									recinfo.stEveryTime2.iScheRecStartHour	= cboEndTimeHour2.SelectedIndex;
 									recinfo.stEveryTime2.iScheRecStartMinute	= cboEndTimeMinute2.SelectedIndex;
