@@ -180,6 +180,7 @@ namespace EasySetup
             catch(Exception ex)
             {
                 Lorvolin.Bus.AdminConsole.AcCommon.SharedInstance.AppLog.Write(ex.ToString());
+                return false;
             }
             finally
             {
@@ -188,7 +189,7 @@ namespace EasySetup
                     writer.Close();
                 }
             }           
-            // The result is true even after a caught write failure, so callers cannot tell whether
+            // A caught write failure returns false from the catch, so callers can tell whether
             // the file was written.
             return true;
         }
@@ -230,6 +231,7 @@ namespace EasySetup
 
             string fileName = null;
             Step3SelectParam stSelectParam = new Step3SelectParam();
+            System.IO.StreamReader sr = null;
 
             errType = 0;
             // The struct's array field is null by default and must be allocated before the loop
@@ -274,7 +276,7 @@ namespace EasySetup
 
                 // Reads the header line, then every data row. If there are several data rows, the
                 // last one wins.
-                System.IO.StreamReader sr = new System.IO.StreamReader(fileName, System.Text.Encoding.Unicode);
+                sr = new System.IO.StreamReader(fileName, System.Text.Encoding.Unicode);
                 string str = sr.ReadLine();
                 int lineCount = 0;
                 string[] element;
@@ -338,6 +340,13 @@ namespace EasySetup
             {
                 Lorvolin.Bus.AdminConsole.AcCommon.SharedInstance.AppLog.Write(ex.ToString());
                 bSetflag = false;
+            }
+            finally
+            {
+                if (null != sr)
+                {
+                    sr.Close();
+                }
             }
             return stSelectParam;
         }
