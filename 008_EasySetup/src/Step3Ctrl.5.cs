@@ -170,13 +170,11 @@ namespace EasySetup
                     this.pnlTime1,this.pnlTime2,this.pnlTime3,this.pnlTime4,this.pnlTime5
                 };
 
-            // This array has 67 slots, unlike the 64-slot label arrays above, so any per-channel
-            // index must be checked against this array's own layout rather than assumed to line up
-            // with the label arrays.
-            this.cbocboResolutions = new ComboBox[67]
+            // This array has 64 slots, the same layout as the label arrays above, so one
+            // per-channel index lines up with the label arrays.
+            this.cbocboResolutions = new ComboBox[64]
                 {
                     this.cboResolution1, this.cboResolution2, this.cboResolution3,
-                    this.cboResolution4, this.cboResolution5, this.cboResolution6,
                     this.cboResolution4, this.cboResolution5, this.cboResolution6,
                     this.cboResolution7, this.cboResolution8, this.cboResolution9,
                     this.cboResolution10, this.cboResolution11, this.cboResolution12,
