@@ -185,9 +185,8 @@ namespace Lorvolin.Bus.AdminConsole.PropDownload
                 }
                 else if ((int)eRET.ErrXmlOpen == exp.ErrorCode)
                 {
-                    MessageBox.Show(WordCtrl.GetWord((int)eWordIDs.ErrXmlOpen),
-                        WordCtrl.GetWord((int)eWordIDs.ErrBootTitle),
-                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    // The text is fixed English because the config file loads before the word texts.
+                    MessageBox.Show("Could not open the configuration file.");
                 }
                 else if ((int)eRET.ErrSystem == exp.ErrorCode)
                 {
