@@ -532,7 +532,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                         throw new AdminConsoleException(-1, m_controls[alarmIndex].TxtPreset);
                     }
                     //　録画
-                    e = PropRec.CheckValue( (int)SetProperty.RecHD600.PropId.RecAlarmCam,
+                    e = PropRec.CheckValue( (int)SetProperty.RecHD600.PropId.RecAlarmRecCam,
                             m_controls[alarmIndex].ComboRecCam.GetInternalVal());
                     if (e != 0)
                     {
