@@ -249,7 +249,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     }
 
                     // 録画カメラ入力チェック
-                    errCode = PropRec.CheckValue(87, m_controls[index].ComboRecCam.GetInternalVal());
+                    errCode = PropRec.CheckValue(88, m_controls[index].ComboRecCam.GetInternalVal());
                     if (errCode != 0)
                     {
                         throw new AdminConsoleException(errCode, m_controls[index].ComboRecCam);
