@@ -359,6 +359,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				// Erase only clears the slot; the list is rebuilt from the record afterwards, so
 				// the view and the record stay in step.
 				MainApp.PropRec.Erase(40, index);
+				MainApp.PropRec.IsChanged = true;
 			}
 
 			// 一覧更新
@@ -745,7 +746,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			// SaveProperties runs, so the adjust-hour options rebuilt below can be read in the new
 			// format. SaveProperties then compares against this value, so a format change made
 			// only through the radios is stored here rather than by the later comparison.
-			MainApp.PropRec.SetValue(21, time);
+			int timeOld = 0;
+			MainApp.PropRec.GetValue(21, ref timeOld);
+			if (time != timeOld)
+			{
+				MainApp.PropRec.SetValue(21, time);
+				MainApp.PropRec.IsChanged = true;
+			}
 			// The handler can fire before Load has filled the combo; with no items there is
 			// nothing to rebuild, and rebuilding early would put items in ahead of Load's own
 			// fill.
