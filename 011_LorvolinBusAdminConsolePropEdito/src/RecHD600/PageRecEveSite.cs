@@ -339,6 +339,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     alarmProp.GetValue((int)ConstRec.WordId.TRM_PORT_NO, i, j, ref strVal);
                     MainApp.PropRec.SetValue((int)ConstRec.WordId.TRM_PORT_NO, i, j, strVal);
                 }
+
+                // 録画カメラ・プリセット
+                for (int j = 0; j < m_almSetting.Length; j++)
+                {
+                    alarmProp.GetValue((int)SetProperty.RecHD600.PropId.RecAlarmRecCam, i, j, ref value);
+                    MainApp.PropRec.SetValue((int)SetProperty.RecHD600.PropId.RecAlarmRecCam, i, j, value);
+
+                    alarmProp.GetValue((int)SetProperty.RecHD600.PropId.RecAlarmPreset, i, j, ref strVal);
+                    MainApp.PropRec.SetValue((int)SetProperty.RecHD600.PropId.RecAlarmPreset, i, j, strVal);
+                }
                 this.UpdateViewStyle(i);
             }
         }
