@@ -256,7 +256,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600 {
                         MainApp.PropRec.SetValue(84, row, col, string.Empty);
                     }
                     // プリセット
-                    MainApp.PropRec.SetValue(84, row, row, m_almSetting[row].TxtPreset.Text);
+                    int dstCol = m_almSetting[row].ComboRecCam.GetInternalVal() - 1;
+                    MainApp.PropRec.SetValue(84, row, (dstCol >= 0) ? dstCol : row, m_almSetting[row].TxtPreset.Text);
                 }
             }
             return true;
