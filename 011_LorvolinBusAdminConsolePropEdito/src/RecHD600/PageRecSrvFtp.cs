@@ -140,6 +140,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 return false;
             }
 
+            if (radioSecond.Checked)
+                ret = MainApp.PropRec.CheckValue((int)MainApp.PropType.REC_FTP_SEND_INTERVAL_UNIT, (int)MainApp.PropRecFtp.SEND_INTERVAL_UNIT.SECOND);
+            else
+                ret = MainApp.PropRec.CheckValue((int)MainApp.PropType.REC_FTP_SEND_INTERVAL_UNIT, (int)MainApp.PropRecFtp.SEND_INTERVAL_UNIT.MINUTE);
+            if (ret != 0)
+            {
+                CommonControl.Error(this, this.radioSecond, ret);
+                return false;
+            }
+
             ret = MainApp.PropRec.CheckValue((int)MainApp.PropType.REC_FTP_ALM_DIRECTORY,
                 this.txtSrvDirAlm.Text);
             if (ret != 0)
@@ -240,6 +250,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             if (radioVal != tmpInt)
             {
                 MainApp.PropRec.SetValue((int)MainApp.PropType.REC_FTP_MODE, radioVal);
+                MainApp.PropRec.IsChanged = true;
+            }
+
+            if (radioSecond.Checked)
+                radioVal = (int)MainApp.PropRecFtp.SEND_INTERVAL_UNIT.SECOND;
+            else
+                radioVal = (int)MainApp.PropRecFtp.SEND_INTERVAL_UNIT.MINUTE;
+            MainApp.PropRec.GetValue((int)MainApp.PropType.REC_FTP_SEND_INTERVAL_UNIT, ref tmpInt);
+            if (radioVal != tmpInt)
+            {
+                MainApp.PropRec.SetValue((int)MainApp.PropType.REC_FTP_SEND_INTERVAL_UNIT, radioVal);
                 MainApp.PropRec.IsChanged = true;
             }
 
