@@ -237,6 +237,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 MainApp.PropRec.SetValue(PropDb.SrvMailWarning, idxbase, srvMailFormDlg.MailWarning);
                 MainApp.PropRec.SetValue(PropDb.SrvMailAlarm, idxbase, srvMailFormDlg.MailAlm);
                 MainApp.PropRec.SetValue(PropDb.SrvMail, idxbase, srvMailFormDlg.ToAddress);
+                MainApp.PropRec.IsChanged = true;
             }
             DispToAdrList();
             // Same as after an edit: pick out the new row by its record index after the rebuild.
@@ -352,6 +353,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 int idxRecord = (int)lstItem.Tag;
 
                 MainApp.PropRec.Erase(PropDb.SrvMailArray, idxRecord);
+                MainApp.PropRec.IsChanged = true;
             }
 
             DispToAdrList();
