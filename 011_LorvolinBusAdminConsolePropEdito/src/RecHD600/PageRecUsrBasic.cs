@@ -109,9 +109,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			string sValue = string.Empty;
 			CommonForm.AddComboBoxItemsForStringArry(329, comboAutoLoginUser);
 			MainApp.PropRec.GetValue(329, ref sValue);
-			// FindString matches the start of an item from index 0 and returns -1 when nothing
-			// matches, which leaves the combo with no selection.
-			comboAutoLoginUser.SelectedIndex = comboAutoLoginUser.FindString(sValue, 0);
+			// FindStringExact matches a whole item from the start of the list and returns -1 when
+			// nothing matches, which leaves the combo with no selection.
+			comboAutoLoginUser.SelectedIndex = comboAutoLoginUser.FindStringExact(sValue);
 
 
 			// オートログイン ( On/Off )
@@ -139,7 +139,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			sValue = string.Empty;
 			CommonForm.AddComboBoxItemsForStringArry(333, comboPSDuser);
 			MainApp.PropRec.GetValue(333, ref sValue);
-			comboPSDuser.SelectedIndex = comboPSDuser.FindString(sValue, 0);
+			comboPSDuser.SelectedIndex = comboPSDuser.FindStringExact(sValue);
 
 
 		}
@@ -227,14 +227,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			string sValue = string.Empty;
 			CommonForm.AddComboBoxItemsForStringArry(329, comboAutoLoginUser);
 			MainApp.PropRec.GetValue(329, ref sValue);
-			comboAutoLoginUser.SelectedIndex = comboAutoLoginUser.FindString(sValue, 0);
+			comboAutoLoginUser.SelectedIndex = comboAutoLoginUser.FindStringExact(sValue);
 
 
 			// PSD運用
 			sValue = string.Empty;
 			CommonForm.AddComboBoxItemsForStringArry(333, comboPSDuser);
 			MainApp.PropRec.GetValue(333, ref sValue);
-			comboPSDuser.SelectedIndex = comboPSDuser.FindString(sValue, 0);
+			comboPSDuser.SelectedIndex = comboPSDuser.FindStringExact(sValue);
 
 		}
 
