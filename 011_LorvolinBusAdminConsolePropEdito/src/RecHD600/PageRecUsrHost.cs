@@ -351,7 +351,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             {
                 if (GetIndex.Selected)
                 {
-                    SelectedItemsHostNo[SelectedItemsCount] = GetIndex.Index;
+                    SelectedItemsHostNo[SelectedItemsCount] = (int)GetIndex.Tag;
                     SelectedItemsCount++;
                 }
             }
@@ -364,7 +364,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 int No1 = No;
                 // DeleteLine grows by one per removed entry, which shrinks the range of occupied
                 // slots left to shift.
-                while (No < lstVwSetHost.Items.Count - DeleteLine)
+                while (No < (int)lstVwSetHost.Items[lstVwSetHost.Items.Count - 1].Tag + 1 - DeleteLine)
                 {
                     No = No1 + 1;
                     // Stop at the slot count so no read goes past the last slot.
@@ -381,6 +381,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     MainApp.PropRec.GetValue(FC_HOSTPRIORITY, No, ref nPriority);
                     int nMonEnable = 0;
                     MainApp.PropRec.GetValue(FC_HOSTMONENABLE, No, ref nMonEnable);
+                    bool bEnable = false;
+                    MainApp.PropRec.GetValue(FC_HOSTENABLE, No, ref bEnable);
 
                     // Each pass copies the next slot's fields, including every camera part, down
                     // one place. This closes the gap left by the deleted entry.
@@ -388,6 +390,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     MainApp.PropRec.SetValue(FC_HOSTLEVEL, No1, nLevel);
                     MainApp.PropRec.SetValue(FC_HOSTPRIORITY, No1, nPriority);
                     MainApp.PropRec.SetValue(FC_HOSTMONENABLE, No1, nMonEnable);
+                    MainApp.PropRec.SetValue(FC_HOSTENABLE, No1, bEnable);
 
                     for (int j = 0; j < m_nMaxCamPart; j++)
                     {
