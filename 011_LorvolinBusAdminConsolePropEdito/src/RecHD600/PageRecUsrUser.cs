@@ -147,6 +147,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				int nWkMonitor = 0;
 				MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_MONITOR, out nWkMonitor);
 				dlg.StartMonitor = (UsrAdminForm.ListRadioRowNum)nWkMonitor;
+				// カメラ操作権取得
+				for (int j = 0; j < m_nMaxCamTblCnt; j++)
+				{
+					MainApp.PropRec.GetValue((int)RecCtrl.PropAprm.AU_USER_CAMERA, j, out nPriorityTmp[j]);
+					dlg.CamPart[j] = (UsrAdminForm.ListRadioRowNum)nPriorityTmp[j];
+				}
 
 				if (DialogResult.Cancel == dlg.ShowDialog()){
 					dlg.Dispose();
@@ -377,7 +383,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			lstVwSetUsr.Items.Clear();
 			// Row i carries Tag = i, and the "No" column shows i + 1. Row 0 always comes from the
 			// AU_ administrator properties. Later rows come from the AL_ user arrays, indexed by
-			// nEmpCnt, which only advances when a row is added.
+			// nEmpCnt, which advances once per user slot, whether or not a row is added.
 			for (i = 0; i < m_nMaxUserCnt; i++)
 			{
 				// 管理者
@@ -404,10 +410,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 					bool isSet = false;
 					MainApp.PropRec.IsEmpty((int)RecCtrl.PropAprm.AL_USER_ACTV, nEmpCnt, out isSet);
 
-					if (isSet)
+					if (isSet || m_nMaxUserCnt - m_nAdminCnt <= nEmpCnt)
 					{
 						// データ無し
 						// 表示しない
+						nEmpCnt++;
 					}
 					else
 					{
@@ -464,13 +471,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			}
 
 			// Walks from the last row down to row 1, so row 0 (the administrator) is never erased.
-			// Row i maps to user slot i - 1 because of that leading admin row. Erasing from the
-			// bottom up keeps the lower indices in this pass pointing at the same slots.
+			// Each row's Tag maps to user slot Tag - 1 because of that leading admin row. Erasing
+			// from the bottom up keeps the lower indices in this pass pointing at the same slots.
 			for (int i = (lstVwSetUsr.Items.Count - 1); 1 <= i; i--)
 			{
 				if (true == lstVwSetUsr.Items[i].Selected)
 				{
-					MainApp.PropRec.Erase((int)RecCtrl.PropAprm.AL_USER_ACTV, i - 1);
+					MainApp.PropRec.Erase((int)RecCtrl.PropAprm.AL_USER_ACTV, (int)lstVwSetUsr.Items[i].Tag - 1);
 				}
 			}
 
