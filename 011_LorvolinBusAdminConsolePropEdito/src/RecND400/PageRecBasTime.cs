@@ -795,8 +795,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 timeFormat = (int)this.radioTimeFormat24H.Tag;
             }
 
-            // The 12h/24h choice is written to property 21 as soon as the radio changes, before
-            // SaveProperties runs. The adjust-hour list is rebuilt after this write.
+            // The 12h/24h choice is written to property 21 only while the adjust-hour list is
+            // rebuilt, then the stored value is restored so that SaveProperties records it.
+            int prevTimeFormat = 0;
+            MainApp.PropRec.GetValue(21, ref prevTimeFormat);
             MainApp.PropRec.SetValue(21, timeFormat);
 
             // 動作時刻のコンボボックスを再構築
@@ -808,6 +810,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 CommonForm.AddComboBoxItems(24, this.comboAdjustHour);
                 this.comboAdjustHour.SetInternalVal(adjustHour);
             }
+            MainApp.PropRec.SetValue(21, prevTimeFormat);
         }
         #endregion Method
     }
