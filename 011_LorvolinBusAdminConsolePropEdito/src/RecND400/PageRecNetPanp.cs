@@ -401,10 +401,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 frmNetPanpForm.Dispose();
                 return;
             }
-            // Unlike Add, this writes and refreshes without comparing to the old address and
-            // without setting IsChanged.
-            MainApp.PropRec.SetValue(304,
-                num, frmNetPanpForm.Address);
+            // Like Add, IsChanged is set only when the address actually differs from the old one.
+            if (frmNetPanpForm.Address != wlValue)
+            {
+                MainApp.PropRec.SetValue(304,
+                    num, frmNetPanpForm.Address);
+                MainApp.PropRec.IsChanged = true;
+            }
             frmNetPanpForm.Dispose();
             // 画面の表示を修正する
             WriteToAdrList();
@@ -466,6 +469,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                 // 削除
                 MainApp.PropRec.Erase(305, num);
+                MainApp.PropRec.IsChanged = true;
             }
 
             WriteToAdrList();
