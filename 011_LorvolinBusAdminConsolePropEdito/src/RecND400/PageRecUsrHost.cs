@@ -465,7 +465,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 if (item.Selected)
                 {
-                    delNum[j] = item.Index;
+                    delNum[j] = (int)item.Tag;
                     j++;
                 }
             }
@@ -480,7 +480,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 // Each later entry is copied one slot up, over the deleted one; offsetCount stops
                 // the loop short by the number of rows already removed, because the tail has
                 // already moved up that far.
-                while (i < this.lstVwSetHost.Items.Count - offsetCount)//終了番号は、選択した数の分だけ先に下にシフトしてるので
+                while (i < (int)this.lstVwSetHost.Items[this.lstVwSetHost.Items.Count - 1].Tag + 1 - offsetCount)//終了番号は、選択した数の分だけ先に下にシフトしてるので
                 {
                     i = selectPoint + 1;
                     // Stops at the table end, so the read never goes past the last slot.
@@ -497,11 +497,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     MainApp.PropRec.GetValue((int)PropIds.Priority, i, ref nPriority);
                     int nStartMonitor = 0;
                     MainApp.PropRec.GetValue((int)PropIds.StartMonitor, i, ref nStartMonitor);
+                    bool bEnable = false;
+                    MainApp.PropRec.GetValue((int)PropIds.UsrHostEnable, i, ref bEnable);
 
                     MainApp.PropRec.SetValue((int)PropIds.HostIP, selectPoint, hostIP);
                     MainApp.PropRec.SetValue((int)PropIds.Level, selectPoint, nLevel);
                     MainApp.PropRec.SetValue((int)PropIds.Priority, selectPoint, nPriority);
                     MainApp.PropRec.SetValue((int)PropIds.StartMonitor, selectPoint, nStartMonitor);
+                    MainApp.PropRec.SetValue((int)PropIds.UsrHostEnable, selectPoint, bEnable);
 
                     for (int camPartNum = 0; camPartNum < m_nMaxCamPart; camPartNum++)
                     {
