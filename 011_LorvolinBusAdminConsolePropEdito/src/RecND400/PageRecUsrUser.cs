@@ -792,7 +792,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     MainApp.PropRec.SetValue((int)PropRecSpec.IDSNo.USR_Priority, nNo, nGetVal2);
                     MainApp.PropRec.SetValue((int)PropRecSpec.IDSNo.USR_StartMonitor, nNo, nGetVal3);
 
-                    for (int j = 0; j < m_nMaxUserCnt;j++)
+                    for (int j = 0; j < m_nMaxCamTblCnt;j++)
                     {
                         int nGetVal4 = 0;
                         MainApp.PropRec.GetValue((int)PropRecSpec.IDSNo.USR_camTblId, nIndex, j, ref nGetVal4);
