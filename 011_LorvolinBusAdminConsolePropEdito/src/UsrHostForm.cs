@@ -244,10 +244,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 throw new PropEditorException(MainApp.PropRec.ErrCode);
 	        }
 
-            // Whole pages only: 64 cameras give 4 pages. A remainder is dropped, so 40 cameras
-            // give 2 pages and cameras 33-40 cannot be reached. Fewer than 16 cameras give 0
-            // pages.
-            int            numOfPage = arrayLength / (int)NumDefines.NumOfPage;
+            // A partial last page counts as a page: 64 cameras give 4 pages, 40 cameras give 3
+            // pages and 1 to 16 cameras give 1 page.
+            int            numOfPage = (arrayLength + (int)NumDefines.NumOfPage - 1) / (int)NumDefines.NumOfPage;
             for (int i = 0; i < m_pageLinks.Length; i++)
             {
                 // For each visible link the page-link panel is widened to that link's right edge,
@@ -349,11 +348,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         {
             // m_camPart keeps every camera's partition, and the 16 combo cells only show one page
             // of it. Page 1 reads m_camPart[16..31]. m_camPart is sized by the PartitionArray
-            // length, so that length must cover every page whose link is shown.
+            // length, and cells past its end are not read.
             int startIndex = m_HostPageNo * m_hostSetting.Length;
             for (int i = 0; i < m_hostSetting.Length; i++)
             {
-                m_hostSetting[i].ComboCamCtrl.SetInternalVal(m_camPart[startIndex + i]);
+                if (startIndex + i < m_camPart.Length)
+                {
+                    m_hostSetting[i].ComboCamCtrl.SetInternalVal(m_camPart[startIndex + i]);
+                }
             }
         }
 
@@ -363,7 +365,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             int startIndex = m_HostPageNo * m_hostSetting.Length;
             for (int i = 0; i < m_hostSetting.Length; i++)
             {
-                m_camPart[startIndex + i] = m_hostSetting[i].ComboCamCtrl.GetInternalVal();
+                if (startIndex + i < m_camPart.Length)
+                {
+                    m_camPart[startIndex + i] = m_hostSetting[i].ComboCamCtrl.GetInternalVal();
+                }
             }
         }
 
@@ -371,7 +376,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         private bool CheckPage()
         {
             int iRetCode = 0;
-            for (int i = 0; i < m_hostSetting.Length; i++)
+            int startIndex = m_HostPageNo * m_hostSetting.Length;
+            for (int i = 0; i < m_hostSetting.Length && startIndex + i < m_camPart.Length; i++)
             {
                 iRetCode = MainApp.PropRec.CheckValue((int)PropData.IdInt32.PartitionArray, m_hostSetting[i].ComboCamCtrl.GetInternalVal());
                 if (iRetCode != 0)
@@ -487,8 +493,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         {
             string compHostIP = null;
             bool isEmpty = false;
+            int hostCount = 0;
+            MainApp.PropRec.GetArrayLength((int)PropData.IdStringAry.HostIP, ref hostCount);
 
-            for (int i = 0; i < m_hostSetting.Length; i++)
+            for (int i = 0; i < hostCount; i++)
             {
                 //check the cell is empty
                 MainApp.PropRec.IsEmpty((int)PropData.IdStringAry.HostIP, i, ref isEmpty);
