@@ -281,7 +281,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         }
 
                         nStartIndex = rstr.IndexOf("class=\"CssTdLJ\">", nStartIndex + 1);
-                        if (nStartIndex < 0)
+                        if (nStartIndex < 0 || rstr.IndexOf("<", nStartIndex + 16) < 0)
                         {
                             // x.d.	> エラー。d_GET_cgi_cam_evr。⑦
                             SaCamStdafx2.ssFileWrite(c, this.mode[c] + ".  > " + rstr);

@@ -145,7 +145,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             }
                         }
                         pos = rcvstr.IndexOf("class=\"CssTdLJ\">", pos + 1);
-                        if (pos < 0)
+                        if (pos < 0 || rcvstr.IndexOf("<", pos + 16) < 0)
                         {
                             SaCamStdafx2.ssFileWrite(c, mode[c] + ".  > " + rcvstr);
                             if (timeout_timer[c] == 0)
