@@ -595,9 +595,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     }
 
                     // カメラ連動
-                    err = PropRec.CheckValue(80, m_controls[row].ComboRecCam.GetInternalVal());
-                    // The value 80 is passed to CheckValue as a raw property id for the camera
-                    // selection.
+                    err = PropRec.CheckValue((int)AcDocConsts.RecPropId.EnableCameraToVideoloss, m_controls[row].ComboRecCam.GetInternalVal());
                     if (err != 0)
                     {
                         throw new AdminConsoleException(err, m_controls[row].ComboRecCam);
