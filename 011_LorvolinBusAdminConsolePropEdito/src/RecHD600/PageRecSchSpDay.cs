@@ -319,6 +319,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // 削除
                 MainApp.PropRec.Erase((int)Prop2.TableNum.RECORDER_SPECIALDAY_CONFIG, Index);
+                MainApp.PropRec.IsChanged = true;
             }
 
             WriteListView();

@@ -542,6 +542,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				//有効チェックだけ消去する
 				MainApp.PropRec.Erase(
 					Sc.Mac.rec_schedule_special_day_t.enable_set, tableNum);
+				MainApp.PropRec.IsChanged = true;
 			}
 
 			// リストビューを更新
