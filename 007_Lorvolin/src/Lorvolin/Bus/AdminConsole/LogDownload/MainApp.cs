@@ -294,7 +294,8 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
                 }
                 else if( -995 == cExcep.ErrorCode)
                 {
-                    MessageBox.Show( CmnApp.WordCtrl.GetWord( (int)WordId.ErrXmlOpen ), CmnApp.WordCtrl.GetWord( (int)WordId.ErrBootTitle ), MessageBoxButtons.OK, MessageBoxIcon.Warning );
+                    // The text is fixed English because the setting file loads before the word texts.
+                    MessageBox.Show( "Could not open the setting file." );
                 }
                 else if( -994 == cExcep.ErrorCode)
                 {
