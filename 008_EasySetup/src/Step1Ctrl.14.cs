@@ -107,7 +107,10 @@ namespace EasySetup
         /// <summary>ツリーの項目をすべて消す</summary>
         public void pubRemoveAllTreeItem()
         {
-            this.vwSwitchTree.Nodes.Clear();
+            foreach (TreeNode node in new List<TreeNode>(System.Linq.Enumerable.Cast<TreeNode>(this.vwSwitchTree.Nodes)))
+            {
+                this.vwSwitchTree.RemoveNode(node);
+            }
             foreach (NetworkTreeNode node in new List<NetworkTreeNode>(prvtNodes()))
             {
                 this.vwDeviceTree.RemoveNode(node);
