@@ -259,6 +259,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     }
 
                     string strTemp = lineColumn[1];
+                    strTemp = strTemp.Replace("\"\"", "\"");
                     if (FLAG_UDM == propertyKey.AllowPropertyChagneFlag)
                     {
                         strTemp = RemoveCanChangeMark(strTemp);
