@@ -226,6 +226,18 @@ namespace AdminConsole.Tests.AcForms
         }
 
         [Fact]
+        public void TreeNodeRemovedFreesItsKeyForANewNode()
+        {
+            using (TreeViewExt tree = new TreeViewExt())
+            {
+                TreeNodeExt node = tree.AddNode("00-80-45-01-02-03", "SW1");
+                tree.RemoveNode(node);
+                Assert.Null(tree.GetNode("00-80-45-01-02-03"));
+                Assert.NotNull(tree.AddNode("00-80-45-01-02-03", "SW1"));
+            }
+        }
+
+        [Fact]
         public void ProgressFormRunsTheWorkerAndClosesWhenItIsDone()
         {
             using (CmnMainForm main = new CmnMainForm())

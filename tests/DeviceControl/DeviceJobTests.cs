@@ -212,6 +212,28 @@ namespace AdminConsole.Tests.DeviceControl
         }
 
         [Fact]
+        public void OpeningOrClosingTheFtpPortFailsWhenTheCameraRefusesThePost()
+        {
+            CamCtrlNP24x cam = new CamCtrlNP24x();
+            ProtocolHttp http = new ProtocolHttp(IPAddress.Parse(F.CameraB), 80, F.User, "wrong");
+            Assert.False(DeviceCtrl.IsSuccess(cam.OpenPort(DeviceCtrl.UriSchemes.Ftp, http, string.Empty)));
+            Assert.False(DeviceCtrl.IsSuccess(cam.ClosePort(DeviceCtrl.UriSchemes.Ftp, http, string.Empty)));
+        }
+
+        [Fact]
+        public void UpdateFirmwareGivesADeviceWhoseFirmwareFileIsGoneAFailure()
+        {
+            string missing = Path.Combine(Path.GetTempPath(), "firm-" + Guid.NewGuid().ToString("N") + ".img");
+            System.Collections.ArrayList cams = new System.Collections.ArrayList(new object[SP302 + 1]);
+            cams[SP302] = new FirmVerUpInfo { m_fullPath = missing };
+            TargetDeviceInfo target = Target(F.CameraA, SystemAdmin.eSaDeviceKinds.DevCamera, SP302);
+
+            DeviceCtrl.UpdateFirmware(cams, new System.Collections.ArrayList(), new System.Collections.ArrayList(), new[] { target }, d => { });
+
+            Assert.Equal(DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.eErrClasses.ErrClsUpdateFirm, (int)DeviceCtrl.eErrDetails.ErrVersionUpFileNotFoundForSystem), target.Result);
+        }
+
+        [Fact]
         public void SnapshotOfACameraIsAnImageOfTheAskedSize()
         {
             Bitmap bmp = null;

@@ -243,6 +243,46 @@ namespace AdminConsole.Tests.EasySetup
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void RecorderFile_ReadsBackEachRecorderWithItsCameraCount()
+        {
+            EasySetupStart.Init();
+            string dir = Path.Combine(Path.GetTempPath(), "EasySetupState" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "Datas"));
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                List<MergeRecorderInfo> recs = new List<MergeRecorderInfo>();
+                foreach (int port in new[] { 4, 5 })
+                {
+                    MergeRecorderInfo rec = new MergeRecorderInfo();
+                    rec.DevType = (int)Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.eSaDeviceKinds.DevRecorder;
+                    rec.ModelNo = (int)Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.ModelRecorder.MR_ND400;
+                    rec.CameraCount = 4 == port ? 8 : 16;
+                    rec.PortNo = port;
+                    rec.RecPortCamera.MacAddr = ConvertMAC.ToByteArry("00:80:45:00:01:0" + port);
+                    rec.RecPortPC.MacAddr = ConvertMAC.ToByteArry("00:80:45:00:02:0" + port);
+                    recs.Add(rec);
+                }
+                List<MergeCameraInfo> none = new List<MergeCameraInfo>();
+                Assert.True(new Step1SaveLoad(none, none, recs, new LocalNicInfo()).pubOutputDeviceComponent());
+
+                int err = 0;
+                List<MergeRecorderInfo> read = new Step1SaveLoad().pubGetRecorderInfoFromFile(ref err);
+                Assert.Equal(0, err);
+                Assert.Equal(2, read.Count);
+                Assert.Equal(new[] { 4, 5 }, read.ConvertAll(r => r.PortNo).ToArray());
+                Assert.Equal(new[] { 8, 16 }, read.ConvertAll(r => r.CameraCount).ToArray());
+                Assert.Equal(new[] { "00:80:45:00:02:04", "00:80:45:00:02:05" }, read.ConvertAll(r => ConvertMAC.ToString(r.RecPortPC.MacAddr, ":")).ToArray());
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
 

@@ -360,6 +360,58 @@ namespace AdminConsole.Tests.PropEditor
             Assert.Equal(3, model);
         }
 
+        /// <summary>HD600 v2.2x: deleting the host in slot 0 of hosts in slots 0, 2 and 3 keeps the other two, still enabled.</summary>
+        [Fact]
+        public void Hd600HostDeleteAcrossGapsKeepsTheOtherHostsEnabled()
+        {
+            var hosts = new System.Collections.Generic.List<string>();
+            var enabled = new System.Collections.Generic.List<bool>();
+            new EditorRun()
+                .Expect<MainForm>(f => EditorRun.Later(f, "MenuNew_Click"))
+                .Expect<SelectModelVerForm>(d =>
+                {
+                    EditorRun.Field<ComboBoxExt>(d, "comboModel").SetInternalVal((int)MngDeviceInfo.ModelCode.HD600);
+                    EditorRun.Field<ComboBoxExt>(d, "comboVersion").SetInternalVal((int)MngDeviceInfo.VersionCode.Ver22x);
+                    EditorRun.Call(d, "btnOk_Click", d, EventArgs.Empty);
+                })
+                .Expect<MainForm>(f =>
+                {
+                    int slots = 0;
+                    MainApp.PropRec.GetArrayLength(367, ref slots);
+                    for (int i = 0; i < slots; i++) MainApp.PropRec.Erase(367, i);
+                    foreach (int slot in new[] { 0, 2, 3 })
+                    {
+                        MainApp.PropRec.SetValue(357, slot, "10.0.0." + (slot + 1));
+                        MainApp.PropRec.SetValue(360, slot, true);
+                        MainApp.PropRec.SetValue(361, slot, 1);
+                    }
+                    int menu = Array.IndexOf(MainApp.DevInfo.ListMenuIds, 3201008);     // User > Host
+                    Assert.True(f.ChangeSelectMenu(menu));
+                    Tabs(f).SelectedIndex = Array.IndexOf(MainApp.DevInfo.ListMenuTabIds[menu], 3202020);
+                    Control page = Tabs(f).SelectedTab.Controls[0];
+                    Assert.IsType<Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.PageRecUsrHost>(page);
+                    EditorRun.All<ListView>(page)[0].Items.Cast<ListViewItem>().First(i => 0 == (int)i.Tag).Selected = true;
+                    f.BeginInvoke((MethodInvoker)(() => EditorRun.Call(page, "btnDel_Click", page, EventArgs.Empty)));
+                })
+                .ExpectMessage("Confirmation", DialogResult.Yes)
+                .Expect<MainForm>(f =>
+                {
+                    foreach (ListViewItem item in EditorRun.All<ListView>(Tabs(f).SelectedTab.Controls[0])[0].Items)
+                    {
+                        if (string.IsNullOrEmpty(item.SubItems[1].Text)) continue;
+                        bool on = false;
+                        MainApp.PropRec.GetValue(360, (int)item.Tag, ref on);
+                        hosts.Add(item.SubItems[1].Text);
+                        enabled.Add(on);
+                    }
+                    MainApp.PropRec.IsChanged = false;
+                    f.Close();
+                })
+                .Run();
+            Assert.Equal(new[] { "10.0.0.3", "10.0.0.4" }, hosts);
+            Assert.Equal(new[] { true, true }, enabled);
+        }
+
         /// <summary>Each page of a menu shows the file's values and saves them unchanged (ND400 V3.1x and HD600 v2.2x).</summary>
         [Theory]
         [InlineData(false, 0)][InlineData(false, 1)][InlineData(false, 2)][InlineData(false, 3)][InlineData(false, 4)]
