@@ -1,4 +1,4 @@
-// Stand-in for the cameras and recorders: the CGIs of the device-control jobs (folder 005) that the
+// Stand-in for the cameras and recorders: the CGIs of the device-control jobs (AcDeviceControl) that the
 // other handler files do not serve: camera logs and snapshot, recorder FTP port, recorder logs and
 // the recorder's list of registered cameras. Replies are computed from the device's data and files.
 using System;

@@ -22,11 +22,11 @@ namespace AdminConsole.Tests.AcForms
         {
             // The shipped words file, as every tool loads it before it builds a form.
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "010_Lorvolin", "data", "words_Common.csv")))
+            while (!File.Exists(Path.Combine(dir, "MainConsole", "data", "words_Common.csv")))
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             WordingCtrl words = new WordingCtrl();
             Assert.Equal(0, words.LoadFile((int)WordingCtrl.LanguageType.ENG,
-                Path.Combine(dir, "010_Lorvolin", "data", "words_Common.csv")));
+                Path.Combine(dir, "MainConsole", "data", "words_Common.csv")));
             SharedInstance.WordingCtrl = words;
             SharedInstance.AppLog = new AppLogCtrl(Path.GetTempFileName());
         }

@@ -31,7 +31,7 @@ namespace AdminConsole.Tests.PropEditor
             string data = null;
             for (string d = dir; null != d; d = Path.GetDirectoryName(d))
             {
-                if (Directory.Exists(Path.Combine(d, "010_Lorvolin", "data"))) { data = Path.Combine(d, "010_Lorvolin", "data"); break; }
+                if (Directory.Exists(Path.Combine(d, "MainConsole", "data"))) { data = Path.Combine(d, "MainConsole", "data"); break; }
             }
             foreach (string name in new[] { "words_Common.csv", "AdminConsoleConfig.xml" })
             {
