@@ -33,10 +33,10 @@ public partial class UpDownLoadExe : IDisposable
                     this.timeout_timer[c] = (int) (((long)timeout) << 1);
                 }
                 this.rx_timer[c] = 0;
-                // 0x17 from CheckExe is the paused state; it sets timer_pause and is treated as
-                // neither success nor failure. start_1st is set only when the request is not in
+                // HTTP_STATE_STATE_REV (0x17) from CheckExe is the paused state; it sets timer_pause and is
+                // treated as neither success nor failure. start_1st is set only when the request is not in
                 // that state.
-                if (this.tEthe_http_GET_xx[c].CheckExe() != 0x17)
+                if (this.tEthe_http_GET_xx[c].CheckExe() != AcProtocol.DefineValue.HTTP_STATE_STATE_REV)
                 {
                     this.start_1st[c] = true;
                 }
@@ -45,7 +45,7 @@ public partial class UpDownLoadExe : IDisposable
         }
         if (num == 1)
         {
-            if (this.tEthe_http_GET_xx[c].CheckExe() != 0x17)
+            if (this.tEthe_http_GET_xx[c].CheckExe() != AcProtocol.DefineValue.HTTP_STATE_STATE_REV)
             {
                 this.start_1st[c] = true;
             }
