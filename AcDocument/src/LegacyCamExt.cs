@@ -1,4 +1,4 @@
-// Generated from the calls of the legacy engines (SetupCsv, UpDownLoadExe): one accessor a field, over the per-slot field store.
+// The field accessors the legacy engines (SetupCsv, UpDownLoadExe) call: one accessor a field, over the per-slot field store.
 using System;
 
 namespace Lorvolin.Bus.AdminConsole.AcDocument

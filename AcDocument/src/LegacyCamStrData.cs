@@ -1,4 +1,4 @@
-// Generated from the labels the legacy camera setup CSV (SetupCsv) names: TXT_<id> is the word <id> of the words files.
+// The labels the legacy camera setup CSV (SetupCsv) names: TXT_<id> is the word <id> of the words files.
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {
     public static partial class SaCamStrData

@@ -1,4 +1,4 @@
-// Generated from the option tables the legacy camera setup CSV (SetupCsv) names: *_TBL are the option texts of a
+// The option tables the legacy camera setup CSV (SetupCsv) names: *_TBL are the option texts of a
 // field's codes and *_VAL the codes in the same order; in their plainest form the text of code n is "n".
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {

@@ -2,7 +2,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 {
 	using Lorvolin.Bus.AdminConsole.AcDocument;
 
-	// Generated from Save_NP244/NF302/NF284/NS484: each reads back the rows its saver writes (by label and
+	// Load_NP244/NF302/NF284/NS484: each reads back the rows its Save_* writes (by label and
 	// the label's occurrence) into the work slot 256.
 	public partial class SetupCsv
 	{

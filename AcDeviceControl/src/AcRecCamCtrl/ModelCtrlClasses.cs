@@ -1,5 +1,5 @@
-// Per-model control classes that DeviceCtrl.Init registers by type. The first commit holds no
-// differences for these models, so each takes its family's behaviour as it is.
+// Per-model control classes that DeviceCtrl.Init registers by type. Each adds nothing to its
+// base class, so each takes its family's behaviour as it is.
 namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 {
     public class CamCtrlNF28x : CamCtrl { }
