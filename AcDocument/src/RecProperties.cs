@@ -122,7 +122,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         private static object CloneValue(object v)
         {
             byte[] b = v as byte[];
-            return (b != null) ? (object)b.Clone() : v;
+            return (b != null) ? b.Clone() : v;
         }
 
         private int Slot(int id, int[] idx, out RecPropertiesTable.Def def, out object[] arr, out int pos)

@@ -481,7 +481,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             }
             if (0 == def.Count && SADevicePropertyTable.Bindings.None == def.Binding && def.IsIntegerValued)
             {
-                return def.ValueToText((object)index, this);
+                return def.ValueToText(index, this);
             }
             return def.ValueToText(GetValue(propertyId, index), this);
         }

@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         private eErrDetails LoadPropertyDateSummerTime(string strValue, PropertyKeyword propertyKeyword
                                                         , SADeviceProperty deviceProperty, bool bFrom)
         {
-            if (null == (object)deviceProperty)
+            if (null == deviceProperty)
             {
                 throw new ArgumentNullException("deviceProperty");
             }
@@ -54,8 +54,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 return errFormat;
             }
 
-            PropRecorder prop = (PropRecorder)(object)deviceProperty;
-            PropertyKeywordSummerTime summerKey = (PropertyKeywordSummerTime)(object)propertyKeyword;
+            PropRecorder prop = (PropRecorder)deviceProperty;
+            PropertyKeywordSummerTime summerKey = (PropertyKeywordSummerTime)propertyKeyword;
             if (null == prop.SummerTime || summerKey.SeqNo >= prop.SummerTime.Length)
             {
                 return errFormat;

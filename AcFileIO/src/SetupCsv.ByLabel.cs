@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		/// <summary>行 r の作業スロット(256)の値(列 2)</summary>
 		private string Str(int r)
 		{
-			return XXdata[r, 256 - 254] ?? string.Empty;
+			return XXdata[r, 2] ?? string.Empty;
 		}
 
 		/// <summary>行 r の値に数値があるか</summary>

@@ -49,8 +49,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             {
                 return RESULT_COMM_ERROR;
             }
-            PingData[] arry = pingDataArry;
-            Parallel.ForEach(arry, new ParallelOptions { MaxDegreeOfParallelism = 64 }, pd =>
+            Parallel.ForEach(pingDataArry, new ParallelOptions { MaxDegreeOfParallelism = 64 }, pd =>
             {
                 pd.Result = Ping(pd.IpAddr, timeoutMs);
             });

@@ -326,7 +326,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				set_FTP_file(c, FtpFileName(SaCamStdafx2.ether_cam[c].cam_inf));
 				if (st_mode != 0 && !CheckDatFile(c))
 				{
-					File.Copy(SetUpTMP[c], Path.Combine(dir, Convert.ToString(c) + "UpLoad_data.csv"), true);
+					File.Copy(SetUpTMP[c], Path.Combine(dir, c + "UpLoad_data.csv"), true);
 				}
 			}
 			catch (Exception ex)
@@ -545,8 +545,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		private void set_FTP_file(int c, string camFile)
 		{
 			SetUpOLD_CM[c] = camFile;
-			SetUpOLD_PC[c] = Convert.ToString(c) + "_old_" + camFile;
-			SetUpNEW_PC[c] = Convert.ToString(c) + "_" + camFile;
+			SetUpOLD_PC[c] = c + "_old_" + camFile;
+			SetUpNEW_PC[c] = c + "_" + camFile;
 		}
 
 		private void set_FTP_file_202(int c) { set_FTP_file(c, "ns202setup.dat"); }
