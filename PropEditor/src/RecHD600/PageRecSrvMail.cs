@@ -46,7 +46,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         /// Column widths in pixels. Members with the same value act as aliases of one another,
         /// which does no harm here because each is only cast to int.
         /// </summary>
-        protected enum Colint
+        protected enum ColWidth
         {
             Dummy = 0,
             SeqNo = 35,
@@ -79,10 +79,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             lstVwToAdr.Columns.Add(MainApp.WordCtrl.GetWord((int)WordIds.ListViewAlarm));
             lstVwToAdr.Columns.Add(MainApp.WordCtrl.GetWord((int)WordIds.ListViewAddress));
 
-            lstVwToAdr.Columns[(int)ColNo.SeqNo].Width = (int)Colint.SeqNo;
-            lstVwToAdr.Columns[(int)ColNo.MailWarning].Width = (int)Colint.MailWarning;
-            lstVwToAdr.Columns[(int)ColNo.MailAlarm].Width = (int)Colint.MailAlarm;
-            lstVwToAdr.Columns[(int)ColNo.MainAddress].Width = (int)Colint.MainAddress;
+            lstVwToAdr.Columns[(int)ColNo.SeqNo].Width = (int)ColWidth.SeqNo;
+            lstVwToAdr.Columns[(int)ColNo.MailWarning].Width = (int)ColWidth.MailWarning;
+            lstVwToAdr.Columns[(int)ColNo.MailAlarm].Width = (int)ColWidth.MailAlarm;
+            lstVwToAdr.Columns[(int)ColNo.MainAddress].Width = (int)ColWidth.MainAddress;
 
             // Nothing is selected at start, so Edit and Delete stay off until a row is picked.
             btnEdit.Enabled = false;
