@@ -119,7 +119,7 @@ namespace EasySetup
             this.lblNotes4.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9F);
             this.lblNotes4.Location = new System.Drawing.Point(890, 505);
             this.lblNotes4.Name = "lblNotes4";
-            this.lblNotes4.Size = new System.Drawing.Size(110, INT_ERRORCODE_REPETITION_IP_CAMERA);
+            this.lblNotes4.Size = new System.Drawing.Size(110, 14);
             this.lblNotes4.TabIndex = 5;
             this.lblNotes4.Text = ":未対応";
             // 
@@ -129,7 +129,7 @@ namespace EasySetup
             this.lblNotes3.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9F);
             this.lblNotes3.Location = new System.Drawing.Point(890, 480);
             this.lblNotes3.Name = "lblNotes3";
-            this.lblNotes3.Size = new System.Drawing.Size(110, INT_ERRORCODE_REPETITION_IP_CAMERA);
+            this.lblNotes3.Size = new System.Drawing.Size(110, 14);
             this.lblNotes3.TabIndex = 3;
             this.lblNotes3.Text = ":検出";
             // 
@@ -139,7 +139,7 @@ namespace EasySetup
             this.lblNotes2.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9F);
             this.lblNotes2.Location = new System.Drawing.Point(750, 505);
             this.lblNotes2.Name = "lblNotes2";
-            this.lblNotes2.Size = new System.Drawing.Size(110, INT_ERRORCODE_REPETITION_IP_CAMERA);
+            this.lblNotes2.Size = new System.Drawing.Size(110, 14);
             this.lblNotes2.TabIndex = 4;
             this.lblNotes2.Text = ":接続誤り";
             // 
@@ -149,7 +149,7 @@ namespace EasySetup
             this.lblNotes1.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9F);
             this.lblNotes1.Location = new System.Drawing.Point(750, 480);
             this.lblNotes1.Name = "lblNotes1";
-            this.lblNotes1.Size = new System.Drawing.Size(110, INT_ERRORCODE_REPETITION_IP_CAMERA);
+            this.lblNotes1.Size = new System.Drawing.Size(110, 14);
             this.lblNotes1.TabIndex = 2;
             this.lblNotes1.Text = ":正常";
             // 
@@ -181,8 +181,8 @@ namespace EasySetup
             this.lblHelpMsg4.ForeColor = System.Drawing.Color.White;
             this.lblHelpMsg4.Location = new System.Drawing.Point(8, 481);
             this.lblHelpMsg4.Name = "lblHelpMsg4";
-            this.lblHelpMsg4.Size = new System.Drawing.Size(702, INT_ERRORCODE_DETECT_MORE_DEVICES_65);
-            this.lblHelpMsg4.TabIndex = INT_ERRORCODE_DETECT_MORE_DEVICES;
+            this.lblHelpMsg4.Size = new System.Drawing.Size(702, 36);
+            this.lblHelpMsg4.TabIndex = 11;
             this.lblHelpMsg4.Text = "※ カメラの登録位置方法を変更したい場合は、アプリケーションを一度終了し再度本画面を指定しなおしてください。";
             // 
             // tableLayoutPanel1
@@ -218,7 +218,7 @@ namespace EasySetup
             this.lblPCTableHead.Location = new System.Drawing.Point(467, 1);
             this.lblPCTableHead.Margin = new System.Windows.Forms.Padding(0);
             this.lblPCTableHead.Name = "lblPCTableHead";
-            this.lblPCTableHead.Size = new System.Drawing.Size(160, INT_ERRORCODE_ERROR_PORT_RECORDER);
+            this.lblPCTableHead.Size = new System.Drawing.Size(160, 21);
             this.lblPCTableHead.TabIndex = 3;
             this.lblPCTableHead.Text = "運用PC";
             this.lblPCTableHead.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -234,7 +234,7 @@ namespace EasySetup
             this.lblSWTableHead.Location = new System.Drawing.Point(1, 1);
             this.lblSWTableHead.Margin = new System.Windows.Forms.Padding(0);
             this.lblSWTableHead.Name = "lblSWTableHead";
-            this.lblSWTableHead.Size = new System.Drawing.Size(145, INT_ERRORCODE_ERROR_PORT_RECORDER);
+            this.lblSWTableHead.Size = new System.Drawing.Size(145, 21);
             this.lblSWTableHead.TabIndex = 0;
             this.lblSWTableHead.Text = "スイッチ品番";
             this.lblSWTableHead.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -249,7 +249,7 @@ namespace EasySetup
             this.lblRecTableHead.Location = new System.Drawing.Point(307, 1);
             this.lblRecTableHead.Margin = new System.Windows.Forms.Padding(0);
             this.lblRecTableHead.Name = "lblRecTableHead";
-            this.lblRecTableHead.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_RECORDER);
+            this.lblRecTableHead.Size = new System.Drawing.Size(159, 21);
             this.lblRecTableHead.TabIndex = 2;
             this.lblRecTableHead.Text = "レコーダー";
             this.lblRecTableHead.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -265,7 +265,7 @@ namespace EasySetup
             this.lblCameTableHead.Location = new System.Drawing.Point(147, 1);
             this.lblCameTableHead.Margin = new System.Windows.Forms.Padding(0);
             this.lblCameTableHead.Name = "lblCameTableHead";
-            this.lblCameTableHead.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_RECORDER);
+            this.lblCameTableHead.Size = new System.Drawing.Size(159, 21);
             this.lblCameTableHead.TabIndex = 1;
             this.lblCameTableHead.Text = "カメラ";
             this.lblCameTableHead.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -278,7 +278,7 @@ namespace EasySetup
             this.lblHelpMsg2.ForeColor = System.Drawing.Color.White;
             this.lblHelpMsg2.Location = new System.Drawing.Point(8, 443);
             this.lblHelpMsg2.Name = "lblHelpMsg2";
-            this.lblHelpMsg2.Size = new System.Drawing.Size(702, INT_ERRORCODE_ERROR_PORT_PC);
+            this.lblHelpMsg2.Size = new System.Drawing.Size(702, 19);
             this.lblHelpMsg2.TabIndex = 9;
             this.lblHelpMsg2.Text = "※ スイッチ検出後にスイッチを交換した場合、設定を中断し、起動時に新規設定を選択してください。";
             // 
@@ -290,7 +290,7 @@ namespace EasySetup
             this.lblHelpMsg1.ForeColor = System.Drawing.Color.White;
             this.lblHelpMsg1.Location = new System.Drawing.Point(8, 424);
             this.lblHelpMsg1.Name = "lblHelpMsg1";
-            this.lblHelpMsg1.Size = new System.Drawing.Size(702, INT_ERRORCODE_ERROR_PORT_PC);
+            this.lblHelpMsg1.Size = new System.Drawing.Size(702, 19);
             this.lblHelpMsg1.TabIndex = 8;
             this.lblHelpMsg1.Text = "※ 接続機器が表示されない場合、[更新]ボタンクリックにより最新の情報に更新してください。";
             // 
@@ -302,8 +302,8 @@ namespace EasySetup
             this.lblHelpMsg3.ForeColor = System.Drawing.Color.White;
             this.lblHelpMsg3.Location = new System.Drawing.Point(8, 462);
             this.lblHelpMsg3.Name = "lblHelpMsg3";
-            this.lblHelpMsg3.Size = new System.Drawing.Size(702, INT_ERRORCODE_ERROR_GET_SWITCH_INFO);
-            this.lblHelpMsg3.TabIndex = INT_ERRORCODE_NOT_DETECT_DEVICES;
+            this.lblHelpMsg3.Size = new System.Drawing.Size(702, 18);
+            this.lblHelpMsg3.TabIndex = 10;
             this.lblHelpMsg3.Text = "※ 初期化ありを選択した場合、新規接続または交換した機器を初期化します。";
             // 
             // pnlGuidanceImage
@@ -331,10 +331,10 @@ namespace EasySetup
             this.tblSwitchInfo.Controls.Add(this.lblRecM8esPWR, 2, 3);
             this.tblSwitchInfo.Controls.Add(this.lblCamM8esPWR, 1, 3);
             this.tblSwitchInfo.Controls.Add(this.lblSWM8esPWR, 0, 3);
-            this.tblSwitchInfo.Controls.Add(this.lblCamUnknown, 1, INT_ERRORCODE_NOT_DETECT_DEVICES);
-            this.tblSwitchInfo.Controls.Add(this.lblSWUnknown, 0, INT_ERRORCODE_NOT_DETECT_DEVICES);
-            this.tblSwitchInfo.Controls.Add(this.lblPCUnknown, 3, INT_ERRORCODE_NOT_DETECT_DEVICES);
-            this.tblSwitchInfo.Controls.Add(this.lblRecUnknown, 2, INT_ERRORCODE_NOT_DETECT_DEVICES);
+            this.tblSwitchInfo.Controls.Add(this.lblCamUnknown, 1, 10);
+            this.tblSwitchInfo.Controls.Add(this.lblSWUnknown, 0, 10);
+            this.tblSwitchInfo.Controls.Add(this.lblPCUnknown, 3, 10);
+            this.tblSwitchInfo.Controls.Add(this.lblRecUnknown, 2, 10);
             this.tblSwitchInfo.Controls.Add(this.lblPCM5eGPWR_PLUS, 3, 1);
             this.tblSwitchInfo.Controls.Add(this.lblRecM5eGPWR_PLUS, 2, 1);
             this.tblSwitchInfo.Controls.Add(this.lblCamM5eGPWR_PLUS, 1, 1);
@@ -396,7 +396,7 @@ namespace EasySetup
             this.lblPCM24GPWR_PLUS.Location = new System.Drawing.Point(467, 190);
             this.lblPCM24GPWR_PLUS.Margin = new System.Windows.Forms.Padding(0);
             this.lblPCM24GPWR_PLUS.Name = "lblPCM24GPWR_PLUS";
-            this.lblPCM24GPWR_PLUS.Size = new System.Drawing.Size(160, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblPCM24GPWR_PLUS.Size = new System.Drawing.Size(160, 20);
             this.lblPCM24GPWR_PLUS.TabIndex = 39;
             this.lblPCM24GPWR_PLUS.Text = "23";
             this.lblPCM24GPWR_PLUS.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -410,8 +410,8 @@ namespace EasySetup
             this.lblRecM24GPWR_PLUS.Location = new System.Drawing.Point(307, 190);
             this.lblRecM24GPWR_PLUS.Margin = new System.Windows.Forms.Padding(0);
             this.lblRecM24GPWR_PLUS.Name = "lblRecM24GPWR_PLUS";
-            this.lblRecM24GPWR_PLUS.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblRecM24GPWR_PLUS.TabIndex = INT_ERRORCODE_CONNECT_CAMERA_MORE_65;
+            this.lblRecM24GPWR_PLUS.Size = new System.Drawing.Size(159, 20);
+            this.lblRecM24GPWR_PLUS.TabIndex = 38;
             this.lblRecM24GPWR_PLUS.Text = "24";
             this.lblRecM24GPWR_PLUS.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -425,8 +425,8 @@ namespace EasySetup
             this.lblCamM24GPWR_PLUS.Location = new System.Drawing.Point(147, 190);
             this.lblCamM24GPWR_PLUS.Margin = new System.Windows.Forms.Padding(0);
             this.lblCamM24GPWR_PLUS.Name = "lblCamM24GPWR_PLUS";
-            this.lblCamM24GPWR_PLUS.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblCamM24GPWR_PLUS.TabIndex = INT_ERRORCODE_CONNECT_CAMERA_MORE_33;
+            this.lblCamM24GPWR_PLUS.Size = new System.Drawing.Size(159, 20);
+            this.lblCamM24GPWR_PLUS.TabIndex = 37;
             this.lblCamM24GPWR_PLUS.Text = "1 ～ 16";
             this.lblCamM24GPWR_PLUS.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -440,8 +440,8 @@ namespace EasySetup
             this.lblSWM24GPWR_PLUS.Location = new System.Drawing.Point(1, 190);
             this.lblSWM24GPWR_PLUS.Margin = new System.Windows.Forms.Padding(0);
             this.lblSWM24GPWR_PLUS.Name = "lblSWM24GPWR_PLUS";
-            this.lblSWM24GPWR_PLUS.Size = new System.Drawing.Size(145, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblSWM24GPWR_PLUS.TabIndex = INT_ERRORCODE_DETECT_MORE_DEVICES_65;
+            this.lblSWM24GPWR_PLUS.Size = new System.Drawing.Size(145, 20);
+            this.lblSWM24GPWR_PLUS.TabIndex = 36;
             this.lblSWM24GPWR_PLUS.Text = "  Switch-M24GPWR+";
             this.lblSWM24GPWR_PLUS.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -455,8 +455,8 @@ namespace EasySetup
             this.lblPCM8esPWR.Location = new System.Drawing.Point(467, 64);
             this.lblPCM8esPWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblPCM8esPWR.Name = "lblPCM8esPWR";
-            this.lblPCM8esPWR.Size = new System.Drawing.Size(160, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblPCM8esPWR.TabIndex = INT_ERRORCODE_REPETITION_IP_RECORDER;
+            this.lblPCM8esPWR.Size = new System.Drawing.Size(160, 20);
+            this.lblPCM8esPWR.TabIndex = 15;
             this.lblPCM8esPWR.Text = "8";
             this.lblPCM8esPWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -470,8 +470,8 @@ namespace EasySetup
             this.lblRecM8esPWR.Location = new System.Drawing.Point(307, 64);
             this.lblRecM8esPWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblRecM8esPWR.Name = "lblRecM8esPWR";
-            this.lblRecM8esPWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblRecM8esPWR.TabIndex = INT_ERRORCODE_REPETITION_IP_CAMERA;
+            this.lblRecM8esPWR.Size = new System.Drawing.Size(159, 20);
+            this.lblRecM8esPWR.TabIndex = 14;
             this.lblRecM8esPWR.Text = "9";
             this.lblRecM8esPWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -485,7 +485,7 @@ namespace EasySetup
             this.lblCamM8esPWR.Location = new System.Drawing.Point(147, 64);
             this.lblCamM8esPWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblCamM8esPWR.Name = "lblCamM8esPWR";
-            this.lblCamM8esPWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblCamM8esPWR.Size = new System.Drawing.Size(159, 20);
             this.lblCamM8esPWR.TabIndex = 13;
             this.lblCamM8esPWR.Text = "1 ～ 6";
             this.lblCamM8esPWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -500,7 +500,7 @@ namespace EasySetup
             this.lblSWM8esPWR.Location = new System.Drawing.Point(1, 64);
             this.lblSWM8esPWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblSWM8esPWR.Name = "lblSWM8esPWR";
-            this.lblSWM8esPWR.Size = new System.Drawing.Size(145, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblSWM8esPWR.Size = new System.Drawing.Size(145, 20);
             this.lblSWM8esPWR.TabIndex = 12;
             this.lblSWM8esPWR.Text = "  Switch-M8esPWR";
             this.lblSWM8esPWR.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -515,7 +515,7 @@ namespace EasySetup
             this.lblCamUnknown.Location = new System.Drawing.Point(147, 211);
             this.lblCamUnknown.Margin = new System.Windows.Forms.Padding(0);
             this.lblCamUnknown.Name = "lblCamUnknown";
-            this.lblCamUnknown.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblCamUnknown.Size = new System.Drawing.Size(159, 20);
             this.lblCamUnknown.TabIndex = 41;
             this.lblCamUnknown.Text = "--";
             this.lblCamUnknown.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -530,7 +530,7 @@ namespace EasySetup
             this.lblSWUnknown.Location = new System.Drawing.Point(1, 211);
             this.lblSWUnknown.Margin = new System.Windows.Forms.Padding(0);
             this.lblSWUnknown.Name = "lblSWUnknown";
-            this.lblSWUnknown.Size = new System.Drawing.Size(145, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblSWUnknown.Size = new System.Drawing.Size(145, 20);
             this.lblSWUnknown.TabIndex = 40;
             this.lblSWUnknown.Text = "  上記以外";
             this.lblSWUnknown.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -544,7 +544,7 @@ namespace EasySetup
             this.lblPCUnknown.Location = new System.Drawing.Point(467, 211);
             this.lblPCUnknown.Margin = new System.Windows.Forms.Padding(0);
             this.lblPCUnknown.Name = "lblPCUnknown";
-            this.lblPCUnknown.Size = new System.Drawing.Size(160, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblPCUnknown.Size = new System.Drawing.Size(160, 20);
             this.lblPCUnknown.TabIndex = 43;
             this.lblPCUnknown.Text = "--";
             this.lblPCUnknown.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -559,7 +559,7 @@ namespace EasySetup
             this.lblRecUnknown.Location = new System.Drawing.Point(307, 211);
             this.lblRecUnknown.Margin = new System.Windows.Forms.Padding(0);
             this.lblRecUnknown.Name = "lblRecUnknown";
-            this.lblRecUnknown.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblRecUnknown.Size = new System.Drawing.Size(159, 20);
             this.lblRecUnknown.TabIndex = 42;
             this.lblRecUnknown.Text = "--";
             this.lblRecUnknown.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -574,7 +574,7 @@ namespace EasySetup
             this.lblPCM5eGPWR_PLUS.Location = new System.Drawing.Point(467, 22);
             this.lblPCM5eGPWR_PLUS.Margin = new System.Windows.Forms.Padding(0);
             this.lblPCM5eGPWR_PLUS.Name = "lblPCM5eGPWR_PLUS";
-            this.lblPCM5eGPWR_PLUS.Size = new System.Drawing.Size(160, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblPCM5eGPWR_PLUS.Size = new System.Drawing.Size(160, 20);
             this.lblPCM5eGPWR_PLUS.TabIndex = 7;
             this.lblPCM5eGPWR_PLUS.Text = "5";
             this.lblPCM5eGPWR_PLUS.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -589,7 +589,7 @@ namespace EasySetup
             this.lblRecM5eGPWR_PLUS.Location = new System.Drawing.Point(307, 22);
             this.lblRecM5eGPWR_PLUS.Margin = new System.Windows.Forms.Padding(0);
             this.lblRecM5eGPWR_PLUS.Name = "lblRecM5eGPWR_PLUS";
-            this.lblRecM5eGPWR_PLUS.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblRecM5eGPWR_PLUS.Size = new System.Drawing.Size(159, 20);
             this.lblRecM5eGPWR_PLUS.TabIndex = 6;
             this.lblRecM5eGPWR_PLUS.Text = "6";
             this.lblRecM5eGPWR_PLUS.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -604,7 +604,7 @@ namespace EasySetup
             this.lblCamM5eGPWR_PLUS.Location = new System.Drawing.Point(147, 22);
             this.lblCamM5eGPWR_PLUS.Margin = new System.Windows.Forms.Padding(0);
             this.lblCamM5eGPWR_PLUS.Name = "lblCamM5eGPWR_PLUS";
-            this.lblCamM5eGPWR_PLUS.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblCamM5eGPWR_PLUS.Size = new System.Drawing.Size(159, 20);
             this.lblCamM5eGPWR_PLUS.TabIndex = 5;
             this.lblCamM5eGPWR_PLUS.Text = "1 ～ 4";
             this.lblCamM5eGPWR_PLUS.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -619,7 +619,7 @@ namespace EasySetup
             this.lblSWM5eGPWR_PLUS.Location = new System.Drawing.Point(1, 22);
             this.lblSWM5eGPWR_PLUS.Margin = new System.Windows.Forms.Padding(0);
             this.lblSWM5eGPWR_PLUS.Name = "lblSWM5eGPWR_PLUS";
-            this.lblSWM5eGPWR_PLUS.Size = new System.Drawing.Size(145, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblSWM5eGPWR_PLUS.Size = new System.Drawing.Size(145, 20);
             this.lblSWM5eGPWR_PLUS.TabIndex = 4;
             this.lblSWM5eGPWR_PLUS.Text = "  Switch-M5eGPWR+";
             this.lblSWM5eGPWR_PLUS.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -634,7 +634,7 @@ namespace EasySetup
             this.lblCamM5ePWR.Location = new System.Drawing.Point(147, 1);
             this.lblCamM5ePWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblCamM5ePWR.Name = "lblCamM5ePWR";
-            this.lblCamM5ePWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblCamM5ePWR.Size = new System.Drawing.Size(159, 20);
             this.lblCamM5ePWR.TabIndex = 1;
             this.lblCamM5ePWR.Text = "1 ～ 3";
             this.lblCamM5ePWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -649,7 +649,7 @@ namespace EasySetup
             this.lblRecM5ePWR.Location = new System.Drawing.Point(307, 1);
             this.lblRecM5ePWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblRecM5ePWR.Name = "lblRecM5ePWR";
-            this.lblRecM5ePWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblRecM5ePWR.Size = new System.Drawing.Size(159, 20);
             this.lblRecM5ePWR.TabIndex = 2;
             this.lblRecM5ePWR.Text = "5";
             this.lblRecM5ePWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -664,7 +664,7 @@ namespace EasySetup
             this.lblPCM5ePWR.Location = new System.Drawing.Point(467, 1);
             this.lblPCM5ePWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblPCM5ePWR.Name = "lblPCM5ePWR";
-            this.lblPCM5ePWR.Size = new System.Drawing.Size(160, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblPCM5ePWR.Size = new System.Drawing.Size(160, 20);
             this.lblPCM5ePWR.TabIndex = 3;
             this.lblPCM5ePWR.Text = "4";
             this.lblPCM5ePWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -679,7 +679,7 @@ namespace EasySetup
             this.lblCamM8ePWR.Location = new System.Drawing.Point(147, 43);
             this.lblCamM8ePWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblCamM8ePWR.Name = "lblCamM8ePWR";
-            this.lblCamM8ePWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblCamM8ePWR.Size = new System.Drawing.Size(159, 20);
             this.lblCamM8ePWR.TabIndex = 9;
             this.lblCamM8ePWR.Text = "1 ～ 6";
             this.lblCamM8ePWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -694,7 +694,7 @@ namespace EasySetup
             this.lblSWM8ePWR.Location = new System.Drawing.Point(1, 43);
             this.lblSWM8ePWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblSWM8ePWR.Name = "lblSWM8ePWR";
-            this.lblSWM8ePWR.Size = new System.Drawing.Size(145, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblSWM8ePWR.Size = new System.Drawing.Size(145, 20);
             this.lblSWM8ePWR.TabIndex = 8;
             this.lblSWM8ePWR.Text = "  Switch-M8ePWR";
             this.lblSWM8ePWR.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -709,8 +709,8 @@ namespace EasySetup
             this.lblRecM8ePWR.Location = new System.Drawing.Point(307, 43);
             this.lblRecM8ePWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblRecM8ePWR.Name = "lblRecM8ePWR";
-            this.lblRecM8ePWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblRecM8ePWR.TabIndex = INT_ERRORCODE_NOT_DETECT_DEVICES;
+            this.lblRecM8ePWR.Size = new System.Drawing.Size(159, 20);
+            this.lblRecM8ePWR.TabIndex = 10;
             this.lblRecM8ePWR.Text = "9";
             this.lblRecM8ePWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -724,7 +724,7 @@ namespace EasySetup
             this.lblSWM5ePWR.Location = new System.Drawing.Point(1, 1);
             this.lblSWM5ePWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblSWM5ePWR.Name = "lblSWM5ePWR";
-            this.lblSWM5ePWR.Size = new System.Drawing.Size(145, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblSWM5ePWR.Size = new System.Drawing.Size(145, 20);
             this.lblSWM5ePWR.TabIndex = 0;
             this.lblSWM5ePWR.Text = "  Switch-M5ePWR";
             this.lblSWM5ePWR.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -739,8 +739,8 @@ namespace EasySetup
             this.lblPCM8ePWR.Location = new System.Drawing.Point(467, 43);
             this.lblPCM8ePWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblPCM8ePWR.Name = "lblPCM8ePWR";
-            this.lblPCM8ePWR.Size = new System.Drawing.Size(160, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblPCM8ePWR.TabIndex = INT_ERRORCODE_DETECT_MORE_DEVICES;
+            this.lblPCM8ePWR.Size = new System.Drawing.Size(160, 20);
+            this.lblPCM8ePWR.TabIndex = 11;
             this.lblPCM8ePWR.Text = "8";
             this.lblPCM8ePWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -754,8 +754,8 @@ namespace EasySetup
             this.lblPCM24DCPWR.Location = new System.Drawing.Point(467, 169);
             this.lblPCM24DCPWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblPCM24DCPWR.Name = "lblPCM24DCPWR";
-            this.lblPCM24DCPWR.Size = new System.Drawing.Size(160, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblPCM24DCPWR.TabIndex = INT_ERRORCODE_DETECT_MORE_DEVICES_33;
+            this.lblPCM24DCPWR.Size = new System.Drawing.Size(160, 20);
+            this.lblPCM24DCPWR.TabIndex = 35;
             this.lblPCM24DCPWR.Text = "24";
             this.lblPCM24DCPWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -769,8 +769,8 @@ namespace EasySetup
             this.lblSWM24HiPWR.Location = new System.Drawing.Point(1, 148);
             this.lblSWM24HiPWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblSWM24HiPWR.Name = "lblSWM24HiPWR";
-            this.lblSWM24HiPWR.Size = new System.Drawing.Size(145, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblSWM24HiPWR.TabIndex = INT_ERROR_CONNECT_CAMPORT;
+            this.lblSWM24HiPWR.Size = new System.Drawing.Size(145, 20);
+            this.lblSWM24HiPWR.TabIndex = 28;
             this.lblSWM24HiPWR.Text = "  Switch-M24HiPWR";
             this.lblSWM24HiPWR.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -783,8 +783,8 @@ namespace EasySetup
             this.lblRecM24DCPWR.Location = new System.Drawing.Point(307, 169);
             this.lblRecM24DCPWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblRecM24DCPWR.Name = "lblRecM24DCPWR";
-            this.lblRecM24DCPWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblRecM24DCPWR.TabIndex = INT_ERRORCODE_20MINUTES_OVER_CAMERA;
+            this.lblRecM24DCPWR.Size = new System.Drawing.Size(159, 20);
+            this.lblRecM24DCPWR.TabIndex = 34;
             this.lblRecM24DCPWR.Text = "25";
             this.lblRecM24DCPWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -798,8 +798,8 @@ namespace EasySetup
             this.lblCamM24HiPWR.Location = new System.Drawing.Point(147, 148);
             this.lblCamM24HiPWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblCamM24HiPWR.Name = "lblCamM24HiPWR";
-            this.lblCamM24HiPWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblCamM24HiPWR.TabIndex = INT_ERRORCODE_ABORT;
+            this.lblCamM24HiPWR.Size = new System.Drawing.Size(159, 20);
+            this.lblCamM24HiPWR.TabIndex = 29;
             this.lblCamM24HiPWR.Text = "1 ～ 16";
             this.lblCamM24HiPWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -813,8 +813,8 @@ namespace EasySetup
             this.lblCamM24DCPWR.Location = new System.Drawing.Point(147, 169);
             this.lblCamM24DCPWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblCamM24DCPWR.Name = "lblCamM24DCPWR";
-            this.lblCamM24DCPWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblCamM24DCPWR.TabIndex = INT_ERRORCODE_UNSUPPORTED_CAMERA_OF_RECORDER;
+            this.lblCamM24DCPWR.Size = new System.Drawing.Size(159, 20);
+            this.lblCamM24DCPWR.TabIndex = 33;
             this.lblCamM24DCPWR.Text = "1 ～ 16";
             this.lblCamM24DCPWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -828,7 +828,7 @@ namespace EasySetup
             this.lblRecM24HiPWR.Location = new System.Drawing.Point(307, 148);
             this.lblRecM24HiPWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblRecM24HiPWR.Name = "lblRecM24HiPWR";
-            this.lblRecM24HiPWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblRecM24HiPWR.Size = new System.Drawing.Size(159, 20);
             this.lblRecM24HiPWR.TabIndex = 30;
             this.lblRecM24HiPWR.Text = "25";
             this.lblRecM24HiPWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -843,8 +843,8 @@ namespace EasySetup
             this.lblSWM24DCPWR.Location = new System.Drawing.Point(1, 169);
             this.lblSWM24DCPWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblSWM24DCPWR.Name = "lblSWM24DCPWR";
-            this.lblSWM24DCPWR.Size = new System.Drawing.Size(145, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblSWM24DCPWR.TabIndex = INT_ERRORCODE_DETECT_UNMATCH_DEVICES_FW;
+            this.lblSWM24DCPWR.Size = new System.Drawing.Size(145, 20);
+            this.lblSWM24DCPWR.TabIndex = 32;
             this.lblSWM24DCPWR.Text = "  Switch-M24DCPWR";
             this.lblSWM24DCPWR.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -858,8 +858,8 @@ namespace EasySetup
             this.lblPCM24HiPWR.Location = new System.Drawing.Point(467, 148);
             this.lblPCM24HiPWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblPCM24HiPWR.Name = "lblPCM24HiPWR";
-            this.lblPCM24HiPWR.Size = new System.Drawing.Size(160, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblPCM24HiPWR.TabIndex = INT_ERRORCODE_ERROR_INIT_SWITCH_LIMIT;
+            this.lblPCM24HiPWR.Size = new System.Drawing.Size(160, 20);
+            this.lblPCM24HiPWR.TabIndex = 31;
             this.lblPCM24HiPWR.Text = "24";
             this.lblPCM24HiPWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -873,7 +873,7 @@ namespace EasySetup
             this.lblSWM24PWR.Location = new System.Drawing.Point(1, 127);
             this.lblSWM24PWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblSWM24PWR.Name = "lblSWM24PWR";
-            this.lblSWM24PWR.Size = new System.Drawing.Size(145, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblSWM24PWR.Size = new System.Drawing.Size(145, 20);
             this.lblSWM24PWR.TabIndex = 24;
             this.lblSWM24PWR.Text = "  Switch-M24PWR";
             this.lblSWM24PWR.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -888,7 +888,7 @@ namespace EasySetup
             this.lblPCM16PWR.Location = new System.Drawing.Point(467, 106);
             this.lblPCM16PWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblPCM16PWR.Name = "lblPCM16PWR";
-            this.lblPCM16PWR.Size = new System.Drawing.Size(160, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblPCM16PWR.Size = new System.Drawing.Size(160, 20);
             this.lblPCM16PWR.TabIndex = 23;
             this.lblPCM16PWR.Text = "16";
             this.lblPCM16PWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -903,7 +903,7 @@ namespace EasySetup
             this.lblCamM24PWR.Location = new System.Drawing.Point(147, 127);
             this.lblCamM24PWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblCamM24PWR.Name = "lblCamM24PWR";
-            this.lblCamM24PWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblCamM24PWR.Size = new System.Drawing.Size(159, 20);
             this.lblCamM24PWR.TabIndex = 25;
             this.lblCamM24PWR.Text = "1 ～ 16";
             this.lblCamM24PWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -918,8 +918,8 @@ namespace EasySetup
             this.lblPCM24PWR.Location = new System.Drawing.Point(467, 127);
             this.lblPCM24PWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblPCM24PWR.Name = "lblPCM24PWR";
-            this.lblPCM24PWR.Size = new System.Drawing.Size(160, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblPCM24PWR.TabIndex = INT_ERROR_CONNECT_1ST_PORT;
+            this.lblPCM24PWR.Size = new System.Drawing.Size(160, 20);
+            this.lblPCM24PWR.TabIndex = 27;
             this.lblPCM24PWR.Text = "24";
             this.lblPCM24PWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -933,8 +933,8 @@ namespace EasySetup
             this.lblRecM24PWR.Location = new System.Drawing.Point(307, 127);
             this.lblRecM24PWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblRecM24PWR.Name = "lblRecM24PWR";
-            this.lblRecM24PWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblRecM24PWR.TabIndex = INT_DETECT_SWITCH_CHANGE;
+            this.lblRecM24PWR.Size = new System.Drawing.Size(159, 20);
+            this.lblRecM24PWR.TabIndex = 26;
             this.lblRecM24PWR.Text = "25";
             this.lblRecM24PWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -948,7 +948,7 @@ namespace EasySetup
             this.lblRecM16PWR.Location = new System.Drawing.Point(307, 106);
             this.lblRecM16PWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblRecM16PWR.Name = "lblRecM16PWR";
-            this.lblRecM16PWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblRecM16PWR.Size = new System.Drawing.Size(159, 20);
             this.lblRecM16PWR.TabIndex = 22;
             this.lblRecM16PWR.Text = "17";
             this.lblRecM16PWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -963,8 +963,8 @@ namespace EasySetup
             this.lblCamM16PWR.Location = new System.Drawing.Point(147, 106);
             this.lblCamM16PWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblCamM16PWR.Name = "lblCamM16PWR";
-            this.lblCamM16PWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblCamM16PWR.TabIndex = INT_ERRORCODE_ERROR_PORT_RECORDER;
+            this.lblCamM16PWR.Size = new System.Drawing.Size(159, 20);
+            this.lblCamM16PWR.TabIndex = 21;
             this.lblCamM16PWR.Text = "1 ～ 14";
             this.lblCamM16PWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -978,8 +978,8 @@ namespace EasySetup
             this.lblSWM16PWR.Location = new System.Drawing.Point(1, 106);
             this.lblSWM16PWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblSWM16PWR.Name = "lblSWM16PWR";
-            this.lblSWM16PWR.Size = new System.Drawing.Size(145, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblSWM16PWR.TabIndex = INT_ERRORCODE_ERROR_PORT_CAMERA;
+            this.lblSWM16PWR.Size = new System.Drawing.Size(145, 20);
+            this.lblSWM16PWR.TabIndex = 20;
             this.lblSWM16PWR.Text = "  Switch-M16PWR";
             this.lblSWM16PWR.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -993,8 +993,8 @@ namespace EasySetup
             this.lblPCM12PWR.Location = new System.Drawing.Point(467, 85);
             this.lblPCM12PWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblPCM12PWR.Name = "lblPCM12PWR";
-            this.lblPCM12PWR.Size = new System.Drawing.Size(160, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblPCM12PWR.TabIndex = INT_ERRORCODE_ERROR_PORT_PC;
+            this.lblPCM12PWR.Size = new System.Drawing.Size(160, 20);
+            this.lblPCM12PWR.TabIndex = 19;
             this.lblPCM12PWR.Text = "12";
             this.lblPCM12PWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -1008,8 +1008,8 @@ namespace EasySetup
             this.lblRecM12PWR.Location = new System.Drawing.Point(307, 85);
             this.lblRecM12PWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblRecM12PWR.Name = "lblRecM12PWR";
-            this.lblRecM12PWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
-            this.lblRecM12PWR.TabIndex = INT_ERRORCODE_ERROR_GET_SWITCH_INFO;
+            this.lblRecM12PWR.Size = new System.Drawing.Size(159, 20);
+            this.lblRecM12PWR.TabIndex = 18;
             this.lblRecM12PWR.Text = "13";
             this.lblRecM12PWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -1023,7 +1023,7 @@ namespace EasySetup
             this.lblCamM12PWR.Location = new System.Drawing.Point(147, 85);
             this.lblCamM12PWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblCamM12PWR.Name = "lblCamM12PWR";
-            this.lblCamM12PWR.Size = new System.Drawing.Size(159, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblCamM12PWR.Size = new System.Drawing.Size(159, 20);
             this.lblCamM12PWR.TabIndex = 17;
             this.lblCamM12PWR.Text = "1 ～ 10";
             this.lblCamM12PWR.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1038,7 +1038,7 @@ namespace EasySetup
             this.lblSWM12PWR.Location = new System.Drawing.Point(1, 85);
             this.lblSWM12PWR.Margin = new System.Windows.Forms.Padding(0);
             this.lblSWM12PWR.Name = "lblSWM12PWR";
-            this.lblSWM12PWR.Size = new System.Drawing.Size(145, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblSWM12PWR.Size = new System.Drawing.Size(145, 20);
             this.lblSWM12PWR.TabIndex = 16;
             this.lblSWM12PWR.Text = "  Switch-M12PWR";
             this.lblSWM12PWR.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1051,7 +1051,7 @@ namespace EasySetup
             this.lblGuid7.ForeColor = System.Drawing.Color.White;
             this.lblGuid7.Location = new System.Drawing.Point(8, 271);
             this.lblGuid7.Name = "lblGuid7";
-            this.lblGuid7.Size = new System.Drawing.Size(702, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblGuid7.Size = new System.Drawing.Size(702, 20);
             this.lblGuid7.TabIndex = 5;
             this.lblGuid7.Text = "③ カメラをスイッチの指定ポートに接続してください";
             // 
@@ -1063,7 +1063,7 @@ namespace EasySetup
             this.lblGuid6.ForeColor = System.Drawing.Color.White;
             this.lblGuid6.Location = new System.Drawing.Point(8, 250);
             this.lblGuid6.Name = "lblGuid6";
-            this.lblGuid6.Size = new System.Drawing.Size(702, INT_ERRORCODE_ERROR_PORT_RECORDER);
+            this.lblGuid6.Size = new System.Drawing.Size(702, 21);
             this.lblGuid6.TabIndex = 4;
             this.lblGuid6.Text = "② レコーダーをスイッチの指定ポートに接続してください";
             // 
@@ -1075,7 +1075,7 @@ namespace EasySetup
             this.lblGuid5.ForeColor = System.Drawing.Color.White;
             this.lblGuid5.Location = new System.Drawing.Point(8, 230);
             this.lblGuid5.Name = "lblGuid5";
-            this.lblGuid5.Size = new System.Drawing.Size(702, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblGuid5.Size = new System.Drawing.Size(702, 20);
             this.lblGuid5.TabIndex = 3;
             this.lblGuid5.Text = "① 運用PCをスイッチの指定ポートに接続してください";
             // 
@@ -1099,7 +1099,7 @@ namespace EasySetup
             this.lblGuid1.ForeColor = System.Drawing.Color.White;
             this.lblGuid1.Location = new System.Drawing.Point(3, 8);
             this.lblGuid1.Name = "lblGuid1";
-            this.lblGuid1.Size = new System.Drawing.Size(707, INT_ERRORCODE_ERROR_PORT_RECORDER);
+            this.lblGuid1.Size = new System.Drawing.Size(707, 21);
             this.lblGuid1.TabIndex = 0;
             this.lblGuid1.Text = "□ 機器接続イメージ";
             // 
@@ -1164,7 +1164,7 @@ namespace EasySetup
             this.lblInitMode.ForeColor = System.Drawing.Color.White;
             this.lblInitMode.Location = new System.Drawing.Point(874, 67);
             this.lblInitMode.Name = "lblInitMode";
-            this.lblInitMode.Size = new System.Drawing.Size(126, INT_ERRORCODE_ERROR_PORT_CAMERA);
+            this.lblInitMode.Size = new System.Drawing.Size(126, 20);
             this.lblInitMode.TabIndex = 13;
             this.lblInitMode.Text = "初期化モード";
             this.lblInitMode.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1176,7 +1176,7 @@ namespace EasySetup
             this.pictureBoxInitMode.Name = "pictureBoxInitMode";
             this.pictureBoxInitMode.Size = new System.Drawing.Size(156, 30);
             this.pictureBoxInitMode.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBoxInitMode.TabIndex = INT_ERRORCODE_REPETITION_IP_CAMERA;
+            this.pictureBoxInitMode.TabIndex = 14;
             this.pictureBoxInitMode.TabStop = false;
             // 
             // Step1Ctrl

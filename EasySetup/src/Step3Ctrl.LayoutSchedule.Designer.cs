@@ -56,7 +56,7 @@ namespace EasySetup
             this.lblRecMode.Location = new System.Drawing.Point(2, 2);
             this.lblRecMode.Margin = new System.Windows.Forms.Padding(1);
             this.lblRecMode.Name = "lblRecMode";
-            this.lblRecMode.Size = new System.Drawing.Size(163, INT_ERRORCODE_INPUTBITRATEERROR);
+            this.lblRecMode.Size = new System.Drawing.Size(163, 15);
             this.lblRecMode.TabIndex = 0;
             this.lblRecMode.Text = "録画モード";
             this.lblRecMode.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -69,7 +69,7 @@ namespace EasySetup
             this.lblTimeTable.Location = new System.Drawing.Point(168, 2);
             this.lblTimeTable.Margin = new System.Windows.Forms.Padding(1, 1, 19, 1);
             this.lblTimeTable.Name = "lblTimeTable";
-            this.lblTimeTable.Size = new System.Drawing.Size(504, INT_ERRORCODE_INPUTBITRATEERROR);
+            this.lblTimeTable.Size = new System.Drawing.Size(504, 15);
             this.lblTimeTable.TabIndex = 1;
             this.lblTimeTable.Text = "録画する時間帯";
             this.lblTimeTable.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -198,7 +198,7 @@ namespace EasySetup
             this.lblTime0.BackColor = System.Drawing.Color.Black;
             this.lblTime0.FixedDraw = true;
             this.lblTime0.Font = new System.Drawing.Font("MS UI Gothic", 9F);
-            this.lblTime0.Location = new System.Drawing.Point(INT_ERRORCODE_SCHTIMESTARTENDREV, 3);
+            this.lblTime0.Location = new System.Drawing.Point(10, 3);
             this.lblTime0.Name = "lblTime0";
             this.lblTime0.Size = new System.Drawing.Size(29, 14);
             this.lblTime0.TabIndex = 0;
@@ -225,7 +225,7 @@ namespace EasySetup
             this.lblUnit2.Location = new System.Drawing.Point(525, 219);
             this.lblUnit2.Name = "lblUnit2";
             this.lblUnit2.Size = new System.Drawing.Size(MAX_REC_RATE, 19);
-            this.lblUnit2.TabIndex = INT_ERRORCODE_SCHTIMESTARTENDREV;
+            this.lblUnit2.TabIndex = 10;
             this.lblUnit2.Text = "GB";
             this.lblUnit2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -516,7 +516,7 @@ namespace EasySetup
             this.lblChSetHDDSetExt2.Location = new System.Drawing.Point(54, 265);
             this.lblChSetHDDSetExt2.Name = "lblChSetHDDSetExt2";
             this.lblChSetHDDSetExt2.Size = new System.Drawing.Size(545, 25);
-            this.lblChSetHDDSetExt2.TabIndex = INT_ERRORCODE_SCHTIME1TIME2DUP;
+            this.lblChSetHDDSetExt2.TabIndex = 12;
             this.lblChSetHDDSetExt2.Text = "（注2）動作検知(VMD)録画設定時には発生頻度を10回/時間としています";
             // 
             // lblChSetHDDSetExt1
@@ -526,7 +526,7 @@ namespace EasySetup
             this.lblChSetHDDSetExt1.Location = new System.Drawing.Point(54, 248);
             this.lblChSetHDDSetExt1.Name = "lblChSetHDDSetExt1";
             this.lblChSetHDDSetExt1.Size = new System.Drawing.Size(525, 25);
-            this.lblChSetHDDSetExt1.TabIndex = INT_ERRORCODE_SCHTIME1TIME2REV;
+            this.lblChSetHDDSetExt1.TabIndex = 11;
             this.lblChSetHDDSetExt1.Text = "（注1）保存日数は撮影する被写体により差異が生じる場合があります";
             // 
             // lblChSetHDDSetTitle
@@ -586,7 +586,7 @@ namespace EasySetup
             this.lblColum4.FixedDraw = false;
             this.lblColum4.Location = new System.Drawing.Point(238, 98);
             this.lblColum4.Name = "lblColum4";
-            this.lblColum4.Size = new System.Drawing.Size(INT_ERRORCODE_SCHTIME15THAN, 14);
+            this.lblColum4.Size = new System.Drawing.Size(13, 14);
             this.lblColum4.TabIndex = 16;
             this.lblColum4.Text = "：";
             // 
@@ -610,7 +610,7 @@ namespace EasySetup
             this.cboEndTimeHour2.Location = new System.Drawing.Point(200, 93);
             this.cboEndTimeHour2.Name = "cboEndTimeHour2";
             this.cboEndTimeHour2.Size = new System.Drawing.Size(37, 22);
-            this.cboEndTimeHour2.TabIndex = INT_ERRORCODE_INPUTBITRATEERROR;
+            this.cboEndTimeHour2.TabIndex = 15;
             // 
             // lblColum3
             // 
@@ -619,8 +619,8 @@ namespace EasySetup
             this.lblColum3.FixedDraw = false;
             this.lblColum3.Location = new System.Drawing.Point(129, 98);
             this.lblColum3.Name = "lblColum3";
-            this.lblColum3.Size = new System.Drawing.Size(INT_ERRORCODE_SCHTIME15THAN, 14);
-            this.lblColum3.TabIndex = INT_ERRORCODE_SCHTIME1TIME2DUP;
+            this.lblColum3.Size = new System.Drawing.Size(13, 14);
+            this.lblColum3.TabIndex = 12;
             this.lblColum3.Text = "：";
             // 
             // cboStartTimeMinute2
@@ -632,7 +632,7 @@ namespace EasySetup
             this.cboStartTimeMinute2.Location = new System.Drawing.Point(142, 93);
             this.cboStartTimeMinute2.Name = "cboStartTimeMinute2";
             this.cboStartTimeMinute2.Size = new System.Drawing.Size(37, 22);
-            this.cboStartTimeMinute2.TabIndex = INT_ERRORCODE_SCHTIME15THAN;
+            this.cboStartTimeMinute2.TabIndex = 13;
             // 
             // cboStartTimeHour2
             // 
@@ -643,7 +643,7 @@ namespace EasySetup
             this.cboStartTimeHour2.Location = new System.Drawing.Point(91, 93);
             this.cboStartTimeHour2.Name = "cboStartTimeHour2";
             this.cboStartTimeHour2.Size = new System.Drawing.Size(37, 22);
-            this.cboStartTimeHour2.TabIndex = INT_ERRORCODE_SCHTIME1TIME2REV;
+            this.cboStartTimeHour2.TabIndex = 11;
             // 
             // lblColum2
             // 
@@ -652,7 +652,7 @@ namespace EasySetup
             this.lblColum2.FixedDraw = false;
             this.lblColum2.Location = new System.Drawing.Point(238, 69);
             this.lblColum2.Name = "lblColum2";
-            this.lblColum2.Size = new System.Drawing.Size(INT_ERRORCODE_SCHTIME15THAN, 14);
+            this.lblColum2.Size = new System.Drawing.Size(13, 14);
             this.lblColum2.TabIndex = 8;
             this.lblColum2.Text = "：";
             // 
@@ -685,7 +685,7 @@ namespace EasySetup
             this.lblColum1.FixedDraw = false;
             this.lblColum1.Location = new System.Drawing.Point(129, 69);
             this.lblColum1.Name = "lblColum1";
-            this.lblColum1.Size = new System.Drawing.Size(INT_ERRORCODE_SCHTIME15THAN, 14);
+            this.lblColum1.Size = new System.Drawing.Size(13, 14);
             this.lblColum1.TabIndex = 4;
             this.lblColum1.Text = "：";
             // 
@@ -885,7 +885,7 @@ namespace EasySetup
             this.lblResolution.Location = new System.Drawing.Point(3, 101);
             this.lblResolution.Name = "lblResolution";
             this.lblResolution.Size = new System.Drawing.Size(110, 17);
-            this.lblResolution.TabIndex = INT_ERRORCODE_SCHTIME1TIME2REV;
+            this.lblResolution.TabIndex = 11;
             this.lblResolution.Text = "解像度";
             this.lblResolution.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -898,7 +898,7 @@ namespace EasySetup
             this.lblSelectPreservMonth2.ForeColor = System.Drawing.Color.White;
             this.lblSelectPreservMonth2.Location = new System.Drawing.Point(208, I_IMS_32GB);
             this.lblSelectPreservMonth2.Name = "lblSelectPreservMonth2";
-            this.lblSelectPreservMonth2.Size = new System.Drawing.Size(31, INT_ERRORCODE_SCHTIME1TIME2REV);
+            this.lblSelectPreservMonth2.Size = new System.Drawing.Size(31, 11);
             this.lblSelectPreservMonth2.TabIndex = 7;
             this.lblSelectPreservMonth2.Text = "ヶ月 )";
             this.lblSelectPreservMonth2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;

@@ -18,7 +18,7 @@ namespace EasySetup
       lblSecondImageComp21.Location = new Point(67, 86);
       lblSecondImageComp21.Margin = new Padding(1);
       lblSecondImageComp21.Name = "lblSecondImageComp21";
-      lblSecondImageComp21.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondImageComp21.Size = new Size(62, 15);
       lblSecondImageComp21.TabIndex = 21;
       lblSecondImageComp21.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp18.BackColor = Color.Black;
@@ -27,7 +27,7 @@ namespace EasySetup
       lblSecondImageComp18.Location = new Point(67, 23);
       lblSecondImageComp18.Margin = new Padding(1);
       lblSecondImageComp18.Name = "lblSecondImageComp18";
-      lblSecondImageComp18.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondImageComp18.Size = new Size(62, 15);
       lblSecondImageComp18.TabIndex = 6;
       lblSecondImageComp18.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondRecRate19.BackColor = Color.Black;
@@ -36,8 +36,8 @@ namespace EasySetup
       lblSecondRecRate19.Location = new Point(197, 44);
       lblSecondRecRate19.Margin = new Padding(1);
       lblSecondRecRate19.Name = "lblSecondRecRate19";
-      lblSecondRecRate19.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
-      lblSecondRecRate19.TabIndex = INT_ERRORCODE_SCHTIME15THAN;
+      lblSecondRecRate19.Size = new Size(62, 15);
+      lblSecondRecRate19.TabIndex = 13;
       lblSecondRecRate19.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp19.BackColor = Color.Black;
       lblSecondImageComp19.FixedDraw = true;
@@ -45,8 +45,8 @@ namespace EasySetup
       lblSecondImageComp19.Location = new Point(67, 44);
       lblSecondImageComp19.Margin = new Padding(1);
       lblSecondImageComp19.Name = "lblSecondImageComp19";
-      lblSecondImageComp19.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
-      lblSecondImageComp19.TabIndex = INT_ERRORCODE_SCHTIME1TIME2REV;
+      lblSecondImageComp19.Size = new Size(62, 15);
+      lblSecondImageComp19.TabIndex = 11;
       lblSecondImageComp19.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondRecRate18.BackColor = Color.Black;
       lblSecondRecRate18.FixedDraw = true;
@@ -54,7 +54,7 @@ namespace EasySetup
       lblSecondRecRate18.Location = new Point(197, 23);
       lblSecondRecRate18.Margin = new Padding(1);
       lblSecondRecRate18.Name = "lblSecondRecRate18";
-      lblSecondRecRate18.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondRecRate18.Size = new Size(62, 15);
       lblSecondRecRate18.TabIndex = 8;
       lblSecondRecRate18.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp20.BackColor = Color.Black;
@@ -63,7 +63,7 @@ namespace EasySetup
       lblSecondImageComp20.Location = new Point(67, 65);
       lblSecondImageComp20.Margin = new Padding(1);
       lblSecondImageComp20.Name = "lblSecondImageComp20";
-      lblSecondImageComp20.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondImageComp20.Size = new Size(62, 15);
       lblSecondImageComp20.TabIndex = 16;
       lblSecondImageComp20.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp22.BackColor = Color.Black;
@@ -72,7 +72,7 @@ namespace EasySetup
       lblSecondImageComp22.Location = new Point(67, 107);
       lblSecondImageComp22.Margin = new Padding(1);
       lblSecondImageComp22.Name = "lblSecondImageComp22";
-      lblSecondImageComp22.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondImageComp22.Size = new Size(62, 15);
       lblSecondImageComp22.TabIndex = 26;
       lblSecondImageComp22.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp23.BackColor = Color.Black;
@@ -81,7 +81,7 @@ namespace EasySetup
       lblSecondImageComp23.Location = new Point(67, 128);
       lblSecondImageComp23.Margin = new Padding(1);
       lblSecondImageComp23.Name = "lblSecondImageComp23";
-      lblSecondImageComp23.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondImageComp23.Size = new Size(62, 15);
       lblSecondImageComp23.TabIndex = 31;
       lblSecondImageComp23.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondRecRate17.BackColor = Color.Black;
@@ -90,7 +90,7 @@ namespace EasySetup
       lblSecondRecRate17.Location = new Point(197, 2);
       lblSecondRecRate17.Margin = new Padding(1);
       lblSecondRecRate17.Name = "lblSecondRecRate17";
-      lblSecondRecRate17.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondRecRate17.Size = new Size(62, 15);
       lblSecondRecRate17.TabIndex = 3;
       lblSecondRecRate17.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp24.BackColor = Color.Black;
@@ -99,7 +99,7 @@ namespace EasySetup
       lblSecondImageComp24.Location = new Point(67, 149);
       lblSecondImageComp24.Margin = new Padding(1);
       lblSecondImageComp24.Name = "lblSecondImageComp24";
-      lblSecondImageComp24.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondImageComp24.Size = new Size(62, 15);
       lblSecondImageComp24.TabIndex = 36;
       lblSecondImageComp24.TextAlign = ContentAlignment.MiddleCenter;
       cboSecondResolution17.BackColor = Color.White;
@@ -134,7 +134,7 @@ namespace EasySetup
       cboSecondResolution19.Margin = new Padding(0);
       cboSecondResolution19.Name = "cboSecondResolution19";
       cboSecondResolution19.Size = new Size(64, 20);
-      cboSecondResolution19.TabIndex = INT_ERRORCODE_SCHTIME1TIME2DUP;
+      cboSecondResolution19.TabIndex = 12;
       cboSecondResolution20.BackColor = Color.White;
       cboSecondResolution20.DropDownStyle = ComboBoxStyle.DropDownList;
       cboSecondResolution20.Font = new Font("Arial", 7, FontStyle.Regular);
@@ -280,7 +280,7 @@ namespace EasySetup
       lblSecondQuarity16.Location = new Point(262, 149);
       lblSecondQuarity16.Margin = new Padding(1);
       lblSecondQuarity16.Name = "lblSecondQuarity16";
-      lblSecondQuarity16.Size = new Size(60, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondQuarity16.Size = new Size(60, 15);
       lblSecondQuarity16.TabIndex = 39;
       lblSecondQuarity16.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondQuarity9.BackColor = Color.Black;
@@ -289,7 +289,7 @@ namespace EasySetup
       lblSecondQuarity9.Location = new Point(262, 2);
       lblSecondQuarity9.Margin = new Padding(1);
       lblSecondQuarity9.Name = "lblSecondQuarity9";
-      lblSecondQuarity9.Size = new Size(60, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondQuarity9.Size = new Size(60, 15);
       lblSecondQuarity9.TabIndex = 4;
       lblSecondQuarity9.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondCH9.BackColor = Color.Black;
@@ -298,7 +298,7 @@ namespace EasySetup
       lblSecondCH9.Location = new Point(2, 2);
       lblSecondCH9.Margin = new Padding(1);
       lblSecondCH9.Name = "lblSecondCH9";
-      lblSecondCH9.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondCH9.Size = new Size(62, 15);
       lblSecondCH9.TabIndex = 0;
       lblSecondCH9.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondQuarity15.BackColor = Color.Black;
@@ -307,7 +307,7 @@ namespace EasySetup
       lblSecondQuarity15.Location = new Point(262, 128);
       lblSecondQuarity15.Margin = new Padding(1);
       lblSecondQuarity15.Name = "lblSecondQuarity15";
-      lblSecondQuarity15.Size = new Size(60, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondQuarity15.Size = new Size(60, 15);
       lblSecondQuarity15.TabIndex = 34;
       lblSecondQuarity15.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondRecRate16.BackColor = Color.Black;
@@ -316,7 +316,7 @@ namespace EasySetup
       lblSecondRecRate16.Location = new Point(197, 149);
       lblSecondRecRate16.Margin = new Padding(1);
       lblSecondRecRate16.Name = "lblSecondRecRate16";
-      lblSecondRecRate16.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondRecRate16.Size = new Size(62, 15);
       lblSecondRecRate16.TabIndex = 38;
       lblSecondRecRate16.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondQuarity14.BackColor = Color.Black;
@@ -325,7 +325,7 @@ namespace EasySetup
       lblSecondQuarity14.Location = new Point(262, 107);
       lblSecondQuarity14.Margin = new Padding(1);
       lblSecondQuarity14.Name = "lblSecondQuarity14";
-      lblSecondQuarity14.Size = new Size(60, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondQuarity14.Size = new Size(60, 15);
       lblSecondQuarity14.TabIndex = 29;
       lblSecondQuarity14.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondCH10.BackColor = Color.Black;
@@ -334,7 +334,7 @@ namespace EasySetup
       lblSecondCH10.Location = new Point(2, 23);
       lblSecondCH10.Margin = new Padding(1);
       lblSecondCH10.Name = "lblSecondCH10";
-      lblSecondCH10.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondCH10.Size = new Size(62, 15);
       lblSecondCH10.TabIndex = 5;
       lblSecondCH10.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondQuarity13.BackColor = Color.Black;
@@ -343,7 +343,7 @@ namespace EasySetup
       lblSecondQuarity13.Location = new Point(262, 86);
       lblSecondQuarity13.Margin = new Padding(1);
       lblSecondQuarity13.Name = "lblSecondQuarity13";
-      lblSecondQuarity13.Size = new Size(60, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondQuarity13.Size = new Size(60, 15);
       lblSecondQuarity13.TabIndex = I_IMS_24GB;
       lblSecondQuarity13.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondCH11.BackColor = Color.Black;
@@ -352,8 +352,8 @@ namespace EasySetup
       lblSecondCH11.Location = new Point(2, 44);
       lblSecondCH11.Margin = new Padding(1);
       lblSecondCH11.Name = "lblSecondCH11";
-      lblSecondCH11.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
-      lblSecondCH11.TabIndex = INT_ERRORCODE_SCHTIMESTARTENDREV;
+      lblSecondCH11.Size = new Size(62, 15);
+      lblSecondCH11.TabIndex = 10;
       lblSecondCH11.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondQuarity12.BackColor = Color.Black;
       lblSecondQuarity12.FixedDraw = true;
@@ -361,7 +361,7 @@ namespace EasySetup
       lblSecondQuarity12.Location = new Point(262, 65);
       lblSecondQuarity12.Margin = new Padding(1);
       lblSecondQuarity12.Name = "lblSecondQuarity12";
-      lblSecondQuarity12.Size = new Size(60, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondQuarity12.Size = new Size(60, 15);
       lblSecondQuarity12.TabIndex = 19;
       lblSecondQuarity12.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondRecRate15.BackColor = Color.Black;
@@ -370,7 +370,7 @@ namespace EasySetup
       lblSecondRecRate15.Location = new Point(197, 128);
       lblSecondRecRate15.Margin = new Padding(1);
       lblSecondRecRate15.Name = "lblSecondRecRate15";
-      lblSecondRecRate15.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondRecRate15.Size = new Size(62, 15);
       lblSecondRecRate15.TabIndex = 33;
       lblSecondRecRate15.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondQuarity11.BackColor = Color.Black;
@@ -379,7 +379,7 @@ namespace EasySetup
       lblSecondQuarity11.Location = new Point(262, 44);
       lblSecondQuarity11.Margin = new Padding(1);
       lblSecondQuarity11.Name = "lblSecondQuarity11";
-      lblSecondQuarity11.Size = new Size(60, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondQuarity11.Size = new Size(60, 15);
       lblSecondQuarity11.TabIndex = 14;
       lblSecondQuarity11.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondCH16.BackColor = Color.Black;
@@ -388,7 +388,7 @@ namespace EasySetup
       lblSecondCH16.Location = new Point(2, 149);
       lblSecondCH16.Margin = new Padding(1);
       lblSecondCH16.Name = "lblSecondCH16";
-      lblSecondCH16.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondCH16.Size = new Size(62, 15);
       lblSecondCH16.TabIndex = 35;
       lblSecondCH16.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondQuarity10.BackColor = Color.Black;
@@ -397,7 +397,7 @@ namespace EasySetup
       lblSecondQuarity10.Location = new Point(262, 23);
       lblSecondQuarity10.Margin = new Padding(1);
       lblSecondQuarity10.Name = "lblSecondQuarity10";
-      lblSecondQuarity10.Size = new Size(60, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondQuarity10.Size = new Size(60, 15);
       lblSecondQuarity10.TabIndex = 9;
       lblSecondQuarity10.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondCH12.BackColor = Color.Black;
@@ -406,8 +406,8 @@ namespace EasySetup
       lblSecondCH12.Location = new Point(2, 65);
       lblSecondCH12.Margin = new Padding(1);
       lblSecondCH12.Name = "lblSecondCH12";
-      lblSecondCH12.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
-      lblSecondCH12.TabIndex = INT_ERRORCODE_INPUTBITRATEERROR;
+      lblSecondCH12.Size = new Size(62, 15);
+      lblSecondCH12.TabIndex = 15;
       lblSecondCH12.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondRecRate14.BackColor = Color.Black;
       lblSecondRecRate14.FixedDraw = true;
@@ -415,7 +415,7 @@ namespace EasySetup
       lblSecondRecRate14.Location = new Point(197, 107);
       lblSecondRecRate14.Margin = new Padding(1);
       lblSecondRecRate14.Name = "lblSecondRecRate14";
-      lblSecondRecRate14.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondRecRate14.Size = new Size(62, 15);
       lblSecondRecRate14.TabIndex = I_IMS_28GB;
       lblSecondRecRate14.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondCH14.BackColor = Color.Black;
@@ -424,7 +424,7 @@ namespace EasySetup
       lblSecondCH14.Location = new Point(2, 107);
       lblSecondCH14.Margin = new Padding(1);
       lblSecondCH14.Name = "lblSecondCH14";
-      lblSecondCH14.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondCH14.Size = new Size(62, 15);
       lblSecondCH14.TabIndex = 25;
       lblSecondCH14.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondCH13.BackColor = Color.Black;
@@ -433,7 +433,7 @@ namespace EasySetup
       lblSecondCH13.Location = new Point(2, 86);
       lblSecondCH13.Margin = new Padding(1);
       lblSecondCH13.Name = "lblSecondCH13";
-      lblSecondCH13.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondCH13.Size = new Size(62, 15);
       lblSecondCH13.TabIndex = 20;
       lblSecondCH13.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondRecRate13.BackColor = Color.Black;
@@ -442,7 +442,7 @@ namespace EasySetup
       lblSecondRecRate13.Location = new Point(197, 86);
       lblSecondRecRate13.Margin = new Padding(1);
       lblSecondRecRate13.Name = "lblSecondRecRate13";
-      lblSecondRecRate13.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondRecRate13.Size = new Size(62, 15);
       lblSecondRecRate13.TabIndex = 23;
       lblSecondRecRate13.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondCH15.BackColor = Color.Black;
@@ -451,7 +451,7 @@ namespace EasySetup
       lblSecondCH15.Location = new Point(2, 128);
       lblSecondCH15.Margin = new Padding(1);
       lblSecondCH15.Name = "lblSecondCH15";
-      lblSecondCH15.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondCH15.Size = new Size(62, 15);
       lblSecondCH15.TabIndex = MAX_REC_RATE;
       lblSecondCH15.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp9.BackColor = Color.Black;
@@ -460,7 +460,7 @@ namespace EasySetup
       lblSecondImageComp9.Location = new Point(67, 2);
       lblSecondImageComp9.Margin = new Padding(1);
       lblSecondImageComp9.Name = "lblSecondImageComp9";
-      lblSecondImageComp9.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondImageComp9.Size = new Size(62, 15);
       lblSecondImageComp9.TabIndex = 1;
       lblSecondImageComp9.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondRecRate12.BackColor = Color.Black;
@@ -469,7 +469,7 @@ namespace EasySetup
       lblSecondRecRate12.Location = new Point(197, 65);
       lblSecondRecRate12.Margin = new Padding(1);
       lblSecondRecRate12.Name = "lblSecondRecRate12";
-      lblSecondRecRate12.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondRecRate12.Size = new Size(62, 15);
       lblSecondRecRate12.TabIndex = 18;
       lblSecondRecRate12.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp13.BackColor = Color.Black;
@@ -478,7 +478,7 @@ namespace EasySetup
       lblSecondImageComp13.Location = new Point(67, 86);
       lblSecondImageComp13.Margin = new Padding(1);
       lblSecondImageComp13.Name = "lblSecondImageComp13";
-      lblSecondImageComp13.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondImageComp13.Size = new Size(62, 15);
       lblSecondImageComp13.TabIndex = 21;
       lblSecondImageComp13.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp10.BackColor = Color.Black;
@@ -487,7 +487,7 @@ namespace EasySetup
       lblSecondImageComp10.Location = new Point(67, 23);
       lblSecondImageComp10.Margin = new Padding(1);
       lblSecondImageComp10.Name = "lblSecondImageComp10";
-      lblSecondImageComp10.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondImageComp10.Size = new Size(62, 15);
       lblSecondImageComp10.TabIndex = 6;
       lblSecondImageComp10.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondRecRate11.BackColor = Color.Black;
@@ -496,8 +496,8 @@ namespace EasySetup
       lblSecondRecRate11.Location = new Point(197, 44);
       lblSecondRecRate11.Margin = new Padding(1);
       lblSecondRecRate11.Name = "lblSecondRecRate11";
-      lblSecondRecRate11.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
-      lblSecondRecRate11.TabIndex = INT_ERRORCODE_SCHTIME15THAN;
+      lblSecondRecRate11.Size = new Size(62, 15);
+      lblSecondRecRate11.TabIndex = 13;
       lblSecondRecRate11.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp11.BackColor = Color.Black;
       lblSecondImageComp11.FixedDraw = true;
@@ -505,8 +505,8 @@ namespace EasySetup
       lblSecondImageComp11.Location = new Point(67, 44);
       lblSecondImageComp11.Margin = new Padding(1);
       lblSecondImageComp11.Name = "lblSecondImageComp11";
-      lblSecondImageComp11.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
-      lblSecondImageComp11.TabIndex = INT_ERRORCODE_SCHTIME1TIME2REV;
+      lblSecondImageComp11.Size = new Size(62, 15);
+      lblSecondImageComp11.TabIndex = 11;
       lblSecondImageComp11.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondRecRate10.BackColor = Color.Black;
       lblSecondRecRate10.FixedDraw = true;
@@ -514,7 +514,7 @@ namespace EasySetup
       lblSecondRecRate10.Location = new Point(197, 23);
       lblSecondRecRate10.Margin = new Padding(1);
       lblSecondRecRate10.Name = "lblSecondRecRate10";
-      lblSecondRecRate10.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondRecRate10.Size = new Size(62, 15);
       lblSecondRecRate10.TabIndex = 8;
       lblSecondRecRate10.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp12.BackColor = Color.Black;
@@ -523,7 +523,7 @@ namespace EasySetup
       lblSecondImageComp12.Location = new Point(67, 65);
       lblSecondImageComp12.Margin = new Padding(1);
       lblSecondImageComp12.Name = "lblSecondImageComp12";
-      lblSecondImageComp12.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondImageComp12.Size = new Size(62, 15);
       lblSecondImageComp12.TabIndex = 16;
       lblSecondImageComp12.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp14.BackColor = Color.Black;
@@ -532,7 +532,7 @@ namespace EasySetup
       lblSecondImageComp14.Location = new Point(67, 107);
       lblSecondImageComp14.Margin = new Padding(1);
       lblSecondImageComp14.Name = "lblSecondImageComp14";
-      lblSecondImageComp14.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondImageComp14.Size = new Size(62, 15);
       lblSecondImageComp14.TabIndex = 26;
       lblSecondImageComp14.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp15.BackColor = Color.Black;
@@ -541,7 +541,7 @@ namespace EasySetup
       lblSecondImageComp15.Location = new Point(67, 128);
       lblSecondImageComp15.Margin = new Padding(1);
       lblSecondImageComp15.Name = "lblSecondImageComp15";
-      lblSecondImageComp15.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondImageComp15.Size = new Size(62, 15);
       lblSecondImageComp15.TabIndex = 31;
       lblSecondImageComp15.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondRecRate9.BackColor = Color.Black;
@@ -550,7 +550,7 @@ namespace EasySetup
       lblSecondRecRate9.Location = new Point(197, 2);
       lblSecondRecRate9.Margin = new Padding(1);
       lblSecondRecRate9.Name = "lblSecondRecRate9";
-      lblSecondRecRate9.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondRecRate9.Size = new Size(62, 15);
       lblSecondRecRate9.TabIndex = 3;
       lblSecondRecRate9.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp16.BackColor = Color.Black;
@@ -559,7 +559,7 @@ namespace EasySetup
       lblSecondImageComp16.Location = new Point(67, 149);
       lblSecondImageComp16.Margin = new Padding(1);
       lblSecondImageComp16.Name = "lblSecondImageComp16";
-      lblSecondImageComp16.Size = new Size(62, INT_ERRORCODE_INPUTBITRATEERROR);
+      lblSecondImageComp16.Size = new Size(62, 15);
       lblSecondImageComp16.TabIndex = 36;
       lblSecondImageComp16.TextAlign = ContentAlignment.MiddleCenter;
       cboSecondResolution9.BackColor = Color.White;

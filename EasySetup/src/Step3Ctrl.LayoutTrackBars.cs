@@ -16,7 +16,7 @@ namespace EasySetup
 		private void InitializeComponentPart9()
 		{
 			this.cboResolutionType.Size = new Size(146, 22);
-			this.cboResolutionType.TabIndex = INT_ERRORCODE_SCHTIME1TIME2DUP;
+			this.cboResolutionType.TabIndex = 12;
 			this.cboResolutionType.SelectedIndexChanged += cboResolutionType_SelectedIndexChanged;
 			this.lblPreserveDayMax.BackColor = Color.Black;
 			this.lblPreserveDayMax.FixedDraw = true;
@@ -26,17 +26,17 @@ namespace EasySetup
 			this.lblPreserveDayMax.Margin = new Padding(0);
 			this.lblPreserveDayMax.Name = "lblPreserveDayMax";
 			this.lblPreserveDayMax.RightToLeft = RightToLeft.No;
-			this.lblPreserveDayMax.Size = new Size(93, INT_ERRORCODE_INPUTBITRATEERROR);
-			this.lblPreserveDayMax.TabIndex = INT_ERRORCODE_SCHTIMESTARTENDREV;
+			this.lblPreserveDayMax.Size = new Size(93, 15);
+			this.lblPreserveDayMax.TabIndex = 10;
 			this.lblPreserveDayMax.Text = "1";
 			this.lblPreserveDayMax.TextAlign = ContentAlignment.MiddleRight;
 			this.lblPreserveDayMin.BackColor = Color.Black;
 			this.lblPreserveDayMin.FixedDraw = true;
 			this.lblPreserveDayMin.Font = new Font("MS UI Gothic", 9f);
 			this.lblPreserveDayMin.ForeColor = Color.White;
-			this.lblPreserveDayMin.Location = new Point(INT_ERRORCODE_INPUTBITRATEERROR, 50);
+			this.lblPreserveDayMin.Location = new Point(15, 50);
 			this.lblPreserveDayMin.Name = "lblPreserveDayMin";
-			this.lblPreserveDayMin.Size = new Size(23, INT_ERRORCODE_INPUTBITRATEERROR);
+			this.lblPreserveDayMin.Size = new Size(23, 15);
 			this.lblPreserveDayMin.TabIndex = 9;
 			this.lblPreserveDayMin.Text = "1";
 			this.lblPreserveDayMin.TextAlign = ContentAlignment.MiddleLeft;
@@ -69,7 +69,7 @@ namespace EasySetup
 			this.lblSelectPreservMonth1.ForeColor = Color.White;
 			this.lblSelectPreservMonth1.Location = new Point(164, MAX_REC_RATE);
 			this.lblSelectPreservMonth1.Name = "lblSelectPreservMonth1";
-			this.lblSelectPreservMonth1.Size = new Size(INT_ERRORCODE_SCHTIMESTARTENDREV, 16);
+			this.lblSelectPreservMonth1.Size = new Size(10, 16);
 			this.lblSelectPreservMonth1.TabIndex = 6;
 			this.lblSelectPreservMonth1.Text = "(";
 			this.lblSelectPreservMonth1.TextAlign = ContentAlignment.MiddleLeft;
@@ -98,7 +98,7 @@ namespace EasySetup
 			this.lblRate5ips.ForeColor = Color.White;
 			this.lblRate5ips.Location = new Point(204, 160);
 			this.lblRate5ips.Name = "lblRate5ips";
-			this.lblRate5ips.Size = new Size(23, INT_ERRORCODE_INPUTBITRATEERROR);
+			this.lblRate5ips.Size = new Size(23, 15);
 			this.lblRate5ips.TabIndex = 19;
 			this.lblRate5ips.Text = "5";
 			this.lblRate5ips.TextAlign = ContentAlignment.MiddleLeft;
@@ -108,7 +108,7 @@ namespace EasySetup
 			this.lblRate3ips.ForeColor = Color.White;
 			this.lblRate3ips.Location = new Point(142, 160);
 			this.lblRate3ips.Name = "lblRate3ips";
-			this.lblRate3ips.Size = new Size(23, INT_ERRORCODE_INPUTBITRATEERROR);
+			this.lblRate3ips.Size = new Size(23, 15);
 			this.lblRate3ips.TabIndex = 18;
 			this.lblRate3ips.Text = "3";
 			this.lblRate3ips.TextAlign = ContentAlignment.MiddleLeft;
@@ -118,7 +118,7 @@ namespace EasySetup
 			this.lblRate2ips.ForeColor = Color.White;
 			this.lblRate2ips.Location = new Point(78, 160);
 			this.lblRate2ips.Name = "lblRate2ips";
-			this.lblRate2ips.Size = new Size(23, INT_ERRORCODE_INPUTBITRATEERROR);
+			this.lblRate2ips.Size = new Size(23, 15);
 			this.lblRate2ips.TabIndex = 17;
 			this.lblRate2ips.Text = "2";
 			this.lblRate2ips.TextAlign = ContentAlignment.MiddleLeft;
@@ -126,9 +126,9 @@ namespace EasySetup
 			this.lblRate1ips.FixedDraw = true;
 			this.lblRate1ips.Font = new Font("MS UI Gothic", 9f);
 			this.lblRate1ips.ForeColor = Color.White;
-			this.lblRate1ips.Location = new Point(INT_ERRORCODE_INPUTBITRATEERROR, 160);
+			this.lblRate1ips.Location = new Point(15, 160);
 			this.lblRate1ips.Name = "lblRate1ips";
-			this.lblRate1ips.Size = new Size(23, INT_ERRORCODE_INPUTBITRATEERROR);
+			this.lblRate1ips.Size = new Size(23, 15);
 			this.lblRate1ips.TabIndex = 16;
 			this.lblRate1ips.Text = "1";
 			this.lblRate1ips.TextAlign = ContentAlignment.MiddleLeft;
@@ -162,7 +162,7 @@ namespace EasySetup
 			this.rbPriorityMovement.Text = "レート";
 			this.rbPriorityMovement.UseVisualStyleBackColor = false;
 			this.pnltrackbarQuality.Controls.Add(this.trackBarImgQuarity);
-			this.pnltrackbarQuality.Location = new Point(INT_ERRORCODE_SCHTIME1TIME2DUP, 253);
+			this.pnltrackbarQuality.Location = new Point(12, 253);
 			this.pnltrackbarQuality.Name = "pnltrackbarQuality";
 			this.pnltrackbarQuality.Size = new Size(280, MAX_REC_RATE);
 			this.pnltrackbarQuality.TabIndex = I_IMS_24GB;
@@ -204,7 +204,7 @@ namespace EasySetup
 			this.lblQualitySet.Text = "画質";
 			this.lblQualitySet.TextAlign = ContentAlignment.MiddleLeft;
 			this.pnltrackbarRate.Controls.Add(this.trackBarRatio);
-			this.pnltrackbarRate.Location = new Point(INT_ERRORCODE_SCHTIME1TIME2DUP, 175);
+			this.pnltrackbarRate.Location = new Point(12, 175);
 			this.pnltrackbarRate.Name = "pnltrackbarRate";
 			this.pnltrackbarRate.Size = new Size(280, MAX_REC_RATE);
 			this.pnltrackbarRate.TabIndex = 19;
@@ -226,10 +226,10 @@ namespace EasySetup
 			this.txtRatio.TabStop = false;
 			this.txtRatio.TextAlign = HorizontalAlignment.Center;
 			this.pnltrackbarPreservDay.Controls.Add(this.trackBarPreservSpan);
-			this.pnltrackbarPreservDay.Location = new Point(INT_ERRORCODE_SCHTIME1TIME2DUP, 65);
+			this.pnltrackbarPreservDay.Location = new Point(12, 65);
 			this.pnltrackbarPreservDay.Name = "pnltrackbarPreservDay";
 			this.pnltrackbarPreservDay.Size = new Size(280, MAX_REC_RATE);
-			this.pnltrackbarPreservDay.TabIndex = INT_ERRORCODE_SCHTIMESTARTENDREV;
+			this.pnltrackbarPreservDay.TabIndex = 10;
 			this.trackBarPreservSpan.Dock = DockStyle.Fill;
 			this.trackBarPreservSpan.LargeChange = 0;
 			this.trackBarPreservSpan.Location = new Point(0, 0);
@@ -246,7 +246,7 @@ namespace EasySetup
 			this.lblRateVal.Location = new Point(116, 135);
 			this.lblRateVal.Name = "lblRateVal";
 			this.lblRateVal.Size = new Size(I_IMS_56GB, 14);
-			this.lblRateVal.TabIndex = INT_ERRORCODE_INPUTBITRATEERROR;
+			this.lblRateVal.TabIndex = 15;
 			this.lblRateVal.Text = "ips程度";
 			this.lblRateVal.TextAlign = ContentAlignment.MiddleCenter;
 			this.lblPreserveDay.BackColor = Color.Black;
@@ -264,7 +264,7 @@ namespace EasySetup
 			this.lblRate.Location = new Point(3, 135);
 			this.lblRate.Name = "lblRate";
 			this.lblRate.Size = new Size(60, 19);
-			this.lblRate.TabIndex = INT_ERRORCODE_SCHTIME15THAN;
+			this.lblRate.TabIndex = 13;
 			this.lblRate.Text = "レート";
 			this.lblRate.TextAlign = ContentAlignment.MiddleLeft;
 			this.lblSelectPreservDay.BackColor = Color.Black;
