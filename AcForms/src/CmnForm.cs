@@ -259,7 +259,6 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         public delegate DialogResult DelegateShowMsg3(string messageText, string captionText);
         public delegate void DelegateShowErrMsg(string messageText, string captionText);
         public delegate void ShowErrMsgDelegate4(string messageText, string captionText, Control controlObject);
-        private delegate void DelegateWaitForCloseModelessDlg();
 
         /// <summary>
         /// Clone panel
