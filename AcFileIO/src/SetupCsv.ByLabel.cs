@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 	public partial class SetupCsv
 	{
-		/// <summary>XXdata の列数(AcCommon.COLUMN_LIMIT)</summary>
+		/// <summary>save_exec がファイルに書く列数(AcCommon.COLUMN_LIMIT)。XXdata の各行は列 0〜9 だけを見て書き、列 10 以降は書かない</summary>
 		private static class AcCommon
 		{
 			public const int COLUMN_LIMIT = 10;
