@@ -519,7 +519,7 @@ namespace EasySetup
             this.btnSetting.Location = new System.Drawing.Point(935, 303);
             this.btnSetting.Margin = new System.Windows.Forms.Padding(0);
             this.btnSetting.Name = "btnSetting";
-            this.btnSetting.Size = new System.Drawing.Size(77, MAX_REC_RATE);
+            this.btnSetting.Size = new System.Drawing.Size(77, 30);
             this.btnSetting.TabIndex = 2;
             this.btnSetting.Text = "▼詳細";
             this.btnSetting.UseVisualStyleBackColor = true;

@@ -24,7 +24,7 @@ namespace EasySetup
             this.pnlBaseScheRec.Location = new System.Drawing.Point(57, 488);
             this.pnlBaseScheRec.Name = "pnlBaseScheRec";
             this.pnlBaseScheRec.Size = new System.Drawing.Size(50, 23);
-            this.pnlBaseScheRec.TabIndex = I_IMS_24GB;
+            this.pnlBaseScheRec.TabIndex = 24;
             // 
             // tableLayoutPanel1
             // 
@@ -150,7 +150,7 @@ namespace EasySetup
             this.pnlALL.Margin = new System.Windows.Forms.Padding(18, 0, 18, 0);
             this.pnlALL.Name = "pnlALL";
             this.pnlALL.Padding = new System.Windows.Forms.Padding(1);
-            this.pnlALL.Size = new System.Drawing.Size(464, I_IMS_48GB);
+            this.pnlALL.Size = new System.Drawing.Size(464, 48);
             this.pnlALL.TabIndex = 5;
             // 
             // pnlTime5
@@ -158,7 +158,7 @@ namespace EasySetup
             this.pnlTime5.BackColor = System.Drawing.Color.Transparent;
             this.pnlTime5.Location = new System.Drawing.Point(310, 0);
             this.pnlTime5.Name = "pnlTime5";
-            this.pnlTime5.Size = new System.Drawing.Size(60, I_IMS_48GB);
+            this.pnlTime5.Size = new System.Drawing.Size(60, 48);
             this.pnlTime5.TabIndex = 4;
             // 
             // pnlTime4
@@ -166,7 +166,7 @@ namespace EasySetup
             this.pnlTime4.BackColor = System.Drawing.Color.Transparent;
             this.pnlTime4.Location = new System.Drawing.Point(244, 0);
             this.pnlTime4.Name = "pnlTime4";
-            this.pnlTime4.Size = new System.Drawing.Size(60, I_IMS_48GB);
+            this.pnlTime4.Size = new System.Drawing.Size(60, 48);
             this.pnlTime4.TabIndex = 3;
             // 
             // pnlTime3
@@ -174,7 +174,7 @@ namespace EasySetup
             this.pnlTime3.BackColor = System.Drawing.Color.Transparent;
             this.pnlTime3.Location = new System.Drawing.Point(178, 0);
             this.pnlTime3.Name = "pnlTime3";
-            this.pnlTime3.Size = new System.Drawing.Size(60, I_IMS_48GB);
+            this.pnlTime3.Size = new System.Drawing.Size(60, 48);
             this.pnlTime3.TabIndex = 2;
             // 
             // pnlTime2
@@ -182,7 +182,7 @@ namespace EasySetup
             this.pnlTime2.BackColor = System.Drawing.Color.Transparent;
             this.pnlTime2.Location = new System.Drawing.Point(102, 0);
             this.pnlTime2.Name = "pnlTime2";
-            this.pnlTime2.Size = new System.Drawing.Size(60, I_IMS_48GB);
+            this.pnlTime2.Size = new System.Drawing.Size(60, 48);
             this.pnlTime2.TabIndex = 1;
             // 
             // pnlTime1
@@ -190,7 +190,7 @@ namespace EasySetup
             this.pnlTime1.BackColor = System.Drawing.Color.Transparent;
             this.pnlTime1.Location = new System.Drawing.Point(33, 0);
             this.pnlTime1.Name = "pnlTime1";
-            this.pnlTime1.Size = new System.Drawing.Size(60, I_IMS_48GB);
+            this.pnlTime1.Size = new System.Drawing.Size(60, 48);
             this.pnlTime1.TabIndex = 0;
             // 
             // lblTime0
@@ -224,7 +224,7 @@ namespace EasySetup
             this.lblUnit2.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.lblUnit2.Location = new System.Drawing.Point(525, 219);
             this.lblUnit2.Name = "lblUnit2";
-            this.lblUnit2.Size = new System.Drawing.Size(MAX_REC_RATE, 19);
+            this.lblUnit2.Size = new System.Drawing.Size(30, 19);
             this.lblUnit2.TabIndex = 10;
             this.lblUnit2.Text = "GB";
             this.lblUnit2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -236,7 +236,7 @@ namespace EasySetup
             this.lblUnit1.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.lblUnit1.Location = new System.Drawing.Point(211, 219);
             this.lblUnit1.Name = "lblUnit1";
-            this.lblUnit1.Size = new System.Drawing.Size(MAX_REC_RATE, 19);
+            this.lblUnit1.Size = new System.Drawing.Size(30, 19);
             this.lblUnit1.TabIndex = 7;
             this.lblUnit1.Text = "GB";
             this.lblUnit1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -295,7 +295,7 @@ namespace EasySetup
             this.lblRecSetTitle.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.lblRecSetTitle.Location = new System.Drawing.Point(3, 366);
             this.lblRecSetTitle.Name = "lblRecSetTitle";
-            this.lblRecSetTitle.Size = new System.Drawing.Size(589, I_IMS_28GB);
+            this.lblRecSetTitle.Size = new System.Drawing.Size(589, 28);
             this.lblRecSetTitle.TabIndex = 22;
             this.lblRecSetTitle.Text = "□録画モードと録画する時間帯";
             // 
@@ -535,7 +535,7 @@ namespace EasySetup
             this.lblChSetHDDSetTitle.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.lblChSetHDDSetTitle.Location = new System.Drawing.Point(3, 5);
             this.lblChSetHDDSetTitle.Name = "lblChSetHDDSetTitle";
-            this.lblChSetHDDSetTitle.Size = new System.Drawing.Size(589, I_IMS_28GB);
+            this.lblChSetHDDSetTitle.Size = new System.Drawing.Size(589, 28);
             this.lblChSetHDDSetTitle.TabIndex = 0;
             this.lblChSetHDDSetTitle.Text = "□各カメラchの設定とHDD容量";
             // 
@@ -543,7 +543,7 @@ namespace EasySetup
             // 
             this.pnl_Detail.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.pnl_Detail.Controls.Add(this.panel13);
-            this.pnl_Detail.Location = new System.Drawing.Point(716, I_JPEGIMBR_336K);
+            this.pnl_Detail.Location = new System.Drawing.Point(716, 336);
             this.pnl_Detail.Name = "pnl_Detail";
             this.pnl_Detail.Size = new System.Drawing.Size(296, 194);
             this.pnl_Detail.TabIndex = 3;
@@ -784,7 +784,7 @@ namespace EasySetup
             this.lblScheRec.BackColor = System.Drawing.Color.Black;
             this.lblScheRec.FixedDraw = true;
             this.lblScheRec.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblScheRec.Location = new System.Drawing.Point(3, I_IMS_48GB);
+            this.lblScheRec.Location = new System.Drawing.Point(3, 48);
             this.lblScheRec.Name = "lblScheRec";
             this.lblScheRec.Size = new System.Drawing.Size(230, 17);
             this.lblScheRec.TabIndex = 2;
@@ -896,7 +896,7 @@ namespace EasySetup
             this.lblSelectPreservMonth2.FixedDraw = true;
             this.lblSelectPreservMonth2.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.lblSelectPreservMonth2.ForeColor = System.Drawing.Color.White;
-            this.lblSelectPreservMonth2.Location = new System.Drawing.Point(208, I_IMS_32GB);
+            this.lblSelectPreservMonth2.Location = new System.Drawing.Point(208, 32);
             this.lblSelectPreservMonth2.Name = "lblSelectPreservMonth2";
             this.lblSelectPreservMonth2.Size = new System.Drawing.Size(31, 11);
             this.lblSelectPreservMonth2.TabIndex = 7;

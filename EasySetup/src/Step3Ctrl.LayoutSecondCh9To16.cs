@@ -178,7 +178,7 @@ namespace EasySetup
       cboSecondResolution23.Margin = new Padding(0);
       cboSecondResolution23.Name = "cboSecondResolution23";
       cboSecondResolution23.Size = new Size(64, 20);
-      cboSecondResolution23.TabIndex = I_IMS_32GB;
+      cboSecondResolution23.TabIndex = 32;
       cboSecondResolution22.BackColor = Color.White;
       cboSecondResolution22.DropDownStyle = ComboBoxStyle.DropDownList;
       cboSecondResolution22.Font = new Font("Arial", 7, FontStyle.Regular);
@@ -344,7 +344,7 @@ namespace EasySetup
       lblSecondQuarity13.Margin = new Padding(1);
       lblSecondQuarity13.Name = "lblSecondQuarity13";
       lblSecondQuarity13.Size = new Size(60, 15);
-      lblSecondQuarity13.TabIndex = I_IMS_24GB;
+      lblSecondQuarity13.TabIndex = 24;
       lblSecondQuarity13.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondCH11.BackColor = Color.Black;
       lblSecondCH11.FixedDraw = true;
@@ -416,7 +416,7 @@ namespace EasySetup
       lblSecondRecRate14.Margin = new Padding(1);
       lblSecondRecRate14.Name = "lblSecondRecRate14";
       lblSecondRecRate14.Size = new Size(62, 15);
-      lblSecondRecRate14.TabIndex = I_IMS_28GB;
+      lblSecondRecRate14.TabIndex = 28;
       lblSecondRecRate14.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondCH14.BackColor = Color.Black;
       lblSecondCH14.FixedDraw = true;
@@ -452,7 +452,7 @@ namespace EasySetup
       lblSecondCH15.Margin = new Padding(1);
       lblSecondCH15.Name = "lblSecondCH15";
       lblSecondCH15.Size = new Size(62, 15);
-      lblSecondCH15.TabIndex = MAX_REC_RATE;
+      lblSecondCH15.TabIndex = 30;
       lblSecondCH15.TextAlign = ContentAlignment.MiddleCenter;
       lblSecondImageComp9.BackColor = Color.Black;
       lblSecondImageComp9.FixedDraw = true;
