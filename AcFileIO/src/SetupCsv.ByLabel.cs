@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 	public partial class SetupCsv
 	{
-		/// <summary>save_exec がファイルに書く列数(AcCommon.COLUMN_LIMIT)。XXdata の各行は列 0〜9 だけを見て書き、列 10 以降は書かない</summary>
+		/// <summary>save_exec がファイルに書く列数(AcCommon.COLUMN_LIMIT)。cells の各行は列 0〜9 だけを見て書き、列 10 以降は書かない</summary>
 		private static class AcCommon
 		{
 			public const int COLUMN_LIMIT = 10;
@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		{
 			for (int i = 0; i < read_num; i++)
 			{
-				if (0 == String.Compare(label, XXdata[i, 1]) && 0 > --n)
+				if (0 == String.Compare(label, cells[i, 1]) && 0 > --n)
 				{
 					line_num = i;
 					return i;
@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		/// <summary>行 r の作業スロット(256)の値(列 2)</summary>
 		private string Str(int r)
 		{
-			return XXdata[r, 2] ?? string.Empty;
+			return cells[r, 2] ?? string.Empty;
 		}
 
 		/// <summary>行 r の値に数値があるか</summary>
@@ -61,26 +61,26 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		private void Save_Head(string camType, string camVersion)
 		{
 			Inc_line_num();
-			XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_CSV_VER);
-			XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12000001);
-			XXdata[line_num, 2] = sLd_ss(XXdata[line_num, 2], SaCamStrData.TXT_12000002);
+			cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_CSV_VER);
+			cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12000001);
+			cells[line_num, 2] = sLd_ss(cells[line_num, 2], SaCamStrData.TXT_12000002);
 			Inc_line_num();
-			XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12000004);
-			XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12000004);
-			XXdata[line_num, 2] = sLd_ss(XXdata[line_num, 2], camType);
+			cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12000004);
+			cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12000004);
+			cells[line_num, 2] = sLd_ss(cells[line_num, 2], camType);
 			Inc_line_num();
-			XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12000005);
-			XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12000005);
-			XXdata[line_num, 2] = sLd_ss(XXdata[line_num, 2], camVersion);
+			cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12000005);
+			cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12000005);
+			cells[line_num, 2] = sLd_ss(cells[line_num, 2], camVersion);
 		}
 
 		/// <summary>項目名を見出しにした一行</summary>
 		private void Save_Item(string name, string value)
 		{
 			Inc_line_num();
-			XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-			XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], name);
-			XXdata[line_num, 2] = sLd_ss(XXdata[line_num, 2], value);
+			cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+			cells[line_num, 1] = sLd_ss(cells[line_num, 1], name);
+			cells[line_num, 2] = sLd_ss(cells[line_num, 2], value);
 		}
 
 		/// <summary>作業スロット(256)の NP100 設定を一項目一行で書く。書いたカメラ数(0:無し)を返す</summary>

@@ -157,7 +157,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (pos2 >= 0)
 					{
-						XXdata[yyy, j] = LOAD_conv(strBuf[i].Substring(pos1, pos2 - pos1));
+						cells[yyy, j] = LOAD_conv(strBuf[i].Substring(pos1, pos2 - pos1));
 						pos1 = pos2 + 1;
 					}
 					else // 行途中にタブ文字がない場合
@@ -166,7 +166,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							for (; j < 10; j++)
 							{
-								XXdata[yyy, j] = "";
+								cells[yyy, j] = "";
 							}
 						}
 						
@@ -516,27 +516,27 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		private bool FileCheck()
 		{
 			////////// ﾌｧｲﾙﾁｪｯｸ
-			if (0 != String.Compare(XXdata[0, 0], SaCamStrData.TXT_CSV_VER))
+			if (0 != String.Compare(cells[0, 0], SaCamStrData.TXT_CSV_VER))
 			{
 				return false;
 			}
-			else if (0 != String.Compare(XXdata[0, 1], SaCamStrData.TXT_12000001))
+			else if (0 != String.Compare(cells[0, 1], SaCamStrData.TXT_12000001))
 			{
 				return false;
 			}
-			else if (0 != String.Compare(XXdata[1, 0], SaCamStrData.TXT_12000004))
+			else if (0 != String.Compare(cells[1, 0], SaCamStrData.TXT_12000004))
 			{
 				return false;
 			}
-			else if (0 != String.Compare(XXdata[1, 1], SaCamStrData.TXT_12000004))
+			else if (0 != String.Compare(cells[1, 1], SaCamStrData.TXT_12000004))
 			{
 				return false;
 			}
-			else if (0 != String.Compare(XXdata[2, 0], SaCamStrData.TXT_12000005))
+			else if (0 != String.Compare(cells[2, 0], SaCamStrData.TXT_12000005))
 			{
 				return false;
 			}
-			else if (0 != String.Compare(XXdata[2, 1], SaCamStrData.TXT_12000005))
+			else if (0 != String.Compare(cells[2, 1], SaCamStrData.TXT_12000005))
 			{
 				return false;
 			}
@@ -572,7 +572,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 			for (i = 0; i < read_num; i++)
 			{
-				if (0 == String.Compare(s1, XXdata[i, 1]))
+				if (0 == String.Compare(s1, cells[i, 1]))
 				{
 					return (i);
 				}
@@ -657,7 +657,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 			{//If disposing equals true, dispose all managed and unmanaged resources.
 
 				//Dispose managed resources
-				XXdata = null;
+				cells = null;
 			}
 		}
 

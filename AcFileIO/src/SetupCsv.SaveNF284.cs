@@ -74,15 +74,15 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         }
                     }
 
-                    // Each row begins with Inc_line_num, so every XXdata[line_num, ...] write
+                    // Each row begins with Inc_line_num, so every cells[line_num, ...] write
                     // below lands on the row just opened. Skipping the call would overwrite the
                     // previous row.
                     Inc_line_num();
 
                     // Column 0 holds the group heading and column 1 the item label. Only the first
                     // row of a group gets a heading; the following rows pass "" in column 0.
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_CSV_VER);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12000001);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_CSV_VER);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12000001);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
@@ -92,81 +92,81 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             // SaColumShift and slot START+2 to SaColumShift+2. Every row uses this
                             // same mapping, so a camera keeps one column down the whole table.
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], SaCamStrData.TXT_12000002);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], SaCamStrData.TXT_12000002);
                         }
                         else
                         {
                             // A slot without a camera still gets its cell written as "", so no
-                            // value left from an earlier use of XXdata shows through.
+                            // value left from an earlier use of cells shows through.
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
                     // This runs after the camera loop, so column 3 ends up null even if the loop
                     // wrote to it.
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
 
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12000004);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12000004);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12000004);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12000004);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], CamNF284Ext.get_camType_284(i));
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], CamNF284Ext.get_camType_284(i));
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //カメラバージョン情報
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12000005);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12000005);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12000005);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12000005);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], CamNF284Ext.Get_camVersion_284(i));
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], CamNF284Ext.Get_camVersion_284(i));
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //カメラ名
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12010000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13010100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12010000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13010100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], CamNF284Ext.get_sCameraName_284(i));
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], CamNF284Ext.get_sCameraName_284(i));
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     // 時刻表示
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13010200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13010200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
@@ -176,20 +176,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             // into a return of 0.
                             wStr = SaSetupCsv202.UCTIMEDISP_TBL[(CamNF284Ext.get_ucTimeDisp_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //表示書式
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12010300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12010300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
@@ -204,80 +204,80 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             }
                             wStr = SaSetupCsv202.UCDISPLAYFORMAT_TBL[(nModel - 1)];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //サマータイム
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12010400);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12010400);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCSUMMERTIME_TBL[(CamNF284Ext.get_ucSummerTime_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //ステータスLED表示
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12010500);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12010500);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCLED_TBL[(CamNF284Ext.get_ucLed_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //時刻合わせ方法
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12020000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12020100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12020000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12020100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCTIMEREGULATION_TBL[(CamNF284Ext.get_ucTimeRegulation_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //SNTP サーバアドレス
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12020200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12020200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         // The value is fetched for every slot before the Cexist check. Only
@@ -286,40 +286,40 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //ＳＮＴＰポート番号
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12020300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12020300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = Convert.ToString((CamNF284Ext.get_ulPortNo_284(i)));
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //NTP指定インターバル（分）
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12020400);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12020400);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = SaCamStrData.TXT_12020401;
@@ -329,20 +329,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //時間帯
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12020500);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12020500);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
@@ -356,40 +356,40 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             // CB112_2_S_TBL rather than a SaSetupCsv202 table.
                             wStr = SaCamStdafx2.CB112_2_S_TBL[nModel - 1];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //画面サイズ
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12030000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12030100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12030000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12030100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UHSDCARD_TBL[(CamNF284Ext.get_uhSdcard_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //低照度時画面サイズ
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12030200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12030200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         // Threshold lookup. j stops at the first entry of UHNOTICERATIO_VAL that
@@ -414,21 +414,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
 
                     //JPEG指定インターバル（秒）
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12110000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12110100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12110000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12110100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         // Same threshold lookup as the low light row. Values above the last
@@ -448,20 +448,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //JPEG送信サイズ
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12110200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12110200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
@@ -474,55 +474,55 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             }
                             wStr = SaSetupCsv202.UHJPEGRESOLUTION_TBL[nModel - 1];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //JPEG送信品質
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12110300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12110300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UHJPEGQUALITY_TBL[(CamNF284Ext.get_uhJpegQuality_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //MPEG-4送信形式
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12120000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12120000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UHMPEGTRANSMIT_TBL[(CamNF284Ext.get_uhMpegTransmit_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     // RTSP rows are written only if some camera reaches R110. The inner test
                     // repeats the same condition, so the port row always follows the use row.
@@ -530,30 +530,30 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     {
                         // RTSP使用設定
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15003160);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15003160);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             if (Cexist(i))
                             {
                                 wStr = SaSetupCsv202.UHMPEGTRANSMIT_TBL[(CamNF284Ext.get_ucRtsp_284(i))];
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         // RTSPポート番号
                         if (nCamModel >= (int)StreamControlDefine.CAM_MODEL.R110)
                         {
                             Inc_line_num();
-                            XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                            XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15003170);
+                            cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                            cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15003170);
                             for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                             {
                                 wStr = Convert.ToString(CamNF284Ext.get_uhRtspPort_284(i));
@@ -563,22 +563,22 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                     // result must match the SaCamStdafx mapping used elsewhere, or
                                     // this row would shift against the others.
                                     l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                    XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                    cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                                 }
                                 else
                                 {
                                     l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                    XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                    cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                                 }
                             }
-                            XXdata[line_num, 3] = null;
+                            cells[line_num, 3] = null;
                         }
                     }
 
                     //データ種別
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
@@ -595,7 +595,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                 }
                                 wStr = SaSetupCsv202.UHMPEGBANDWIDTH_TBL[nModel - 1];
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
@@ -606,21 +606,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                 }
                                 wStr = SaSetupCsv302.UHMPEGBANDWIDTH_302_TBL[nModel - 1];
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //MPEG-4送信サイズ
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
@@ -632,20 +632,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             }
                             wStr = SaSetupCsv202.UHMPEGRESOLUTION_TBL[nModel - 1];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //MPEG-4送信品質
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120400);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120400);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
@@ -657,20 +657,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             }
                             wStr = SaSetupCsv202.UHMPEGQUALITY_TBL[nModel - 1];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //圧縮方式
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120500);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120500);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         // The Ivop text table is chosen per camera by version. This runs for every
@@ -710,20 +710,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //送信方式
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120600);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120600);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         // nModel is assigned here but the match below calls the getter again.
@@ -746,121 +746,121 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     // 仮想ＭＰＥＧ４ポート番号
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120700);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120700);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = Convert.ToString(CamNF284Ext.get_uhVideoUnicastPort_284(i));
                         if (Cexist(i))
                         {
                             l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     // 仮想音声ポート番号
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120800);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120800);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = Convert.ToString(CamNF284Ext.get_uhAudioUnicastPort_284(i));
                         if (Cexist(i))
                         {
                             l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
                     // マルチキャストアドレス（本体）
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120900);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120900);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sMulticastAddr_s_addr_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     // マルチキャストポート番号
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12121000);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12121000);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = Convert.ToString(CamNF284Ext.get_uhMulticastPort_284(i));
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     // マルチキャストTTL
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12121100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12121100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = Convert.ToString(CamNF284Ext.get_uhMulticastTtl_284(i));
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
                 
 // 画像優先度
                     if (nCamModel >= (int)StreamControlDefine.CAM_MODEL.R140)
                     {
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15004250);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15004250);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             if (Cexist(i))
@@ -878,20 +878,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                 }
                                 wStr = SaSetupCsv202.UCFRAMERATEPRIORITY_TBL[j];
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //フレームレート制限
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15004260);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15004260);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             if (Cexist(i))
@@ -909,20 +909,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                 }
                                 wStr = SaSetupCsv202.UCFRAMERATE_TBL[j];
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
                     }
 //輝度
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_13910000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13910100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_13910000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13910100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         // Exact-match lookup, with entry 0 as the fallback when the brightness
@@ -942,19 +942,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
 
                     //ホワイトバランス
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13910200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13910200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         for (j = 0; j < (int)SaSetupCsv244.UCWHITEBALANCE_VAL.Length; j++)
@@ -972,19 +972,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
 
                     //シャープネス
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13910300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13910300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         for (j = 0; j < (int)SaSetupCsv244.HSHARPNESS_VAL.Length; j++)
@@ -1002,19 +1002,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
 
                     //明るさ優先
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13910400);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13910400);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         for (j = 0; j < (int)SaSetupCsv244.UCSIGHTCHECK_VAL.Length; j++)
@@ -1032,19 +1032,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
 
                     //スローシャッター
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13910500);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13910500);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         for (j = 0; j < (int)SaSetupCsv244.UCSLOWSHUTTER_VAL.Length; j++)
@@ -1062,19 +1062,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
 
                     //強力逆光補正
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13910600);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13910600);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         for (j = 0; j < (int)SaSetupCsv244.UCBLC_VAL.Length; j++)
@@ -1092,19 +1092,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
 
                     //Ｒゲイン
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13910800);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13910800);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         // Gains are written as plain numbers with no text lookup.
@@ -1112,38 +1112,38 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
 
                     //Ｂゲイン
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13910900);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13910900);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = Convert.ToString(CamNF284Ext.get_ucBgain_284(i));
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
 
                     //音声入力方式
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12140000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15000200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12140000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15000200);
                     
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
@@ -1151,21 +1151,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         {
                             wStr = SaSetupCsv244.UCUSEVOICE_244_TBL[(CamNF284Ext.get_ucUseVoice_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
 
                     //モード２送信レート
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12140200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12140200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         // Threshold lookup. A value above every threshold falls back to entry 1,
@@ -1185,40 +1185,40 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //マイク入力感度
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13140300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13140300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCMIKESENSITIVITY_TBL[(CamNF284Ext.get_ucMikeSensitivity_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //音声送信インターバル
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13140400);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13140400);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         for (j = 0; j < (int)SaSetupCsv202.UCSENDINTERVAL_VAL.Length; j++)
@@ -1236,20 +1236,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //スピーカ出力音量
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12140800);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12140800);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
@@ -1269,15 +1269,15 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             }
                             wStr = SaSetupCsv202.UCAUDIOLEVEL_TBL[j];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
 
                     //マルチキャスト送信元アドレス
@@ -1286,16 +1286,16 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         Inc_line_num();
                         if (i == 0)
                         {
-                            XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12210000);
+                            cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12210000);
                         }
                         else
                         {
-                            XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                            cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         }
                         wStr = SaCamStrData.TXT_12210100;
                         // Labels count from 1, while i counts from 0.
                         wStr = wStr.Replace("#n", Convert.ToString(i + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         // In this block l is the camera slot and j the column, the reverse of the
                         // rest of the method. Both are reassigned before use, so the outer i is
                         // not disturbed.
@@ -1305,43 +1305,43 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(l))
                             {
                                 j = (l - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, j] = sLd_ss(XXdata[line_num, j], wStr);
+                                cells[line_num, j] = sLd_ss(cells[line_num, j], wStr);
                             }
                             else
                             {
                                 j = (l - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, j] = sLd_ss(XXdata[line_num, j], "");
+                                cells[line_num, j] = sLd_ss(cells[line_num, j], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_13210200;
                         wStr = wStr.Replace("#n", Convert.ToString(i + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (l = SaCamStdafx.DEFVIEW_CAMERRNO_START; l < SaCamStdafx.MAX_CAM_NUM; l++)
                         {
                             wStr = CamNF284Ext.get_sMultiName_284(l, i);
                             if (Cexist(l))
                             {
                                 j = (l - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, j] = sLd_ss(XXdata[line_num, j], wStr);
+                                cells[line_num, j] = sLd_ss(cells[line_num, j], wStr);
                             }
                             else
                             {
                                 j = (l - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, j] = sLd_ss(XXdata[line_num, j], "");
+                                cells[line_num, j] = sLd_ss(cells[line_num, j], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                     }
 
                     //警報通知
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12310000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13310100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12310000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13310100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         for (j = 0; j < (int)SaSetupCsv244.UCTERMINALALARM_244_VAL.Length; j++)
@@ -1360,139 +1360,139 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //動き検知警報
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12310400);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12310400);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCVMDALARM_TBL[(CamNF284Ext.get_ucVmdAlarm_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //端子入力警報
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12310500);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12310500);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCCOMMANDALARM_TBL[(CamNF284Ext.get_ucCommandAlarm_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //通知先ポートNo.
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12310600);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12310600);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = Convert.ToString(CamNF284Ext.get_usPortNo_284(i));
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
                     //電話通知
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12330100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12330100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCALARMSEND_TBL[(CamNF284Ext.get_ucAlarmSend_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //電話通知宛先
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12330200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12330200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sAtDirectory_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //ダイヤルファイル
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12330300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12330300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sAtFilename_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //FTPリトライ回数
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12330400);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12330400);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         // Exact comparison against each VAL entry. A value not listed shows the
@@ -1512,20 +1512,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //画像添付最大サイズ
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12330500);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12330500);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         for (j = 0; j < (int)SaSetupCsv202.UHFTPPOSTNUM_VAL.Length; j++)
@@ -1543,20 +1543,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //画像添付
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12330600);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12330600);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
@@ -1568,79 +1568,79 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             }
                             wStr = SaSetupCsv202.UCRESOLUTIONALARM_TBL[nModel - 1];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
                     //メール通知
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12340100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12340100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCALARMOUT_TBL[(CamNF284Ext.get_ucAlarmOut_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //メール通知種別
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12340200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12340200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCALARMKIND_TBL[(CamNF284Ext.get_ucAlarmKind_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //メール通知方法
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12340300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12340300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCALARM_TBL[(CamNF284Ext.get_ucAlarm_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //動き検知
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13340400);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13340400);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = SaCamStrData.TXT_12340401;
@@ -1648,24 +1648,24 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     // The motion area rows are written only when the
                     // kFUNCTION_OPTION_MOTION_DETECT bit is clear in f_Sv_Item.
                     if ((SaCamStdafx2.f_Sv_Item & kFUNCTION_OPTION_MOTION_DETECT) == 0)
                     {
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_13350300;
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
 
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
@@ -1675,20 +1675,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_13350400;
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
 
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
@@ -1696,20 +1696,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_13350500;
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
 
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
@@ -1717,20 +1717,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_13350600;
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
 
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
@@ -1738,20 +1738,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_13350700;
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
 
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
@@ -1759,20 +1759,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_13350800;
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
 
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
@@ -1780,20 +1780,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_13350900;
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
 
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
@@ -1801,20 +1801,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_13351000;
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
 
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
@@ -1822,20 +1822,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamDefine.DEFVIEW_CAMERRNO_START) + SaCamDefine.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_13351100;
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
 
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
@@ -1875,15 +1875,15 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         // This row appears only when some camera reaches R130 and the motion
                         // detect bit is clear. A value of 0 uses the fixed TXT_15004011 text. Any
@@ -1891,8 +1891,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (nCamModel >= (int)StreamControlDefine.CAM_MODEL.R130)
                         {
                             Inc_line_num();
-                            XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                            XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15004010);
+                            cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                            cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15004010);
                             for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                             {
                                 if (CamNF284Ext.get_ucTrmInInt_284(i) == 0)
@@ -1907,208 +1907,208 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                 if (Cexist(i))
                                 {
                                     l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                    XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                    cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                                 }
                                 else
                                 {
                                     l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                    XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                    cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                                 }
                             }
-                            XXdata[line_num, 3] = null;
+                            cells[line_num, 3] = null;
                         }
                     }
 
                     //画像添付
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12360000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12360100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12360000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12360100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCMAILNOTICESET_TBL[(CamNF284Ext.get_ucMailNoticeSet_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //通知
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12360200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12360200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCPICTATTACH_TBL[(CamNF284Ext.get_ucPictAttach_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     // MAX_ML groups of three rows: setting, diagnosis and address, each numbered j
                     // + 1.
                     for (j = 0; j < SaCamStdafx.MAX_ML; j++)
                     {
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12360300;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             if (Cexist(i))
                             {
                                 wStr = SaSetupCsv202.UCMLSET_TBL[(CamNF284Ext.get_ucMlSet_284(i, j))];
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12360400;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             if (Cexist(i))
                             {
                                 wStr = SaSetupCsv202.UCMAILDIAGNOSIS_TBL[(CamNF284Ext.get_ucMailDiagnosis_284(i, j))];
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12360500;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_sMailNotice_284(i, j);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
                     }
 
                     //メールタイトル
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12360600);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12360600);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], (CamNF284Ext.get_sMailSubject_284(i)));
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], (CamNF284Ext.get_sMailSubject_284(i)));
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //メール本文
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12360700);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12360700);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], (CamNF284Ext.get_sMailText_284(i)));
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], (CamNF284Ext.get_sMailText_284(i)));
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //送信先種別
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12370000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12370100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12370000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12370100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCORIGALARM_TBL[(CamNF284Ext.get_ucOrigAlarm_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //送信先ポート番号
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12370200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12370200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = Convert.ToString(CamNF284Ext.get_usNoticePort_284(i));
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //送信タイムアウト
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12370300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12370300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         for (j = 0; j < (int)SaSetupCsv202.USRETRYNUM_VAL.Length; j++)
@@ -2126,101 +2126,101 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     // MAX_IP groups of three rows: setting, diagnosis and address.
                     for (j = 0; j < SaCamStdafx.MAX_IP; j++)
                     {
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12370400;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             if (Cexist(i))
                             {
                                 wStr = SaSetupCsv202.UCADDSET_TBL[(CamNF284Ext.get_ucAddSet_284(i, j))];
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12370500;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             if (Cexist(i))
                             {
                                 wStr = SaSetupCsv202.UCIPDIAGNOSIS_TBL[(CamNF284Ext.get_ucIpDiagnosis_284(i, j))];
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12370600;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_sNoticeAddress_284(i, j);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
                     }
 
                     //ユーザー認証-ユーザーデータ
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12410000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12410100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12410000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12410100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.USERDATA_UCAUTHUSER_TBL[CamNF284Ext.get_UserData_ucAuthUser_284(i)];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     // MAX_USER groups of name, password and access level rows. k is used for the
                     // lookup so that j keeps the user index.
@@ -2228,54 +2228,54 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     {
                         //ユーザー名
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12410200;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_UserData_sUserName_284(i, j);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //ユーザーパスワード
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12410300;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_UserData_sPassword_284(i, j);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //権限レベル
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12410400;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             // Threshold lookup. A value above every threshold shows the last
@@ -2295,36 +2295,36 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
                     }
 
                     //ユーザー認証-許可ホストデータ
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12420000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12420100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12420000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12420100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.AUTHHOST_UCAUTHHOST_TBL[CamNF284Ext.get_AuthHost_ucAuthHost_284(i)];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
 
                     // MAX_ALLOWHOST groups of host address and access level rows, with the same
@@ -2333,32 +2333,32 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     {
                         //許可ホストアドレス
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12420200;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_AuthHost_sHostAddress_284(i, j);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //権限レベル
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12420300;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             for (k = 0; k < (int)SaSetupCsv202.AUTHHOST_UCACCESSLEVEL_VAL.Length; k++)
@@ -2376,366 +2376,366 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
                     }
 
                     // This row appears only when some camera reaches R110.
                     if (nCamModel >= (int)StreamControlDefine.CAM_MODEL.R110)
                     {
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_15002300);
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15003150);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_15002300);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15003150);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             if (Cexist(i))
                             {
                                 wStr = SaSetupCsv202.AUTHHOST_UCAUTHHOST_TBL[CamNF284Ext.get_ucVmdInfo_284(i)];
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
                     }
 
                     //サーバメール送信設定
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12510000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12510100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12510000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12510100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sSmtpAddress_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－POP3サーバアドレス
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12510200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12510200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sPopAddress_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－SMTP-AUTH 設定
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12510300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12510300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.SRVMAIL_UCAUTH_TBL[(CamNF284Ext.get_SrvMail_ucAuth_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－ＳＭＴＰ認証ユーザ名
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12510400);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12510400);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_SrvMail_sUserName_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－ＳＭＴＰ認証パスワード
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12510500);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12510500);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_SrvMail_sPassword_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－送信先アドレス
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12510600);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12510600);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sSendPersonAddress_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //FTPサーバ設定
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12520000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12520100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12520000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12520100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sFtpServerAddress_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－ユーザ名
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12520200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12520200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_FtpServer_sUserName_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－パスワード
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12520300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12520300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_FtpServer_sPassword_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－ポート番号
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12520400);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12520400);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = Convert.ToString(CamNF284Ext.get_FtpServer_uhPortNum_284(i));
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－ファイル送信方式
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12520500);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12520500);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.FTPSERVER_UCMODE_TBL[(CamNF284Ext.get_FtpServer_ucMode_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //ネットワーク設定
                     if ((SaCamStdafx2.f_Sv_Item & kFUNCTION_OPTION_MANUAL_IP) == 0)
                     {
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12610000);
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610100);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12610000);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610100);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             if (Cexist(i))
                             {
                                 wStr = SaSetupCsv202.UCDHCP_TBL[(CamNF284Ext.get_ucDhcp_284(i))];
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //－ＩＰアドレス
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610200);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610200);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_sIpAddress_s_addr_284(i);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //－サブネットマスク
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610300);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610300);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_sSubnetMask_s_addr_284(i);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //－ＩＰデフォルトゲートウェイ
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610400);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610400);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_sDefaultGateway_s_addr_284(i);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //－ＨＴＴＰポート番号
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610500);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610500);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = Convert.ToString(CamNF284Ext.get_ulHttpPortNo_284(i));
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //－DNS設定
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610600);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610600);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             // Threshold lookup. Values above the last entry show the last text.
@@ -2754,75 +2754,75 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //－プライマリDNSサーバアドレス
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610700);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610700);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_sPrimaryServer_s_addr_284(i);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //－セカンダリDNSサーバアドレス
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610800);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610800);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_sSecondServer_s_addr_284(i);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //－最小認証時間
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610900);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610900);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             if (Cexist(i))
                             {
                                 wStr = SaSetupCsv202.UCCRSPSPEED_TBL[(CamNF284Ext.get_ucCrspSpeed_284(i))];
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                     }
 
@@ -2834,33 +2834,33 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         // once.
                         if ((SaCamStdafx2.f_Sv_Item & kFUNCTION_OPTION_MANUAL_IP) != 0)
                         {
-                            XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12610000);
+                            cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12610000);
                         }
                         else
                         {
-                            XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                            cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         }
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12611000);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12611000);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             if (Cexist(i))
                             {
                                 wStr = SaSetupCsv202.UHFTPSERVER_TBL[(CamNF284Ext.get_uhFtpserver_284(i))];
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         // EasyIPsetting utilization limit
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_13611100);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_13611100);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             // Threshold lookup with last-entry fallback.
@@ -2879,15 +2879,15 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                     }
 
@@ -2895,8 +2895,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     if (nCamModel >= (int)StreamControlDefine.CAM_MODEL.R130)
                     {
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15004110);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15004110);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
  
@@ -2915,101 +2915,101 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
                     }
 
                     //ＤＤＮＳサービス設定
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12620000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12620100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12620000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12620100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCUSEDDNS_TBL[(CamNF284Ext.get_ucUseDdns_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－ホスト名
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12620200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12620200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sHostName_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－ユーザ名
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12620300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12620300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sUserName_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－パスワード
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12620400);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12620400);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sPassword_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－サーバ使用
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12620500);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12620500);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         // Threshold lookup with last-entry fallback.
@@ -3028,180 +3028,180 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //SNMP設定
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12630000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12630100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12630000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12630100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sCommunity_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－ＳＹＳＮＡＭＥ
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12630200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12630200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sSysname_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－ＳＹＳＬＯＣＡＴＩＯＮ
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12630300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12630300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sSyslocation_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－ＳＹＳＣＯＮＴＡＣＴ
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12630400);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12630400);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sSyscontact_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //FTPクライアント設定
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12640000);
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12640100);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12640000);
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12640100);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCREGULARSEND_TBL[(CamNF284Ext.get_ucRegularSend_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－ディレクトリ名
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12640200);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12640200);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_sDirectoryName_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－ファイル名
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12640300);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12640300);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         wStr = CamNF284Ext.get_FtpRsltion_sFilename_284(i);
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－命名規則
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12640400);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12640400);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
                         {
                             wStr = SaSetupCsv202.UCFILENAMEFORM_TBL[(CamNF284Ext.get_ucFilenameForm_284(i))];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－送信間隔（５分　～　１日）
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12640500);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12640500);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         // Threshold lookup. Intervals above the last entry show the last text.
@@ -3220,20 +3220,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (Cexist(i))
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     //－画像サイズ
                     Inc_line_num();
-                    XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-                    XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12640600);
+                    cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+                    cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12640600);
                     for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                     {
                         if (Cexist(i))
@@ -3246,15 +3246,15 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             }
                             wStr = SaSetupCsv202.UCFTPRESOLUTION_TBL[nModel - 1];
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                         }
                         else
                         {
                             l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                            XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                            cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                         }
                     }
-                    XXdata[line_num, 3] = null;
+                    cells[line_num, 3] = null;
 
                     // CYCL_MAX schedule entries. Each produces start, end, days and time mode
                     // rows, numbered j + 1.
@@ -3262,54 +3262,54 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     {
                         //－日時（開始）
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12640700;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_Ftp_Time_start_284(i, j);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //－日時（終了）
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12640800;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_Ftp_Time_end_284(i, j);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //－日
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12640900;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             // Clear the buffer for each camera so days do not carry over between
@@ -3333,22 +3333,22 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //－時間
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12641000;
                         wStr = wStr.Replace("#n", Convert.ToString(j + 1));
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             // k is used for the lookup so that j keeps the schedule index.
@@ -3367,15 +3367,15 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                     }
                     //モード２送信レート
@@ -3406,9 +3406,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     if (i < SaCamStdafx.MAX_CAM_NUM)
                     {
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12691000);
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12691000);
                         wStr = SaCamStrData.TXT_12691100;
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             if (Cexist(i))
@@ -3416,78 +3416,78 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                 // The mode is written as its raw number.
                                 wStr = Convert.ToString((CamNF284Ext.get_lMode_284(i)));
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //ＵＲＬ
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12691110;
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_tblHttpAlm_sUrl_284(i);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //ユーザー名
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12691200;
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_tblHttpAlm_sUserName_284(i);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
 
                         //パスワード
                         Inc_line_num();
-                        XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                        cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                         wStr = SaCamStrData.TXT_12691300;
-                        XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                        cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                         for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                         {
                             wStr = CamNF284Ext.get_tblHttpAlm_sPassword_284(i);
                             if (Cexist(i))
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                             }
                             else
                             {
                                 l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                             }
                         }
-                        XXdata[line_num, 3] = null;
+                        cells[line_num, 3] = null;
                         if (nCamModel >= (int)StreamControlDefine.CAM_MODEL.R130)
                         {
                             // Additional HTTP alarm sets are numbered from 2, because set 1 is the
@@ -3495,91 +3495,91 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             for (j = 0; j < SaCamDefine.SM_MAX_MODE2; j++)
                             {
                                 Inc_line_num();
-                                XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                                cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                                 wStr = SaCamStrData.TXT_15004200;
                                 wStr = wStr.Replace("#n", Convert.ToString(j + 2));
-                                XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                                cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                                 for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                                 {
                                     if (Cexist(i))
                                     {
                                         wStr = Convert.ToString((CamNF284Ext.get_lMode2_284(i, j)));
                                         l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                        XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                        cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                                     }
                                     else
                                     {
                                         l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                        XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                        cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                                     }
                                 }
-                                XXdata[line_num, 3] = null;
+                                cells[line_num, 3] = null;
 
                                 //ＵＲＬ２
                                 Inc_line_num();
-                                XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                                cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                                 wStr = SaCamStrData.TXT_15004210;
                                 wStr = wStr.Replace("#n", Convert.ToString(j + 2));
-                                XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                                cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                                 for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                                 {
                                     wStr = CamNF284Ext.get_tblHttpAlm_sUrl2_284(i, j);
                                     if (Cexist(i))
                                     {
                                         l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                        XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                        cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                                     }
                                     else
                                     {
                                         l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                        XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                        cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                                     }
                                 }
-                                XXdata[line_num, 3] = null;
+                                cells[line_num, 3] = null;
 
                                 //ユーザー名２
                                 Inc_line_num();
-                                XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                                cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                                 wStr = SaCamStrData.TXT_15004220;
                                 wStr = wStr.Replace("#n", Convert.ToString(j + 2));
-                                XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                                cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                                 for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                                 {
                                     wStr = CamNF284Ext.get_tblHttpAlm_sUserName2_284(i, j);
                                     if (Cexist(i))
                                     {
                                         l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                        XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                        cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                                     }
                                     else
                                     {
                                         l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                        XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                        cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                                     }
                                 }
-                                XXdata[line_num, 3] = null;
+                                cells[line_num, 3] = null;
 
                                 //パスワード２
                                 Inc_line_num();
-                                XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+                                cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
                                 wStr = SaCamStrData.TXT_15004230;
                                 wStr = wStr.Replace("#n", Convert.ToString(j + 2));
-                                XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], wStr);
+                                cells[line_num, 1] = sLd_ss(cells[line_num, 1], wStr);
                                 for (i = SaCamStdafx.DEFVIEW_CAMERRNO_START; i < SaCamStdafx.MAX_CAM_NUM; i++)
                                 {
                                     wStr = CamNF284Ext.get_tblHttpAlm_sPassword2_284(i, j);
                                     if (Cexist(i))
                                     {
                                         l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                        XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], wStr);
+                                        cells[line_num, l] = sLd_ss(cells[line_num, l], wStr);
                                     }
                                     else
                                     {
                                         l = (i - SaCamStdafx.DEFVIEW_CAMERRNO_START) + SaCamStdafx.SaColumShift;
-                                        XXdata[line_num, l] = sLd_ss(XXdata[line_num, l], "");
+                                        cells[line_num, l] = sLd_ss(cells[line_num, l], "");
                                     }
                                 }
-                                XXdata[line_num, 3] = null;
+                                cells[line_num, 3] = null;
                             }
                         }
                     }
@@ -3598,8 +3598,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 {
                     // Log the item label of the row being built when the failure happened,
                     // together with the exception message. The function then reports 0 cameras, as
-                    // if nothing was exported. Rows written before the failure remain in XXdata.
-                    SaCamStdafx2.ssFileWrite(-1, XXdata[line_num, 1] + " " + e1.Message);
+                    // if nothing was exported. Rows written before the failure remain in cells.
+                    SaCamStdafx2.ssFileWrite(-1, cells[line_num, 1] + " " + e1.Message);
 
                     return (0);
 

@@ -39,7 +39,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					cam++;
 				}
 				// No camera found: put the copied entries back and return 0 without touching
-				// XXdata.
+				// cells.
 				if (camCount == 0)
 				{
 					cam = 256;
@@ -70,7 +70,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 								System.Convert.ToString(cam),
 								System.Convert.ToString(Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.Get_camVersion(cam))
 							};
-							// Debug output only; it does not change XXdata.
+							// Debug output only; it does not change cells.
 							System.Diagnostics.Debug.WriteLine(string.Format("SaCamStdafx2::Get_camVersion({0})={1}", args));
 						}
 						cam++;
@@ -80,8 +80,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					this.Inc_line_num();
 					// Column 0 holds the group heading and is set only on a group's first row.
 					// Column 1 holds the item label.
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_CSV_VER);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12000001);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_CSV_VER);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12000001);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -91,23 +91,23 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// The value column is cam - 254, so camera 256 writes to column 2.
 							// Changing the camera range moves the value column with it.
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12000002);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12000002);
 						}
 						else
 						{
 							col = cam - 254;
 							// A slot that Cexist rejects still gets an empty cell, so the row
 							// keeps its width.
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
 					// Column 3 is cleared after each row. With one camera it sits just to the
 					// right of the value in column 2.
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12000004);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12000004);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12000004);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12000004);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -115,19 +115,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_camType_244(cam));
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_camType_244(cam));
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12000005);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12000005);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12000005);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12000005);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -135,21 +135,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.Get_camVersion_244(cam));
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.Get_camVersion_244(cam));
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12010000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13010100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12010000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13010100);
 					// These debug lines read the camera name at indexes 14 and 15 directly, apart
-					// from the loop range. They write nothing to XXdata.
+					// from the loop range. They write nothing to cells.
 					args = new object[]
 					{
 						Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.GetSysD244TblSystemLcnfBasicsetTblCameraName(14)
@@ -167,12 +167,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sCameraName_244(cam));
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sCameraName_244(cam));
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						// Cexist is checked again only to log the name and the cell just written.
 						// col holds the value set in the branch above.
@@ -188,18 +188,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							{
 								System.Convert.ToString(this.line_num),
 								System.Convert.ToString(col),
-								this.XXdata[this.line_num, col]
+								this.cells[this.line_num, col]
 							};
-							System.Diagnostics.Debug.WriteLine(string.Format("■■  ■■ XXdata[{0},{1}]  =[{2}]", args));
+							System.Diagnostics.Debug.WriteLine(string.Format("■■  ■■ cells[{0},{1}]  =[{2}]", args));
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
 					// An empty column 0 marks this row as a continuation of the group started
 					// above.
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13010200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13010200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -210,19 +210,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// it must lie within the table's bounds.
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCTIMEDISP_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucTimeDisp_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12010300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12010300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -238,19 +238,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							}
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCDISPLAYFORMAT_TBL[value - 1];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12010400);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12010400);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -259,19 +259,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCSUMMERTIME_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucSummerTime_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12010500);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12010500);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -280,19 +280,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCLED_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucLed_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12020000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12020100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12020000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12020100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -301,19 +301,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCTIMEREGULATION_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucTimeRegulation_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12020200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12020200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -324,19 +324,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12020300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12020300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -346,19 +346,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12020400);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12020400);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -370,19 +370,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12020500);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12020500);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -398,19 +398,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							}
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.CB112_2_S_TBL[value - 1];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12030000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12030100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12030000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12030100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -419,19 +419,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UHSDCARD_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_uhSdcard_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12030200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12030200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -459,25 +459,25 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.Get_camVersion(cam) < 120)
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "-");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "-");
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12110000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12110100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12110000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12110100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -500,19 +500,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12110200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12110200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -526,19 +526,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							}
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UHJPEGRESOLUTION_TBL[value - 1];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12110300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12110300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -547,19 +547,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UHJPEGQUALITY_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_uhJpegQuality_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -568,23 +568,23 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UHMPEGTRANSMIT_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_uhMpegTransmit_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					// The rows in this block appear only if some camera reaches version 130. The
 					// inner check repeats the outer condition, so it is always true here.
 					if (maxVersion >= 130)
 					{
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15003160);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15003160);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -595,21 +595,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 								// the raw value must be a valid index there.
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UHMPEGTRANSMIT_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucRtsp_244(cam)];
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						if (maxVersion >= 130)
 						{
 							this.Inc_line_num();
-							this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-							this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15003170);
+							this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+							this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15003170);
 							cam = 256;
 							while (cam < camEnd)
 							{
@@ -618,21 +618,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 								if (this.Cexist(cam))
 								{
 									col = cam - 254;
-									this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+									this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 								}
 								else
 								{
 									col = cam - 254;
-									this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+									this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 								}
 								cam++;
 							}
-							this.XXdata[this.line_num, 3] = null;
+							this.cells[this.line_num, 3] = null;
 						}
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -651,7 +651,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 								}
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UHMPEGBANDWIDTH_TBL[value - 1];
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
@@ -662,20 +662,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 								}
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv302.UHMPEGBANDWIDTH_302_TBL[value - 1];
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -689,19 +689,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							}
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UHMPEGRESOLUTION_TBL[value - 1];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120400);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120400);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -715,19 +715,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							}
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UHMPEGQUALITY_TBL[value - 1];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120500);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120500);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -769,19 +769,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120600);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120600);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -804,19 +804,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120900);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12120900);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -825,19 +825,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12121000);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12121000);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -846,19 +846,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12121100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12121100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -867,23 +867,23 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					// The frame-rate priority and frame-rate rows appear only if some camera
 					// reaches version 160.
 					if (maxVersion >= 160)
 					{
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15004250);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15004250);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -906,19 +906,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 								}
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCFRAMERATEPRIORITY_TBL[index];
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15004260);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15004260);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -939,20 +939,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 								}
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCFRAMERATE_TBL[index];
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -978,12 +978,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						if (this.Cexist(cam))
 						{
@@ -999,8 +999,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					// The picture-adjustment rows starting here do not clear column 3 after their
 					// loops.
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1022,12 +1022,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						if (this.Cexist(cam))
 						{
@@ -1041,8 +1041,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						cam++;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1064,12 +1064,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						if (this.Cexist(cam))
 						{
@@ -1083,8 +1083,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						cam++;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910400);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910400);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1106,12 +1106,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						if (this.Cexist(cam))
 						{
@@ -1125,8 +1125,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						cam++;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910500);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910500);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1148,12 +1148,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						if (this.Cexist(cam))
 						{
@@ -1167,8 +1167,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						cam++;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910600);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910600);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1190,12 +1190,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						if (this.Cexist(cam))
 						{
@@ -1209,8 +1209,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						cam++;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910700);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910700);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1232,12 +1232,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						if (this.Cexist(cam))
 						{
@@ -1251,8 +1251,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						cam++;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910800);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910800);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1266,18 +1266,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.Get_camVersion(cam) < 122)
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "-");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "-");
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						if (this.Cexist(cam))
 						{
@@ -1291,8 +1291,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						cam++;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910900);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13910900);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1304,18 +1304,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.Get_camVersion(cam) < 122)
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "-");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "-");
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						if (this.Cexist(cam))
 						{
@@ -1329,8 +1329,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						cam++;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12140000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15000200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12140000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15000200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1339,19 +1339,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv244.UCUSEVOICE_244_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucUseVoice_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12140200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12140200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1374,19 +1374,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13140300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13140300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1395,19 +1395,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCMIKESENSITIVITY_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucMikeSensitivity_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13140400);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13140400);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1428,19 +1428,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12140800);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12140800);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1463,16 +1463,16 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							}
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCAUDIOLEVEL_TBL[index];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					// Writes 8 address/name row pairs. Only the first address row carries the
 					// group heading, and #n becomes 1 to 8.
 					for (int j = 0; j < 8; j++)
@@ -1480,15 +1480,15 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						this.Inc_line_num();
 						if (j == 0)
 						{
-							this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12210000);
+							this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12210000);
 						}
 						else
 						{
-							this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+							this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						}
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12210100;
 						text = text.Replace("#n", System.Convert.ToString(j + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -1497,21 +1497,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13210200;
 						text = text.Replace("#n", System.Convert.ToString(j + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -1520,20 +1520,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12310000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13310100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12310000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13310100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1554,19 +1554,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12310400);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12310400);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1575,19 +1575,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCVMDALARM_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucVmdAlarm_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12310500);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12310500);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1596,19 +1596,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCCOMMANDALARM_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucCommandAlarm_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12310600);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12310600);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1617,19 +1617,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12330100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12330100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1638,19 +1638,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCALARMSEND_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucAlarmSend_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12330200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12330200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1659,19 +1659,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12330300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12330300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1680,19 +1680,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12330400);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12330400);
 					// Debug output reads indexes 0 and 1 directly. It is separate from the loop
 					// and writes nothing.
 					args = new object[]
@@ -1728,19 +1728,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12330500);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12330500);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1763,12 +1763,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						if (this.Cexist(cam))
 						{
@@ -1781,10 +1781,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12330600);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12330600);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1798,19 +1798,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							}
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCRESOLUTIONALARM_TBL[value - 1];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12340100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12340100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1819,19 +1819,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCALARMOUT_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucAlarmOut_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12340200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12340200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1840,19 +1840,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCALARMKIND_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucAlarmKind_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12340300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12340300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1861,19 +1861,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCALARM_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucAlarm_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13340400);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13340400);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -1883,24 +1883,24 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					// The motion-area rows are written only when bit 4096 of f_Sv_Item is clear.
 					// The row count therefore depends on that flag.
 					if ((Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.f_Sv_Item & 4096) == 0)
 					{
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13350300;
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -1911,20 +1911,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13350400;
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -1933,20 +1933,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13350500;
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -1955,20 +1955,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13350600;
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -1977,20 +1977,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13350700;
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -1999,20 +1999,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13350800;
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2021,20 +2021,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13350900;
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2043,20 +2043,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13351000;
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2065,20 +2065,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13351100;
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2120,23 +2120,23 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						// The terminal-input interval row appears only if some camera reaches
 						// version 150.
 						if (maxVersion >= 150)
 						{
 							this.Inc_line_num();
-							this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-							this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15004010);
+							this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+							this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15004010);
 							cam = 256;
 							while (cam < camEnd)
 							{
@@ -2155,21 +2155,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 								if (this.Cexist(cam))
 								{
 									col = cam - 254;
-									this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+									this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 								}
 								else
 								{
 									col = cam - 254;
-									this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+									this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 								}
 								cam++;
 							}
-							this.XXdata[this.line_num, 3] = null;
+							this.cells[this.line_num, 3] = null;
 						}
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12360000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12360100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12360000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12360100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2178,19 +2178,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCMAILNOTICESET_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucMailNoticeSet_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12360200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12360200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2199,25 +2199,25 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCPICTATTACH_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucPictAttach_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					// Writes 4 sets of three rows: setting, diagnosis and address. #n is the set
 					// number from 1 to 4.
 					for (int l = 0; l < 4; l++)
 					{
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12360300;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2225,21 +2225,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							{
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCMLSET_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucMlSet_244(cam, l)];
 								int col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								int col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12360400;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2252,27 +2252,27 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 								if (Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.Get_camVersion(cam) < 120)
 								{
 									col = cam - 254;
-									this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "-");
+									this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "-");
 								}
 								else
 								{
 									col = cam - 254;
-									this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+									this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 								}
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12360500;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2281,20 +2281,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12360600);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12360600);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2303,19 +2303,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sMailSubject_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12360700);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12360700);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2324,19 +2324,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sMailText_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12370000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12370100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12370000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12370100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2345,19 +2345,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCORIGALARM_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucOrigAlarm_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12370200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12370200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2366,19 +2366,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12370300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12370300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2401,24 +2401,24 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					// Writes 8 notice targets, with three rows each, numbered 1 to 8.
 					for (int l = 0; l < 8; l++)
 					{
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12370400;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2427,21 +2427,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							{
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCADDSET_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucAddSet_244(cam, l)];
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12370500;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2452,27 +2452,27 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 								if (Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.Get_camVersion(cam) < 120)
 								{
 									col = cam - 254;
-									this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "-");
+									this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "-");
 								}
 								else
 								{
 									col = cam - 254;
-									this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+									this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 								}
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12370600;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2481,20 +2481,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12410000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12410100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12410000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12410100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2503,25 +2503,25 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.USERDATA_UCAUTHUSER_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_UserData_ucAuthUser_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					// Writes 16 user entries: name, password and access level. Access level is a
 					// threshold over 3 values, capped at index 2.
 					for (int l = 0; l < 16; l++)
 					{
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12410200;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2530,21 +2530,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12410300;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2553,21 +2553,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12410400;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2588,20 +2588,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12420000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12420100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12420000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12420100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2610,24 +2610,24 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.AUTHHOST_UCAUTHHOST_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_AuthHost_ucAuthHost_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					// Writes 8 allowed hosts, with address and access level rows numbered 1 to 8.
 					for (int l = 0; l < 8; l++)
 					{
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12420200;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2636,21 +2636,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12420300;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2671,24 +2671,24 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 					}
 					// The VMD-info row appears only from version 130. It reuses the auth-host
 					// table for its text.
 					if (maxVersion >= 130)
 					{
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15002300);
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15003150);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15002300);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15003150);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2697,20 +2697,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							{
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.AUTHHOST_UCAUTHHOST_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucVmdInfo_244(cam)];
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2719,19 +2719,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sSmtpAddress_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2740,19 +2740,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sPopAddress_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2761,19 +2761,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.SRVMAIL_UCAUTH_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_SrvMail_ucAuth_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510400);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510400);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2782,19 +2782,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_SrvMail_sUserName_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510500);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510500);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2803,19 +2803,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_SrvMail_sPassword_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510600);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12510600);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2824,19 +2824,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sSendPersonAddress_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12520000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12520100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12520000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12520100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2845,19 +2845,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sFtpServerAddress_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12520200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12520200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2866,19 +2866,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_FtpServer_sUserName_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12520300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12520300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2887,19 +2887,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_FtpServer_sPassword_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12520400);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12520400);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2908,19 +2908,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = System.Convert.ToString(Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_FtpServer_uhPortNum_244(cam));
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12520500);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12520500);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -2929,23 +2929,23 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.FTPSERVER_UCMODE_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_FtpServer_ucMode_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					// The network block is skipped when bit 524288 of f_Sv_Item is set. The
 					// FTP-server row below then carries the network group heading instead.
 					if ((Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.f_Sv_Item & 524288) == 0)
 					{
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610000);
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610100);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610000);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610100);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2954,19 +2954,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							{
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCDHCP_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucDhcp_244(cam)];
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610200);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610200);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2975,19 +2975,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							{
 								text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sIpAddress_s_addr_244(cam);
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610300);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610300);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -2996,19 +2996,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							{
 								text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sSubnetMask_s_addr_244(cam);
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610400);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610400);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3017,19 +3017,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							{
 								text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sDefaultGateway_s_addr_244(cam);
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610500);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610500);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3038,19 +3038,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							{
 								text = System.Convert.ToString(Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ulHttpPortNo_244(cam));
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610600);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610600);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3073,19 +3073,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610700);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610700);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3094,19 +3094,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							{
 								text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sPrimaryServer_s_addr_244(cam);
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610800);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610800);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3115,19 +3115,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							{
 								text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sSecondServer_s_addr_244(cam);
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610900);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610900);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3136,29 +3136,29 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							{
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCCRSPSPEED_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucCrspSpeed_244(cam)];
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 					}
 					this.Inc_line_num();
 					// The group heading goes here only when the network block above was skipped,
 					// so the heading appears exactly once either way.
 					if ((Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.f_Sv_Item & 524288) != 0)
 					{
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610000);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12610000);
 					}
 					else
 					{
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 					}
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12611000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12611000);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3167,19 +3167,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UHFTPSERVER_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_uhFtpserver_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13611100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_13611100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3201,22 +3201,22 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					// The easy-IP limit row appears only if some camera reaches version 150.
 					if (maxVersion >= 150)
 					{
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15004110);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15004110);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3237,20 +3237,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 					}
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12620000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12620100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12620000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12620100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3259,19 +3259,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCUSEDDNS_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucUseDdns_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12620200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12620200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3280,19 +3280,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sHostName_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12620300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12620300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3301,19 +3301,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sUserName_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12620400);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12620400);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3322,19 +3322,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sPassword_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12620500);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12620500);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3356,19 +3356,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12630000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12630100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12630000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12630100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3377,19 +3377,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sCommunity_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12630200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12630200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3398,19 +3398,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sSysname_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12630300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12630300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3419,19 +3419,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sSyslocation_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12630400);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12630400);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3440,19 +3440,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sSyscontact_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640000);
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640100);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640000);
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640100);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3461,19 +3461,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCREGULARSEND_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucRegularSend_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640200);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640200);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3482,19 +3482,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_sDirectoryName_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640300);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640300);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3503,19 +3503,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_FtpRsltion_sFilename_244(cam);
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640400);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640400);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3524,19 +3524,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						{
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCFILENAMEFORM_TBL[Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_ucFilenameForm_244(cam)];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640500);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640500);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3558,19 +3558,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						if (this.Cexist(cam))
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					this.Inc_line_num();
-					this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
-					this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640600);
+					this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
+					this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640600);
 					cam = 256;
 					while (cam < camEnd)
 					{
@@ -3584,25 +3584,25 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							}
 							text = Lorvolin.Bus.AdminConsole.AcDocument.SaSetupCsv202.UCFTPRESOLUTION_TBL[value - 1];
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 						}
 						else
 						{
 							col = cam - 254;
-							this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+							this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 						}
 						cam++;
 					}
-					this.XXdata[this.line_num, 3] = null;
+					this.cells[this.line_num, 3] = null;
 					// Writes 3 upload schedules. Each has four rows: start, end, days and time
 					// mode, numbered 1 to 3.
 					for (int l = 0; l < 3; l++)
 					{
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640700;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3611,21 +3611,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640800;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3634,21 +3634,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12640900;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3673,21 +3673,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12641000;
 						text = text.Replace("#n", System.Convert.ToString(l + 1) + "");
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3709,16 +3709,16 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 					}
 					// The HTTP alarm rows are written only if some camera has a non-zero main
 					// mode. From version 150, a non-zero value in any of the 7 extra modes also
@@ -3749,9 +3749,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					if (httpAlarmUsed)
 					{
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12691000);
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12691000);
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12691100;
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3760,20 +3760,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							{
 								text = System.Convert.ToString(Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_lMode_244(cam));
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12691110;
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3782,20 +3782,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12691200;
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3804,20 +3804,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						this.Inc_line_num();
-						this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+						this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 						text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_12691300;
-						this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+						this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 						cam = 256;
 						while (cam < camEnd)
 						{
@@ -3826,16 +3826,16 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							if (this.Cexist(cam))
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 							}
 							else
 							{
 								col = cam - 254;
-								this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+								this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 							}
 							cam++;
 						}
-						this.XXdata[this.line_num, 3] = null;
+						this.cells[this.line_num, 3] = null;
 						if (maxVersion >= 150)
 						{
 							// The 7 extra alarm entries are numbered from 2, because the
@@ -3843,10 +3843,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							for (int l = 0; l < 7; l++)
 							{
 								this.Inc_line_num();
-								this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+								this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15004200;
 								text = text.Replace("#n", System.Convert.ToString(l + 2) + "");
-								this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+								this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 								cam = 256;
 								while (cam < camEnd)
 								{
@@ -3855,21 +3855,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 									{
 										text = System.Convert.ToString(Lorvolin.Bus.AdminConsole.AcDocument.CamNS244Ext.get_lMode2_244(cam, l));
 										col = cam - 254;
-										this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+										this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 									}
 									else
 									{
 										col = cam - 254;
-										this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+										this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 									}
 									cam++;
 								}
-								this.XXdata[this.line_num, 3] = null;
+								this.cells[this.line_num, 3] = null;
 								this.Inc_line_num();
-								this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+								this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15004210;
 								text = text.Replace("#n", System.Convert.ToString(l + 2) + "");
-								this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+								this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 								cam = 256;
 								while (cam < camEnd)
 								{
@@ -3878,21 +3878,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 									if (this.Cexist(cam))
 									{
 										col = cam - 254;
-										this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+										this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 									}
 									else
 									{
 										col = cam - 254;
-										this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+										this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 									}
 									cam++;
 								}
-								this.XXdata[this.line_num, 3] = null;
+								this.cells[this.line_num, 3] = null;
 								this.Inc_line_num();
-								this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+								this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15004220;
 								text = text.Replace("#n", System.Convert.ToString(l + 2) + "");
-								this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+								this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 								cam = 256;
 								while (cam < camEnd)
 								{
@@ -3901,21 +3901,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 									if (this.Cexist(cam))
 									{
 										col = cam - 254;
-										this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+										this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 									}
 									else
 									{
 										col = cam - 254;
-										this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+										this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 									}
 									cam++;
 								}
-								this.XXdata[this.line_num, 3] = null;
+								this.cells[this.line_num, 3] = null;
 								this.Inc_line_num();
-								this.XXdata[this.line_num, 0] = this.sLd_ss(this.XXdata[this.line_num, 0], "");
+								this.cells[this.line_num, 0] = this.sLd_ss(this.cells[this.line_num, 0], "");
 								text = Lorvolin.Bus.AdminConsole.AcDocument.SaCamStrData.TXT_15004230;
 								text = text.Replace("#n", System.Convert.ToString(l + 2) + "");
-								this.XXdata[this.line_num, 1] = this.sLd_ss(this.XXdata[this.line_num, 1], text);
+								this.cells[this.line_num, 1] = this.sLd_ss(this.cells[this.line_num, 1], text);
 								cam = 256;
 								while (cam < camEnd)
 								{
@@ -3924,16 +3924,16 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 									if (this.Cexist(cam))
 									{
 										col = cam - 254;
-										this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], text);
+										this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], text);
 									}
 									else
 									{
 										col = cam - 254;
-										this.XXdata[this.line_num, col] = this.sLd_ss(this.XXdata[this.line_num, col], "");
+										this.cells[this.line_num, col] = this.sLd_ss(this.cells[this.line_num, col], "");
 									}
 									cam++;
 								}
-								this.XXdata[this.line_num, 3] = null;
+								this.cells[this.line_num, 3] = null;
 							}
 						}
 					}
@@ -3952,7 +3952,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 			{
 				// Logs the item label of the row being written when the exception occurred,
 				// together with the message, and returns 0.
-				Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.ssFileWrite(-1, this.XXdata[this.line_num, 1] + " " + ex.Message);
+				Lorvolin.Bus.AdminConsole.AcDocument.SaCamStdafx2.ssFileWrite(-1, this.cells[this.line_num, 1] + " " + ex.Message);
 				result = 0;
 			}
 			return result;

@@ -15,12 +15,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		/// </summary>
 		private Int32 Save_NS484(Int32 cam_ver)
 		{
-			// Exports the settings of the camera in slot 256 as rows of XXdata and returns how
+			// Exports the settings of the camera in slot 256 as rows of cells and returns how
 			// many cameras are connected (0 or 1). Every row has the same layout: column 0 holds
 			// the section title (set only on a section's first row, empty on later rows), column 1
 			// holds the item label, column 2 holds the camera's value, and column 3 is set to null
 			// to end the row. If any step throws, the error is logged and 0 is returned, even
-			// though rows written before the failure stay in XXdata. The cam_ver parameter is not
+			// though rows written before the failure stay in cells. The cam_ver parameter is not
 			// read here; version checks use dt and Get_camVersion instead.
 			Int32 cpos;
 			Int32	i;
@@ -68,83 +68,83 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 				// Header row: CSV version label, then a marker in column 2 only when the slot is
 				// connected. Column index cpos - 254 maps slot 256 to column 2, just after the two
 				// label columns.
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_CSV_VER);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12000001);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_CSV_VER);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12000001);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
 					{	// 接続されている
 						// A connected slot gets the marker text; an empty slot gets an empty
 						// string, so the column is always written and the row width never changes.
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], SaCamStrData.TXT_12000002);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], SaCamStrData.TXT_12000002);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
 				// Setting column 3 to null marks the end of the row for slot 256. Every row below
 				// ends the same way.
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12000004);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12000004);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12000004);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12000004);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
 					{	// 接続されている
 						// Camera type text comes straight from the extension class; it is not
 						// looked up in a table.
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], CamNS202Ext.get_camType_202(cpos));
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], CamNS202Ext.get_camType_202(cpos));
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12000005);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12000005);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12000005);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12000005);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], CamNS202Ext.Get_camVersion_202(cpos));
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], CamNS202Ext.Get_camVersion_202(cpos));
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12010000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12010100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12010000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12010100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
 					{	// 接続されている
 						// The camera name is copied as returned, with no conversion.
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], CamNS202Ext.get_sCameraName_202(cpos));
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], CamNS202Ext.get_sCameraName_202(cpos));
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12010200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12010200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -152,19 +152,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// 西暦年月日以外の時刻表示：csvファイル内の「時刻表示」を参照
 						s = SaSetupCsv202.UCTIMEDISP_TBL[CamNS202Ext.get_ucTimeDisp_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12010300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12010300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -178,19 +178,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							i = 1;
 						}
 						s = SaSetupCsv202.UCDISPLAYFORMAT_TBL[i - 1];
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12010400);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12010400);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -198,18 +198,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// サマータイムの設定：csvファイル内の「サマータイム」を参照
 						s = SaSetupCsv202.UCSUMMERTIME_TBL[CamNS202Ext.get_ucSummerTime_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12010500);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12010500);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -217,18 +217,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// ランプ：csvファイル内の「ランプ」を参照
 						s = SaSetupCsv202.UCLED_TBL[CamNS202Ext.get_ucLed_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12010600);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12010600);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -243,19 +243,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							i = 1;
 						}
 						s = SaSetupCsv202.UCCHARPOSITION_TBL[i - 1];
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12010700);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12010700);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -263,18 +263,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// イベントアラーム：csvファイル内の「イベントアラーム」を参照
 						s = SaSetupCsv202.UCEVENTALARM_TBL[CamNS202Ext.get_ucEventAlarm_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12010800);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12010800);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// The port number is read even when the slot is not connected; only the write
@@ -282,19 +282,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					s = Convert.ToString(CamNS202Ext.get_uhEventPort_202(cpos));
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12010900);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12010900);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -302,18 +302,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// カメラプラグインダウンロード：csvファイル内の「カメラプラグインダウンロード」を参照
 						s = SaSetupCsv202.UCPLUGINDL_TBL[CamNS202Ext.get_ucPluginDl_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 // [2]基本情報（NTPサーバ）
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12020000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12020100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12020000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12020100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -321,18 +321,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// タイムサーバ調整：csvファイル内の「タイムサーバ調整」を参照
 						s = SaSetupCsv202.UCTIMEREGULATION_TBL[CamNS202Ext.get_ucTimeRegulation_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12020200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12020200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// The NTP server address is read before the connection check and written
@@ -341,37 +341,37 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					if (Cexist(cpos))
 					{	// 接続されている
 						// セットされているままを出力
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12020300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12020300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = Convert.ToString(CamNS202Ext.get_ulPortNo_202(cpos));
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12020400);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12020400);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// TXT_12020401 is a template; "#n" is replaced with the fetch interval. For
@@ -380,18 +380,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					s = s.Replace("#n", Convert.ToString(CamNS202Ext.get_usGetInterval_202(cpos)));
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12020500);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12020500);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -405,18 +405,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							i = 1;
 						}
 						s = SaCamStdafx2.CB112_2_S_TBL[i - 1];
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 // [3]基本情報（SDカード）
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12030000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12030100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12030000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12030100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -424,17 +424,17 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// SDカードの空き容量通知設定：csvファイル内の「SDカードの空き容量通知設定」を参照
 						s = SaSetupCsv202.UHSDCARD_TBL[CamNS202Ext.get_uhSdcard_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12030200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12030200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// 空き容量通知比率：csvファイル内の「uhNoticeRatio」を参照
@@ -458,18 +458,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12030300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12030300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -482,35 +482,35 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							i = 1;
 						}
 						s = SaSetupCsv202.UCSDRECMODE_TBL[i - 1];
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12030500);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12030500);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// 記録ファイル名(識別ID)：csvファイル内の「記録ファイル名(識別ID)」を参照
 					s = CamNS202Ext.get_cSdRecFileName_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12030600);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12030600);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// SDカード記録インターバル：csvファイル内の「hSdRecInterval」を参照
@@ -532,19 +532,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12030700);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12030700);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// SDカード記録最大件数：csvファイル内の「uhSdRecNum」を参照
@@ -555,18 +555,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 // [4]基本情報（JPEG）
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12110000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12110100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12110000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12110100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// JPEG送信周期：csvファイル内の「uhJpegInterval」を参照
@@ -588,18 +588,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12110200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12110200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -612,19 +612,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							i = 1;
 						}
 						s = SaSetupCsv202.UHJPEGRESOLUTION_TBL[i - 1];
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12110300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12110300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -632,18 +632,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// JPEG quality code used directly as a 0-based index.
 						s = SaSetupCsv202.UHJPEGQUALITY_TBL[CamNS202Ext.get_uhJpegQuality_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 // [5]基本情報（MPEG-4）
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12120000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12120000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -651,22 +651,22 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// MPEG transmit code used directly as a 0-based index.
 						s = SaSetupCsv202.UHMPEGTRANSMIT_TBL[CamNS202Ext.get_uhMpegTransmit_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 				// The RTSP rows appear only when the newest connected camera is at or above
 				// CAM_110_VERSION. The inner check at the next level tests the same condition, so
 				// the RTSP port row always appears together with the RTSP row.
 				if (dt >= SaSetupCsv202.CAM_110_VERSION)
 				{
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15003160);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15003160);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -674,40 +674,40 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// The RTSP code is looked up in UHMPEGTRANSMIT_TBL.
 							s = SaSetupCsv202.UHMPEGTRANSMIT_TBL[CamNS202Ext.get_ucRtsp_202(cpos)];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 					if (dt >= SaSetupCsv202.CAM_110_VERSION)
 					{
 						Inc_line_num();
-						XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-						XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15003170);
+						cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+						cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15003170);
 						for (cpos = 256; cpos < 257; cpos++)
 						{
 							// The RTSP port is read before the connection check.
 							s = Convert.ToString(CamNS202Ext.get_uhRtspPort_202(cpos));
 							if (Cexist(cpos))
 							{	// 接続されている
-								XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+								cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 							}
 							else
 							{	// 空白
-								XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+								cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 							}
 						}
-						XXdata[line_num, 3] = null;
+						cells[line_num, 3] = null;
 
 					}
 				}
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -721,7 +721,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 								i = 1;
 							}
 							s = SaSetupCsv202.UHMPEGBANDWIDTH_TBL[i - 1];
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{
@@ -731,20 +731,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 								i = 1;
 							}
 							s = SaSetupCsv302.UHMPEGBANDWIDTH_302_TBL[i - 1];
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -757,17 +757,17 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							i = 1;
 						}
 						s = SaSetupCsv202.UHMPEGRESOLUTION_TBL[i - 1];
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120400);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120400);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -780,17 +780,17 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							i = 1;
 						}
 						s = SaSetupCsv202.UHMPEGQUALITY_TBL[i - 1];
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120500);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120500);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// The I/P ratio tables also depend on this camera's own version. The search is
@@ -831,18 +831,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120600);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120600);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// MPEG-4ユニキャスト・マルチキャスト
@@ -863,37 +863,37 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120700);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120700);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = Convert.ToString(CamNS202Ext.get_uhVideoUnicastPort_202(cpos));
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12120900);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12120900);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// The multicast address is copied as a string, read before the connection
@@ -901,57 +901,57 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					s = CamNS202Ext.get_sMulticastAddr_s_addr_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12121000);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12121000);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = Convert.ToString(CamNS202Ext.get_uhMulticastPort_202(cpos));
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12121100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12121100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = Convert.ToString(CamNS202Ext.get_uhMulticastTtl_202(cpos));
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 				// The frame-rate priority and frame-rate rows appear only when dt reaches
 				// CAM_140_VERSION.
 				if (dt >= SaSetupCsv202.CAM_140_VERSION)
 				{
 					// NS484対応 20160105 START
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15004250);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15004250);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -973,18 +973,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							}
 							s = SaSetupCsv202.UCFRAMERATEPRIORITY_TBL[ll];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15004260);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15004260);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -1005,21 +1005,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							}
 							s = SaSetupCsv202.UCFRAMERATE_TBL[ll];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 					// NS484対応 20160105 END
 				}
 
 // [7]カメラ名設定
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12130000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12130100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12130000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12130100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// Column 1's section title comes from the 202 strings, while the name itself
@@ -1027,39 +1027,39 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					s = CamNS202Ext.get_cCameraName_484(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12130200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12130200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
 					{	// 接続されている
 						// カメラ名の表示/非表示：csvファイル内の「カメラ名の表示/非表示」を参照
 						s = SaSetupCsv202.UCINDICATION_TBL[CamNS202Ext.get_ucIndication_484(cpos)];
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 // [8]レンズ設定
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_14028400);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_14028400);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -1067,18 +1067,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// 反転表示：csvファイル内の「反転表示」を参照
 						s = SaSetupCsv484.UCTURNOVER_484_TBL[CamNS202Ext.get_ucTurnOver_484(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_14028110);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_14028110);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -1086,14 +1086,14 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// The stabilizer code is used directly as an index into the 484 table.
 						s = SaSetupCsv484.UCSTBLZR_TBL[CamNS202Ext.get_ucStblzr_484(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 // [9]プリセット設定
 				for (i = 0; i < 1; i++)
 				{
@@ -1104,11 +1104,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						Inc_line_num();
 						if (i == 0 && j == 0)
 						{
-							XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12210000);
+							cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12210000);
 						}
 						else
 						{
-							XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+							cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 						}
 
 						// プリセット名*；箇所名
@@ -1116,7 +1116,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// Presets are numbered from 1 across groups as i * 8 + j + 1. For example,
 						// i = 0 and j = 3 gives preset 4.
 						s = s.Replace("#n", Convert.ToString((i * 8 + j + 1)));
-						XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+						cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 						for (cpos = 256; cpos < 257; cpos++)
 						{
 							// Each preset writes two rows, the location and then the name, read
@@ -1124,41 +1124,41 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							s = CamNS202Ext.get_sMultiAddr_202(cpos, i, j);
 							if (Cexist(cpos))
 							{	// 接続されている
-								XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+								cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 							}
 							else
 							{	// 空白
-								XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+								cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 							}
 						}
-						XXdata[line_num, 3] = null;
+						cells[line_num, 3] = null;
 
 						Inc_line_num();
-						XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+						cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 						// プリセット名*；名称
 						s = SaCamStrData.TXT_12210200;
 						s = s.Replace("#n", Convert.ToString((i * 8 + j + 1)));
-						XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+						cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 						for (cpos = 256; cpos < 257; cpos++)
 						{
 							s = CamNS202Ext.get_sMultiName_202(cpos, i, j);
 							if (Cexist(cpos))
 							{	// 接続されている
-								XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+								cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 							}
 							else
 							{	// 空白
-								XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+								cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 							}
 						}
-						XXdata[line_num, 3] = null;
+						cells[line_num, 3] = null;
 					}
 				}
 // [10]拡張情報
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12310000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15000300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12310000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15000300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// ターミナルアラーム：csvファイル内の「ucTerminalAlarm」を参照
@@ -1179,19 +1179,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_14028420);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_14028420);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// シーンアラーム：csvファイル内の「SceneAlarm」を参照
@@ -1211,20 +1211,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					s = SaSetupCsv484.SCENEALARM_484_TBL[i];
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12310400);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12310400);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -1232,18 +1232,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// VMDアラーム：csvファイル内の「VMDアラーム」を参照
 						s = SaSetupCsv202.UCVMDALARM_TBL[CamNS202Ext.get_ucVmdAlarm_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12310500);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12310500);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -1251,34 +1251,34 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// コマンドアラーム：csvファイル内の「コマンドアラーム」を参照
 						s = SaSetupCsv202.UCCOMMANDALARM_TBL[CamNS202Ext.get_ucCommandAlarm_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12310600);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12310600);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = Convert.ToString(CamNS202Ext.get_usPortNo_202(cpos));
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 // [11]FTP/AT設定
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12330100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12330100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -1287,53 +1287,53 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// ucAlarmSend
 						s = SaSetupCsv202.UCALARMSEND_TBL[CamNS202Ext.get_ucAlarmSend_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12330200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12330200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sAtDirectory_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12330300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12330300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sAtFilename_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12330400);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12330400);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// 投稿ALM画像取得：csvファイル内の「sPostAlarmGetInt」を参照
@@ -1354,18 +1354,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12330500);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12330500);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// アラーム画像FTP再送回数：csvファイル内の「uhFtppostNum」を参照
@@ -1386,18 +1386,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12330600);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12330600);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -1410,18 +1410,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							i = 1;
 						}
 						s = SaSetupCsv202.UCRESOLUTIONALARM_TBL[i - 1];
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 // [12]アラーム設定
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_14028410);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_14028410);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -1429,18 +1429,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// アラーム出力：csvファイル内の「アラーム出力」を参照
 						s = SaSetupCsv484.UCALARMOUT_484_TBL[CamNS202Ext.get_ucAlarmOut_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12340200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12340200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -1448,18 +1448,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// モニタ出力：csvファイル内の「モニタ出力」を参照
 						s = SaSetupCsv202.UCALARMKIND_TBL[CamNS202Ext.get_ucAlarmKind_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12340300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12340300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -1467,18 +1467,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// 外部アラーム：csvファイル内の「外部アラーム」を参照
 						s = SaSetupCsv202.UCALARM_TBL[CamNS202Ext.get_ucAlarm_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12340400);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12340400);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = SaCamStrData.TXT_12340401;
@@ -1486,17 +1486,17 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					s = s.Replace("#n", Convert.ToString(CamNS202Ext.get_usPulseRange_202(cpos)));
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12340500);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12340500);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -1504,56 +1504,56 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// AUX names are read only when the slot is connected, unlike the address
 						// rows, which read first.
 						s = CamNS202Ext.get_cAuxName_202(cpos);
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12340600);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12340600);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
 					{	// 接続されている
 						s = CamNS202Ext.get_cAuxOpenName_202(cpos);
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12340700);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12340700);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
 					{	// 接続されている
 						s = CamNS202Ext.get_cAuxCloseName_202(cpos);
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 				// The terminal input row appears only when dt reaches CAM_130_VERSION.
 				if (dt >= SaSetupCsv202.CAM_130_VERSION)
 				{
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15004010);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15004010);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// A value of 0 uses a fixed text with no number. Any other value is placed
@@ -1570,14 +1570,14 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 				}
 // [13]基本情報（VMD）の各ｴﾘｱ設定
 				if ((SaCamStdafx2.f_Sv_Item & 4096) == 0)
@@ -1586,11 +1586,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					// below differ only in their third argument, 0 to 3.
 					ii = -1;
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12350000);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12350000);
 
 					// ｴﾘｱ-A-A～
 					s = SaCamStrData.TXT_14028510;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// Each area writes two rows: first the rectangle text, then its state,
@@ -1598,24 +1598,24 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						s = CamNS202Ext.get_VmdArea_rect_202(cpos, ii + 1, 0);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// ｴﾘｱ-A-A～
 					s = SaCamStrData.TXT_14028520;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 
 					for (cpos = 256; cpos < 257; cpos++)
 					{
@@ -1625,21 +1625,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						s = SaSetupCsv202.VMDAREA_RECT_TBL1[CamNS202Ext.get_ucState_202(cpos, ii + 1, 0)];
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// ｴﾘｱ-B-C～
 					s = SaCamStrData.TXT_14028530;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 
 
 					for (cpos = 256; cpos < 257; cpos++)
@@ -1647,130 +1647,130 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						s = CamNS202Ext.get_VmdArea_rect_202(cpos, ii + 1, 1);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// ｴﾘｱ-B-C～
 					s = SaCamStrData.TXT_14028540;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = SaSetupCsv202.VMDAREA_RECT_TBL2[CamNS202Ext.get_ucState_202(cpos, ii + 1, 1)];
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// ｴﾘｱ-C-E～
 					s = SaCamStrData.TXT_14028550;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_VmdArea_rect_202(cpos, ii + 1, 2);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// ｴﾘｱ-C-E～
 					s = SaCamStrData.TXT_14028560;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = SaSetupCsv202.VMDAREA_RECT_TBL3[CamNS202Ext.get_ucState_202(cpos, ii + 1, 2)];
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// ｴﾘｱ-D-G～
 					s = SaCamStrData.TXT_14028570;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_VmdArea_rect_202(cpos, ii + 1, 3);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// ｴﾘｱ-D-G～
 					s = SaCamStrData.TXT_14028580;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = SaSetupCsv202.VMDAREA_RECT_TBL4[CamNS202Ext.get_ucState_202(cpos, ii + 1, 3)];
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// 感度*
 					s = SaCamStrData.TXT_14028590;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// Sensitivity depends on this camera's own version. At or above
@@ -1812,19 +1812,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						}
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 				}
 // [14]自動メール送信
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12360000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12360100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12360000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12360100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -1832,18 +1832,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// メール送信：csvファイル内の「メール送信」を参照
 						s = SaSetupCsv202.UCMAILNOTICESET_TBL[CamNS202Ext.get_ucMailNoticeSet_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12360200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12360200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -1851,25 +1851,25 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// ﾒｰﾙ画像添付：csvファイル内の「ﾒｰﾙ画像添付」を参照
 						s = SaSetupCsv202.UCPICTATTACH_TBL[CamNS202Ext.get_ucPictAttach_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 				// Four mail destinations, each writing three rows: condition, content, and
 				// address. Labels are numbered from 1 through "#n".
 				for (i = 0; i < 4; i++)
 				{
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// メール#*送信条件*
 					s = SaCamStrData.TXT_12360300;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -1877,22 +1877,22 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// 送信条件：csvファイル内の「ucMlSet」を参照
 							s = SaSetupCsv202.UCMLSET_TBL[CamNS202Ext.get_ucMlSet_202(cpos, i)];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// メール#*内容*
 					s = SaCamStrData.TXT_12360400;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -1900,76 +1900,76 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// メール#ｎ内容：csvファイル内の「ﾒｰﾙ#ｎ内容」を参照
 							s = SaSetupCsv202.UCMAILDIAGNOSIS_TBL[CamNS202Ext.get_ucMailDiagnosis_202(cpos, i)];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// 送信先メール#*
 					s = SaCamStrData.TXT_12360500;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_sMailNotice_202(cpos, i);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 				}
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12360600);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12360600);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
 					{	// 接続されている
 						s = CamNS202Ext.get_sMailSubject_202(cpos);
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12360700);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12360700);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
 					{	// 接続されている
 						s = CamNS202Ext.get_sMailText_202(cpos);
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 // [15]通知設定
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12370000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12370100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12370000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12370100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -1977,39 +1977,39 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// 通知：csvファイル内の「通知」を参照
 						s = SaSetupCsv202.UCORIGALARM_TBL[CamNS202Ext.get_ucOrigAlarm_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12370200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12370200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = Convert.ToString(CamNS202Ext.get_usNoticePort_202(cpos));
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12370300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12370300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// コール最大試行回数：csvファイル内の「USRETRYNUM」を参照
@@ -2030,26 +2030,26 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				// Eight notification targets, each writing three rows: enable setting, RJ45
 				// diagnosis, and address.
 				for (i = 0; i < 8; i++)
 				{
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// 通知先#n
 					s = SaCamStrData.TXT_12370400;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -2057,22 +2057,22 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// 通知先#n：csvファイル内の「通知先#n」を参照
 							s = SaSetupCsv202.UCADDSET_TBL[CamNS202Ext.get_ucAddSet_202(cpos, i)];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// 通知先#*RJ45
 					s = SaCamStrData.TXT_12370500;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -2080,39 +2080,39 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// 通知先RJ45#n：csvファイル内の「通知先RJ45#n」を参照
 							s = SaSetupCsv202.UCIPDIAGNOSIS_TBL[CamNS202Ext.get_ucIpDiagnosis_202(cpos, i)];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// 通知先#n
 					s = SaCamStrData.TXT_12370600;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_sNoticeAddress_202(cpos, i);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 				}
 // [16]ユーザ認証
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12410000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12410100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12410000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12410100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -2120,68 +2120,68 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// 認証対象ユーザ：csvファイル内の「認証対象ユーザ」を参照
 						s = SaSetupCsv202.USERDATA_UCAUTHUSER_TBL[CamNS202Ext.get_UserData_ucAuthUser_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				// Sixteen user entries, each writing three rows: name, password, and access level.
 				// Passwords are written to the table as returned by the getter.
 				for (i = 0; i < 16; i++)
 				{
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// ユーザ名#*
 					s = SaCamStrData.TXT_12410200;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_UserData_sUserName_202(cpos, i);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// パスワード#*
 					s = SaCamStrData.TXT_12410300;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_UserData_sPassword_202(cpos, i);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// アクセス権#*
 					s = SaCamStrData.TXT_12410400;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// アクセス権：csvファイル内の「アクセス権」を参照
@@ -2202,19 +2202,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 				}
 // [17]ホスト認証
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12420000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12420100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12420000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12420100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -2222,46 +2222,46 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// 認証対象ホスト：csvファイル内の「認証対象ホスト」を参照
 						s = SaSetupCsv202.AUTHHOST_UCAUTHHOST_TBL[CamNS202Ext.get_AuthHost_ucAuthHost_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				// Eight host entries, each writing two rows: address and access level.
 				for (i = 0; i < 8; i++)
 				{
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// ホストアドレス#*
 					s = SaCamStrData.TXT_12420200;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_AuthHost_sHostAddress_202(cpos, i);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// アクセス権#*
 					s = SaCamStrData.TXT_12420300;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// アクセス権：csvファイル内の「アクセス権」を参照
@@ -2282,22 +2282,22 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 				}
 
 				// [Cam.1.1.0対応]20110624 START
 				if (dt >= SaSetupCsv202.CAM_110_VERSION)
 				{
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_15002300);
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15003150);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_15002300);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15003150);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -2305,56 +2305,56 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// [Cam.1.1.0対応]20110624
 							s = SaSetupCsv202.AUTHHOST_UCAUTHHOST_TBL[CamNS202Ext.get_ucVmdInfo_202(cpos)];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 				}
 				// [Cam.1.1.0対応]20110624 END
 // [18]SMTPサーバ
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12510000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12510100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12510000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12510100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sSmtpAddress_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12510200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12510200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sPopAddress_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12510300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12510300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -2362,143 +2362,143 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// ユーザ認証：csvファイル内の「ユーザ認証」を参照
 						s = SaSetupCsv202.SRVMAIL_UCAUTH_TBL[CamNS202Ext.get_SrvMail_ucAuth_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12510400);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12510400);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_SrvMail_sUserName_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12510500);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12510500);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_SrvMail_sPassword_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12510600);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12510600);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sSendPersonAddress_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 // [19]FTPサーバ
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12520000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12520100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12520000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12520100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sFtpServerAddress_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12520200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12520200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_FtpServer_sUserName_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12520300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12520300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_FtpServer_sPassword_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12520400);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12520400);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = Convert.ToString(CamNS202Ext.get_FtpServer_uhPortNum_202(cpos));
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12520500);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12520500);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -2506,20 +2506,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// FTPモード：csvファイル内の「FTPモード」を参照
 						s = SaSetupCsv202.FTPSERVER_UCMODE_TBL[CamNS202Ext.get_FtpServer_ucMode_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 // [20]IP設定
 				if ((SaCamStdafx2.f_Sv_Item & 524288) == 0)
 				{
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12610000);
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610100);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12610000);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610100);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -2527,86 +2527,86 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// DHCP：csvファイル内の「DHCP」を参照
 							s = SaSetupCsv202.UCDHCP_TBL[CamNS202Ext.get_ucDhcp_202(cpos)];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610200);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610200);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_sIpAddress_s_addr_202(cpos);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610300);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610300);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_sSubnetMask_s_addr_202(cpos);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610400);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610400);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_sDefaultGateway_s_addr_202(cpos);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610500);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610500);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = Convert.ToString(CamNS202Ext.get_ulHttpPortNo_202(cpos));
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610600);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610600);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// DNS：csvファイル内の「ucDns」を参照
@@ -2627,53 +2627,53 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610700);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610700);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_sPrimaryServer_s_addr_202(cpos);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610800);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610800);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_sSecondServer_s_addr_202(cpos);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12610900);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12610900);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -2681,14 +2681,14 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// クロスケーブル：csvファイル内の「クロスケーブル」を参照
 							s = SaSetupCsv202.UCCRSPSPEED_TBL[CamNS202Ext.get_ucCrspSpeed_202(cpos)];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 				}
 // [21]FTP機能
 				Inc_line_num();
@@ -2698,13 +2698,13 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 				// not repeated.
 				if ((SaCamStdafx2.f_Sv_Item & 524288) != 0)
 				{
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12610000);	// 項目名称
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12610000);	// 項目名称
 				}
 				else
 				{
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 				}
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12611000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12611000);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -2712,18 +2712,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// FTP機能：csvファイル内の「FTP機能」を参照
 						s = SaSetupCsv202.UHFTPSERVER_TBL[CamNS202Ext.get_uhFtpserver_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12611100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12611100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// ディスク空き容量閾値：csvファイル内の「SDISTQUANTCTRL」を参照
@@ -2744,14 +2744,14 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 
@@ -2759,8 +2759,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 				if (dt >= SaSetupCsv202.CAM_130_VERSION)
 				{
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_15004110);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_15004110);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						for (kk = 0; kk < 2; kk++)
@@ -2780,19 +2780,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 				}
 // [22]DDNS機能
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12620000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12620100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12620000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12620100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -2800,73 +2800,73 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// DDNS機能：csvファイル内の「DDNS機能」を参照
 						s = SaSetupCsv202.UCUSEDDNS_TBL[CamNS202Ext.get_ucUseDdns_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12620200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12620200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sHostName_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12620300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12620300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sUserName_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12620400);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12620400);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sPassword_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12620500);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12620500);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// サーバ：csvファイル内の「sServerAccess」を参照
@@ -2887,89 +2887,89 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 // [23]SNMP
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12630000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12630100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12630000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12630100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sCommunity_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12630200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12630200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sSysname_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12630300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12630300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sSyslocation_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12630400);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12630400);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sSyscontact_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 // [24]SNTPサーバ
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12640000);
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12640100);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12640000);
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12640100);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -2977,55 +2977,55 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// Regular-send code used directly as a 0-based index.
 						s = SaSetupCsv202.UCREGULARSEND_TBL[CamNS202Ext.get_ucRegularSend_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12640200);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12640200);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_sDirectoryName_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12640300);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12640300);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					s = CamNS202Ext.get_FtpRsltion_sFilename_202(cpos);
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12640400);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12640400);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -3033,20 +3033,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						// ﾌｧｲﾙ名指定方法：csvファイル内の「ﾌｧｲﾙ名指定方法」を参照
 						s = SaSetupCsv202.UCFILENAMEFORM_TBL[CamNS202Ext.get_ucFilenameForm_202(cpos)];
 
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12640500);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12640500);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					// 問い合わせ周期：csvファイル内の「問い合わせ周期」を参照
@@ -3067,18 +3067,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 					if (Cexist(cpos))
 					{	// 接続されている
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 
 				Inc_line_num();
-				XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-				XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12640600);
+				cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+				cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12640600);
 				for (cpos = 256; cpos < 257; cpos++)
 				{
 					if (Cexist(cpos))
@@ -3091,66 +3091,66 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							i = 1;
 						}
 						s = SaSetupCsv202.UCFTPRESOLUTION_TBL[i - 1];
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 					}
 					else
 					{	// 空白
-						XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+						cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 					}
 				}
-				XXdata[line_num, 3] = null;
+				cells[line_num, 3] = null;
 				// Three time schedules, each writing four rows: start, end, weekdays, and mode.
 				for (i = 0; i < 3; i++)
 				{
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// #n時刻設定：開始時刻
 					s = SaCamStrData.TXT_12640700;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_Ftp_Time_start_202(cpos, i);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// #n時刻設定：終了時刻
 					s = SaCamStrData.TXT_12640800;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_Ftp_Time_end_202(cpos, i);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// #n時刻設定：曜日
 					s = SaCamStrData.TXT_12640900;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// The shared StringBuilder is cleared so that the days from the previous
@@ -3177,23 +3177,23 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						s = sb.ToString();
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 
 					// #n時刻設定：
 					s = SaCamStrData.TXT_12641000;
 					s = s.Replace("#n", Convert.ToString(i + 1));
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// csvファイル内の「ucTimeMode」を参照
@@ -3214,22 +3214,22 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 				}
 // [25]画質・カメラ設定（NS484用）
 				if ((SaCamStdafx2.f_Sv_Item & 8388608) == 0)
 				{	// NS484用
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12660000);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12660000);
 					s = SaCamStrData.TXT_12660100;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -3237,38 +3237,38 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// SD3 code used directly as a 0-based index.
 							s = SaSetupCsv202.UCSD3_TBL[CamNS202Ext.get_ucSd3_484(cpos)];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_12660200;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// The mask value is written as its ToString() text.
 						s = CamNS202Ext.get_ucMask_484(cpos).ToString();
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_12660300;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -3292,21 +3292,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							}
 							s = SaSetupCsv202.UCSHUTTER_TBL[i];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_12660400;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -3314,20 +3314,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// AGC：csvファイル内の「AGC」を参照
 							s = SaSetupCsv202.UCAGC_TBL[CamNS202Ext.get_ucAgc_484(cpos)];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_12660600;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// 高感度撮影：csvファイル内の「高感度撮影」を参照
@@ -3348,20 +3348,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_14028120;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// 白レベル変化：csvファイル内の「WH_BL_VAL2」を参照
@@ -3382,19 +3382,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_14028130;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// レベル１：csvファイル内の「LEVEL484_VAL」を参照
@@ -3415,20 +3415,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_14028131;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// レベル２：csvファイル内の「LEVEL484_VAL」を参照
@@ -3447,20 +3447,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_14028140;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// レベル１：csvファイル内の「CHGTIM484_VAL」を参照
@@ -3481,19 +3481,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_14028141;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// レベル２：csvファイル内の「CHGTIM484_VAL」を参照
@@ -3512,19 +3512,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_12660700;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -3532,18 +3532,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// ﾎﾜｲﾄﾊﾞﾗﾝｽ：csvファイル内の「ﾎﾜｲﾄﾊﾞﾗﾝｽ」を参照
 							s = SaSetupCsv202.UCWHITEBAL_TBL[CamNS202Ext.get_ucWhiteBal_484(cpos)];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12660800);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12660800);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// The gain values on this and the next three rows are written as numbers,
@@ -3551,72 +3551,72 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						s = Convert.ToString(CamNS202Ext.get_uhRVol_484(cpos));
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12700020);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12700020);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = Convert.ToString(CamNS202Ext.get_uhWbRVol_484(cpos));
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12660900);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12660900);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = Convert.ToString(CamNS202Ext.get_uhBVol_484(cpos));
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12700021);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12700021);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = Convert.ToString(CamNS202Ext.get_uhWbBVol_484(cpos));
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_12661000;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -3624,72 +3624,72 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// DNR：csvファイル内の「DNR」を参照
 							s = SaSetupCsv202.UCDNR_TBL[CamNS202Ext.get_ucDnr_484(cpos)];
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12661100);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12661100);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = Convert.ToString(CamNS202Ext.get_uhChroma_484(cpos));
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12661200);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12661200);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = Convert.ToString(CamNS202Ext.get_uhAp_484(cpos));
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12661300);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12661300);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = Convert.ToString(CamNS202Ext.get_uhPedesta_484(cpos));
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 // [26]プライバシーゾーン設定（NS484用）
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12690000);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12690000);
 					s = SaCamStrData.TXT_12690100;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// プライバシーゾーンモード：csvファイル内の「PMODE1_23」を参照
@@ -3710,116 +3710,116 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_12690110);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_12690110);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_bZoneAst_484(cpos);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 					// Eight privacy zones, each writing two rows: position and size, with labels
 					// numbered from 1.
 					for (j = 0; j < 8; j++)
 					{
 						Inc_line_num();
-						XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+						cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 						s = SaCamStrData.TXT_12690200;
 						s = s.Replace("#n", Convert.ToString(j + 1));
-						XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+						cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 						for (cpos = 256; cpos < 257; cpos++)
 						{
 							s = CamNS202Ext.get_pzxy_484(cpos, j).ToString();
 							if (Cexist(cpos))
 							{	// 接続されている
-								XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+								cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 							}
 							else
 							{	// 空白
-								XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+								cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 							}
 						}
-						XXdata[line_num, 3] = null;
+						cells[line_num, 3] = null;
 
 
 						Inc_line_num();
-						XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+						cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 						s = SaCamStrData.TXT_14028150;
 						s = s.Replace("#n", Convert.ToString(j + 1));
-						XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+						cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 						for (cpos = 256; cpos < 257; cpos++)
 						{
 							// csvファイル内の「サイズ*」を参照
 							s = CamNS202Ext.get_size_484(cpos, j).ToString();
 							if (Cexist(cpos))
 							{	// 接続されている
-								XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+								cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 							}
 							else
 							{	// 空白
-								XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+								cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 							}
 						}
-						XXdata[line_num, 3] = null;
+						cells[line_num, 3] = null;
 					}
 // [27]ズーム設定（NS484用）
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_14028200);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_14028200);
 					s = SaCamStrData.TXT_14028210;
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// 電子ズーム
 						s = Convert.ToString(CamNS202Ext.get_elez_m_484(cpos));
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_14028220);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_14028220);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_elez_cen_484(cpos);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 // [28]フォーカス設定（NS484用）
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_14028300);
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_14028310);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_14028300);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_14028310);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// AF動作モード：csvファイル内の「AF動作モード」を参照
@@ -3839,18 +3839,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], SaCamStrData.TXT_14028320);
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], SaCamStrData.TXT_14028320);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// Debug output of the raw TempSw code before it is used as an index.
@@ -3859,14 +3859,14 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						s = SaSetupCsv484.TEMPSW_TBL[CamNS202Ext.get_TempSw_484(cpos)];
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 				}
 // [29]HTTPアラーム転送設定
 				for (cpos = 256; cpos < 257; cpos++)
@@ -3896,9 +3896,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 				if (cpos < 257)
 				{
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], SaCamStrData.TXT_12691000);	// 項目名称
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], SaCamStrData.TXT_12691000);	// 項目名称
 					s = SaCamStrData.TXT_12691100; // 転送先#1
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						if (Cexist(cpos))
@@ -3906,19 +3906,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 							// lMode
 							s = Convert.ToString(CamNS202Ext.get_lMode_202(cpos));
 
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_12691110; // お客様指定の文字列#1
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						// The URL, user name and password for destination 1 are written as
@@ -3926,50 +3926,50 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						s = CamNS202Ext.get_tblHttpAlm_sUrl_202(cpos);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_12691200; // ユーザ名格納
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_tblHttpAlm_sUserName_202(cpos);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 
 					Inc_line_num();
-					XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+					cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 					s = SaCamStrData.TXT_12691300; // パスワード格納
-					XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+					cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 					for (cpos = 256; cpos < 257; cpos++)
 					{
 						s = CamNS202Ext.get_tblHttpAlm_sPassword_202(cpos);
 						if (Cexist(cpos))
 						{	// 接続されている
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 						}
 						else
 						{	// 空白
-							XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+							cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 						}
 					}
-					XXdata[line_num, 3] = null;
+					cells[line_num, 3] = null;
 					// The extra destinations are numbered from 2 ("#n" = i + 2), because
 					// destination 1 is written above. For example, i = 0 is labelled 2 and i = 6
 					// is labelled 8.
@@ -3979,10 +3979,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 						for (i = 0; i < 7; i++)
 						{
 							Inc_line_num();
-							XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+							cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 							s = SaCamStrData.TXT_15004200; // 転送先
 							s = s.Replace("#n", Convert.ToString(i + 2));
-							XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+							cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 							for (cpos = 256; cpos < 257; cpos++)
 							{
 								if (Cexist(cpos))
@@ -3990,71 +3990,71 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 									// lMode
 									s = Convert.ToString(CamNS202Ext.get_lMode2_484(cpos, i));
 
-									XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+									cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 								}
 								else
 								{	// 空白
-									XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+									cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 								}
 							}
-							XXdata[line_num, 3] = null;
+							cells[line_num, 3] = null;
 
 							Inc_line_num();
-							XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+							cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 							s = SaCamStrData.TXT_15004210; // お客様指定の文字列
 							s = s.Replace("#n", Convert.ToString(i + 2));
-							XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+							cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 							for (cpos = 256; cpos < 257; cpos++)
 							{
 								s = CamNS202Ext.get_tblHttpAlm_sUrl2_484(cpos, i);
 								if (Cexist(cpos))
 								{	// 接続されている
-									XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+									cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 								}
 								else
 								{	// 空白
-									XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+									cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 								}
 							}
-							XXdata[line_num, 3] = null;
+							cells[line_num, 3] = null;
 
 							Inc_line_num();
-							XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+							cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 							s = SaCamStrData.TXT_15004220; // ユーザ名格納
 							s = s.Replace("#n", Convert.ToString(i + 2));
-							XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+							cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 							for (cpos = 256; cpos < 257; cpos++)
 							{
 								s = CamNS202Ext.get_tblHttpAlm_sUserName2_484(cpos, i);
 								if (Cexist(cpos))
 								{	// 接続されている
-									XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+									cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 								}
 								else
 								{	// 空白
-									XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+									cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 								}
 							}
-							XXdata[line_num, 3] = null;
+							cells[line_num, 3] = null;
 
 							Inc_line_num();
-							XXdata[line_num, 0] = sLd_ss(XXdata[line_num, 0], "");
+							cells[line_num, 0] = sLd_ss(cells[line_num, 0], "");
 							s = SaCamStrData.TXT_15004230; // パスワード格納
 							s = s.Replace("#n", Convert.ToString(i + 2));
-							XXdata[line_num, 1] = sLd_ss(XXdata[line_num, 1], s);
+							cells[line_num, 1] = sLd_ss(cells[line_num, 1], s);
 							for (cpos = 256; cpos < 257; cpos++)
 							{
 								s = CamNS202Ext.get_tblHttpAlm_sPassword2_484(cpos, i);
 								if (Cexist(cpos))
 								{	// 接続されている
-									XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], s);
+									cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], s);
 								}
 								else
 								{	// 空白
-									XXdata[line_num, (cpos - 254)] = sLd_ss(XXdata[line_num, (cpos - 254)], "");
+									cells[line_num, (cpos - 254)] = sLd_ss(cells[line_num, (cpos - 254)], "");
 								}
 							}
-							XXdata[line_num, 3] = null;
+							cells[line_num, 3] = null;
 						}
 					}
 				}
@@ -4075,7 +4075,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 			{
 				// The log text uses the label from column 1 of the row being built, so the message
 				// shows which item failed. Returning 0 tells the caller nothing was exported.
-				SaCamStdafx2.ssFileWrite(-1, XXdata[line_num, 1] + " " + ex.Message);
+				SaCamStdafx2.ssFileWrite(-1, cells[line_num, 1] + " " + ex.Message);
 				return 0;
 			}
 			return (cnt);

@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		public bool reboot;
 		int f_upload;
 		string datafile;
-		string[,] XXdata;
+		string[,] cells;
 		int line_num;
 		int read_num;
 		bool f_init;
@@ -66,7 +66,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 			this.Set0Cam(type);
 			// The grid is fixed at 10000 rows by 258 columns; the row scans below stop at 10000 so
 			// they never index past it.
-			this.XXdata = new string[10000,258];
+			this.cells = new string[10000,258];
 			this.cam_type = type;
 			this.cam_ver = ver;
 			this.datafile = infile;
@@ -74,7 +74,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 		private void dw() {
 
-			this.XXdata = null;
+			this.cells = null;
 		}
 
 		
@@ -126,7 +126,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 			// copied into the shared string store.
 			if(c == AcTag.sTP_COMMON) {
 				e = 0;
-				while (this.XXdata[e, 0] != null) {		//"item0"以外をカウント、入力値が存在すること
+				while (this.cells[e, 0] != null) {		//"item0"以外をカウント、入力値が存在すること
 				    e++;
 					if (e >= 10000) break;	// フリーズ防止 2011/02/02
 				}
@@ -134,21 +134,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 				// is incremented back to a row count before writing.
 				this.line_num = e - 1;
 				
-				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYADATE, this.XXdata[1, 1]);  //保持
+				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYADATE, this.cells[1, 1]);  //保持
 				
-				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYAVERSION, this.XXdata[1, 0]);	//保持
+				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYAVERSION, this.cells[1, 0]);	//保持
 				
-				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYAID, this.XXdata[1, 2]);		//保持
-				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYANAME, this.XXdata[1, 3]);
+				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYAID, this.cells[1, 2]);		//保持
+				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYANAME, this.cells[1, 3]);
 				
-				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYATELA, this.XXdata[1, 4]);
-				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYATELB, this.XXdata[1, 5]);
-				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYATELC, this.XXdata[1, 6]);
-				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYATELD, this.XXdata[1, 7]);
+				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYATELA, this.cells[1, 4]);
+				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYATELB, this.cells[1, 5]);
+				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYATELC, this.cells[1, 6]);
+				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYATELD, this.cells[1, 7]);
 				
 				// The combined number joins the four parts with "-"; a null part becomes an empty
 				// string, leaving e.g. "03--1234-".
-				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYATEL, this.XXdata[1, 4] + "-" + this.XXdata[1, 5] + "-" + this.XXdata[1, 6] + "-" + this.XXdata[1, 7]);	//保持
+				SaCamStdafx2.put_SaStrLength(AcTag.sST_OYATEL, this.cells[1, 4] + "-" + this.cells[1, 5] + "-" + this.cells[1, 6] + "-" + this.cells[1, 7]);	//保持
 				
 			}else	switch(c){
 				case AcTag.sTP_NP244:											//Os.CamRev.CAM_TYPE_NS244=1
@@ -238,14 +238,14 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 					cb.Length = 0;
 			        // Finds the first non-empty column; a row that is empty in every column is
 			        // still written as a blank line so row positions survive.
-			        for (a = 0; a < AcCommon.COLUMN_LIMIT && SaCamStdafx2.ssNULL(this.XXdata[d, a]); a++);
+			        for (a = 0; a < AcCommon.COLUMN_LIMIT && SaCamStdafx2.ssNULL(this.cells[d, a]); a++);
 			        if (a != AcCommon.COLUMN_LIMIT) {
-				        cb = this.SAVE_conv(this.XXdata[d,0]);
+				        cb = this.SAVE_conv(this.cells[d,0]);
 			            // Writing stops at the first empty column after column 0, so later values
 			            // on that row are dropped.
-			            for (a = 1; a < AcCommon.COLUMN_LIMIT && !SaCamStdafx2.ssNULL(this.XXdata[d, a]); a++) {
+			            for (a = 1; a < AcCommon.COLUMN_LIMIT && !SaCamStdafx2.ssNULL(this.cells[d, a]); a++) {
 			                cb.Append("\t");
-			                cb.Append(this.SAVE_conv(this.XXdata[d, a]));
+			                cb.Append(this.SAVE_conv(this.cells[d, a]));
 			            }
 			        }
 					writer.WriteLine(cb.ToString());
@@ -304,7 +304,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 			// Counts device columns 2..257 of row 1 that hold a value and remembers the last one.
 			do{
-				if(SaCamStdafx2.ssNULL(this.XXdata[1, c]) == false){
+				if(SaCamStdafx2.ssNULL(this.cells[1, c]) == false){
 					num++;
 					wnum = c;		//2011/02/21
 				}
@@ -319,7 +319,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 				for (a = 0; a < this.read_num; a++) {
 
 					for (c = 2; c < 258; c++) {
-						if(c != wnum)	 this.XXdata[a, c] = this.XXdata[a, wnum];
+						if(c != wnum)	 this.cells[a, c] = this.cells[a, wnum];
 						
 						this.CamExistTestInit(c-2, this.cam_type);
 					}
@@ -396,7 +396,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 			this.line_num = ItemS(SaCamStrData.TXT_12000004);
 			// ItemS returns a negative value when the label row is absent, which skips the update.
 			if (this.line_num >= 0) {
-		        string label244 = this.XXdata[this.line_num, 2];
+		        string label244 = this.cells[this.line_num, 2];
 		        if (!SaCamStdafx2.ssNULL(label244)) {
 		            CamNS244Ext.put_camType_244(0, label244);
 		        }
@@ -404,7 +404,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 			this.line_num = ItemS(SaCamStrData.TXT_12000005);
 			if (this.line_num >= 0) {
-			    string label245 = this.XXdata[this.line_num, 2];
+			    string label245 = this.cells[this.line_num, 2];
 			    if (!SaCamStdafx2.ssNULL(label245)) {
 			        CamNS244Ext.put_camVersion_244(0, label245);
 			    }
