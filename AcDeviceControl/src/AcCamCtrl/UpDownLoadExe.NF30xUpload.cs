@@ -213,7 +213,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 						i = s.IndexOf("class=\"CssTdLJ\">", (i + 1));
 
-						if (i < 0)
+						if (i < 0 || s.IndexOf("<", i + 16) < 0)
 						{
 							SaCamStdafx2.ssFileWrite(c, this.mode[c] + ".  > " + s);
 
@@ -253,39 +253,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						// x becomes the text length up to the next '<'. For example, marker at 100
 						// and '<' at 120 give i = 116 and a 4-character value.
 						x = s.IndexOf("<", i);
-
-						if (x < 0)
-						{
-							SaCamStdafx2.ssFileWrite(c, this.mode[c] + ".  > " + s);
-
-							if (this.timeout_timer[c] == 0)
-							{
-								SaCamStdafx2.ssFileWrite(c, this.mode[c] + ".  > d_GET_cgi_cam_evr ⑭ エラー ");
-
-								SaCamStdafx2.ether_cam[c].error = DeviceCtrl.MakeDllRetCode(7004, 5025);
-
-								Stop_Thrd(c);
-
-								ChangeModeNo(c, 8, 0);
-
-							}
-							else
-							{
-								SaCamStdafx2.ssFileWrite(c, this.mode[c] + ".  > d_GET_cgi_cam_evr ⑮ エラー ");
-
-								this.retry[c]++;
-
-								Stop_Thrd(c);
-
-								ChangeModeNo(c, 7, 2);
-
-								this.retry_tim[c] = 2;
-
-							}//if
-
-							break;
-
-						}//if
 
 						x -= i;
 
