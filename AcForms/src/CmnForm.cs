@@ -97,24 +97,13 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         /// </summary>
         public void WaitForCloseModelessDlg()
         {
-            // When called from a worker thread, wait on that thread so the UI thread stays free
-
-            if (this.InvokeRequired)
-            {
-                // The worker waits for the modeless event itself; the UI thread keeps running so
-                // the dialog can close and set the event.
-                AutoResetEvent workerEvent = this.ModelessEvent;
-                if (null != workerEvent)
-                    workerEvent.WaitOne();
-                this.ModelessEvent = null;
-                return;
-            }
+            // Waits on the calling thread, so a worker that calls this leaves the UI thread free
+            // to close the dialog and set the event.
 
             if (null == this.ModelessEvent)
                 return;
-            // Blocks the thread that reaches this line until another party sets the event. Here
-            // that is the UI thread, so the event must be set from a thread that is not waiting
-            // on the UI.
+            // Blocks the thread that reaches this line until another party sets the event. On the
+            // UI thread, the event must be set from a thread that is not waiting on the UI.
             this.ModelessEvent.WaitOne();
             // Clearing the event makes a second call return at once, until a new event is
             // assigned.
