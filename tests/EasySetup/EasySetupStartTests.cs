@@ -77,8 +77,12 @@ namespace AdminConsole.Tests.EasySetup
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
+            // Forward is enabled from the designer until the Shown handler has made the steps and disabled it, so the
+            // window counts as started once Step0 exists and Forward is enabled again.
+            FieldInfo step0 = typeof(MainWindow).GetField("step0", BindingFlags.NonPublic | BindingFlags.Instance);
             return WaitFor(() => null != EasySetupMain.mainWindow && EasySetupMain.mainWindow.IsHandleCreated
-                && (bool)EasySetupMain.mainWindow.Invoke((Func<bool>)(() => EasySetupMain.mainWindow.btnForward.Enabled)) ? EasySetupMain.mainWindow : null, 60);
+                && (bool)EasySetupMain.mainWindow.Invoke((Func<bool>)(() => null != step0.GetValue(EasySetupMain.mainWindow)
+                    && EasySetupMain.mainWindow.btnForward.Enabled)) ? EasySetupMain.mainWindow : null, 60);
         }
 
         private static void Click(MainWindow window, string handler, object button)
