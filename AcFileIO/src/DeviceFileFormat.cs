@@ -874,10 +874,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // the copy stays behind until InitTempDir clears the folder.
                 System.IO.File.Delete(wkTmpFile);
 
-                // The new recorder replaces the caller's only after the file parses. An earlier
-                // failure leaves the caller's recorder as it was.
-                propRecorder = new PropRecorder();
-
                 string strModelPath = "<xml_data><setupdata><model>";
                 string modelname;
                 int     d1;
@@ -903,6 +899,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 {
                     goto lbl_return_failed;
                 }
+                // The new recorder replaces the caller's only after the file parses and names a
+                // known model. An earlier failure leaves the caller's recorder as it was.
+                propRecorder = new PropRecorder();
                 propRecorder.ModelNo = d1;
 
                 // The model number must be set before GetAll runs.

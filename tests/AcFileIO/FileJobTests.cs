@@ -107,6 +107,20 @@ namespace AdminConsole.Tests.AcFileIO
             Assert.False(wrong.IsSuccess(wrong.CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.OS, ref result)));
         }
 
+        [Fact]
+        public void RecorderFileOfAnUnknownModelLeavesTheCallersRecorder()
+        {
+            string file = Path.Combine(m_dir, "rec.xml");
+            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><xml_data><setupdata><model>XX9</model></setupdata></xml_data>");
+            var rec = new Lorvolin.Bus.AdminConsole.AcDocument.PropRecorder();
+            var mine = rec;
+            using (var dff = new DeviceFileFormat())
+            {
+                Assert.Equal(1, dff.ConvertFileRecSetup(file, ref rec));
+            }
+            Assert.Same(mine, rec);
+        }
+
         /// <summary>A gzip'ed tar holding one regular file.</summary>
         private static void WriteTgz(string path, string name, string text)
         {
