@@ -280,6 +280,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     _errorList.InsertRange(0, loadErrors);
                 }
                 loadErrors = _errorList.ToArray();
+                // As in the base load, collected errors make the result an error code, since the
+                // caller reads loadErrors only for a failed load.
+                errorValue = 197528505;
             }
 
             return errorValue;

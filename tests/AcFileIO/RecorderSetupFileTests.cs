@@ -1,8 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Text;
+using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Xunit;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 namespace AdminConsole.Tests.AcFileIO
 {
@@ -101,6 +105,100 @@ namespace AdminConsole.Tests.AcFileIO
             Assert.Equal(3026, nv2.Merge(Bin, baseFile, bad, 0x51F7FFFC));
             Assert.Equal(merged, File.ReadAllBytes(baseFile));
             Assert.NotEqual(3000, nv2.Merge(Bin, baseFile, Path.Combine(m_dir, "none.bin"), 0x51F7FFFC));
+        }
+    }
+
+    /// <summary>
+    /// Recorder setup CSVs (RECORDER.csv): written by EasySetup and the device control, read back by the tools
+    /// (PropUpload, LogDownload, PropDownload) through FileDeviceProperty.Load of the folder.
+    /// </summary>
+    [Collection("Launcher")]
+    public class RecorderCsvFileTests : IDisposable
+    {
+        private const string RecorderFile = "RECORDER.csv";
+        private readonly string m_dir = Path.Combine(Path.GetTempPath(), "rec-csv-" + Guid.NewGuid().ToString("N"));
+
+        public RecorderCsvFileTests()
+        {
+            FileIOWords.Load();
+            Directory.CreateDirectory(m_dir);
+        }
+
+        public void Dispose() { Directory.Delete(m_dir, true); }
+
+        private static PropRecorder NewRecorder()
+        {
+            SADeviceProperty prop = null;
+            Assert.True(SADeviceProperty.IsSuccess(SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.DevRecorder, (int)SystemAdmin.ModelRecorder.MR_ND400, ref prop)));
+            var rec = (PropRecorder)prop;
+            rec.IpAddrInfo[0].IpAddr = ConvertIp.ToInt("10.77.0.40");
+            rec.LoginAdminUserName = "admin";
+            rec.LoginAdminPassword = "pass1234";
+            return rec;
+        }
+
+        /// <summary>Writes the recorder with the version 1.0 writer and returns the file.</summary>
+        private static string SaveV1(PropRecorder rec, string dir)
+        {
+            Directory.CreateDirectory(dir);
+            FileErrorInformation[] errors = null;
+            var v1 = new FileDevicePropertyCsvRecorderV1();
+            Assert.True(v1.IsSuccess(v1.Save(dir, new SADeviceProperty[] { rec }, ref errors)));
+            string file = Path.Combine(dir, RecorderFile);
+            Assert.Equal("1.0", Row(file, "[File Version]"));
+            return file;
+        }
+
+        private static string Row(string file, string key)
+        {
+            string line = File.ReadAllLines(file).Single(l => l.StartsWith(key + "\t", StringComparison.Ordinal));
+            return line.Substring(key.Length + 1);
+        }
+
+        /// <summary>Sets the value of a row, adding the row where the writer left it out.</summary>
+        private static void SetRow(string file, string key, string value)
+        {
+            var lines = File.ReadAllLines(file).ToList();
+            int i = lines.FindIndex(l => l.StartsWith(key + "\t", StringComparison.Ordinal));
+            if (0 > i)
+            {
+                lines.Add(key + "\t" + value);
+            }
+            else
+            {
+                lines[i] = key + "\t" + value;
+            }
+            File.WriteAllLines(file, lines, Encoding.Unicode);
+        }
+
+        /// <summary>Loads the folder as the tools do, with the fix-ups across the files.</summary>
+        private static int LoadFolder(string dir, out SADeviceProperty[] recs, out FileErrorInformation[] errors)
+        {
+            SADeviceProperty common = null;
+            SADeviceProperty[] encs = null, decs = null, cams = null;
+            recs = null;
+            errors = null;
+            return new FileDeviceProperty().Load(FileDeviceProperty.FileFormat.CSV, dir, ref common, ref recs, ref encs, ref decs, ref cams, ref errors, 0);
+        }
+
+        [Fact]
+        public void ChannelsWithAnAddressButNoModelOrAModelButNoAddressAreReported()
+        {
+            PropRecorder rec = NewRecorder();
+            string file = SaveV1(rec, m_dir);
+            // Channel 2 has an address but no model; channel 3 a model but no address.
+            SetRow(file, "[Network Camera Setup Ch IPAddress 2]", "[10.77.0.60]");
+            SetRow(file, "[Network Camera Setup Ch Model 3]", "[HCM735]");
+
+            SADeviceProperty[] recs;
+            FileErrorInformation[] errors;
+            int ret = LoadFolder(m_dir, out recs, out errors);
+            Assert.False(new FileDeviceProperty().IsSuccess(ret));
+            Assert.NotNull(errors);
+            Assert.Contains(errors, e => e.FileName == file && e.ErrorCode == eErrDetails.ErrRegistDeviceIpOkModelNothing);
+            Assert.Contains(errors, e => e.FileName == file && e.ErrorCode == eErrDetails.ErrRegistDeviceModelOkIPNothing);
+            // The recorder is still read, for the tools that go on with what was loaded.
+            Assert.Single(recs);
         }
     }
 }
