@@ -1704,9 +1704,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     return eErrDetails.ErrFormatScheduleTimeTable;
                 }
 
-                // Piece number _i is written to slot _i of the weekday table. An empty piece, such
-                // as between "//", skips its slot and leaves whatever that slot already held. The
-                // later pieces still keep their own positions.
+                // The weekday's slots are shared by all programs, each slot tagged with its program,
+                // so each range goes into the next empty slot, after those that earlier rows of
+                // other programs filled on this day. An empty piece, such as between "//", is skipped.
                 for (int _i = 0; _i < _cnt && _i < _array.Length; _i++)
                 {
                     _array[_i] = _array[_i].Trim();
@@ -1812,18 +1812,25 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         throw new AdminConsoleException(3049);
                     }
 
+                    // A range with no empty slot left on this day is refused like a bad range.
+                    int _slot = Array.FindIndex(_propertyRecorder.SchRecDay[_propertyKeywordProgramTimeTable.Week].SchRecTime, t => t.IsEmpty());
+                    if (0 > _slot)
+                    {
+                        throw new AdminConsoleException(3049);
+                    }
+
                     // Tagging the slot with the program number of this key is what lets the save
                     // side pick out only this program's ranges from the shared weekday table.
-                    _propertyRecorder.SchRecDay[_propertyKeywordProgramTimeTable.Week].SchRecTime[_i].ProgramID = _propertyKeywordProgramTimeTable.ProgramNo;
+                    _propertyRecorder.SchRecDay[_propertyKeywordProgramTimeTable.Week].SchRecTime[_slot].ProgramID = _propertyKeywordProgramTimeTable.ProgramNo;
 
                     // These fields are written only after every check on the piece has passed, so
                     // a refused range never leaves a half-filled slot. Slots written earlier in
                     // the same value stay as they are.
-                    _propertyRecorder.SchRecDay[_propertyKeywordProgramTimeTable.Week].SchRecTime[_i].HourFrom = _fromHour;	// 開始 時
-                    _propertyRecorder.SchRecDay[_propertyKeywordProgramTimeTable.Week].SchRecTime[_i].MinFrom = _fromMin;	// 開始 分
-                    _propertyRecorder.SchRecDay[_propertyKeywordProgramTimeTable.Week].SchRecTime[_i].HourTo = _toHour;		// 終了 時
-                    _propertyRecorder.SchRecDay[_propertyKeywordProgramTimeTable.Week].SchRecTime[_i].MinTo = _toMin;		// 終了 分
-                    _propertyRecorder.SchRecDay[_propertyKeywordProgramTimeTable.Week].SchRecTime[_i].m_bTimeRange = true;
+                    _propertyRecorder.SchRecDay[_propertyKeywordProgramTimeTable.Week].SchRecTime[_slot].HourFrom = _fromHour;	// 開始 時
+                    _propertyRecorder.SchRecDay[_propertyKeywordProgramTimeTable.Week].SchRecTime[_slot].MinFrom = _fromMin;	// 開始 分
+                    _propertyRecorder.SchRecDay[_propertyKeywordProgramTimeTable.Week].SchRecTime[_slot].HourTo = _toHour;		// 終了 時
+                    _propertyRecorder.SchRecDay[_propertyKeywordProgramTimeTable.Week].SchRecTime[_slot].MinTo = _toMin;		// 終了 分
+                    _propertyRecorder.SchRecDay[_propertyKeywordProgramTimeTable.Week].SchRecTime[_slot].m_bTimeRange = true;
 
                     // Every accepted range switches on all per-channel flags of its program,
                     // across the full channel count of the program's collections. The flags are

@@ -137,6 +137,23 @@ namespace AdminConsole.Tests.AcFileIO
             return rec;
         }
 
+        private static void SetRange(ScheduleRecTime slot, int hourFrom, int hourTo, int program)
+        {
+            slot.HourFrom = hourFrom;
+            slot.MinFrom = 0;
+            slot.HourTo = hourTo;
+            slot.MinTo = 0;
+            slot.ProgramID = program;
+            slot.m_bTimeRange = true;
+        }
+
+        /// <summary>The day's ranges as "program:from-to", in time order.</summary>
+        private static string[] Ranges(PropRecorder rec, int week)
+        {
+            return rec.SchRecDay[week].SchRecTime.Where(t => !t.IsEmpty()).OrderBy(t => t.HourFrom * 60 + t.MinFrom)
+                .Select(t => string.Format("{0}:{1:d2}:{2:d2}-{3:d2}:{4:d2}", t.ProgramID, t.HourFrom, t.MinFrom, t.HourTo, t.MinTo)).ToArray();
+        }
+
         /// <summary>Writes the recorder with the version 1.0 writer and returns the file.</summary>
         private static string SaveV1(PropRecorder rec, string dir)
         {
@@ -179,6 +196,36 @@ namespace AdminConsole.Tests.AcFileIO
             recs = null;
             errors = null;
             return new FileDeviceProperty().Load(FileDeviceProperty.FileFormat.CSV, dir, ref common, ref recs, ref encs, ref decs, ref cams, ref errors, 0);
+        }
+
+        private static string Describe(FileErrorInformation[] errors)
+        {
+            return string.Join("; ", (errors ?? new FileErrorInformation[0]).Select(e => Path.GetFileName(e.FileName) + ":" + e.RowNo + ":" + e.ErrorCode + ":" + e.AddtionalErrorText));
+        }
+
+        [Fact]
+        public void ProgramsSharingAWeekdayKeepTheirOwnRangesThroughAVersion1File()
+        {
+            // The weekday's slots are shared: program 1 has the morning, program 2 the afternoon.
+            PropRecorder rec = NewRecorder();
+            SetRange(rec.SchRecDay[0].SchRecTime[0], 9, 12, 0);
+            SetRange(rec.SchRecDay[0].SchRecTime[1], 13, 17, 1);
+            string file = SaveV1(rec, m_dir);
+            Assert.Equal("[09:00-12:00]", Row(file, "[Program 1 Daily:Time]"));
+            Assert.Equal("[13:00-17:00]", Row(file, "[Program 2 Daily:Time]"));
+
+            // Read back, program 2's row does not overwrite program 1's range.
+            SADeviceProperty[] recs;
+            FileErrorInformation[] errors;
+            int ret = LoadFolder(m_dir, out recs, out errors);
+            Assert.True(new FileDeviceProperty().IsSuccess(ret), ret.ToString("X8") + " " + Describe(errors));
+            var back = (PropRecorder)Assert.Single(recs);
+            Assert.Equal(new[] { "0:09:00-12:00", "1:13:00-17:00" }, Ranges(back, 0));
+
+            // And saved again, each program's row holds its own range as before.
+            string again = SaveV1(back, Path.Combine(m_dir, "again"));
+            Assert.Equal("[09:00-12:00]", Row(again, "[Program 1 Daily:Time]"));
+            Assert.Equal("[13:00-17:00]", Row(again, "[Program 2 Daily:Time]"));
         }
 
         [Fact]
