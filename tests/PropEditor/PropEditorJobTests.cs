@@ -257,6 +257,51 @@ namespace AdminConsole.Tests.PropEditor
             Assert.True(changed);
         }
 
+        /// <summary>A program edit whose save is refused (a stored post time off the list) and then cancelled
+        /// leaves the pre time as it was.</summary>
+        [Fact]
+        public void ProgramEditCancelledAfterARefusedSaveKeepsThePreTime()
+        {
+            int pg = -1;
+            int preTime = -1;
+            new EditorRun()
+                .Expect<MainForm>(f =>
+                {
+                    Assert.True(f.ChangeSelectMenu(3));      // Schedule > Timetable
+                    Control page = Tabs(f).TabPages[0].Controls[0];
+                    EditorRun.All<ListView>(page)[0].Items[0].Selected = true;
+                    f.BeginInvoke((MethodInvoker)(() => EditorRun.Call(page, "btnEdit_Click", page, EventArgs.Empty)));
+                })
+                .Expect<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.SchTimeTblForm>(d =>
+                {
+                    pg = EditorRun.Field<ComboBoxExt>(d, "comboPgSet").GetInternalVal();
+                    MainApp.PropRec.SetValue(138, pg, 0, 45);
+                    d.BeginInvoke((MethodInvoker)(() => EditorRun.Call(d, "btnPgDisplay_Click", d, EventArgs.Empty)));
+                })
+                .Expect<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.SchProgramListForm>(d =>
+                {
+                    EditorRun.All<ListView>(d)[0].Items.Cast<ListViewItem>().First(i => 0 == (int)i.Tag).Selected = true;
+                    d.BeginInvoke((MethodInvoker)(() => EditorRun.Call(d, "btnEdit_Click", d, EventArgs.Empty)));
+                })
+                .Expect<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.SchProgramEditForm>(d =>
+                {
+                    EditorRun.Field<ComboBoxExt>(d, "comboPreRecTime").SetInternalVal(10);
+                    d.BeginInvoke((MethodInvoker)(() => EditorRun.Call(d, "btnSave_Click", d, EventArgs.Empty)));
+                })
+                .ExpectMessage("Error", DialogResult.OK)
+                .Expect<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.SchProgramEditForm>(d => EditorRun.Call(d, "btnCancel_Click", d, EventArgs.Empty))
+                .Expect<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.SchProgramListForm>(d => d.Close())
+                .Expect<Lorvolin.Bus.AdminConsole.PropEditor.RecND400.SchTimeTblForm>(d => d.Close())
+                .Expect<MainForm>(f =>
+                {
+                    MainApp.PropRec.GetValue(135, pg, 0, ref preTime);
+                    MainApp.PropRec.IsChanged = false;
+                    f.Close();
+                })
+                .Run();
+            Assert.Equal(0, preTime);
+        }
+
         /// <summary>ND400 v2.0x: the DDNS page, the port forwarding dialog and a new summer time period.</summary>
         [Fact]
         public void OlderNd400DdnsPortForwardingAndSummerTimeWork()

@@ -288,10 +288,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 CommonControl.Error(this, comboPreRecTime, ret);
                 return;
             }
-            // The pre and post times are written to m_program as soon as their own check passes,
-            // before the later checks; a failure further down leaves them updated even though
-            // DialogResult is not set.
-            m_program.EvtPreTime = comboPreRecTime.GetInternalVal();
             ret = MainApp.PropRec.CheckValue(137, m_program.CamCompress, m_valSchRec.EventPostRate);
             if (ret != 0) {
                 CommonControl.Error(this, comboPostRecRate, ret);
@@ -302,7 +298,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 CommonControl.Error(this, comboPostRecTime, ret);
                 return;
             }
-            m_program.EvtPostTime = comboPostRecTime.GetInternalVal();
             ret = MainApp.PropRec.CheckValue(140, m_camIndex, m_valSchRec);
             if (ret != 0) {
                 CommonControl.Error(this, radioRecAudioOn, ret);
@@ -320,7 +315,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             m_program.ManualRate = m_valSchRec.ManualRate;
             m_program.ScheduleRate = m_valSchRec.ScheduleRate;
             m_program.EvtPreRate = m_valSchRec.EventPreRate;
+            m_program.EvtPreTime = comboPreRecTime.GetInternalVal();
             m_program.EvtPostRate = m_valSchRec.EventPostRate;
+            m_program.EvtPostTime = comboPostRecTime.GetInternalVal();
             m_program.AudioRec = m_valSchRec.Audio;
             m_program.SdRate = m_valSchRec.SDMemRate;
 
