@@ -571,6 +571,7 @@ namespace Lorvolin.Bus.AdminConsole.AcEditor
     {
         public const int DDNSUPDATE_HOST_NAME = 294;
         public const int DDNS_ACCESSINTERVAL = 460;
+        public const int DDNS_ACCESS_INTERVAL = 296;
         public const int DDNS_MODE = 461;
         public const int DDNS_USER_NAME = 295;
         public const int DUMMY_ID = 462;

@@ -691,25 +691,24 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 MainApp.PropRec.SetValue((int)PropRecId.DDNS_ACCESSINTERVAL, this.comboUpdateInterval.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
 
-                // Same minute mapping, using DDNSAccessInterval members. This writes the same
-                // HDDS6D_ACCESS_INTERVAL key as the block above. When both intervals changed in
-                // one save, this later write is the one that remains.
+                // Same minute mapping, using DDNSAccessInterval members, into the update service's
+                // own DDNS_ACCESS_INTERVAL.
                 switch (this.comboUpdateInterval.GetInternalVal())
                 {
                     case 10:
-                        MainApp.PropRec.SetValue((int)PropRecId.HDDS6D_ACCESS_INTERVAL, (int)DDNSAccessInterval.MIN_10);
+                        MainApp.PropRec.SetValue((int)PropRecId.DDNS_ACCESS_INTERVAL, (int)DDNSAccessInterval.MIN_10);
                         break;
                     case 30:
-                        MainApp.PropRec.SetValue((int)PropRecId.HDDS6D_ACCESS_INTERVAL, (int)DDNSAccessInterval.MIN_30);
+                        MainApp.PropRec.SetValue((int)PropRecId.DDNS_ACCESS_INTERVAL, (int)DDNSAccessInterval.MIN_30);
                         break;
                     case 60:
-                        MainApp.PropRec.SetValue((int)PropRecId.HDDS6D_ACCESS_INTERVAL, (int)DDNSAccessInterval.MIN_60);
+                        MainApp.PropRec.SetValue((int)PropRecId.DDNS_ACCESS_INTERVAL, (int)DDNSAccessInterval.MIN_60);
                         break;
                     case 360:
-                        MainApp.PropRec.SetValue((int)PropRecId.HDDS6D_ACCESS_INTERVAL, (int)DDNSAccessInterval.HOUR_06);
+                        MainApp.PropRec.SetValue((int)PropRecId.DDNS_ACCESS_INTERVAL, (int)DDNSAccessInterval.HOUR_06);
                         break;
                     case 1440:
-                        MainApp.PropRec.SetValue((int)PropRecId.HDDS6D_ACCESS_INTERVAL, (int)DDNSAccessInterval.HOUR_24);
+                        MainApp.PropRec.SetValue((int)PropRecId.DDNS_ACCESS_INTERVAL, (int)DDNSAccessInterval.HOUR_24);
                         break;
                 }
             }
