@@ -3630,18 +3630,16 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 			try
 			{
 				//許容される文字on?
-				bool selected = false;
-				// The loop stops at the first character found in
-				// SaCommonDefine.ValidSpecialStringsDeviceAccessUserName. The result depends only
-				// on the loop finishing without an exception.
+				// Every character must be an ASCII letter or digit, or one of
+				// SaCommonDefine.ValidSpecialStringsDeviceAccessUserName, the set the device dialog's
+				// boxes take; the first other character rejects the name.
 				for (int i = 0, index = -1; i < userName.Length; i++)
 				{
 					char cha = userName[i];
 					index = SaCommonDefine.ValidSpecialStringsDeviceAccessUserName.IndexOf(cha);
-					if (0 <= index)
+					if (0 > index && !(('0' <= cha && cha <= '9') || ('A' <= cha && cha <= 'Z') || ('a' <= cha && cha <= 'z')))
 					{
-						selected = true;
-						break;
+						return false;
 					}
 				}
 			}

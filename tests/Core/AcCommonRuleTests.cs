@@ -121,5 +121,17 @@ namespace AdminConsole.Tests.Core
             Assert.True(check.CheckRegistUserName("nd400", true));
             Assert.False(check.CheckRegistPassword("123456789"));
         }
+
+        [Theory]
+        [InlineData("Admin12", true)]
+        [InlineData("!#$%&'()*+,-./:;<=>?@[]^_`{|}~", true)]
+        [InlineData("ad min", false)]
+        [InlineData("管理者", false)]
+        public void DeviceAccessUserNameAndPasswordTakeOnlyLettersDigitsAndThePermittedSymbols(string text, bool expected)
+        {
+            CheckParam check = new CheckParam();
+            Assert.Equal(expected, check.CheckDeviceAccessUserName(text));
+            Assert.Equal(expected, check.CheckDeviceAccessPassword(text));
+        }
     }
 }
