@@ -243,11 +243,12 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 m_validKey = true;
 
                 // コピー文字列を全部利用できる場合は文字列単位で判定
-                if ((int)InputModes.Any == ((int)InputModes.Any & m_inputMode))
+                if ((int)InputModes.Any == ((int)InputModes.Any & m_inputMode)
+                    && Array.TrueForAll(clipText.ToCharArray(), c => this.m_limitedMode == this.IsValidChar(c, false)))
                 {
                     // A negative value means the clipboard text is longer than the room left, and
                     // it is cut to pasteLength. This path runs only when all four mode bits are
-                    // set, and then no character is filtered. If the text is already longer than
+                    // set and typing would take every character. If the text is already longer than
                     // MaxLength, pasteLength is negative and Substring throws, which ends in the
                     // message box below.
                     int pasteLengthOffset = pasteLength - clipText.Length;
@@ -269,10 +270,9 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                     // Copying stops once the room is full. The rest of the clipboard is dropped.
                     for (int i = 0; i < length && (sb.Length < pasteLength); i++)
                     {
-                        // A character is kept when IsValidChar matches m_limitedMode. IsValidChar
-                        // reads the live Shift state, so digits are dropped if Shift is held while
-                        // pasting.
-                        if (!this.m_limitedMode == this.IsValidChar(clipText[i]))
+                        // A character is kept when IsValidChar matches m_limitedMode, judged
+                        // without the Shift rule for typed digits, so Shift+Insert keeps digits.
+                        if (!this.m_limitedMode == this.IsValidChar(clipText[i], false))
                             continue;
 
                         sb.Append(clipText[i]);
@@ -324,13 +324,20 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         // 文字入力の許可判定
         protected bool IsValidChar(char characterCode)
         {
+            return IsValidChar(characterCode, true);
+        }
+
+        // 文字入力の許可判定. shiftRule: a typed key, for which a held Shift rejects digits; a
+        // pasted character is judged without it.
+        private bool IsValidChar(char characterCode, bool shiftRule)
+        {
             Boolean isValid = false;
 
-            // 0x10000 is Keys.Shift. While Shift is held, digits are never accepted.
+            // 0x10000 is Keys.Shift. While Shift is held, a typed digit is never accepted.
             Boolean isSpecial = false;
 
             // SHIFT押下時は数字を判定しない
-            if (0x10000 == ((int)Control.ModifierKeys & 0x10000))
+            if (shiftRule && 0x10000 == ((int)Control.ModifierKeys & 0x10000))
                 isSpecial = true;
 
             // アルファベット

@@ -264,5 +264,38 @@ namespace AdminConsole.Tests.AcForms
                 Assert.True(main.Enabled);
             }
         }
+
+        /// <summary>Pastes text into the box as Ctrl+V does: the clipboard, then WM_PASTE.</summary>
+        static string Paste(TextBoxExt box, string clipboard)
+        {
+            box.Text = string.Empty;
+            Clipboard.SetText(clipboard);
+            Message m = Message.Create(box.Handle, 0x0302, IntPtr.Zero, IntPtr.Zero);
+            typeof(TextBoxExt).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { m });
+            return box.Text;
+        }
+
+        [Fact]
+        public void PasteInAnyModeKeepsOnlyWhatTypingWouldTake()
+        {
+            using (Form form = new Form())
+            using (TextBoxExt box = new TextBoxExt())
+            {
+                form.Controls.Add(box);
+                form.Show();
+
+                // EasySetup's camera title: any letters plus the listed symbols, so the HTML
+                // characters, tab and line break are dropped as they are when typed.
+                box.SetInputMode(TextBoxExt.InputModes.Any, " #()*+,-./:;?");
+                box.MaxLength = 16;
+                Assert.Equal("Hall 1x(B)", Paste(box, "Hall 1&<x>\t(B)\r\n"));
+                Assert.Equal("入口 カメラ", Paste(box, "入口 カメラ"));
+
+                // Outside limited mode only the characters the mode rejects get through.
+                box.LimitedMode = false;
+                box.SetInputMode(TextBoxExt.InputModes.Any);
+                Assert.Equal(" !", Paste(box, "Door 2!"));
+            }
+        }
     }
 }
