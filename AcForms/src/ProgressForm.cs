@@ -35,7 +35,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 
         /// <summary>
         /// Set only by the owner constructor, and only when the owner implements IAppState;
-        /// otherwise a cancel just records m_bCancel.
+        /// otherwise a cancel records m_bCancel and calls the cancel callback, if one is set.
         /// </summary>
         private IAppState m_IAppState = null;
         private int m_nForceEachPercent;
@@ -405,6 +405,11 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 
             // None keeps a modally shown form open; any other value would close it.
             DialogResult = DialogResult.None;
+
+            // The caller that registered a cancel callback (SetNoticeCanceledFormCallback) is told
+            // of every cancel request, on the UI thread, with Cancel as the result.
+            if (null != formCanceledCallback)
+                formCanceledCallback(DialogResult.Cancel);
         }
         #endregion メッセージ送信
 

@@ -297,5 +297,35 @@ namespace AdminConsole.Tests.AcForms
                 Assert.Equal(" !", Paste(box, "Door 2!"));
             }
         }
+
+        [Fact]
+        public void ProgressFormTellsTheCancelCallbackOfTheCloseCommandAndEscape()
+        {
+            using (CmnMainForm main = new CmnMainForm())
+            {
+                main.Show();
+                main.ShowProgressForm(CmnDefine.ProgressFormStyle.Normal, 30001005, 30001006);
+                List<DialogResult> canceled = new List<DialogResult>();
+                main.SetProgressNoticeCanceledFormCallback(res => canceled.Add(res));
+                ProgressForm progress = main.ProgressFormObj;
+
+                // The close command (WM_SYSCOMMAND, SC_CLOSE) with closing disabled asks to cancel.
+                Message close = Message.Create(progress.Handle, 0x0112, (IntPtr)0xF060, IntPtr.Zero);
+                typeof(ProgressForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(progress, new object[] { close });
+                Assert.Equal(new[] { DialogResult.Cancel }, canceled.ToArray());
+                Assert.True(main.IsCancledProgressForm);
+                Assert.False(progress.IsDisposed);
+                Assert.True(progress.Visible);
+
+                // So does Escape.
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(progress, new object[] { new KeyPressEventArgs((char)Keys.Escape) });
+                Assert.Equal(new[] { DialogResult.Cancel, DialogResult.Cancel }, canceled.ToArray());
+                Assert.True(progress.Visible);
+
+                main.HideProgressForm();
+                Assert.Equal(2, canceled.Count);
+            }
+        }
     }
 }
