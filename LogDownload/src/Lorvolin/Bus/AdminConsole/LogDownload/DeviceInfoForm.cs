@@ -102,8 +102,8 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
         public DeviceInfoForm(DeviceTypes supportDevType)
             : this(supportDevType, ShowStyle.Add)
         {
-            this.InitializeComponent();
-            this.Icon = global::LogDownload.Properties.Resources.Main;
+            // The chained two-argument constructor has built the controls and filled them in;
+            // building them again here would replace the filled-in telnet controls with blank ones.
         }
 
         #region Event Handler
