@@ -77,8 +77,8 @@ namespace Lorvolin.Bus.AdminConsole.LogDownload
         public DeviceInfoForm()
             : this(DeviceTypes.RecCam | DeviceTypes.Camera | DeviceTypes.Recorder)
         {
-            this.InitializeComponent();
-            this.Icon = global::LogDownload.Properties.Resources.Main;
+            // The chained two-argument constructor has built the controls and filled them in;
+            // building them again here would replace the filled-in telnet controls with blank ones.
         }
 
         /// <summary>
