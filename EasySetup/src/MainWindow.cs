@@ -62,6 +62,8 @@ namespace EasySetup
         public Thread m_reloadSeq;
         // 画面遷移時のシーク処理スレッド
         public Thread m_backSeq;
+        // Step3からStep4への機器更新スレッド
+        public Thread m_updateSeq;
         // リンク監視開始スレッド 
         public Thread m_checkLinkUp;
         // 中断処理スレッド
@@ -1981,6 +1983,17 @@ namespace EasySetup
 			}
 			finally
 			{
+				// btnForward_Click left Forward disabled while this thread ran; it opens again
+				// whether the wizard moved to Step4 (where Forward is hidden) or stayed on Step3.
+				try
+				{
+					Invoke(new delegateInvokeSetbtnEnabled(pButtonForwordEnabled), true);
+				}
+				catch (Exception e)
+				{
+					// The window may already be closed.
+					SharedInstance.AppLog.Write(e.ToString());
+				}
 				cs_StatusMessage = string.Format("[APP][threadChangeScreenStep3toStep4][画面遷移] 情報１：終了 [Step3]->[Step4]画面遷移時の処理");
                 Trace.WriteLine(cs_StatusMessage);
                 SharedInstance.AppLog.Write(cs_StatusMessage);
@@ -2115,6 +2128,9 @@ namespace EasySetup
         private void btnForward_Click(object sender, EventArgs e)
         {
             string cs_StatusMessage = null;
+            // Set when a thread started here re-enables Forward itself once it ends, so the finally
+            // block leaves it disabled.
+            bool forwardEnabledByThread = false;
             try
             {
                 // 「先に進む」ボタン解除
@@ -2233,6 +2249,15 @@ namespace EasySetup
                         break;
                     // Screen-3からScreen-4への画面遷移
                     case (int)DATA_ENUM.SCREEN3:
+                        // The screen stays on Step3 until the update thread has written the
+                        // devices, so a click while it runs would start a second update. Only one
+                        // runs at a time; it re-enables Forward when it ends.
+                        if (m_updateSeq != null && m_updateSeq.IsAlive)
+                        {
+                            forwardEnabledByThread = true;
+                            return;
+                        }
+
                         cs_StatusMessage = string.Format("[APP][btnForward_Click][画面遷移] 情報１：[STEP4]への遷移開始");
                         Trace.WriteLine(cs_StatusMessage);
                         SharedInstance.AppLog.Write(cs_StatusMessage);
@@ -2248,6 +2273,10 @@ namespace EasySetup
                         // The device update and the switch to Step4 happen on this thread after
                         // the click returns, so the finally block below still sees SCREEN3.
                         step3toStep4Thread.Start();
+                        m_updateSeq = step3toStep4Thread;
+                        // Forward stays disabled while the devices are written; the thread's
+                        // finally block enables it again, whether the update succeeded or not.
+                        forwardEnabledByThread = true;
 
                         break;
                     // 機器の設定完了
@@ -2268,7 +2297,10 @@ namespace EasySetup
             finally
             {
                 // 「先に進む」ボタン解除
-                btnForward.Enabled = true;
+                if (!forwardEnabledByThread)
+                {
+                    btnForward.Enabled = true;
+                }
                 // ボタンに応じたフォーカスを当てておく
                 switch (current_screenid)
                 {

@@ -229,6 +229,33 @@ namespace AdminConsole.Tests.EasySetup
         }
 
         [Fact]
+        public void Forward_AtStep3_StaysDisabledWhileTheUpdateThreadRuns_AndIsEnabledAgainWhenItEnds()
+        {
+            ToStep2();
+            ToStep3();
+            Assert.True(m_window.btnForward.Enabled);
+            bool asked = false;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (typeof(MessageBox) == f.GetType().DeclaringType) { asked = true; f.DialogResult = DialogResult.No; break; }
+                    }
+                };
+                typeof(MainWindow).GetMethod("btnForward_Click", Inner).Invoke(m_window, new object[] { null, EventArgs.Empty });
+                // the update thread runs on: a second click now would start a second update
+                Assert.False(m_window.btnForward.Enabled);
+                timer.Start();
+                // declining the thread's confirmation ends it on Step3
+                Pump(() => asked && m_window.btnForward.Enabled);
+            }
+            Assert.Equal(3, Screen);
+        }
+
+        [Fact]
         public void Back_FromStep3_ShowsStep2WithItsTitlesAndSnapshots_AndForwardAgainKeepsTheRetentionDays()
         {
             ToStep2();
