@@ -59,12 +59,7 @@ namespace AdminConsole.Tests.AcFileIO
         [Fact]
         public void RecorderAndCommonSettingsAreSavedAndLoadedBackAsGroups()
         {
-            SADeviceProperty prop = null;
-            Assert.True(SADeviceProperty.IsSuccess(SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.DevRecorder, (int)SystemAdmin.ModelRecorder.MR_ND400, ref prop)));
-            var rec = (PropRecorder)prop;
-            rec.IpAddrInfo[0].IpAddr = ConvertIp.ToInt("10.77.0.40");
-            rec.LoginAdminUserName = "admin";
-            rec.LoginAdminPassword = "pass1234";
+            var rec = RecorderCsvFileTests.NewRecorder();
             rec.AdminUserAcct.UserName = "admin2";
             rec.AdminUserAcct.Password = "pass5678";
             rec.SummerTime[0].YearFrom = 2026; rec.SummerTime[0].MonthFrom = 3; rec.SummerTime[0].DayFrom = 29; rec.SummerTime[0].HourFrom = 2;

@@ -126,7 +126,8 @@ namespace AdminConsole.Tests.AcFileIO
 
         public void Dispose() { Directory.Delete(m_dir, true); }
 
-        private static PropRecorder NewRecorder()
+        /// <summary>An ND400 at 10.77.0.40 with its login.</summary>
+        internal static PropRecorder NewRecorder()
         {
             SADeviceProperty prop = null;
             Assert.True(SADeviceProperty.IsSuccess(SADeviceProperty.CreateInstance(SystemAdmin.eSaDeviceKinds.DevRecorder, (int)SystemAdmin.ModelRecorder.MR_ND400, ref prop)));
